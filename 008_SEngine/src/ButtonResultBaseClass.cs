@@ -1,0 +1,9 @@
+namespace SEngine
+{
+    /// <summary>
+    /// An empty base type for button results.
+    /// </summary>
+    public class ButtonResultBaseClass
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+
+
+using System.Security.Cryptography;
+
+using Spring.Comms.Utils;
+
+
+
+using Spring.Comms.Core.PushProcessors.PushTypes;
+
+
+
+namespace Spring.Comms.Core.PushProcessors
+{
+    /// <summary>
+    /// Pairs a push processor with the object it acts on.
+    /// </summary>
+    public struct PushProcessorAndObjectPair
+    {
+        public BasePushProcessor PushProcessor;
+        public object ObjectData;
+    }
+}

@@ -1,0 +1,11 @@
+namespace Spring.Comms
+{
+	public class DefaultResponse
+	{
+		public string Res { get; set; }
+
+		public DefaultResponse()
+		{
+		}
+	}
+}

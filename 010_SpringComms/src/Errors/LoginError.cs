@@ -1,0 +1,22 @@
+namespace Spring.Comms.Errors
+{
+    /// <summary>
+    /// Login error texts. Callers compare these strings exactly, so the leading space in
+    /// PIX_ACCES_TOKEN_WRONG is significant.
+    /// </summary>
+    public class LoginError
+    {
+        public static string FACEBOOK_NO_SUB_ACCOUNT = "FACEBOOK SUB ACCOUNT NO SELVANEX ID";
+        public static string FACEBOOK_PIX_ID_CONFLICT = "FACEBOOK PIX ID CONFLICT";
+        public static string FACEBOOK_PROVIDER_FAIL = "FACEBOOK PROVIDER FAILED";
+        public static string GOOGLE_NO_SUB_ACCOUNT = "GOOGLE SUB ACCOUNT NO SELVANEX ID";
+        public static string GOOGLE_PIX_ID_CONFLICT = "GOOGLE PIX ID CONFLICT";
+        public static string GOOGLE_PROVIDER_FAIL = "GOOGLE PROVIDER FAILED";
+        public static string PIX_NO_SUB_ACCOUNT = "SUB ACCOUNT NO SELVANEX ID";
+        public static string PIX_ACCES_TOKEN_WRONG = " SELVANEX ACCES TOKEN IS WRONG";
+        public static string GAME_NO_SUB_ACCOUNT = "GAME SUB ACCOUNT NO SELVANEX ID";
+        public static string GAME_PIX_ID_CONFLICT = "GAME PIX ID CONFLICT";
+        public static string GAME_PROVIDER_FAIL = "GAME PROVIDER FAILED";
+        public static string GAME_PIX_ID_NOT_THERE = "SENT PIX ID IS EMPTY";
+    }
+}

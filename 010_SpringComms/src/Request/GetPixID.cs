@@ -1,0 +1,12 @@
+namespace Spring.Comms.Request
+{
+	public class GetPixID : DataPacket
+	{
+		public string ATokenID { get; set; }
+		public string PID { get; set; }
+
+		public GetPixID()
+		{
+		}
+	}
+}

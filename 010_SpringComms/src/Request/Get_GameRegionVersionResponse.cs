@@ -1,0 +1,11 @@
+namespace Spring.Comms.Request
+{
+	public class Get_GameRegionVersionResponse : DataPacket
+	{
+		public string V { get; set; }
+
+		public Get_GameRegionVersionResponse ()
+		{
+		}
+	}
+}

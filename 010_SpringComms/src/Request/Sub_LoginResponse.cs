@@ -1,0 +1,14 @@
+namespace Spring.Comms.Request
+{
+	public class Sub_LoginResponse : DataPacket
+	{
+		public bool NEW { get; set; }
+		public string PIXID { get; set; }
+		public string ATOK { get; set; }
+		public SocialType SType = SocialType.None;
+
+		public Sub_LoginResponse()
+		{
+		}
+	}
+}

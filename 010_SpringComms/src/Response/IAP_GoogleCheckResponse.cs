@@ -1,0 +1,11 @@
+namespace Spring.Comms.Response
+{
+	public class IAP_GoogleCheckResponse : DataPacket
+	{
+		public bool SUCCED { get; set; }
+
+		public IAP_GoogleCheckResponse()
+		{
+		}
+	}
+}

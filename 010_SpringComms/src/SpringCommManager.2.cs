@@ -1,0 +1,59 @@
+using System.Security;
+
+using Spring.Comms.Request;
+using Spring.Comms.Errors;
+
+
+using Spring.Comms.TCP;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+using System.Security.Cryptography;
+using Spring.Comms.Core;
+using Spring.Comms.Core.PushProcessors;
+
+using Spring.Comms.Core.PushProcessors.PushTypes;
+using Spring.Comms.Interface;
+using Spring.Comms;
+
+
+
+
+namespace Spring.Comms
+{
+    /// <summary>
+    /// Request processed delegate.
+    /// </summary>
+    /// <param name="inObj">processing object</param>
+    public delegate void RequestProcessed(object inObj);
+    /// <summary>
+    /// Types of supported Social media account that can be loged in
+    /// selvanex - using facebook facebook id to log in
+    /// selvanex friend code - using friend code
+    /// facebook - using facebook id/email
+    /// phone number - using phone number
+    /// Vikings uid - using vikings uid
+    /// email address - using email address
+    /// Game - using game version
+    /// none - Social settings not supported
+    /// google - google app login
+    /// IOS - For IOS game
+    /// </summary>
+    public enum SocialType
+    {
+        /// <summary>
+        /// Account kinds a player can log in with; Count marks the number of real values.
+        /// </summary>
+        Selvanex,
+        Facebook,
+        PhoneNumber,
+        Vikings_UID,
+        EmailAddress,
+        Game,
+        None,
+        Google,
+        IOS,
+        FriendCode,
+        Count
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Net.Sockets;
+using System.Collections.Generic;
+
+using System.Threading;
+
+
+
+
+namespace Spring.Comms.TCP
+{
+    /// <summary>
+    /// Frames a message and starts an async send. Make a new instance for each message.
+    /// </summary>
+    internal class TCPSendHandler
+    {
+        private bool isSendingMSG;
+
+        public TCPSendHandler()
+        {
+            isSendingMSG = false;
+        }
+        private void SendCallback(IAsyncResult ar)
+        {
+            try
+            {
+                Socket handler = (Socket)ar.AsyncState;
+
+                int bytesSent = handler.EndSend(ar);
+                Console.WriteLine("Sent {0} bytes to server.", bytesSent);
+            }
+            catch (Exception e)
+            {
+
+                Console.WriteLine(e.ToString());
+
+            }
+            isSendingMSG = false;
+        }
+
+        public bool DoSend(Socket socket, byte[] buffer, int offset, int size, int timeout, int packID)
+        {
+            isSendingMSG = true;
+            List<Byte> packetList = new List<byte>();
+
+            // The frame is the length, then the packet id, then the body, then the terminator. The
+            // length counts only the body.
+            byte[] lengthOfMSG = BitConverter.GetBytes(size);
+            byte[] packetIDofMSG = BitConverter.GetBytes(packID);
+
+
+            packetList.AddRange(lengthOfMSG);
+            packetList.AddRange(packetIDofMSG);
+            packetList.AddRange(buffer);
+            packetList.AddRange(TCPHelper.CharacterTerminate);
+
+            //alter size
+            size += TCPHelper.MSGLENGTH;
+            size += TCPHelper.PACKETIDLENGTH;
+            size += TCPHelper.TERMINATELENGTH;
+
+            byte[] sendBuffer = packetList.ToArray();
+            try
+            {
+                // Size now covers the whole frame and matches sendBuffer when the body is the
+                // whole buffer; a nonzero offset is not applied.
+                socket.BeginSend(sendBuffer, 0, size, SocketFlags.None, SendCallback, socket);
+            }
+            catch (SocketException e)
+            {
+                // On a full buffer the code sleeps but does not retry, and still returns true.
+                if (e.SocketErrorCode == SocketError.WouldBlock || e.SocketErrorCode == SocketError.IOPending || e.SocketErrorCode == SocketError.NoBufferSpaceAvailable)
+                {
+                    // socket buffer is probably full, wait and try again
+                    Thread.Sleep(30);
+                }
+                else
+                {
+                    return false;
+                }
+            }
+
+
+            return true;
+        }
+    }
+}

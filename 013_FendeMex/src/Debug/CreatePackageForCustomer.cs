@@ -1,0 +1,9 @@
+namespace FendeMex.Debug
+{
+    /// <summary>
+    /// No members.
+    /// </summary>
+    class CreatePackageForCustomer
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace FendeMex.Events.CurrentEvent
+{
+    class EventContainer
+    {
+
+    }
+}

@@ -1,0 +1,16 @@
+using SEngine;
+
+namespace FendeMex
+{
+	partial class FontSet_Kanji_CJK_02 : FontBase
+	{
+		public FontSet_Kanji_CJK_02 ()
+		{
+			CharacterSet = CharSet.Kanji;
+			TextureFileName = "Fonts/kanji_v2_02";
+			// Indices 22756 through 25495 cover 2740 characters on this page.
+			startIndex = 22756;
+			endIndex = 25495;
+		}
+	}
+}

@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using SEngine;
+using FendeMex.Game.EnemyAttacks.Explosions;
+using FendeMex.Game.EnemyAttacks.EnemyVehicles;
+using FendeMex.Game.WaterSplashSystem;
+using FendeMex.Utility;
+using FendeMex.Weapons;
+using FendeMex.Game.EnemyAttacks;
+
+namespace FendeMex.Game.PlayerProjectileSystem
+{
+	internal class ProjectileManager
+	{
+		public ProjectileManager(Player player)
+		{
+			player.playerarmy.VallidateArmy(player);
+			// Shared by all shots and taken from the primary unit after the army is validated.
+			ProjectileManager.CurrentProjectileDamage = (float)player.playerarmy.armyinBoat.PrimaryUnit.AttackDmg;
+			this.m_ProjectileList = new List<PlayerProjectile>();
+			this.m_WeaponSelectionList = new List<Vector2Int>();
+			for (int i = 0; i < 256; i++)
+			{
+				this.m_ProjectileList.Add(new PlayerProjectile());
+			}
+		}
+
+		public void PopulateWeaponList(List<Vector2Int> weaponList)
+		{
+			for (int i = 0; i < weaponList.Count; i++)
+			{
+				// An X of -1 marks an empty weapon slot.
+				if (weaponList[i].X != -1)
+				{
+					Vector2Int vector2Int = new Vector2Int(weaponList[i].X, weaponList[i].Y);
+					if (PlayerProjectileUtility.Check_ThrowableWeapon((Weapon)vector2Int.X))
+					{
+						this.m_WeaponSelectionList.Add(vector2Int);
+					}
+				}
+			}
+			// Fallback so FireProjectile always has a weapon to pick, because an empty list would
+			// make Rnd.Next(0, 0) return 0 and the indexer would throw.
+			if (this.m_WeaponSelectionList.Count == 0)
+			{
+				this.m_WeaponSelectionList.Add(new Vector2Int(51, 0));
+			}
+		}
+
+		private PlayerProjectile CreateProjectile(Vector2 origin, Weapon weaponType, float WaterLineOffset)
+		{
+			// Reuses a free pooled projectile when one is left. Past the 256 pre-made entries the
+			// list grows, so m_MaxProjectiles does not cap live shots.
+			if (this.m_CurrentIndex < this.m_ProjectileList.Count)
+			{
+				PlayerProjectile playerProjectile = this.m_ProjectileList[this.m_CurrentIndex];
+				playerProjectile.vLocation = origin;
+				playerProjectile.SetUp_Projectile(weaponType, WaterLineOffset);
+				this.m_CurrentIndex++;
+				return playerProjectile;
+			}
+			PlayerProjectile playerProjectile2 = new PlayerProjectile();
+			playerProjectile2.vLocation = origin;
+			playerProjectile2.SetUp_Projectile(weaponType, WaterLineOffset);
+			this.m_ProjectileList.Add(playerProjectile2);
+			this.m_CurrentIndex++;
+			return playerProjectile2;
+		}
+
+		private void DeleteProjectile(int deletedIndex)
+		{
+			// Pool invariant: entries below m_CurrentIndex are live and the rest are free. A
+			// deleted entry is swapped with the last live one, so the live range stays packed and
+			// order is not kept.
+			if (this.m_CurrentIndex > 0 && deletedIndex < this.m_CurrentIndex)
+			{
+				this.m_CurrentIndex--;
+				this.m_ProjectileList[deletedIndex].Delete();
+				UtilityFunction.SwapListElements<PlayerProjectile>(this.m_ProjectileList, deletedIndex, this.m_CurrentIndex);
+			}
+		}
+
+		private int FindEnemyProjectileToFireAt(List<EnemyProjectile> enemyproj)
+		{
+			int result = -1;
+			List<int> list = new List<int>();
+			// Only active enemy shots that allow a player hit are candidates. One is picked
+			// uniformly at random, and -1 means none qualify.
+			for (int i = 0; i < enemyproj.Count; i++)
+			{
+				if (enemyproj[i].bActive && enemyproj[i].CanBeHitWithPlayerProjectile)
+				{
+					list.Add(i);
+				}
+			}
+			if (list.Count != 0)
+			{
+				int index = Game1.Rnd.Next(0, list.Count);
+				result = list[index];
+			}
+			return result;
+		}
+
+		public void FireProjectile(Vector2 Origin, List<EnemyProjectile> enemyproj, bool WillHit, float boatVelocity, Weapon OverrideWeapon = Weapon.None, float WaterSlpahHeightOffset = -200f, float WaterLineOffset = 10f, float Damage = -1f)
+		{
+			Weapon weaponType = OverrideWeapon;
+			if (OverrideWeapon == Weapon.None)
+			{
+				weaponType = (Weapon)this.m_WeaponSelectionList[Game1.Rnd.Next(0, this.m_WeaponSelectionList.Count)].X;
+			}
+			// On Valentine's mode, both the random pick and any override are replaced by one of
+			// two themed weapons, each with even odds.
+			if (GameFlags.IsValentines)
+			{
+				if (Game1.Rnd.Next(0, 2) == 0)
+				{
+					weaponType = Weapon.EV_Roses;
+				}
+				else
+				{
+					weaponType = Weapon.PET_Heart;
+				}
+			}
+			AttackDefenitionCalculator.GetAttackData();
+			int num = this.FindEnemyProjectileToFireAt(enemyproj);
+			EnemyProjectile enemyProjectile = null;
+			bool flag = true;
+			if (num != -1)
+			{
+				enemyProjectile = enemyproj[num];
+				Vector2 vector = Vector2.Zero;
+				// A deliberate miss shifts the aim point 75 units up or down, chosen with equal
+				// odds.
+				if (!WillHit)
+				{
+					int num2 = Game1.Rnd.Next(0, 2);
+					vector = new Vector2(0f, 75f);
+					if (num2 == 0)
+					{
+						vector *= -1f;
+					}
+				}
+				PlayerProjectile playerProjectile = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
+				playerProjectile.AimProjectile(enemyProjectile.vLocation + vector, enemyProjectile.DirectionNormalized * enemyProjectile.Speed, num, enemyProjectile, -1, Damage);
+				flag = false;
+			}
+			else if (EnemyVehicleManager.Singleton.ListSize > 0)
+			{
+				num = -1;
+				EnemyVehicleContainer enemyVehicleContainer = null;
+				EnemyVehicle enemyVehicle = null;
+				int num3 = -1;
+				// Stops at the first targetable container. Within it, vehicles are scanned from
+				// the end and the first one that is targetable and not truly dead is taken.
+				for (int i = 0; i < EnemyVehicleManager.Singleton.ListSize; i++)
+				{
+					enemyVehicleContainer = EnemyVehicleManager.Singleton.m_EnemyVehicleContainerList[i];
+					if (enemyVehicleContainer.CanBeTargeted)
+					{
+						num = i;
+						for (int j = enemyVehicleContainer.m_EnemyVehicleList.Count - 1; j >= 0; j--)
+						{
+							if (enemyVehicleContainer.m_EnemyVehicleList[j].m_CanBeTargeted && !enemyVehicleContainer.m_EnemyVehicleList[j].m_TrueDeath)
+							{
+								enemyVehicle = enemyVehicleContainer.m_EnemyVehicleList[j];
+								num3 = j;
+								break;
+							}
+						}
+						break;
+					}
+				}
+				// If that container has no valid vehicle, flag stays true and the shot falls
+				// through to random water.
+				if (num != -1 && num3 != -1)
+				{
+					PlayerProjectile playerProjectile2 = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
+					playerProjectile2.AimProjectile(enemyVehicle.vLocation + enemyVehicle.GetTargetAtOffset(), enemyVehicle.m_Velocity + enemyVehicle.m_VelocityOffset, num, enemyVehicle, num3, -1f);
+					// Flag 16 is set on shots aimed at a vehicle.
+					UtilityFunction.AddFlag(ref playerProjectile2.m_Flag, 16U);
+					flag = false;
+				}
+			}
+			// Reached when neither an enemy shot nor a vehicle was targeted.
+			if (flag)
+			{
+				PlayerProjectile playerProjectile3 = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
+				// Aims 150 units ahead of the origin and WaterSlpahHeightOffset vertically, which
+				// is -200 by default, then jitters the point.
+				playerProjectile3.AimProjectile(this.GetRandomTargetLocation(new Vector2(40f, 20f), Origin + new Vector2(150f, WaterSlpahHeightOffset)), Vector2.Zero, -1, null, -1, -1f);
+			}
+		}
+
+		private Vector2 GetRandomTargetLocation(Vector2 randomRange, Vector2 targetLocation)
+		{
+			// Offset is uniform within plus or minus half the range on each axis. With (40, 20), X
+			// lies in [-20, 20) and Y in [-10, 10).
+			Vector2 vector = new Vector2(-(0.5f * randomRange.X) + (float)Game1.Rnd.NextDouble() * randomRange.X, -(0.5f * randomRange.Y) + (float)Game1.Rnd.NextDouble() * randomRange.Y);
+			targetLocation += vector;
+			return targetLocation;
+		}
+
+		public void UpdateProjectileManager(float deltaTime, Vector2 boatLocation, List<EnemyProjectile> enemyprojectiles, ExplosionManager explosionmanager, Player player)
+		{
+			int num = 0;
+			// The index advances only when the current projectile survives, because a deletion
+			// swaps the last live projectile into this slot and it still needs its update this
+			// frame.
+			while (num < this.m_CurrentIndex)
+			{
+				// A result other than -1 is the index of what was hit: a vehicle container when
+				// TargetAtVehicle is set, otherwise an enemy projectile.
+				int num2 = this.m_ProjectileList[num].UpdatePlayerProjectile(deltaTime, boatLocation, false);
+				if (num2 != -1)
+				{
+					if (this.m_ProjectileList[num].TargetAtVehicle)
+					{
+						float num3 = ProjectileManager.CurrentProjectileDamage;
+						// A per-projectile damage above -1 replaces the shared damage value.
+						if (this.m_ProjectileList[num].OverrideDamgeWithThis > -1f)
+						{
+							num3 = this.m_ProjectileList[num].OverrideDamgeWithThis;
+						}
+						EnemyVehicleManager.Singleton.m_EnemyVehicleContainerList[num2].VehicleTakeDamage(this.m_ProjectileList[num].m_ProjectileData.m_TargetSubIndex, num3, boatLocation);
+					}
+					else
+					{
+						enemyprojectiles[num2].HitThisProjectile(explosionmanager, enemyprojectiles, boatLocation, player, -1f, 1f, this.m_ProjectileList[num].OverrideDamgeWithThis);
+					}
+				}
+				if (this.m_ProjectileList[num].Get_IsDead())
+				{
+					this.DeleteProjectile(num);
+				}
+				else
+				{
+					num++;
+				}
+			}
+			WaterSplashManagerWorld.Singleton.UpdateWaterSplashManager(deltaTime);
+			ContrailParticleManager.Singleton().UpdateContrailParticleManager(deltaTime);
+		}
+
+		public void DrawProjectileManager(SpriteBatch pointspritebatch, Vector2 boatLocation)
+		{
+			// Contrails are drawn first so projectiles appear over them, and splashes last on top.
+			ContrailParticleManager.Singleton().DrawContrailParticleManager(pointspritebatch);
+			for (int i = 0; i < this.m_CurrentIndex; i++)
+			{
+				this.m_ProjectileList[i].DrawPlayerProjectile(pointspritebatch, boatLocation);
+			}
+			WaterSplashManagerWorld.Singleton.DrawWaterSplashManager(pointspritebatch);
+		}
+
+		private const int m_MaxProjectiles = 256;
+
+		internal static float CurrentProjectileDamage;
+
+		private List<PlayerProjectile> m_ProjectileList;
+
+		private int m_CurrentIndex;
+
+		private List<Vector2Int> m_WeaponSelectionList;
+	}
+}

@@ -1,0 +1,9 @@
+namespace FendeMex.LandBattles
+{
+    /// <summary>
+    /// Empty class.
+    /// </summary>
+    class LayoutHolder
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace FendeMex.LandBattles.Mounts
+{
+    class MountCreator
+    {
+
+
+
+        /// <summary>
+        /// Empty; adds nothing.
+        /// </summary>
+        internal static void  AddMounts()
+        {
+            
+        }
+
+
+
+
+
+    }
+}

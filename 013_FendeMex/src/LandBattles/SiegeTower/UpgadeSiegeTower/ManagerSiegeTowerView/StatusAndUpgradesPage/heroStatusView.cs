@@ -1,0 +1,13 @@
+namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.StatusAndUpgradesPage
+{
+    /// <summary>
+    /// Has no state or behaviour yet.
+    /// </summary>
+    class heroStatusView
+    {
+        public heroStatusView()
+        {
+
+        }
+    }
+}

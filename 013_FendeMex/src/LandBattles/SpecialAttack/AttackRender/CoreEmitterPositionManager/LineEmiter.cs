@@ -1,0 +1,19 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using SEngine;
+using SEngine.Animations;
+using SEngine.Objects;
+
+namespace FendeMex.LandBattles.SpecialAttack.AttackRender.CoreEmitterPositionManager
+{
+    /// <summary>
+    /// Holds no state and no behaviour.
+    /// </summary>
+    class LineEmiter
+    {
+        public LineEmiter()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace FendeMex.LandBattles.SpecialAttack.AttackRender.PatternController
+{
+    /// <summary>
+    /// Empty placeholder type.
+    /// </summary>
+    class PatternData
+    {
+		public PatternData()
+		{
+		}
+	}
+}

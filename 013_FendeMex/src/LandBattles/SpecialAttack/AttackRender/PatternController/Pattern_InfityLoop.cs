@@ -1,0 +1,12 @@
+namespace FendeMex.LandBattles.SpecialAttack.AttackRender.PatternController
+{
+    /// <summary>
+    /// Empty pattern subclass with no behaviour of its own.
+    /// </summary>
+    class Pattern_InfityLoop : Pattern_Base
+    {
+		public Pattern_InfityLoop()
+		{
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace FendeMex.LootUsage
+{
+	/// <summary>
+	/// Empty placeholder type with no members.
+	/// </summary>
+	class BoatSeats
+	{
+		public BoatSeats()
+		{
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace FendeMex.LootUsage
+{
+    /// <summary>
+    /// Empty placeholder type with no members.
+    /// </summary>
+    class WeaponRecipes
+    {
+		public WeaponRecipes()
+		{
+
+		}
+    }
+}

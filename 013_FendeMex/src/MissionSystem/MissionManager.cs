@@ -1,0 +1,10 @@
+namespace FendeMex.MissionSystem
+{
+    class MissionManager
+    {
+        public MissionManager()
+        {
+        	
+        }
+    }
+}

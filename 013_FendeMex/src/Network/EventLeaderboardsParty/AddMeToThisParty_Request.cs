@@ -1,0 +1,13 @@
+namespace FendeMex.Network.EventLeaderboardsParty
+{
+    /// <summary>
+    /// Request has no fields.
+    /// </summary>
+    class AddMeToThisParty_Request
+    {
+        public AddMeToThisParty_Request()
+        {
+            
+        }
+    }
+}

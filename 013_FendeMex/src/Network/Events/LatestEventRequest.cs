@@ -1,0 +1,11 @@
+using Spring.Comms;
+
+namespace FendeMex.Network.Events
+{
+    /// <summary>
+    /// Request has no fields.
+    /// </summary>
+    class LatestEventRequest
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+using SEngine;
+
+namespace FendeMex.Network.Messages.MessageJSON
+{
+    class mb
+    {
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace FendeMex.Network
+{
+    /// <summary>
+    /// Has no members and no behaviour.
+    /// </summary>
+    class PartyRequestManager
+    {
+    }
+}

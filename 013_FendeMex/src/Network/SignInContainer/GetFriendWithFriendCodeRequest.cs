@@ -1,0 +1,10 @@
+namespace FendeMex.Network.SignInContainer
+{
+    class GetFriendWithFriendCodeRequest
+    {
+        /// <summary>
+        /// Code given by the other player.
+        /// </summary>
+        public string FriendCode;
+    }
+}

@@ -1,0 +1,10 @@
+namespace FendeMex.Network.SignInContainer
+{
+    class UpdateMyDisplayNameRequest
+    {
+        /// <summary>
+        /// Display name to be set.
+        /// </summary>
+        public string name;
+    }
+}

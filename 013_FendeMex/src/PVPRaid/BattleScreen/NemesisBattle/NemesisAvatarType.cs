@@ -1,0 +1,10 @@
+namespace FendeMex.PVPRaid.BattleScreen.NemesisBattle
+{
+    /// <summary>
+    /// The default value is Whale (0).
+    /// </summary>
+    enum NemesisAvatarType
+    {
+        Whale, Serpent
+    }
+}

@@ -1,0 +1,36 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using FendeMex.TownMenu.Options.OptionsSubScreen;
+using SEngine;
+using FendeMex.TownMenu.TownProgressUI;
+using FendeMex.Server;
+using FendeMex.SocialNetwork;
+using FendeMex.HeroInfo;
+using FendeMex.SpecialTweenManagers;
+using Android.Content.PM;
+using TNCSM_GenericUIStuff.SMData;
+
+using FendeMex.TownMenu.TownMapWithSortableUI;
+using FendeMex.GenericUI;
+using Android.OS;
+
+namespace FendeMex.SignIn
+{
+	/// <summary>
+	/// Holds only a sign-in flag; SignIn currently does nothing with its arguments.
+	/// </summary>
+	class SigninController
+	{
+    public bool IsSignedIn;
+
+		public SigninController ()
+		{
+
+		}
+
+    public void SignIn(string UserName, string facebookUID, Player player)
+    {
+
+    }
+	}
+}

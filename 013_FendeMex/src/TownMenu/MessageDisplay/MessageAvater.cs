@@ -1,0 +1,10 @@
+namespace FendeMex.TownMenu.MessageDisplay
+{
+    /// <summary>
+    /// The default value is Squirrel (0).
+    /// </summary>
+    enum MessageAvater
+    {
+        Squirrel, Odin
+    }
+}

@@ -1,0 +1,38 @@
+using Microsoft.Xna.Framework;
+using FendeMex.Game.Tutorial;
+
+namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.Save_Or_Load
+{
+    /// <summary>
+    /// Thin wrapper that shows the save-or-load prompt and forwards updates to the buttons.
+    /// </summary>
+    class SaveOfLoadScreenManager
+    {
+        SaveOrLoadButton savebuttons;
+        public bool ExitNow;
+
+        public SaveOfLoadScreenManager(ValkyrieWithTextBox valkyriewithtextbox)
+        {
+            savebuttons = new SaveOrLoadButton();
+            valkyriewithtextbox.SetTargetAndText(SEngine.Localization.Localization.GetText(1745), PixelCharacter.Speech.SpeechDirection.None, new Vector2(100, 0), new Vector2(100, 200));
+        }
+
+        public bool UpdateSaveOfLoadScreenManager(Player player, float DeltaTime)
+        {
+            bool TouchedbackorHome;
+            bool test;
+
+            // Which button was touched does not matter here; both out values share one throwaway
+            // variable, and the next state is set inside the buttons.
+            TouchedbackorHome = savebuttons.UpdateSaveOrLoadButton(out test,out test, player, DeltaTime, ref ExitNow);
+            return TouchedbackorHome;
+        }
+        public void DrawSaveOfLoadScreenManager(Microsoft.Xna.Framework.Graphics.SpriteBatch pointspritebatch)
+        {
+            savebuttons.DrawSaveOrLoadButton(pointspritebatch);
+
+        }
+
+        
+    }
+}

@@ -1,0 +1,10 @@
+namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.GPGSGC.Inoready
+{
+    /// <summary>
+    /// The default value is WaitingForPlayerInput (0).
+    /// </summary>
+    enum GetFriendsFromGCState
+    {
+        WaitingForPlayerInput, WaitingToGatherFriends, WaitingToRegisterFreindsWIthSelvanex
+    }
+}

@@ -1,0 +1,12 @@
+namespace FendeMex.VikingCharacters.CharacterManager.ShopKeepers
+{
+    /// <summary>
+    /// Holds no state or behaviour.
+    /// </summary>
+    internal class VillagePeopleManager {
+
+        public VillagePeopleManager() {
+            
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace FendeMex.WeaponMergeReveal.ForgeEnvironment
+{
+    class ForgeSky : SEngine.GameObject
+    {
+        Vector2 vScale;
+
+        public ForgeSky()
+        {
+            this.DrawRect = new Rectangle(0, 594, 1, 512);
+
+            // Stretches a one-pixel-wide, 512-high strip to cover the whole reference resolution.
+            this.vScale = new Vector2(SEngine.Sengine.ReferenceScreenRes.X / this.DrawRect.Width, SEngine.Sengine.ReferenceScreenRes.Y / this.DrawRect.Height);
+
+            this.DrawOrigin.X = 0.5f;
+            this.vLocation.X = 512f;
+        }
+
+        public void DrawForgeSky(SpriteBatch pointspritebatch)
+        {
+            // Drawn at Vector2.Zero with the computed scale, not at vLocation.
+            this.Draw(pointspritebatch, AssetContainer.UISheetTwo, Vector2.Zero, vScale);
+        }
+    }
+}
