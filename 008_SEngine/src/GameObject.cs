@@ -2,11 +2,7 @@ using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine.AmberSprites;
-using SEngine.AmberSprites.Content;
 using SEngine.HSVTintSystem;
-using SEngine.Logging;
-using SEngineCore;
 
 
 

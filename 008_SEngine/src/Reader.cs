@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
-using SEngine.FileInOut;
 using SEngine.Utils;
 
 namespace SEngine

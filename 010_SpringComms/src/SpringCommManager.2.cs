@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 using Spring.Comms.Core;
 using Spring.Comms.Core.PushProcessors;
 
-using Spring.Comms.Core.PushProcessors.PushTypes;
 using Spring.Comms.Interface;
 using Spring.Comms;
 

@@ -3,23 +3,11 @@ using System;
 using SEngine;
 using SEngine.Localization;
 
-using FendeMex.Crew;
-using FendeMex.Database;
 using FendeMex.HeroInfo;
-using FendeMex.Inventory;
-using FendeMex.Map;
-using FendeMex.MenuHelper;
-using FendeMex.MiniGame;
-using FendeMex.Popup;
-using FendeMex.TutorialSequence;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.ShortCuts;
-using FendeMex.Social;
-using FendeMex.Trophies;
 using FendeMex.Weapons;
 using FendeMex.Annalytics.gpgs;
-using Spring.tlv.Core;
-using SEngine.Parse;
 
 namespace FendeMex
 {

@@ -1,6 +1,5 @@
 using SEngine;
 
-using FendeMex.Inventory;
 
 
 namespace FendeMex

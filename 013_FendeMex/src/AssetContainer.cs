@@ -6,8 +6,6 @@ using Microsoft.Xna.Framework.Content;
 using SEngine;
 using FendeMex;
 using Microsoft.Xna.Framework.Input;
-using FendeMex.Input;
-using SEngine.FileInOut;
 using PixelCharacter.Costumes;
 using FendeMex.Audio;
 using SpringAdvert;

@@ -8,7 +8,6 @@ using SEngine.Objects;
 
 using FendeMex;
 using FendeMex.TownMenu;
-using FendeMex.GameMenu;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Game.GameBoat.BoatArmy;
 

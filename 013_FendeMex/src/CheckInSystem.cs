@@ -1,7 +1,6 @@
 using SEngine;
 using FendeMex.Gashapon;
 using FendeMex.LootUsage;
-using FendeMex.World;
 using System;
 using System.Collections.Generic;
 

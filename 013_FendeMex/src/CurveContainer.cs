@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using SEngine.Buildings;
 using Microsoft.Xna.Framework;
-using SEngine.Aquisitons;
-using SEngine.Rewards.RewardClasses;
 using Spring.Comms;
 using SEngine;
 using SEngine.Localization;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine.Rewards;
 
 namespace FendeMex
 {

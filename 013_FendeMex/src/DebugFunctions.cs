@@ -1,18 +1,9 @@
 using System.Collections.Generic;
-using SEngine.Buildings;
 using Microsoft.Xna.Framework;
-using SEngine.Aquisitons;
-using SEngine.Rewards.RewardClasses;
 using Spring.Comms;
 using SEngine;
 using SEngine.Localization;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine.Audio;
-using FendeMex.Notifications;
-using FendeMex.Missions;
-using SEngine.MissionSystem.MissionData;
-using SEngine.MissionSystem;
-using FendeMex.Network.Messages.MessageTypes.BaseMessageClasses;
 using FendeMex.Network.Messages.MessageTypes;
 
 namespace FendeMex

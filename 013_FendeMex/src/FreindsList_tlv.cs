@@ -1,5 +1,4 @@
 using Android.Content;
-using NorteVex;
 using Microsoft.Xna.Framework.Media;
 using Spring.Comms;
 using System;

@@ -1,7 +1,4 @@
 using Microsoft.Xna.Framework.Graphics;
-using SEngine.Aquisitons;
-using FendeMex.Hording;
-using FendeMex.IAPPurchasing;
 
 namespace FendeMex
 {

@@ -5,18 +5,12 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input.Touch;
-using SEngine.Serialize.IO;
 using SEngine.Objects;
-using SEngine.Serialize;
-using FendeMex.BuildsAndCustomise.Weapons;
 using FendeMex.HeroInfo;
-using FendeMex.Gacha;
 
 
 using FendeMex.Audio;
-using FendeMex.Audio.Beats;
 
 
 namespace FendeMex

@@ -1,26 +1,13 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
-using SEngine.Media;
-using SEngine.Screen;
-using SEngine.Language;
 using SEngine.Input;
-using SEngine.Collision;
-using SEngine.Particle;
-using SEngine.Serialize.IO;
 using FendeMex.Audio;
-using FendeMex.UI;
-using FendeMex.Maps;
-using FendeMex.Island;
 using FendeMex.LootUsage;
 using SEngine.Objects;
-using FendeMex.Collision;
-using FendeMex.Interfaces.Helpers;
-using SEngine.Video;
 
 namespace FendeMex
 {

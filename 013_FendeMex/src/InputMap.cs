@@ -1,4 +1,3 @@
-using FendeMex.Ai.MapKnowledge;
 using SEngine.Input;
 using SEngine;
 

@@ -7,7 +7,6 @@ using FendeMex.Game.World.Data;
 using FendeMex.LandBattles.SpecialAttack;
 using FendeMex.Network;
 using FendeMex.Network.Leaderboard;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Processors;
 using FendeMex.TownMenu.MapViewer.PhoenixBar;
 using FendeMex.TownMenu.RoutePicker;

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;
 using FendeMex.Annalytics;
-using FendeMex.Annalytics.achivements;
 using FendeMex.Annalytics.gpgs;
 using FendeMex.Economy;
 using FendeMex.LandBattles.LevlledButtons;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SEngine;
 using FendeMex.Network;
-using Spring.Comms.Data;
 using Spring.Comms;
 
 namespace FendeMex

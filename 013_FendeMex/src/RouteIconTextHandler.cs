@@ -5,7 +5,6 @@ using SEngine.Localization;
 
 namespace FendeMex
 {
-    using GenericUI;
 
     namespace TownMenu.RoutePicker
     {

@@ -1,8 +1,5 @@
 using SEngine;
-using SEngine.Parse;
 
-using FendeMex.Inventory;
-using FendeMex.Database;
 
 namespace FendeMex
 {

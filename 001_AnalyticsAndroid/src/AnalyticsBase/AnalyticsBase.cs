@@ -4,7 +4,6 @@ using Android.OS;
 using System;
 using System.Collections.Generic;
 using Android.Gms.Analytics;
-using Flurry.Analytics;
 using static Android.Gms.Analytics.HitBuilders;
 using static Android.Gms.Analytics.Ecommerce;
 

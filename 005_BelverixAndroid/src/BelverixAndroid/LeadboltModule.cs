@@ -1,6 +1,5 @@
 using System;
 using Android.App;
-using AppTrackerXamarin;
 
 namespace BelverixAndroid
 {

@@ -5,6 +5,7 @@ using Microsoft.Xna.Framework;
 
 namespace SEngine.Input
 {
+    using Buttons = Microsoft.Xna.Framework.Input.Buttons;
     public class GenericInput
     {
         /// <summary>

@@ -5,7 +5,6 @@ using SEngine;
 using BrasaVel.User;
 using Spring.Comms;
 using Java.Lang;
-using BrasaVel.ServerQuery;
 
 namespace BrasaVel.Friends
 {

@@ -1,4 +1,3 @@
-using SpringEngine;
 using System.Runtime.Serialization.Json;
 
 namespace FendeMex.Annalytics

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SpringEngine;
 using System.Runtime.Serialization.Json;
 
 namespace FendeMex.Annalytics

@@ -1,7 +1,4 @@
-using TNV.CloudData;
 using Spring.Comms;
-using Spring.Comms.Cloud;
-using SpringEngine;
 
 namespace FendeMex.Annalytics
 {

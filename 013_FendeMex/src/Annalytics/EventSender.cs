@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FendeMex.Annalytics.MetricsPairsPC;
 using Spring.Comms;
-using Spring.Json;
 using FendeMex.LootUsage;
 
 namespace FendeMex.Annalytics

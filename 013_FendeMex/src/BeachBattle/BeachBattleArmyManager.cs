@@ -3,7 +3,6 @@ using System.Linq;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using FendeMex.Game.GameBoat.BoatArmy;
-using SEngine.Math;
 using Microsoft.Xna.Framework.Input;
 using FendeMex.Boats;
 using FendeMex.Game.GameBoat;

@@ -1,4 +1,3 @@
-using SEngine.Camera;
 using Microsoft.Xna.Framework;
 using FendeMex.TownMenu.World;
 using FendeMex.TownMenu;

@@ -20,7 +20,6 @@ using FendeMex.VikingCharacters.VillagePeople.TreasureTrackerGirl;
 using FendeMex.BeachBattle.NotACheckpoint;
 using FendeMex.BeachBattle.Barricade;
 using FendeMex.Audio;
-using SEngine.Camera;
 using FendeMex.TownMenu;
 using SEngine;
 

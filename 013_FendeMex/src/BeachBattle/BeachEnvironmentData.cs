@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using FendeMex.TownMenu.Peaks;
-using FendeMex.Game.PublicClasses;
 using FendeMex.Game.World.Data;
 using Microsoft.Xna.Framework;
 using FendeMex.BeachBattle.EnvironmentData;

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Input;
 
 using FendeMex;
 using FendeMex.TownMenu;
-using FendeMex.GameMenu;
 
 using SEngine;
 namespace FendeMex.Boats

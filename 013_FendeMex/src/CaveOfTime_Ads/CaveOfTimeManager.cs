@@ -1,9 +1,4 @@
 using SEngine.Particles;
-using FendeMex.backgrounds;
-using FendeMex.Pathfinding;
-using FendeMex.PixelCharacterHelper;
-using FendeMex.shopback;
-using FendeMex.utilities;
 
 namespace FendeMex.CaveOfTime_Ads
 {

@@ -1,4 +1,3 @@
-using FendeMex.Dialogue.DialogueData;
 using FendeMex.HeroInfo;
 
 namespace FendeMex.Economy

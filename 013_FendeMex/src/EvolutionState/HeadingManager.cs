@@ -2,12 +2,9 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using System;
-using FendeMex.AdditionalUI;
 using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
 using FendeMex.LevelUpView;
-using FendeMex.ResearchManager;
-using FendeMex.Skills;
 using FendeMex.TownMenu;
 
 namespace FendeMex.EvolutionState

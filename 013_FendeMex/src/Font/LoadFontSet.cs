@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Localization;
 using SEngine;
-using FendeMex.LoadingSequence;
 
 namespace FendeMex.Font
 {

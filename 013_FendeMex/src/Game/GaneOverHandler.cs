@@ -8,9 +8,7 @@ using SEngine.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
 using FendeMex.Weapons;
-using FendeMex.PlacingTroops;
 using FendeMex.BeachBattle;
-using FendeMex.TownMenu.VallHalla;
 using FendeMex.Network.Messages.MessageTypes;
 
 namespace FendeMex.Game

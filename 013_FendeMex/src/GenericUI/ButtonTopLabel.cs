@@ -3,9 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using EngineForUse;
-using InputForUse;
-using GraphicalForUse;
 using FendeMex.GenericUI;
 
 namespace FendeMex.GenericUI

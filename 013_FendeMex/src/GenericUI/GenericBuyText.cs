@@ -1,5 +1,4 @@
 using SEngine;
-using SEngine.Interpolators;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Localization;

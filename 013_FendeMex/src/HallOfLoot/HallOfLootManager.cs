@@ -2,9 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using EngineForUse;
-using InputForUse;
-using GraphicalForUse;
 using FendeMex.GenericUI;
 using FendeMex.HallOfLoot.HallOfLoot;
 

@@ -1,5 +1,4 @@
 using SEngine.Localization;
-using FendeMex.CityInfo;
 
 namespace FendeMex.HeroInfo
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using SEngine;
-using InAppPurchasing;
-using InAppPurchasing.Purchasable;
 
 namespace FendeMex.Iap
 {

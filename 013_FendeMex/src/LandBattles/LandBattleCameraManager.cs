@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using SEngine;
-using SEngine.Camera;
 using FendeMex.LandBattles.LandBattleEnvironmentData;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.World;

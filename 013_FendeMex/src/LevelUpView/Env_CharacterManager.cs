@@ -4,12 +4,10 @@ using Microsoft.Xna.Framework;
 
 namespace FendeMex.LevelUpView
 {
-    using TownMenu.Recruitment.Heroes;
     using SEngine;
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
     using PixelCharacter;
-    using TownMenu.Recruitment.Heroes.HeroButtons;
 
     /// <summary>
     /// The hero who walks onto the pillar.

@@ -5,7 +5,6 @@ using FendeMex.TownMenu.Recruitment.Heroes;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroButtons;
 using FendeMex.HeroInfo;
 using SEngine;
-using SEngine.Camera;
 
 namespace FendeMex.LevelUpView
 {

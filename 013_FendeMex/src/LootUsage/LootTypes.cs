@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Localization;
-using FendeMex.AWorldObjects.Shop;
 using FendeMex.PVPRaid;
 using FendeMex.Weapons;
 

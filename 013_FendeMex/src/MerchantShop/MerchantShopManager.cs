@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.Gashapon.BlackHandGachaGenerator;
-using FendeMex.Gashapon.BlackHandGachaGenerator.GachaPanels.OtherSomethingPanels;
 using FendeMex.LootUsage;
 using FendeMex.Pets.InGame;
 using FendeMex.TutorialSystem.TownMenuTutorial;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using FendeMex.Network;
 
-using NativePlatform;
 
 using FendeMex.Network.Messages.MessageTypes;
 using Microsoft.Xna.Framework.Graphics;

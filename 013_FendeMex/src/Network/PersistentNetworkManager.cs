@@ -3,7 +3,6 @@ using FendeMex.Network.CloudSave;
 using FendeMex.Network.Message_Manager;
 using FendeMex.Network.PVP_Manager;
 using FendeMex.TownMenu.RoutePicker;
-using FendeMex.TownMenu.WalkerRewardChoice;
 
 
 namespace FendeMex.Network

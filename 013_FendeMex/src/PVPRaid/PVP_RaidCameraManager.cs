@@ -1,7 +1,5 @@
 using System;
 using Microsoft.Xna.Framework;
-using SEngine.Camera;
-using FendeMex.Game.Logic.World;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.World;
 

@@ -7,7 +7,6 @@ using Spring.Comms;
 using System;
 using System.Linq;
 using FendeMex.Pets.InGame;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Processors;
 using FendeMex.Weapons;
 using Localization = SEngine.Localization;

@@ -8,7 +8,6 @@ using FendeMex.Icons;
 using FendeMex.TownMenu;
 using FendeMex.GenericUI;
 using FendeMex.LootUsage;
-using FendeMex.SaveData;
 
 namespace FendeMex.PremiumCurrency
 {

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Iap;
 using FendeMex.LootUsage;
 using FendeMex.PremiumCurrency.Layout;
-using FendeMex.MergeShop;
 using FendeMex.LevelUpView;
 using FendeMex.TownMenu.MessageDisplay;
 

@@ -2,10 +2,8 @@ using FendeMex.LootUsage;
 using FendeMex.Iap;
 using FendeMex.PremiumCurrency.Layout;
 
-using FendeMex.MergeShop;
 using FendeMex.LevelUpView;
 
-using FendeMex.ShipBuilding.ShipScreens;
 
 namespace FendeMex.PremiumCurrency
 {

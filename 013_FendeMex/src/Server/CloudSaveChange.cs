@@ -2,7 +2,6 @@ using System;
 
 using Microsoft.Xna.Framework;
 
-using ServerMessagesCommunication;
 using FendeMex.Network.CloudSave;
 using Spring.Comms;
 using Spring.Comms.Errors;

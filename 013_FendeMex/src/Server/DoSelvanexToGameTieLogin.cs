@@ -2,12 +2,10 @@ using System;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using ServerMessagesCommunication;
 using Spring.Comms;
 using Spring.Comms.Errors;
 using Spring.Comms.Request;
 using FendeMex.Network;
-using FendeMex.Network.LeaderBoardEvents;
 using FendeMex.TownMenu.Options.OptionsSubScreen;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlow;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlow.SelvanexSignIn;

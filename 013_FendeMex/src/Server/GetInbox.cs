@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using Microsoft.Xna.Framework;
 
-using ServerMessagesCommunication;
 
 using Spring.Comms;
 using Spring.Comms.Request;

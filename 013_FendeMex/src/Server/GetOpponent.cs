@@ -1,9 +1,7 @@
 using Android.Runtime;
-using Spring.Comms.Core.AckProcessors;
 using Spring.Comms;
 
 using FendeMex.Network.PVP_Manager;
-using FendeMex.PlayerData;
 
 
 namespace FendeMex.Server

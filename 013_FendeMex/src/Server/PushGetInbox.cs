@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Android.Runtime;
 using Spring.Comms.Core.PushProcessors;
-using Spring.Comms.Core.AckProcessors;
 using Spring.Comms;
 using Newtonsoft.Json;
 

@@ -1,10 +1,8 @@
 using Android.Runtime;
-using Spring.Comms.Core.AckProcessors;
 using Spring.Comms;
 
 using FendeMex.Network.PVP_Manager;
 using FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling;
-using FendeMex.PlayerData;
 
 
 namespace FendeMex.Server

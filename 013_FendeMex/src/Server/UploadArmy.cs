@@ -1,10 +1,8 @@
 using System;
 using Android.Runtime;
-using Spring.Comms.Core.AckProcessors;
 using Spring.Comms;
 
 using FendeMex.Network.PVP_Manager;
-using FendeMex.PlayerData;
 
 
 namespace FendeMex.Server

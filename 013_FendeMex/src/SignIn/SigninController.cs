@@ -2,15 +2,10 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.TownMenu.Options.OptionsSubScreen;
 using SEngine;
-using FendeMex.TownMenu.TownProgressUI;
 using FendeMex.Server;
-using FendeMex.SocialNetwork;
 using FendeMex.HeroInfo;
-using FendeMex.SpecialTweenManagers;
 using Android.Content.PM;
-using TNCSM_GenericUIStuff.SMData;
 
-using FendeMex.TownMenu.TownMapWithSortableUI;
 using FendeMex.GenericUI;
 using Android.OS;
 

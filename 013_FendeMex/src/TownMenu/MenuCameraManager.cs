@@ -1,7 +1,6 @@
 using FendeMex.Boats;
 using FendeMex.TownMenu.World;
 using Microsoft.Xna.Framework;
-using SEngine.Camera;
 
 
 namespace FendeMex.TownMenu

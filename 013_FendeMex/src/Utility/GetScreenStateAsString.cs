@@ -1,7 +1,6 @@
 using AnalyticsWrapper;
 using SEngine;
 
-using UIRelated;
 using Android.App;
 
 namespace FendeMex.Utility

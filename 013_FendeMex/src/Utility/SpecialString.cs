@@ -4,7 +4,6 @@ using FendeMex.Icons;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Camera;
 using SEngine.Input;
 using FendeMex.PremiumCurrency.Layout;
 

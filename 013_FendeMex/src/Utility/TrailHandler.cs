@@ -2,7 +2,6 @@ using Microsoft.CSharp;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using AssetLoader;
 
 using SEngine;
 

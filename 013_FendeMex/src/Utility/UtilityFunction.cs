@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using FendeMex.Cameras;
 using SEngine;
-using SEngine.Camera;
 
 namespace FendeMex.Utility
 {

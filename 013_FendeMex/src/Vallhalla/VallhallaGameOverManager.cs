@@ -5,7 +5,6 @@ using FendeMex.TownMenu;
 using FendeMex.Annalytics;
 using FendeMex.Audio;
 using FendeMex.Adverrtising;
-using SEngine.World_Classes;
 using FendeMex.TownMenu.MapViewer;
 using FendeMex.Vallhalla.ValhallaEnvironment;
 using PixelCharacter;

@@ -3,7 +3,6 @@ using SEngine.Localization;
 using FendeMex.BeachBattle;
 using FendeMex.Gashapon;
 using Microsoft.Xna.Framework;
-using FendeMex.Lib.DataHolders;
 
 namespace FendeMex.Weapons
 {

@@ -9,7 +9,6 @@ using Spring.Comms.Utils;
 
 
 
-using Spring.Comms.Core.PushProcessors.PushTypes;
 
 
 

@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Planet;
-using SEngine.Timer;
 using FendeMex.TownMenu;
 
 namespace FendeMex.Adverrtising.TunelWorld

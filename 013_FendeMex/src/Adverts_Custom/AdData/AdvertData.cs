@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Objects;
 using SEngine.Localization;
-using SEngine.Graphics;
 using FendeMex.Adverts_Custom.AdWorld;
 
 

@@ -1,13 +1,7 @@
 using AnalyticsWrapper;
 using Newtonsoft.Json;
 using Spring.Comms;
-using FendeMex.Clan;
-using FendeMex.Clan.Handlers;
-using FendeMex.Logic;
-using FendeMex.Players;
-using FendeMex.Town;
 using FendeMex.TutorialSystem.TownMenuTutorial;
-using FendeMex.Players.Resources;
 
 using static FendeMex.TutorialSystem.TutorialMessageDatabase;
 using static FendeMex.Players.PlayerBehaviour;

@@ -1,4 +1,3 @@
-using FendeMex.Heroes;
 
 namespace FendeMex.Annalytics.gpgs
 {

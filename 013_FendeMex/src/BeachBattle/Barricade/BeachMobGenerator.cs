@@ -3,7 +3,6 @@ using PixelCharacter;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using FendeMex.VikingCharacters;
-using FendeMex.Equipment.EquippedItemData;
 using FendeMex.Game.World;
 namespace FendeMex.BeachBattle.Barricade
 {

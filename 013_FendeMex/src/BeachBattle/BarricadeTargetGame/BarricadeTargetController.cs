@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using System.Collections.Generic;
 using FendeMex.BeachBattle.Barricade;
 using FendeMex.Game;
-using FendeMex.UI;
 
 namespace FendeMex.BeachBattle.BarricadeTargetGame
 {

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using FendeMex.Game.PlayerProjectileSystem.GenericPhysicsProjectiles_NOVARIATION;
 
 namespace FendeMex.BeachBattle.BarricadeTargetGame
 {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using FendeMex.BeachBattle.Barricade;
 using FendeMex.Game;
 using FendeMex.HeroInfo.HeroSpecials;
-using FendeMex.UI;
 
 
 

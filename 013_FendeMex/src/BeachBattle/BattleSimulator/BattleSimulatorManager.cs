@@ -4,8 +4,6 @@ using FendeMex.BeachBattle;
 using FendeMex.Game.World.Data;
 using FendeMex.HeroInfo.HeroSpecials;
 using FendeMex.LandBattles.LandBattleTutorials;
-using FendeMex.UI;
-using FendeMex.UI.FullScreenUI;
 
 namespace FendeMex.BeachBattle.BattleSimulator
 {

@@ -2,13 +2,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD;
 using FendeMex.Game;
-using FendeMex.Game.PublicClasses;
-using FendeMex.GUI_COMPONENTS.Buttons;
-using FendeMex.TownMenu.Structures.Setup;
 using FendeMex.Gashapon.GashaponCalculator;
-using FendeMex.Game.SaveAndLoad.utility_classes;
 using FendeMex.TownMenu.World.MainLayer;
-using FendeMex.Chatbox;
 namespace FendeMex.BeachBattle.PVPBattleDisplay
 {
     class PVPBattleDisplayManager

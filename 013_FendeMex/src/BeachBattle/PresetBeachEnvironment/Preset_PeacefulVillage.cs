@@ -1,5 +1,4 @@
 using SEngine;
-using SEngine.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -7,7 +6,6 @@ using FendeMex;
 using FendeMex.BeachBattle;
 using FendeMex.BeachBattle.BeachEnvironment;
 using FendeMex.BeachBattle.EnvironmentData;
-using FendeMex.BeachBattle.Datatypes;
 
 namespace FendeMex.BeachBattle.PresetBeachEnvironment
 {

@@ -3,7 +3,6 @@ namespace FendeMex.Deprecated.Localization
 	using System.Linq;
 	using System.Collections.Generic;
 	using System;
-	using SEngine.FileInOut;
 	using SEngine;
 
 	/// <summary>

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using FendeMex.Network.Security;
 using FendeMex;
-using FendeMex.Windows;
-using FendeMex.Facebook.Events;
-using FendeMex.Network.Leaderboards;
 using SEngine;
-using FendeMex.EventBasedUI;
 using FendeMex.Network.Events;
 using FendeMex.Network;
 

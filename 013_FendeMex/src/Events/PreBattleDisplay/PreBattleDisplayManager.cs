@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Objects;
-using FendeMex.Core;
 using FendeMex.TownMenu;
 using FendeMex.Events.CurrentEvent;
 using FendeMex.Events.PartyManagement;

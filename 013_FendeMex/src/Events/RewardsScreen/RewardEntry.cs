@@ -9,8 +9,6 @@ using FendeMex.Gashapon.GachaRevealScreen.Chest.ItemGet;
 using FendeMex.Network;
 using FendeMex.Network.Events;
 using FendeMex.Gashapon;
-using SEngine.Tween;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Weapons;
 
 namespace FendeMex.Events.RewardsScreen

@@ -9,7 +9,6 @@ using FendeMex.Network.Events;
 using FendeMex.Gashapon;
 using FendeMex.HeroInfo;
 using FendeMex.Pets.InGame;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Weapons;
 using SEngine.Localization;
 using FendeMex.GenericUI;

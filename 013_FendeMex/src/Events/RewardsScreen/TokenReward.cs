@@ -8,7 +8,6 @@ using FendeMex.Network;
 using FendeMex.Network.Events;
 using FendeMex.Game.Tutorial;
 using FendeMex.Gashapon;
-using FendeMex.Network.LiveStats;
 using SEngine.Localization;
 using FendeMex.GenericUI;
 

@@ -1,4 +1,3 @@
-using GameSave;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using FendeMex.Boats;
-using FendeMex.Buildings;
 using static FendeMex.Game.GameBoat.BoatArmy;
 
 

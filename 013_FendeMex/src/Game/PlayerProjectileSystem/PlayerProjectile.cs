@@ -1,9 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Utility;
-using BlackBox.Game.Plants;
-using FendeMex.Townmenu;
-using BlackBox.Game.Effects.Inateria;
 using FendeMex.Weapons;
 using SEngine;
 using System.Collections.Generic;
@@ -12,8 +9,6 @@ using FendeMex.BeachBattle.Barricade;
 using FendeMex.TownMenu;
 using FendeMex.HeroInfo;
 using FendeMex.LandBattles;
-using FendeMex.Awards;
-using FendeMex.Inventory;
 using FendeMex.Game.ParticleSystems;
 using FendeMex.Audio;
 

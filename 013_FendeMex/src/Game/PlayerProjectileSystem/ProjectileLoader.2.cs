@@ -2,7 +2,6 @@ using System;
 using FendeMex.Game.ParticleSystems;
 using Microsoft.Xna.Framework;
 using SEngine;
-using FendeMex.Gameplay;
 using FendeMex.Utility;
 
 namespace FendeMex.Game.PlayerProjectileSystem

@@ -14,10 +14,8 @@ using FendeMex.Game.RowBar.Chain;
 using FendeMex.Game.RowBar.DrawableBar;
 using FendeMex.Game.RowBar.SweepPointer;
 using FendeMex.HeroInfo;
-using FendeMex.Inventory;
 using FendeMex.LandBattles;
 using FendeMex.LandBattles.BattleBar;
-using FendeMex.LandBattles.TouchControl;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.RoutePicker;
 

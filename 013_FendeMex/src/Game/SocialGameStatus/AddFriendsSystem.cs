@@ -8,8 +8,6 @@ using FendeMex.Network;
 using FendeMex.Network.Friends;
 using FendeMex.Game.SocialGameStatus.AddFriends;
 using FendeMex.Game.SocialGameStatus.AddFriends.AddFriendsMessage;
-using FendeMex.Net.Friends;
-using BrasaVel.Facebook;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex;
 
 namespace FendeMex.Game.SocialGameStatus

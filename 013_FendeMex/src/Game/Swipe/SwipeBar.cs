@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Input;
-using FendeMex.AppData;
 
 namespace FendeMex.Game.Swipe
 {

@@ -4,7 +4,6 @@ using SEngine;
 using FendeMex.Game.World.Data;
 using FendeMex.Game.World.Relics;
 using FendeMex.TownMenu;
-using SEngine.BitMapFonts;
 using FendeMex.GenericUI;
 using SEngine.Localization;
 

@@ -1,13 +1,10 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.BitMapFonts;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.Economy;
-using FendeMex.Game.Economy;
-using FendeMex.Game.Economy.Persistance;
 
 namespace FendeMex.Game.TownAttackIcon
 {

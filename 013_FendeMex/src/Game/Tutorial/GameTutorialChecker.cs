@@ -5,12 +5,10 @@ using SEngine.Rendering;
 
 using FendeMex.Game;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.Player.Upgrades;
 using FendeMex.Game.RowBar;
 
 using FendeMex.TownMenu.RoutePicker;
 
-using FendeMex.Players;
 
 using FendeMex.Game.Tutorial.TeachReloading;
 using FendeMex.Game.Tutorial.TeachShooting;

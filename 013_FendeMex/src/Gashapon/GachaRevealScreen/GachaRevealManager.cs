@@ -8,9 +8,6 @@ using FendeMex.LootUsage;
 using FendeMex.Pets.InGame;
 using FendeMex.TutorialSystem.TownMenuTutorial;
 using SEngine;
-using SEngine.Input.Touch.TouchTypes;
-using SEngine.Interface;
-using SEngine.Input.Touch;
 using FendeMex.Audio;
 namespace FendeMex.Gashapon.GachaRevealScreen
 {

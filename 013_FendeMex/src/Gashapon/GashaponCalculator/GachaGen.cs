@@ -2,18 +2,15 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.GenericUI;
 using FendeMex.LootUsage;
-using FendeMex.Game.Logic;
 using FendeMex.Weapons;
 using FendeMex.HeroInfo;
 using FendeMex.PVPRaid.Oponent;
 using FendeMex.Pets.InGame;
 using FendeMex.Gashapon.BlackHandGachaGenerator;
-using FendeMex.SocialWrapper;
 using FendeMex.TownMenu.RoutePicker;
 namespace FendeMex.Gashapon.GashaponCalculator
 {

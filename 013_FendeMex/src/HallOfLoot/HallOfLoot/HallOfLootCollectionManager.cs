@@ -2,11 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using EngineForUse;
-using InputForUse;
-using GraphicalForUse;
 using FendeMex.HallOfLoot.HallOfLoot;
-using FendeMex.Gashapon.GashaponInsides;
 using FendeMex.GenericUI;
 
 namespace FendeMex.HallOfLoot.HallOfLoot

@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
-using FendeMex.Camera;
 using FendeMex.Game;
 using FendeMex.LandBattles.Mounts;
-using FendeMex.RModes;
 
 namespace FendeMex.LandBattles.LandBattleCombat
 {

@@ -2,9 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using SEngine;
-using FendeMex.AssetStorageTypes;
 using FendeMex.LandBattles.BattleStart;
-using FendeMex.LandBattles.LandAndWaves;
 
 using FendeMex.LandBattles.LandBattleCombat;
 using FendeMex.LandBattles.LandBattleEnvironmentData;

@@ -1,6 +1,5 @@
 using Spring.Comms;
 
-using Spring.Messages;
 
 
 namespace FendeMex.Network.CloudSave

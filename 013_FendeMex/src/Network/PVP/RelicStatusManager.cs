@@ -2,7 +2,6 @@ using Spring.Comms;
 using FendeMex.Network.Messages.MessageTypes;
 using FendeMex.Network.PVP.RelicRequests;
 using FendeMex.Server;
-using FendeMex.Trophies;
 using FendeMex.Annalytics.gpgs;
 
 namespace FendeMex.Network.PVP

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using FendeMex.Trophies;
-using FendeMex.Trophies.WorldPage;
 
 namespace FendeMex.Network.PVP
 {

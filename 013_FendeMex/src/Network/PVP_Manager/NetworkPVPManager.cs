@@ -4,19 +4,15 @@ using System.Security.Authentication;
 
 
 
-using FendeMex.Network.MetaServer;
 using FendeMex.Network.Messages;
 using FendeMex.Network.Messages.MessageTypes;
 
-using FendeMex.Network.Messages.MessageGift;
 using FendeMex.Game.EnemyAttacks;
 
 
 
 using SEngine;
 
-using FendeMex.Network.Messages.GetMessagesFromServer;
-using FendeMex.Network.Messages.SendMessagesToServer;
 
 using FendeMex.Network.PVP.PlayerStatus;
 using FendeMex.PVPRaid.Oponent;

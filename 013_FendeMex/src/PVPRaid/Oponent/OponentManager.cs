@@ -1,8 +1,6 @@
 using Spring.Comms;
-using FendeMex.Network.ServerRequestPackageData;
 using FendeMex.Network.PVP.PlayerStatus;
 using FendeMex.Network.PVP;
-using FendeMex.Annalytics.Facebook;
 
 namespace FendeMex.PVPRaid.Oponent
 {

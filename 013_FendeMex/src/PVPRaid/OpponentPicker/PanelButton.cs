@@ -4,7 +4,6 @@ using SEngine;
 using SEngine.Localization;
 using Spring.Comms;
 using FendeMex.GenericUI;
-using SEngine.Sound;
 
 namespace FendeMex.PVPRaid.OpponentPicker
 {

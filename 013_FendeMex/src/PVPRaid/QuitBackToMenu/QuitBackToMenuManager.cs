@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.GenericUI;
-using FendeMex.Localization;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.SelvanexSignIn;

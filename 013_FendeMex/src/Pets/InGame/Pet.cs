@@ -4,8 +4,6 @@ using System;
 using FendeMex.Game.EnemyAttacks;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.PlayerProjectileSystem;
-using FendeMex.Pets.InGame.PetBehaviours;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.TownMenu;
 using FendeMex.Weapons;
 

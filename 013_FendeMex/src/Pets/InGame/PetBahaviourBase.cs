@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Objects;
-using FendeMex.Pets.InGame.PetComponents;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Weapons;
 
 namespace FendeMex.Pets.InGame

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using SEngine.Objects;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Weapons;
 
 namespace FendeMex.Pets.InGame

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System;
 using System.Collections.Generic;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.TownMenu;
 using FendeMex.Weapons;
 

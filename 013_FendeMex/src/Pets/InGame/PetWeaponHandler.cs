@@ -4,7 +4,6 @@ using FendeMex.Game;
 using FendeMex.Game.EnemyAttacks;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.PlayerProjectileSystem;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Weapons;
 
 namespace FendeMex.Pets.InGame

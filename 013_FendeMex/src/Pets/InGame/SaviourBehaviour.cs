@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Objects;
 using FendeMex.Game;
-using FendeMex.Pets.InGame.PetComponents;
-using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Weapons;
 
 namespace FendeMex.Pets.InGame

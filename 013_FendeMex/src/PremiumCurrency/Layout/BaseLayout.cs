@@ -4,10 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Input;
-using FendeMex.Layout;
 using FendeMex.GenericUI;
 using FendeMex.PremiumCurrency.Strings;
-using FendeMex.Modals;
 
 
 namespace FendeMex.PremiumCurrency.Layout

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Utility;
-using SEngine.Gameplay2D;
 using FendeMex.Icons;
-using FendeMex.Shops;
-using FendeMex.HUD;
 using FendeMex.GenericUI;
 
 namespace FendeMex.PremiumCurrency.Layout

@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
-using FendeMex.Bases;
 using FendeMex.Weapons;
-using FendeMex.PriceTag;
 using FendeMex.TownMenu.Recruitment.CurrentWeapons;
-using FendeMex.HUD;
 
 namespace FendeMex.PremiumCurrency.Layout
 {

@@ -4,18 +4,11 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
-using FendeMex.Bases;
 using FendeMex.Weapons;
 using FendeMex.Gashapon;
 using FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.Gashapon.GachaRevealScreen;
-using FendeMex.HUD;
-using FendeMex.Gashapon.BlackHandGachaGenerator.CoinPaths;
 using FendeMex.LootUsage;
-using FendeMex.Utility.VisualEffects;
-using SEngine.Constants;
-using FendeMex.Sound;
-using FendeMex.Weapons.WeaponEvolutionEffect;
 using FendeMex.Icons;
 
 namespace FendeMex.PremiumCurrency.Layout

@@ -2,14 +2,12 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
-using SEngine.Sprite;
 using FendeMex.Economy;
 using FendeMex.GenericUI;
 using FendeMex.Icons;
 using FendeMex.LootUsage;
 using FendeMex.PremiumCurrency.Layout.equipment;
 using FendeMex.PremiumCurrency.Strings;
-using FendeMex.Shopping.ShopTabs;
 using FendeMex.TownMenu;
 using FendeMex.Weapons;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Input;
-using SEngine.Timers;
 using System;
 using System.Collections.Generic;
 using FendeMex.Icons;

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Input;
 using SEngine.Localization;
-using SEngine.Timers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Input;
-using SEngine.Timers;
 using System;
 using System.Collections.Generic;
 using FendeMex.Icons;

@@ -4,7 +4,6 @@ using SEngine;
 using SEngine.Input;
 using FendeMex.GenericUI;
 using FendeMex.Icons;
-using FendeMex.Inventory;
 using FendeMex.PremiumCurrency.Strings;
 using FendeMex.TownMenu;
 using FendeMex.Utility;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using FendeMex.ConsumableItems;
 using FendeMex.PremiumCurrency.Layout;
 using FendeMex.TownMenu;
 

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using FendeMex.ConsumableItems;
 using FendeMex.PremiumCurrency.Layout;
 using FendeMex.PremiumCurrency.Strings;
 using FendeMex.Icons;

@@ -3,7 +3,6 @@ using SEngine;
 using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using PixelCharacter.Speech;
-using FendeMex.TownMenu.TownDisplay;
 using FendeMex.Game.World.Relics;
 using FendeMex.Game.World.Data;
 using FendeMex.GenericUI;

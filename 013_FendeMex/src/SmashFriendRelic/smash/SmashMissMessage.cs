@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.GenericUI;
-using FendeMex.NineSliceMenu;
 using FendeMex.SmashFriendRelic.SmashWorld;
 
 namespace FendeMex.SmashFriendRelic.smash

@@ -3,21 +3,12 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.HeroInfo;
-using FendeMex.Language;
 using FendeMex.LootUsage;
 using FendeMex.Network;
-using FendeMex.Popups.PopupTextTripleSheet;
-using FendeMex.ResourceAssets;
-using FendeMex.SceneDataManagement;
-using FendeMex.Sides;
-using FendeMex.TownMenu.Fishing;
-using FendeMex.TownMenu.OldShop;
 using FendeMex.TownMenu.Options;
 using FendeMex.TownMenu.World;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
 using FendeMex.VikingCharacters.CharacterManager.ShopKeepers;
-using FendeMex.VikingCharacters.Viking;
-using TRCHelper;
 
 namespace FendeMex.TownMenu.Alchemist
 {

@@ -2,7 +2,6 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.TownMenu.World;
-using FendeMex.SceneDataManagement;
 
 namespace FendeMex.TownMenu.AnimatedBitsManagement
 {

@@ -6,9 +6,6 @@ using SEngine;
 using FendeMex.Boats;
 using FendeMex.Game.GameBoat.BoatArmy;
 using FendeMex.Network;
-using FendeMex.ResourceAssets;
-using FendeMex.SceneDataManagement;
-using FendeMex.Sides;
 using FendeMex.TownMenu.World;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
 

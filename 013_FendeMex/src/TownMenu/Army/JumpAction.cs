@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using FendeMex.Network;
 using FendeMex.Boats;
-using FendeMex.SceneDataManagement;
 using PixelCharacter;
 using FendeMex.TownMenu.World;
 

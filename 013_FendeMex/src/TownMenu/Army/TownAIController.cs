@@ -4,29 +4,14 @@ using Microsoft.Xna.Framework.Input.Touch;
 using PixelCharacter;
 using PixelCharacter.AI;
 using SEngine;
-using SEngine.Physics.Collision.CollisionCheckers.PixelChecker;
 using FendeMex.Boats;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.GameBoat.BoatArmy;
 using FendeMex.HeroInfo;
-using FendeMex.Popups.PopupTextTripleSheet;
-using FendeMex.Popups.PopupTextTripleSheet.States;
-using FendeMex.PowerUps;
-using FendeMex.PowerUps.EffectData;
-using FendeMex.ResourceAssets;
-using FendeMex.SceneDataManagement;
-using FendeMex.Sides;
 using FendeMex.TownMenu.World;
 using FendeMex.VikingCharacters;
-using FendeMex.VikingCharacters.CharacterManager.Enemy;
-using FendeMex.VikingCharacters.CharacterManager.Enemy.FinalHandling;
-using FendeMex.VikingCharacters.CharacterManager.Enemy.MiniBoss;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
-using FendeMex.VikingCharacters.CharacterManager.Hero.HeroManagers;
-using FendeMex.VikingCharacters.CharacterManager.Hero.HeroManagers.EricHandling;
 using FendeMex.VikingCharacters.CharacterManager.ShopKeepers;
-using FendeMex.VikingCharacters.Viking;
-using TRCHelper;
 
 namespace FendeMex.TownMenu.Army
 {

@@ -6,43 +6,24 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 
-using TRCHelper;
 using SEngine;
 
 using PixelCharacter;
 
 using FendeMex.Network;
-using FendeMex.SceneDataManagement;
-using FendeMex.ResourceAssets;
-using FendeMex.Framework;
-using FendeMex.WeaponMenuMangagement.WeaponsListManagement.Weaponary;
-using FendeMex.Popups.PopupTextTripleSheet.States;
-using FendeMex.Popups.PopupTextTripleSheet;
 using FendeMex.Boats;
 using FendeMex.LootUsage;
-using FendeMex.Sides;
 using FendeMex.HeroInfo;
 
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.Fishing;
 using FendeMex.TownMenu.World;
-using FendeMex.TownMenu.OldShop;
 
-using FendeMex.VikingCharacters.CharacterManager.Enemy;
-using FendeMex.VikingCharacters.CharacterManager.Enemy.FinalHandling;
-using FendeMex.VikingCharacters.CharacterManager.Enemy.MiniBoss;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
-using FendeMex.VikingCharacters.CharacterManager.Hero.HeroManagers;
-using FendeMex.VikingCharacters.CharacterManager.Hero.HeroManagers.EricHandling;
 using FendeMex.VikingCharacters.CharacterManager.ShopKeepers;
 using FendeMex.VikingCharacters;
 
 using FendeMex.Game.GameBoat;
-using FendeMex.PowerUps;
-using FendeMex.PowerUps.EffectData;
 using FendeMex.Game.GameBoat.BoatArmy;
-using FendeMex.Game.Banner;
-using FendeMex.VikingCharacters.Viking;
 
 
 namespace FendeMex.TownMenu.Army

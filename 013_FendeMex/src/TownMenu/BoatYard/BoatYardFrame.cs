@@ -1,15 +1,12 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Camera;
 using SEngine.Localization;
 using FendeMex.GenericUI;
-using FendeMex.RaidBoard;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.BoatYard.BYardFrame;
 using FendeMex.TownMenu.BoatYard.BYardFrame.RevisedBYFrame;
 using FendeMex.TownMenu.World;
-using FendeMex.Tutorials;
 using FendeMex.VikingCharacters.CharacterManager;
 
 

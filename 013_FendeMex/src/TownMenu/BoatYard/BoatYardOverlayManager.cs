@@ -1,23 +1,15 @@
 using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FendeMex.OverlaySystem;
-using FendeMex.RaidBoard;
 using SEngine.Input;
 using FendeMex.TownMenu.BoatYard.BYardFrame.RevisedBYFrame;
 using FendeMex.TownMenu.Recruitment;
-using FendeMex.Assets;
-using FendeMex.ScreenMessaging;
 using SEngine.Localization;
 using FendeMex.VikingCharacters;
 using FendeMex.VikingCharacters.CharacterManager;
 using FendeMex.VikingCharacters.CharacterManager.ShopKeepers;
 using FendeMex.TownMenu.Recruitment.ShopHintText;
-using FendeMex.VikingCharacters.CharacterManager.Recruit;
 using FendeMex.TownMenu.NewBoatReveal;
-using SEngine.Camera;
-using FendeMex.VikingCharacters.CharacterManager.Weapon;
-using FendeMex.WeaponSystem;
 
 namespace FendeMex.TownMenu.BoatYard
 {

@@ -6,12 +6,7 @@ using FendeMex.TownMenu.World;
 using FendeMex.TownMenu.World.MainLayer;
 using FendeMex.TownMenu.World.FrontTreeLayer;
 using SEngine.Input;
-using FendeMex.Assets;
-using FendeMex.TownMenu.Scroll;
 using SEngine.Localization;
-using FendeMex.TownMenu.Navigation;
-using FendeMex.ScreenMessaging;
-using FendeMex.WeaponSystem;
 
 namespace FendeMex.TownMenu.BoatYard
 {

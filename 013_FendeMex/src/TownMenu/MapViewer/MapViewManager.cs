@@ -5,17 +5,12 @@ using SEngine;
 using FendeMex.GenericUI;
 using SEngine.Localization;
 using FendeMex.HeroInfo;
-using FendeMex.TinyCharacters;
 using FendeMex.TownMenu.MapViewer.Icons;
 using FendeMex.TownMenu.MapViewer.SpecialFrame;
 using FendeMex.TownMenu.MapViewer.Waves;
 using FendeMex.TownMenu.MapViewer.Waves.Icons;
 using FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen;
-using FendeMex.TownMenu.MyTeam;
-using FendeMex.TownMenu.MyTeam.UIStuff;
 using FendeMex.TownMenu.RoutePicker;
-using FendeMex.CharacterProgression;
-using TinyEnums;
 using SEngine.Objects;
 using FendeMex.TownMenu.ReturnFromRaid;
 

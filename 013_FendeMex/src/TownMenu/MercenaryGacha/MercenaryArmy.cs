@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using PixelCharacter.Speech;
 using System.Collections.Generic;
-using FendeMex.CharacterSheetData;
 using FendeMex.TownMenu.MercenaryGacha.BoatScene;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.PremiumCurrencyDisplay;

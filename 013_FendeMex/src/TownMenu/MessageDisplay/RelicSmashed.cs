@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Annalytics.gpgs;
 
-using FendeMex.PrestigeTasks;
 using FendeMex.HeroInfo;
 using FendeMex.Vallhalla.VallhalaCharcters;
 

@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FendeMex.Game.GameChest;
-using FendeMex.TownMenu.NewChest;
 using Microsoft.Xna.Framework.Content;
 using FendeMex.Boats;
 namespace FendeMex.TownMenu.NewBoatReveal

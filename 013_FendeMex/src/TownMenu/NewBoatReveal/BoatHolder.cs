@@ -4,9 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Objects;
-using SEngine.Info;
 using FendeMex.Boats;
-using FendeMex.TownMenu.SailorFrame;
 
 namespace FendeMex.TownMenu.NewBoatReveal
 {

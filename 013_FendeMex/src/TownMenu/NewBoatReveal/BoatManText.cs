@@ -8,21 +8,13 @@ using PixelCharacter.Speech;
 using PixelCharacter.CharacterDatas;
 using SEngine;
 using SEngine.Objects;
-using SEngine.Info;
-using FendeMex.VikingCharacters.Main;
-using FendeMex.TownMenu.SailorFrame;
-using FendeMex.Boats.PlayerBoat;
 using FendeMex.Boats;
 using FendeMex.GenericUI;
 using FendeMex.Economy;
 using FendeMex.LandBattles.SiegeTower;
 using FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView;
-using FendeMex.TownMenu.SocialFrame.FindFriend;
-using FendeMex.TownMenu.LogInFrame;
 using FendeMex.LandBattles;
-using FendeMex.TownMenu.BountyMenu;
 
-using SEngine.ScreenInfo;
 using FendeMex.VikingCharacters.VillagePeople;
 using SEngine.Localization;
 

@@ -2,8 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Objects;
-using SEngine.Info;
-using FendeMex.Boats.PlayerBoat;
 using FendeMex.GenericUI;
 using FendeMex.Economy;
 using FendeMex.LandBattles.SiegeTower;

@@ -1,15 +1,12 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Network;
-using FendeMex.ResourceAssets;
 using FendeMex.TownMenu.World;
 using FendeMex.TownMenu.Options.owls;
 using FendeMex.TownMenu.Options.OptionsSubScreen;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
 using FendeMex.VikingCharacters.CharacterManager.ShopKeepers;
-using FendeMex.TownMenu.Shop;
 using FendeMex.Adverrtising;
-using FendeMex.TownMenu.AdvertData;
 
 
 namespace FendeMex.TownMenu.Options

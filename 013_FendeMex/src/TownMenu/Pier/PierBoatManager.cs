@@ -10,11 +10,9 @@ using SEngine;
 using SEngine.Input;
 using SEngine.Text;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.MenuMap;
 using FendeMex.Game.GameBoat;
 using FendeMex.Boats;
 using FendeMex.Game.GameBoat.WaterSplash;
-using SEngine.Camera;
 using FendeMex.TownMenu.ShortCuts;
 
 namespace FendeMex.TownMenu.Pier

@@ -8,7 +8,6 @@ using FendeMex.VikingCharacters.CharacterManager;
 using SEngine;
 using SEngine.Input;
 using SEngine.Text;
-using SEngine.Camera;
 using FendeMex.VikingCharacters.VillagePeople.PierGuy;
 using FendeMex.TownMenu.ShortCuts;
 

@@ -7,7 +7,6 @@ using FendeMex.VikingCharacters.CharacterManager;
 using SEngine;
 using SEngine.Input;
 using SEngine.Text;
-using FendeMex.TownMenu.MenuMap;
 using Microsoft.Xna.Framework.Content;
 using FendeMex.TownMenu.ShortCuts;
 

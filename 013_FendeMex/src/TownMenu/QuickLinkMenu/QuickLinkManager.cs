@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Editor;
-using SEngine.Editor.Attributes;
 using FendeMex.TownMenu.ShortCuts;
 namespace FendeMex.TownMenu.QuickLinkMenu {
     /// <summary>

@@ -4,9 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 using SEngine;
 using SEngine.Localization;
-using SEngine.Platform;
 using FendeMex.GenericUI;
-using FendeMex.MenuWorldMapCamPos;
 using FendeMex.PremiumCurrency;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.TownMenu.ShortCuts;

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Cameras;
 using MonoGame.Framework.Utilities;
 using SEngine.Input;
 using FendeMex.TownMenu.HeadingsManager;

@@ -1,4 +1,3 @@
-using FendeMex.Utilities;
 
 namespace FendeMex.TownMenu.RoutePicker
 {

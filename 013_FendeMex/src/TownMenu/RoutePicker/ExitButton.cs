@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using SEngine;
 using FendeMex.GenericUI;
-using ModOneContent;
 
 namespace FendeMex.TownMenu.RoutePicker
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SEngine;
 using FendeMex.TownMenu.ShortCuts;
-using FendeMex.TownMenu.ShortCuts.Overrides;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Gashapon;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.TownMenu.MainMenu;
-using ModOneContent;
 
 namespace FendeMex.TownMenu.SeasonalEvents
 {

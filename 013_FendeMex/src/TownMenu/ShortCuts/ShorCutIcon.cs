@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FendeMex.Game.ButtonManager;
 using FendeMex.TownMenu.TextBoxBuutons;
 using FendeMex.TutorialSystem.TownMenuTutorial;
 

@@ -1,15 +1,12 @@
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using SEngine;
-using FendeMex.AchievementSystem;
 using FendeMex.TownMenu.UIComponents;
-using FendeMex.Utilities;
 using FendeMex.TutorialSystem.TownMenuTutorial;
 using FendeMex.TownMenu.MainMenu;
 using FendeMex.TownMenu.CampFire;
 using FendeMex.VikingCharacters.VillagePeople.TravellingMerchent;
 using System.Collections.Generic;
-using ModOneContent;
 
 namespace FendeMex.TownMenu.ShortCuts
 {

@@ -4,7 +4,6 @@ using SEngine;
 using System;
 using System.Collections.Generic;
 using FendeMex;
-using FendeMex.Oven;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.GenericUI;
 using FendeMex.LootUsage;

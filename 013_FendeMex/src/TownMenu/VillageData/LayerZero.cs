@@ -3,7 +3,6 @@ using SEngine;
 using System;
 using System.Collections.Generic;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.StyleShop;
 
 namespace FendeMex.TownMenu.VillageData
 {

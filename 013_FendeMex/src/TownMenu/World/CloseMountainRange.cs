@@ -2,9 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Game.World.Data;
 using SEngine;
-using SEngine.Display3D.FilledRect;
-using SEngine.Graphics.SpriteSheet;
-using SEngine.Render_Engine;
 
 namespace FendeMex.TownMenu.World
 {

@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu.World.Sky;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
-using SEngine.Display3D.FilledRect;
-using SEngine.Graphics.SpriteSheet;
-using SEngine.Render_Engine;
 
 namespace FendeMex.TownMenu.World
 {

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Input;
 
 using SEngine;
 
-using SEngine.Graphics;
   
 
 namespace FendeMex.TownMenu.World

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using FendeMex.TownMenu.World.FrontTreeLayer;
 using FendeMex.TownMenu.World.MainLayer;
 using FendeMex.TownMenu.World.TreeLayer;
-using SEngine.Graphics;
 using SEngine.Input;
-using VikingEngine.ToGG.ToggEpicBattle.MapSquare;
 
 namespace FendeMex.TownMenu.World
 {

@@ -1,15 +1,9 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
-using VikingEngine.ToGG.MoonFall;
-using VikingEngine.ToGG.ToggEpicBattle.MapSquare;
 using SEngine;
-using SEngine.Display3D.FilledRect;
-using SEngine.Graphics.SpriteSheet;
-using SEngine.Render_Engine;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu.World;
-using VikingEngine.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 namespace FendeMex.TownMenu.World

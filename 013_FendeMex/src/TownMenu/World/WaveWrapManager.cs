@@ -6,14 +6,10 @@ using FendeMex.Game.Camera;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu.Army;
-using FendeMex.TownMenu.Home.BaseLayer.MoneyStuff;
 using FendeMex.TownMenu.Options;
 using FendeMex.TownMenu.World.IdleGame;
 using FendeMex.TownMenu.World.MainLayer;
-using FendeMex.Viking.Characters;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
-using VikingEngine.ToGG.ToggEpicBattle.HeroRPG.TalentPointsPower;
-using VikingEngine.ToGG.ToggEpicBattle.Message;
 
 namespace FendeMex.TownMenu.World
 {

@@ -2,22 +2,10 @@ using FendeMex.Game.GameBoat;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using FendeMex.Game.AssetManagement;
 using FendeMex.Game.World;
-using FendeMex.Game.World.Mountain;
-using FendeMex.Game.World.MushroomComponents;
-using FendeMex.Game.World.ParticleClouds;
-using FendeMex.Game.World.Rock;
-using FendeMex.Game.World.Tree;
-using FendeMex.Game.WorldRockAndWaves.World.Rock;
-using FendeMex.Game.WorldRockAndWaves.World.Wave;
 using FendeMex.TownMenu.Army;
 using FendeMex.TownMenu.MainMenu;
 using FendeMex.TownMenu.RoutePicker;
-using FendeMex.TownMenu.World.Mountain;
-using FendeMex.TownMenu.World.SkyManager;
-using FendeMex.TownMenu.World.Tree;
-using FendeMex.TownMenu.World.TronLine;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
 
 namespace FendeMex.TownMenu.World

@@ -1,15 +1,12 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FendeMex.TownMenu.Advert;
 using FendeMex.TownMenu.Army;
-using FendeMex.TownMenu.ClashMode;
 using FendeMex.TownMenu.MainMenu;
 using FendeMex.TownMenu.TitleScreen;
 using FendeMex.TownMenu.World.IdleGame;
 using FendeMex.TownMenu.World.MainLayer;
 using FendeMex.TownMenu.World.Sky;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
-using SEngine.Display3D.FilledRect;
 
 namespace FendeMex.TownMenu.World
 {

@@ -2,18 +2,15 @@ using System.Collections.Generic;
 using FendeMex.Boats;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.ShortCuts;
-using FendeMex.VikingCharacters.TownMenu;
 using FendeMex.VikingCharacters.VillagePeople;
 using FendeMex.Annalytics.gpgs;
 using FendeMex.Network.Messages.MessageTypes;
-using FendeMex.Helpers;
 using SEngine.Localization;
 using FendeMex.TownMenu.BoatYard;
 using FendeMex.Economy;
 using FendeMex.LootUsage;
 using FendeMex.TownMenu.QuickLinkMenu;
 using FendeMex.Game;
-using FendeMex.Game.GameEndTypes;
 
 namespace FendeMex.TutorialSystem.TownMenuTutorial
 {

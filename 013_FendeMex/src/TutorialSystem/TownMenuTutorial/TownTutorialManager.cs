@@ -1,7 +1,5 @@
 using FendeMex.VikingCharacters.VillagePeople;
 using FendeMex.VikingCharacters.VillagePeople.PierGuy;
-using FendeMex.VikingCharacters.TownMenu;
-using FendeMex.TownMenu.EventHandling;
 using FendeMex.TownMenu.ShortCuts;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.QuickLinkMenu;

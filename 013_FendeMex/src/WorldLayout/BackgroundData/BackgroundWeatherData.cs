@@ -1,5 +1,4 @@
 using FendeMex.Game.World.Data;
-using FendeMex.TheGame.WorldManager;
 
 namespace FendeMex.WorldLayout.BackgroundData
 {

@@ -24,7 +24,6 @@ using FendeMex.GenericUI;
 using FendeMex.PVPRaid.Oponent;
 using FendeMex.PVPRaid.BattleScreen.NemesisBattle;
 
-using FendeMex.PVPAllies;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD
 {

@@ -1,4 +1,3 @@
-using FendeMex.Game.PublicClasses;
 namespace FendeMex.BeachBattle.PVPBattleDisplay.PVP_LossHandler
 {
     /// <summary>

@@ -1,16 +1,13 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using SEngine;
-using FendeMex.Events.Gameplay.ScoraTickers;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu;
-using FendeMex.Encon_Tracker;
 
 namespace FendeMex.Events.PartyManagement.PartyMember
 {

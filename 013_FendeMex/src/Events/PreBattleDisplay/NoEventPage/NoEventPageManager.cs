@@ -4,10 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using PixelCharacter;
 using FendeMex.Events.PreBattleDisplay;
-using FendeMex.Game.Speech;
 using FendeMex.GenericUI;
 using FendeMex.Game.Tutorial;
-using SocialManager;
 
 namespace FendeMex.Events.PreBattleDisplay.NoEventPage
 {

@@ -6,7 +6,6 @@ using FendeMex.Events;
 using FendeMex.Events.PreBattleDisplay;
 using FendeMex.Network;
 using FendeMex.Game;
-using FendeMex.BackEnd.Network.Party;
 
 namespace FendeMex.Events.PreBattleDisplay.Party
 {

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using FendeMex.GameObjects;
 using FendeMex.Game.Tutorial;
 using FendeMex.GenericUI;
 

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.GameObjects;
 using SEngine.Localization;
 using SEngine.Objects;
 using FendeMex.Network;

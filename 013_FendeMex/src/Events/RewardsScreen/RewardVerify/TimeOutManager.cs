@@ -6,7 +6,6 @@ using FendeMex.Gashapon.GachaRevealScreen.Chest.ItemGet;
 using FendeMex.Network;
 using FendeMex.Game.Tutorial;
 using FendeMex.Gashapon;
-using FendeMex.Network.LiveStats;
 using SEngine.Buttons;
 using FendeMex.GenericUI;
 

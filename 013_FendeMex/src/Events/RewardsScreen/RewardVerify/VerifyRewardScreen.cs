@@ -7,7 +7,6 @@ using FendeMex.Events.CurrentEvent;
 using FendeMex.GenericUI;
 using FendeMex.Gashapon;
 using FendeMex.Network;
-using FendeMex.Network.LiveStats;
 using FendeMex.Network.Events;
 
 namespace FendeMex.Events.RewardsScreen.RewardVerify

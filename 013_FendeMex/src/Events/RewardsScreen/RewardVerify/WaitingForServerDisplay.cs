@@ -1,7 +1,6 @@
 using System;
 using PixelCharacter.Speech;
 using SEngine;
-using SEngine.GameObjects;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;

@@ -5,8 +5,6 @@ using SEngine.Objects;
 using FendeMex.Utility;
 using FendeMex.TownMenu;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.Projectiles;
-using FendeMex.Game.Environment;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
 {

@@ -1,10 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.CameraClasses;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.GameObjects.GameObject_Effects.GameObject_Decals;
-using FendeMex.Game.Particles_Visual_Effects.Particle_System_Interaction_Manager;
 using FendeMex.Utility;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles

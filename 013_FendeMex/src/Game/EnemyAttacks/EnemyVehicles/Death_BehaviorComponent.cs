@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
 using SEngine;
-using SEngine.CameraClasses;
-using FendeMex.Game.Particles_Visual_Effects.Particle_Systems;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
 {

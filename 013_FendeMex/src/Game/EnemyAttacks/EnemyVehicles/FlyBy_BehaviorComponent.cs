@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using SEngine;
-using SEngine.CameraClasses;
 using FendeMex.TownMenu;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles

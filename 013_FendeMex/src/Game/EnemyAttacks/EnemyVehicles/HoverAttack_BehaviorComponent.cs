@@ -2,12 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.CameraClasses;
-using SEngine.Global;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.GameObjects.GameObject_Effects.GameObject_Decals;
-using FendeMex.Game.Particles_Visual_Effects.Particle_Systems;
-using FendeMex.Game.Particles_Visual_Effects.Particle_System_Interaction_Manager;
 using FendeMex.Utility;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles

@@ -2,16 +2,11 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using MonoGame.Extended.Tiled;
 using System.Linq;
-using MonoGame.Extended;
 using Microsoft.Xna.Framework.Content;
 using SEngine;
 using SEngine.Animation;
-using SEngine.Timers;
 using FendeMex.TownMenu;
-using FendeMex.Game.IAP;
-using FendeMex.SGameGui;
 using Spring.Comms;
 using FendeMex.Utility;
 

@@ -1,6 +1,4 @@
 using Microsoft.Xna.Framework;
-using SEngine.CameraClasses;
-using FendeMex.Game.GameObjects.GameObject_Effects.GameObject_Decals;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
 {

@@ -2,19 +2,12 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using MonoGame.Extended.Tiled;
 using System.Linq;
-using MonoGame.Extended;
 using Microsoft.Xna.Framework.Content;
 using SEngine;
 using SEngine.Animation;
-using SEngine.Timers;
 using FendeMex.TownMenu;
-using FendeMex.Game.IAP;
-using FendeMex.SGameGui;
 using Spring.Comms;
-using FendeMex.Endless_Mode.Challenges;
-using FendeMex.Game.BossBattle;
 using FendeMex.Utility;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles

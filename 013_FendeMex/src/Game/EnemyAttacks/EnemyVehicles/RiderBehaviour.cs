@@ -6,7 +6,6 @@ using SEngine.Objects;
 using System.Collections.Generic;
 using FendeMex.Game.Camera;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.Map;
 using FendeMex.Game.ParticleSystems;
 using FendeMex.Utility;
 

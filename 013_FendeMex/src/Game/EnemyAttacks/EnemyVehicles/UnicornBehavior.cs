@@ -5,13 +5,10 @@ using SEngine.Objects;
 using System;
 using System.Collections.Generic;
 using FendeMex.Game.Camera;
-using FendeMex.Game.EnemyProjectiles;
 using FendeMex.Game.GameBoat;
-using FendeMex.Helpers;
 using FendeMex.Game.ParticleSystems;
 using FendeMex.TownMenu;
 using FendeMex.Utility;
-using FendeMex.Game.Map;
 using FendeMex.Game.GameBoat.Pickups.Drops;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -14,7 +13,6 @@ using SEngine.Particles;
 
 using FendeMex.Utility;
 using FendeMex.TownMenu;
-using FendeMex.Utility.SmartPath;
 
 using FendeMex.Game.EnemyAttacks.EnemyProjectileComponent;
 #endregion

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SEngine;
 using FendeMex.Game.EnemyAttacks.EnemyProjectileComponent;
 using Microsoft.Xna.Framework;
-using FendeMex.UI;
 using FendeMex.TownMenu;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Utility;

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles;
-using FendeMex.Game.EventStuff;
 using FendeMex.TownMenu.RoutePicker;
 
 namespace FendeMex.Game.EnemyAttacks.WaveController

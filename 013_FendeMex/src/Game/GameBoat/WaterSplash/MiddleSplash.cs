@@ -1,13 +1,9 @@
 using SEngine;
 using FendeMex.Utility;
 using FendeMex.Data;
-using FendeMex.UI;
-using FendeMex.Simulation;
-using FendeMex.Level;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Newtonsoft.Json;
-using SGUI;
 using Android.Graphics;
 
 namespace FendeMex.Game.GameBoat.WaterSplash

@@ -1,4 +1,3 @@
-using GooglePlayGames.BasicApi.Nearby;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;

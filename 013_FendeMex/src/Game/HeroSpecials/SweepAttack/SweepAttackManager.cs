@@ -4,7 +4,6 @@ using FendeMex.Game;
 using FendeMex.Game.EnemyAttacks;
 using FendeMex.Game.PlayerProjectileSystem;
 using FendeMex.Game.Camera;
-using FendeMex.Game.SortofMaster;
 using FendeMex.Game.GameBoat;
 
 using FendeMex.Weapons;

@@ -1,20 +1,11 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FendeMex.Critters;
 using FendeMex.GenericUI;
 using FendeMex.Game.RowBar.Balancing;
-using FendeMex.Game.PlayerInformation;
 using FendeMex.HeroInfo;
-using FendeMex.GoldGame;
 using SEngine;
 using FendeMex.Game.AttackButton;
-using FendeMex.Game.ActiveSkills.OlympicTorch;
-using FendeMex.GameBalancing.OlympicTorch;
-using FendeMex.Game.OlympicTorch;
-using FendeMex.Game.ActiveSkills.Specials;
-using FendeMex.Game.ActiveSkills.MerchantButtonHelp;
 using FendeMex.TownMenu;
-using FendeMex.LandBattles.BattleBar.BattleBarTabs;
 using SEngine.Text;
 
 namespace FendeMex.Game.RowBar.DrawableBar

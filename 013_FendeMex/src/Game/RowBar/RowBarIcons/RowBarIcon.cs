@@ -2,7 +2,6 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Game.RowBar.Balancing;
-using FendeMex.Game.PlayerInformation;
 namespace FendeMex.Game.RowBar.RowBarIcons
 {
     /// <summary>

@@ -3,12 +3,9 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Network;
-using FendeMex.Net.Friends;
 using BrasaVel.Facebook;
-using FendeMex.Net.Social;
 using FendeMex.Network.Friends;
 using FendeMex.Game.SocialGameStatus.AddFriends.WaitingForVikingsIDDisplay;
-using FendeMex.Network.Messages.RequestMessages.FriendMessages;
 
 namespace FendeMex.Game.SocialGameStatus.AddFriends
 {

@@ -4,24 +4,17 @@ using SEngine;
 using Localization = SEngine.Localization;
 
 
-using FendeMex.TownMenu.SceneTransition;
 
 
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.Game.World.Data;
 using FendeMex.Events.CurrentEvent;
 using FendeMex.TownMenu.World;
-using FendeMex.Game.World.Xmas;
-using FendeMex.Game.World.GameSky;
 using FendeMex.Game.World.Weather;
 using FendeMex.WorldLayout;
-using FendeMex.WorldLayout.LightingHolder;
 using FendeMex.WorldLayout.BackgroundData;
 using FendeMex.BeachBattle.EnvironmentData;
-using FendeMex.Delivery;
-using FendeMex.Delivery.Weather;
 using FendeMex.BeachBattle.BattleSimulator;
-using FendeMex.BeachBattle.Ennemy;
 
 
 

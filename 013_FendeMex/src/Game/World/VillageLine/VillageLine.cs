@@ -7,7 +7,6 @@ using SEngine.Rendering;
 using FendeMex.BeachBattle;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.HotTubBonus;
 namespace FendeMex.Game.World.VillageLine
 {
     /// <summary>

@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using FendeMex;
 using SEngine;
-using SEngine.Input.Touch.TouchTypes;
-using SEngine.Interface;
 namespace FendeMex.Gashapon.GachaRevealScreen.AwardHUD
 {
 	/// <summary>

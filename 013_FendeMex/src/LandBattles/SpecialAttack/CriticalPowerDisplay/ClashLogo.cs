@@ -6,7 +6,6 @@ using FendeMex.Economy;
 using FendeMex.HeroInfo;
 using FendeMex.HeroInfo.HeroSpecials;
 using FendeMex.LandBattles.LandBattleTutorials;
-using FendeMex.LandBattles.SEngineLandBattleWrapper;
 
 namespace FendeMex.LandBattles.SpecialAttack.CriticalPowerDisplay
 {

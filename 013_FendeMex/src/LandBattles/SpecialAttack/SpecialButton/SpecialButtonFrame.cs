@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.HeroInfo.HeroSpecials;
-using FendeMex.TownMenu.TutorialArrows;
 
 namespace FendeMex.LandBattles.SpecialAttack.SpecialButton
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FendeMex.Interfaces;
 
 namespace FendeMex.LandBattles.igc.IGCText
 {

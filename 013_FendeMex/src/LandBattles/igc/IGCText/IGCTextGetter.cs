@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using FendeMex.LandBattles.igc;
-using FendeMex.LandBattles.storyMode;
-using FendeMex.LandBattles.terrainEnvironment;
-using FendeMex.LandBattles.towns;
 
 namespace FendeMex.LandBattles.igc.IGCText
 {

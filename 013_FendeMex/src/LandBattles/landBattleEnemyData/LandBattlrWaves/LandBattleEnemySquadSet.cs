@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FendeMex.LandBattles.landBattleEnemyData.UnitTypes;
-using FendeMex.LandBattles.GameParameters;
 using SEngine.Localization;
 namespace FendeMex.LandBattles.landBattleEnemyData.LandBattlrWaves
 {

@@ -1,5 +1,4 @@
 using FendeMex.Game.World.Data;
-using FendeMex.LandBattles.landBattleEnemyData.LandBattlrSquads;
 using FendeMex.LandBattles.landBattleEnemyData.UnitTypes;
 using FendeMex.TownMenu.World;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.LandBattles.landBattleEnemyData.UnitTypes;
 using FendeMex.HeroInfo.HeroSpecials;
-using FendeMex.LandBattles.GameParameters;
 namespace FendeMex.LandBattles.landBattleEnemyData.LandBattlrWaves
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using FendeMex.Game_Play;
 using FendeMex.Network.Social;
 using FendeMex.PVPRaid.Oponent;
 

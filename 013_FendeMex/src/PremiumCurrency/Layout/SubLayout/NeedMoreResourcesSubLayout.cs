@@ -7,7 +7,6 @@ using FendeMex.GenericUI;
 using FendeMex.Icons;
 using FendeMex.PremiumCurrency.Strings;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.Blackhand;
 
 namespace FendeMex.PremiumCurrency.Layout.SubLayout;
 

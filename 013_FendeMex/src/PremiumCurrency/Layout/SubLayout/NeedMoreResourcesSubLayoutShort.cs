@@ -6,7 +6,6 @@ using FendeMex;
 using FendeMex.GenericUI;
 using FendeMex.PremiumCurrency.Strings;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.Blackhand;
 
 namespace FendeMex.PremiumCurrency.Layout.SubLayout;
 

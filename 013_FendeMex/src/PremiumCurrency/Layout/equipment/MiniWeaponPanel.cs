@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using FendeMex.Inventory;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.Recruitment.CurrentWeapons;
 using FendeMex.TownMenu.Recruitment.WeaponsAssignment;

@@ -6,11 +6,8 @@ using SEngine;
 using SEngine.Input;
 using SEngine.Localization;
 using FendeMex.GenericUI;
-using FendeMex.PvP;
-using FendeMex.RaidBoard;
 using FendeMex.TutorialSystem;
 using FendeMex.TownMenu.Recruitment;
-using FendeMex.TownMenu.Recruitment.RecruitGridFrame.HelperFiles;
 using FendeMex.TownMenu.BoatYard.BYardFrame.Buttons;
 using FendeMex.TownMenu.NewBoatReveal;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Text;
-using FendeMex.Assets;
 using FendeMex.GenericUI;
 
 namespace FendeMex.TownMenu.BoatYard.BYardFrame

@@ -5,7 +5,6 @@ using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
 using FendeMex.Gashapon;
-using FendeMex.Game.Daily;
 using FendeMex.LootUsage;
 
 namespace FendeMex.TownMenu.Dailies.Calendar

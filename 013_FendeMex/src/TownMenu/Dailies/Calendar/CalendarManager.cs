@@ -5,7 +5,6 @@ using SEngine;
 using SEngine.Localization;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.Gashapon;
-using FendeMex.Game.Daily;
 
 namespace FendeMex.TownMenu.Dailies.Calendar
 {

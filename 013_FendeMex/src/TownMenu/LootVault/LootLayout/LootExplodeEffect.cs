@@ -3,7 +3,6 @@ namespace FendeMex.TownMenu.LootVault.LootLayout;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using FendeMex.GenericObject;
 
 /// <summary>
 /// One reusable explosion; a new one is refused while the current one is still playing.

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Text;
 using FendeMex.GenericUI;
-using FendeMex.Properties;
 using FendeMex.TownMenu.MapViewer.Waves.Icons.IconPopUp;
 
 namespace FendeMex.TownMenu.MapViewer.Icons

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 
 using SEngine;
 using SEngine.Localization;
-using FendeMex.Battle;
 using FendeMex.GenericUI;
 using FendeMex.Network.Social.GameFriendViewer;
 using FendeMex.TownMenu.TextBoxBuutons;

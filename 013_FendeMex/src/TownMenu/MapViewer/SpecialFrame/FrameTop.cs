@@ -3,9 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 using SEngine;
-using FendeMex.Battle;
 using FendeMex.GenericUI;
-using FendeMex.TownMenu.MapViewer.LeaderBoards;
 using FendeMex.TownMenu.ReturnFromRaid;
 using SEngine.Localization;
 namespace FendeMex.TownMenu.MapViewer.SpecialFrame

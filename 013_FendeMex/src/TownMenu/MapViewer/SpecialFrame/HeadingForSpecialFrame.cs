@@ -5,7 +5,6 @@ using SEngine;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.ReturnFromRaid;
 using SEngine.Localization;
-using FendeMex.Battle;
 namespace FendeMex.TownMenu.MapViewer.SpecialFrame
 {
     /// <summary>

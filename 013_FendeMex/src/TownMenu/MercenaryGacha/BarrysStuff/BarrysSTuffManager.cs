@@ -1,6 +1,5 @@
 using SEngine;
 using FendeMex.LandBattles.SpecialAttack.AttackRender.AttackFullscreenBlackOut;
-using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.BlankSceneForHeroesStuff;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using FendeMex.GenericUI;

@@ -1,7 +1,6 @@
 using SEngine;
 using System;
 using System.Collections.Generic;
-using FendeMex.Gameplay.GraphicalAssets;
 using FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.HeroInfo;
 using FendeMex.Weapons;

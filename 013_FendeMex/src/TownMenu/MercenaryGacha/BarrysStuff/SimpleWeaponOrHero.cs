@@ -1,15 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Readers;
-using SEngine.Writers;
-using FendeMex.Content;
 using FendeMex.Gashapon;
-using FendeMex.Mercenaries;
-using FendeMex.Mercenaries.Inventory;
-using FendeMex.Mercenaries.Inventory.Transaction;
-using FendeMex.Shared.DataModels;
-using FendeMex.Utils;
 using FendeMex.Weapons;
 
 namespace FendeMex.TownMenu.MercenaryGacha.BarrysStuff

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FendeMex.CharacterSheetData;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls;
 

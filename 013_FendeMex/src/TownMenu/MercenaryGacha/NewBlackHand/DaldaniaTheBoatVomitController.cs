@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Boats;
 using FendeMex.TownMenu.MercenaryGacha.BoatScene;
-using FendeMex.TownMenu.MercenaryGacha.MenuTopBar;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.DaldaniaAnimations;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.PremiumCurrencyDisplay;
 

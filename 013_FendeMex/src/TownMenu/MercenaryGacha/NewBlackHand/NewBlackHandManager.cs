@@ -7,7 +7,6 @@ using FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.TownMenu.MercenaryGacha.BarrysStuff;
 using FendeMex.TownMenu.MercenaryGacha.BoatScene;
-using FendeMex.TownMenu.MercenaryGacha.MenuTopBar;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.PremiumCurrencyDisplay;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls;
 using FendeMex.TutorialSystem.TownMenuTutorial;

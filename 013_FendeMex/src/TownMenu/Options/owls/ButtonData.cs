@@ -1,4 +1,3 @@
-using SEngine.UI;
 using SEngine;
 using Microsoft.Xna.Framework;
 

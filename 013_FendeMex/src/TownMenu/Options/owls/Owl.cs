@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework.Graphics;
 
 using SEngine;
-using SEngine.UI;
 using SEngine.Input;
 using Microsoft.Xna.Framework;
 

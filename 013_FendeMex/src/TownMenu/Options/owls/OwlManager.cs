@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
 
 using SEngine;
-using SEngine.UI;
 using SEngine.Input;
 using Microsoft.Xna.Framework;
 

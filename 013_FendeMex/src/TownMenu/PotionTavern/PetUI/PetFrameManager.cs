@@ -9,13 +9,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.Storage;
 using SEngine;
-using SEngine.Interfaces;
-using SEngine.EffectsAndLayers;
 using SEngine.Animation;
-using SEngine.Maths;
 using FendeMex;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using Units = FendeMex.UnitsAndAbilities.Units;
 using SEngine.Input;
-using FendeMex.Projectiles;
 using VikingCharacters = FendeMex.VikingCharacters;
 using CharacterManager = FendeMex.VikingCharacters.CharacterManager;
 using TileManager = GameTileManager.TileManager;

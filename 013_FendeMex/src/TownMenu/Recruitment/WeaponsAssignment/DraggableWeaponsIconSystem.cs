@@ -4,7 +4,6 @@ using SEngine;
 using SEngine.Input;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
-using FendeMex.TownMenu.Recruitment.WeaponsAssignment.DragAndSwap;
 using FendeMex.TownMenu.Recruitment.CurrentWeapons;
 using FendeMex.Weapons;
 

@@ -2,8 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SpringCommon;
-using FendeMex.Input;
 using FendeMex.GenericUI;
 using SEngine.Localization;
 using FendeMex.Events.RewardsScreen.Panel;

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.TownMenu.MapViewer;
 using FendeMex.TownMenu.ReturnFromRaid.HeroXPView.UIStuff;
-using DPSF;
 using FendeMex.TownMenu.ReturnFromRaid.HeroXPView.UIStuff.RouteProgress;
 using FendeMex.TownMenu.ReturnFromRaid.HeroXPView.UIStuff.XPDisplay;
 using FendeMex.TownMenu.ReturnFromRaid.HeroXPView.HeroGuy;

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.LandBattles;
 using SEngine.Localization;
-using SEngine.Game;
 using HeroSpecials = FendeMex.HeroInfo.HeroSpecials;
 
 namespace FendeMex.TownMenu.ReturnFromRaid.LB_PowerUnlocked

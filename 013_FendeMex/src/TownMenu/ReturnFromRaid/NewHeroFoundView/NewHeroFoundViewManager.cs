@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
 using FendeMex.TownMenu.MapViewer;
-using DPSF;
 using FendeMex.HeroInfo;
 #endregion
 

@@ -1,8 +1,6 @@
 #region Using Statements
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.TownMenu.MapViewer;
-using FendeMex.TownMenu.Relics.RelicsInventoryScreen;
-using DPSF;
 #endregion
 
 

@@ -6,7 +6,6 @@ using SEngine;
 using FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWepaonsGrid;
 using FendeMex.TownMenu.MapViewer;
 using FendeMex.HeroInfo;
-using DPSF;
 #endregion
 
 

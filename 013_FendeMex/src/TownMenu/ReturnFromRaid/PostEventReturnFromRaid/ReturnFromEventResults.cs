@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.TownMenu.MapViewer;
-using DPSF;
 using FendeMex.TownMenu.RoutePicker;
 #endregion
 

@@ -2,16 +2,12 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using SEngine;
 using FendeMex.Game.GameBoat.BoatArmy;
-using FendeMex.RaidManager.EnemyTypes.Bosses;
 using FendeMex.TownMenu.MapViewer;
-using DPSF;
-using SEngine.Audio;
 using SEngine.Input;
 using FendeMex.TownMenu.RoutePicker;
 #endregion

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using System.Collections.Generic;
-using FendeMex.RaidFleet;
 using FendeMex.TownMenu.VillageData;
 using FendeMex.TownMenu.World.MainLayer.Fireflies;
 

@@ -4,15 +4,9 @@ using SEngine;
 using SEngine.Objects;
 using System.Collections.Generic;
 using FendeMex.BeachBattle;
-using FendeMex.Dojo;
-using FendeMex.HighScores;
-using FendeMex.PremiumCurrency.HackToken;
-using FendeMex.RaidFleet;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.FlagRoster;
 using FendeMex.TownMenu.VillageData;
 using FendeMex.TownMenu.World;
-using FendeMex.TownMenu.World.dec;
 
 namespace FendeMex.TownMenu.World.MainLayer
 {

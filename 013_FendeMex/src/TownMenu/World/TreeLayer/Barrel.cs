@@ -3,9 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu.World.Sky;
 using SEngine;
-using SEngine.Display3D.BitmapStringLib;
-using SEngine.Graphics.SpriteSheet;
-using SEngine.Render_Engine;
 
 namespace FendeMex.TownMenu.World.TreeLayer
 {

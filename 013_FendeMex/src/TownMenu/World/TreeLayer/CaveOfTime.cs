@@ -2,23 +2,12 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using FendeMex.Game.World.Data;
-using FendeMex.TownMenu.ClashMode;
-using FendeMex.TownMenu.Engine;
 using FendeMex.TownMenu.MainMenu;
 using FendeMex.TownMenu.Options;
 using FendeMex.TownMenu.TextBoxBuutons;
-using FendeMex.Viking.VikingMath;
 using FendeMex.VikingCharacters.CharacterManager.Hero;
-using VikingEngine.DataStream;
-using VikingEngine.DataStream.Viking_FileStream;
-using VikingEngine.ToGG.ToggEpicBattle.Message;
 using SEngine;
-using SEngine.Data.ExternalTypes;
-using SEngine.Display3D.BitmapStringLib;
-using SEngine.Ecs.models;
-using SEngine.Graphics.SpriteSheet;
 using SEngine.Input;
-using SEngine.Render_Engine;
 using SpringAdvert;
 
 namespace FendeMex.TownMenu.World.TreeLayer

@@ -2,16 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu.World.MainLayer;
-using FendeMex.Viking.Noises;
-using VikingEngine.ToGG.ToggEpicBattle;
-using VikingEngine.ToGG.ToggEpicBattle.MapSquare;
 using SEngine;
-using SEngine.Display3D.BitmapStringLib;
-using SEngine.Display3D.FilledRect;
-using SEngine.Graphics;
-using SEngine.Graphics.SpriteSheet;
-using SEngine.Render_Engine;
-using FendeMex.Sound;
 
 namespace FendeMex.TownMenu.World.TreeLayer
 {

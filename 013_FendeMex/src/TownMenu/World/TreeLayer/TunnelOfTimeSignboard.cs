@@ -2,10 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Animation;
-using SEngine.Data.ExternalTypes;
-using SEngine.Display3D.BitmapStringLib;
-using SEngine.Graphics.SpriteSheet;
-using SEngine.Render_Engine;
 
 namespace FendeMex.TownMenu.World.TreeLayer
 {

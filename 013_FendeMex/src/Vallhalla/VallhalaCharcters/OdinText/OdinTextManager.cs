@@ -3,15 +3,9 @@ using SEngine.Objects;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using FendeMex.GameHelper;
 using FendeMex.BeachBattle;
-using FendeMex.BeachBattle.MapBlocks;
-using FendeMex.ShopIdentities;
 using FendeMex.HeroInfo;
-using FendeMex.BeachBattle.Enemies;
 using FendeMex.BeachBattle.EnvironmentData;
-using FendeMex.Items;
-using FendeMex.BeachBattle.GameObjects;
 using SEngine.Localization;
 
 

@@ -13,7 +13,6 @@ using Vector2 = Microsoft.Xna.Framework.Vector2;
 using Vector3 = Microsoft.Xna.Framework.Vector3;
 using Vector4 = Microsoft.Xna.Framework.Vector4;
 
-using FendeMex.USDK;
 
 
 using SpringAdvert;

@@ -16,7 +16,6 @@ using Vector4 = Microsoft.Xna.Framework.Vector4;
 
 using SEngine;
 using SEngine.Objects;
-using SEngine.Fonts;
 
 using FendeMex.Vallhalla.VallhalaCharcters.VideoCheat.VideoPortal;
 using SpringAdvert;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using SEngine;
-using SEngine.BaseClasses;
 using FendeMex.TutorialSystem.TownMenuTutorial;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.TextBoxBuutons;

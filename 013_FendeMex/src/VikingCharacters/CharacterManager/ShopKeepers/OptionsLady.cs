@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using PixelCharacter.Speech;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.Cinematics;
 using FendeMex.TownMenu.Options.owls;
 using FendeMex.VikingCharacters.VillagePeople;
 using FendeMex.VikingCharacters.VillagePeople.Options;

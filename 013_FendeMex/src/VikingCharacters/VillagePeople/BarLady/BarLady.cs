@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using PixelCharacter.Speech;
 using SEngine;
-using SEngine.Gfx.Interfaces;
 using FendeMex.TutorialSystem.TownMenuTutorial;
 
 namespace FendeMex.VikingCharacters.VillagePeople.BarLady

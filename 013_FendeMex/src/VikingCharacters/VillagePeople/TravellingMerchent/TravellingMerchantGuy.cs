@@ -4,8 +4,6 @@ using FendeMex.TownMenu;
 using FendeMex.TownMenu.TextBoxBuutons;
 using FendeMex.TownMenu.CampFire;
 using FendeMex.Gashapon.BlackHandGachaGenerator;
-using FendeMex.Analytics;
-using FendeMex.StatMaster;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;

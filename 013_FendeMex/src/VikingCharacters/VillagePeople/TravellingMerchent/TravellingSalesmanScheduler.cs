@@ -1,22 +1,11 @@
 using System.Collections.Generic;
 using SEngine.Objects;
-using Backstab;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
-using SEngine.Pets;
-using FendeMex.Main;
-using SEngine.Spawning.Mapopnent;
-using FendeMex.PetSystem.PetAbility;
 using FendeMex.Iap;
 using Xamarin.Social.Services;
-using FendeMex.Training;
-using FendeMex.Hero.HeroSystem;
-using SEngine.Attack_System.Missiles;
 using SpringAdvert;
-using SEngine.Messages;
-using SEngine.SpawningAI;
-using SEngine.Girds;
 
 namespace FendeMex.VikingCharacters.VillagePeople.TravellingMerchent
 {

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.TownMenu;
 using FendeMex.BeachBattle.BattleSimulator;
 using FendeMex.Economy;
-using FendeMex.GenericUI.Conditional_Button;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.AttackPanel
 {

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using FendeMex.Fundamental;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.Bosses
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.Bosses.EltatorWhaile;
 using FendeMex.Game.GameBoat;
-using FendeMex.Fundamental;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine.Objects;
 using System.Collections.Generic;
 using FendeMex.Game.Camera;
-using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.BehaviorList;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleData;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.GameBoat.BoatArmy.Behavior;

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.TownMenu.MessageDisplay;
 using FendeMex.GenericUI;
 
-using FendeMex.Game.Sound;
 using FendeMex.Game.SocialGameStatus.AddFriends.WaitingForVikingsIDDisplay;
 
 namespace FendeMex.Game.SocialGameStatus.AddFriends.AddFriendsMessage

@@ -6,13 +6,11 @@ using SEngine;
 using SEngine.Lerp;
 using FendeMex.Weapons;
 using FendeMex.Gashapon.BlackHandGachaGenerator;
-using FendeMex.FendeMex.Outerspace.Shops.ShopStuff;
 using FendeMex.GenericUI.UIData;
 using FendeMex.GenericUI;
 using FendeMex.LootUsage;
 using FendeMex.HeroInfo;
 using FendeMex.Pets;
-using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.Gashapon.GachaRevealScreen.Chest.ItemGet
 {

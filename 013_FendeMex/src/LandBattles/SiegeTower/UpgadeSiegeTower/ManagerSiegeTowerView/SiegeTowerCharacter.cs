@@ -4,7 +4,6 @@ using FendeMex.VikingCharacters;
 using PixelCharacter.Speech;
 
 using FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.SalesMan;
-using FendeMex.LandBattles.Hospital;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.HeroInfo;
-using FendeMex.LandBattles.miscCamp.Blacksmith;
 
 namespace FendeMex.LandBattles.SpecialAttack.AttackRender.AttackFullscreenBlackOut
 {

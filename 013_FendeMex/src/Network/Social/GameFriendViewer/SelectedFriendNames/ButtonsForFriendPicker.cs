@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using SEngine;
 using SEngine.Input;
-using SEngine.Actions;
 
 namespace FendeMex.Network.Social.GameFriendViewer.SelectedFriendNames
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Text;
 using SEngine.Localization;
-using FendeMex.Assets;
 using FendeMex.GenericUI;
 
 

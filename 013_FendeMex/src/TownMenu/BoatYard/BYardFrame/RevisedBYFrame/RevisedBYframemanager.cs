@@ -1,10 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using FendeMex.BoatBoard.BoardFrame.ArmyBoardSlotFrame.BLevelNotification;
 using FendeMex.Boats;
-using FendeMex.TownMenu.BoatYard.BYardFrame.RevisedBYFrame.Buttons;
-using FendeMex.Tutorials;
 
 namespace FendeMex.TownMenu.BoatYard.BYardFrame.RevisedBYFrame
 {

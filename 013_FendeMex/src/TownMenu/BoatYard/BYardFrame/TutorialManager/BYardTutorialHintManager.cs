@@ -3,10 +3,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
-using FendeMex.Assets;
 using FendeMex.GenericUI;
-using FendeMex.ScreenMessaging;
-using FendeMex.TownMenu.Scroll;
 using FendeMex.TownMenu.World;
 
 namespace FendeMex.TownMenu.BoatYard.BYardFrame.TutorialManager

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.Camera;
 using FendeMex.Audio;
 using FendeMex.Gashapon;
 using FendeMex.Gashapon.BlackHandGachaGenerator;

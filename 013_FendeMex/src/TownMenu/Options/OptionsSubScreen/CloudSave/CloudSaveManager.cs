@@ -1,16 +1,11 @@
-using Lidgren.Xna.Networking;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using SAC4XNA.XnaExtended.Analytics;
 using SEngine;
 using SEngine.Input;
 using SEngine.Localization;
 using System;
 using Spring.Comms;
-using Spring.Comms.Exceptions;
 using FendeMex.Game.Tutorial;
-using FendeMex.GenericUI.Popups;
-using FendeMex.HudStuff;
 using FendeMex.Network;
 using FendeMex.Network.CloudSave;
 using FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.ConfirmComplete;

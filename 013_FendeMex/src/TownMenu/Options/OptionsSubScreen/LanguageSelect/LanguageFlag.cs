@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Input;
 
 using SEngine;
 using SEngine.Localization;
-using SEngine.Abstract;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.LanguageSelect
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Social.Facebook;
 
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex;
-using FendeMex.Monogame.FendeMex;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex
 {

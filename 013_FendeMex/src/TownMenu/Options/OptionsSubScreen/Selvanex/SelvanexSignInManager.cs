@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Text;
 using SEngine.Localization;
-using FendeMex.MainManuVisuals;
 using FendeMex.Network.Messages.MessageTypes;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.LaunchPixoneManaer;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.SelvanexSignIn;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using OldSocial.Facebook;
 using Spring.Comms;
 using BrasaVel;
 using BrasaVel.Facebook;

@@ -1,5 +1,4 @@
 using System;
-using FendeMex.MainManuVisuals;
 
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex

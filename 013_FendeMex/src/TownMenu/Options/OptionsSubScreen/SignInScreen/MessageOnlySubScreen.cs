@@ -2,12 +2,9 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Input;
-using SEngine.UI;
 using Spring.Comms;
-using GameInAppPurchase;
 using FendeMex.GenericUI;
 using FendeMex.Game.Tutorial;
-using assets;
 
 
 

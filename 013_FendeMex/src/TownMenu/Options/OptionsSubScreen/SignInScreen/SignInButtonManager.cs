@@ -3,10 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
 using FendeMex.GenericUI;
-using FendeMex.Localization;
-using FendeMex.TownMenu.Options.OptionsSubScreen.FAQScreen;
-using FendeMex.TownMenu.Options.OptionsSubScreen.SpecialThanksScreen;
-using FendeMex.TownMenu.Options.OptionsSubScreen.Version;
 
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen

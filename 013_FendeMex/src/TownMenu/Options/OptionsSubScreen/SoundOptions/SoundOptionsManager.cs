@@ -2,16 +2,13 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 using SEngine;
-using SEngine.TileSquare;
 using SEngine.Objects;
 using SEngine.Input;
-using SEngine.Animations;
 
 using FendeMex.Audio;
 using FendeMex.Game.Tutorial;
 using FendeMex.TownMenu.Options.OptionsSubScreen.LanguageSelect;
 
-using SEngine.History.Saving;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SoundOptions
 {

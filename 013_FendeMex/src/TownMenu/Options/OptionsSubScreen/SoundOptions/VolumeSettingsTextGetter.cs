@@ -1,5 +1,4 @@
 using SEngine.Localization;
-using SEngine.Mathematics;
 using SEngine.Objects;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SoundOptions

@@ -5,11 +5,8 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.HeroInfo;
 using FendeMex.GenericUI;
-using FendeMex.Battle;
 using FendeMex.BeachBattle.BattleSimulator;
-using FendeMex.GenericUI.UI_Bars;
 using FendeMex.Economy;
-using FendeMex.Battle.SkillManager.LandBattleSkills;
 
 namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView
 {

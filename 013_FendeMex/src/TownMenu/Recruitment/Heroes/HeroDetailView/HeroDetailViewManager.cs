@@ -5,7 +5,6 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.HeroInfo;
 using FendeMex.TownMenu.Recruitment.WeaponsAssignment.ActiveWeapons;
-using FendeMex.Org.Json;
 
 namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView
 {

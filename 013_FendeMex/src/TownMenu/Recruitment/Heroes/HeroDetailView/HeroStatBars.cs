@@ -6,10 +6,8 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.HeroInfo;
 using FendeMex.GenericUI;
-using FendeMex.Battle;
 using FendeMex.BeachBattle.BattleSimulator;
 using FendeMex.Economy;
-using FendeMex.Battle.SkillManager.LandBattleSkills;
 
 namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView
 {

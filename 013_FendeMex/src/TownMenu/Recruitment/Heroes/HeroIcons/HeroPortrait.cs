@@ -1,5 +1,4 @@
 using SEngine;
-using FendeMex.Fighting.Unit.Hero;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

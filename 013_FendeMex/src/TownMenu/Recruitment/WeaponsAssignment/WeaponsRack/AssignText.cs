@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
-using FendeMex.TownMenu.Recruitment.Heroes.HeroConstruction;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
 
 namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack

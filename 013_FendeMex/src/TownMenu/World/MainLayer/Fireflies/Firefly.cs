@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Objects;
-using FendeMex.RaidFleet;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.VillageData;
 

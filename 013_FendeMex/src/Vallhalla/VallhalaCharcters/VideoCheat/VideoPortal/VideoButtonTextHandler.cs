@@ -14,7 +14,6 @@ using Vector3 = Microsoft.Xna.Framework.Vector3;
 using Vector4 = Microsoft.Xna.Framework.Vector4;
 
 using SEngine.Localization;
-using SEngine.Fonts;
 using SEngine.Text;
 
 using FendeMex.GenericUI;

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using SEngine.Localization;
 using SEngine.Objects;
-using FendeMex.VikingCharacters.CharacterManager.TextBoxHandling;
 
 namespace FendeMex.VikingCharacters.CharacterManager.ShopKeepers.BoatYard
 {

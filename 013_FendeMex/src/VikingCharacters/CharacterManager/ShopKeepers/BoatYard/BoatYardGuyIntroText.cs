@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine.Localization;
 using SEngine.Objects;
-using FendeMex.VikingCharacters.CharacterManager.TextBoxHandling;
 
 namespace FendeMex.VikingCharacters.CharacterManager.ShopKeepers.BoatYard
 {

@@ -4,7 +4,6 @@ using SEngine.Input;
 using FendeMex.Audio;
 using FendeMex.Gashapon;
 using FendeMex.LandBattles.LandBattleCombat;
-using FendeMex.LootPile;
 using FendeMex.PVPRaid;
 using FendeMex.PVPRaid.Oponent;
 

@@ -4,15 +4,8 @@ using Microsoft.Xna.Framework.Input;
 using SEngine;
 using FendeMex.Gashapon;
 using FendeMex.GenericUI;
-using FendeMex.GenericUI.FactionSelection;
 using FendeMex.HeroInfo;
-using FendeMex.Input;
-using FendeMex.IslandDefence;
-using FendeMex.LootPile;
 using FendeMex.PVPRaid;
-using FendeMex.TownScene.Building;
-using FendeMex.TownScene.FactionRewards;
-using FendeMex.TownScene.JourneyMapComponents.Nodes;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.ResultsBanner.VictoryGacha
 {

@@ -8,9 +8,7 @@ using FendeMex.Game.Camera;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.GameBoat.BoatArmy.Behavior;
 
-using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleControllers;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.Whale;
-using FendeMex.Game.CharacterObjects.Movement;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 {

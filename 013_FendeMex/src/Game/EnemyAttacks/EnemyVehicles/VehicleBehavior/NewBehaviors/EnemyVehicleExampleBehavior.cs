@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Objects;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.Behavior;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates.ActionList;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates;
 using FendeMex.Game;

@@ -9,9 +9,7 @@ using FendeMex.Game;
 using FendeMex.Game.Camera;
 using FendeMex.Game.GameBoat;
 
-using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleControllers;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.Whale;
-using FendeMex.Game.CharacterObjects.Movement;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 {

@@ -1,4 +1,3 @@
-using Asteroids.GameVehicles.EnemyVehicles.BattleSloop;
 using FendeMex.Game.GameBoat;
 using Microsoft.Xna.Framework;
 using SEngine;

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Camera;
 using FendeMex.Gashapon;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.HeroInfo;

@@ -5,17 +5,11 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
 using FendeMex.Weapons;
-using FendeMex.Power;
 using SEngine;
 using SEngine.Localization;
-using SEngine.PanelSpace;
-using SEngine.Maths;
 using FendeMex;
-using SEngine.Powers;
 using SEngine.Text;
-using SEngine.ControlsAndAssets;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
-using FendeMex.TownMenu.Recruitment.HeroGacha.GiantHeroAndText;
 using FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.InfoStats;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView;
 

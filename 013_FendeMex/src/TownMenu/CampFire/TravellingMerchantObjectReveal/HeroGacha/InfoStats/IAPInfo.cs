@@ -3,15 +3,10 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
 using FendeMex.Weapons;
-using FendeMex.Power;
 using SEngine;
 using SEngine.Localization;
-using SEngine.PanelSpace;
-using SEngine.Maths;
 using FendeMex;
-using SEngine.Powers;
 using SEngine.Text;
-using SEngine.ControlsAndAssets;
 
 namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.InfoStats
 {

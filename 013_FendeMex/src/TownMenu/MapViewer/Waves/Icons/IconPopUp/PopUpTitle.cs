@@ -1,11 +1,9 @@
 using Comms.Amazon.Lambda.AreaCaptureNextGen;
 
-using FendeMex.Battle;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
-using Microsoft.Xna.Framework.Net;
 
 using SEngine;
 using FendeMex.GenericUI;

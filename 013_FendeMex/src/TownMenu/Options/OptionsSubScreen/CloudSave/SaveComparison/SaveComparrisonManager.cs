@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.Game.Tutorial;
 using FendeMex.TownMenu.QuickLinkMenu;
-using FendeMex.TownMenu.QuickLinkMenu.Items;
 using FendeMex.VikingCharacters.VillagePeople.TravellingMerchent;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.SaveComparison

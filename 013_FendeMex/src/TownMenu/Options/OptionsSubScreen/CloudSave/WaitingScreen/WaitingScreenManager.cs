@@ -1,12 +1,9 @@
-using Lidgren.Xna.Networking;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Input;
 using SEngine.Localization;
 using FendeMex.Game.Tutorial;
-using FendeMex.GenericUI.Popups;
-using FendeMex.HudStuff;
 using FendeMex.Network;
 using FendeMex.Network.CloudSave;
 

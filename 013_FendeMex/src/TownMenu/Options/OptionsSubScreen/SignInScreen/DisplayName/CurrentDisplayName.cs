@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
-using SpringInput;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.DisplayName
 {

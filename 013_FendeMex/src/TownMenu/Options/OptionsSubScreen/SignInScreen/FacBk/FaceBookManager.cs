@@ -10,7 +10,6 @@ using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlo
 
 
 
-using SpringInput;
 using Spring.Comms;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FacBk

@@ -9,10 +9,7 @@ using FendeMex.GenericUI;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlow.FaceBookSignin;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlow;
 
-using SpringInput;
-using FendeMex.TownMenu.Options.OptionsSubScreen.FBFriends;
 
-using FendeMex.SocialManager;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FacBk
 {

@@ -8,7 +8,6 @@ using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlo
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlow;
 
 
-using SpringInput;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FacBk
 {

@@ -5,11 +5,9 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
-using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.Selvanex.StateMachine_SignInFlow;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.Keyboard;
 
 
-using SpringInput;
 
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode

@@ -2,13 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.GenericUI;
-using FendeMex.Localization;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP.IAPSub;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP.IAPSub.GPIAPContent;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP.IAPSub.IOSIAPContent;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen;
-using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenMessage;
 using Microsoft.Xna.Framework.Input.Touch;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.Keyboard

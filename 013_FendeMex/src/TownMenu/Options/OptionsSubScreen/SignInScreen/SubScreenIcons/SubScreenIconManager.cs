@@ -2,8 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
-using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenMessage;
-using FendeMex.TownMenu.Options.OptionsSubScreen.Intro.CutSceneAndWarpStuffTest.WarpToSelvanex;
 using System.Collections.Generic;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.ViewFriends;

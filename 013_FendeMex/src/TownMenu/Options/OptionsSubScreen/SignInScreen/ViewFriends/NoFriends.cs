@@ -3,11 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
-using FendeMex.Localization;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP.IAPSub;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP.IAPSub.GPIAPContent;
-using FendeMex.TownMenu.Options.OptionsSubScreen.IAP.IAPSub.IOSIAPContent;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen;
 
 

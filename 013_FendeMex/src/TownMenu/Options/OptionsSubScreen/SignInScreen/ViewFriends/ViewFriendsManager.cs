@@ -1,16 +1,10 @@
 using Microsoft.Xna.Framework;
 using SEngine;
-using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenMessage;
 using FendeMex.Network.Social.GameFriendViewer;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.HeadingsManager;
 using Microsoft.Xna.Framework.Graphics;
-using FendeMex.Localization;
 using SEngine.Localization;
-using FendeMex.TownMenu.Options.OptionsSubScreen.Intro.CutSceneAndWarpStuffTest.WarpToSelvanex;
-using FendeMex.Runner.Distance.Spell.Common;
-using FendeMex.TownMenu.Map;
-using FendeMex.IResuablePrefab.PartySelect;
 using Microsoft.Xna.Framework.Input.Touch;
 
 

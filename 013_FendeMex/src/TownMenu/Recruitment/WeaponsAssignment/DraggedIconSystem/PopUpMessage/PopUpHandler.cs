@@ -1,11 +1,9 @@
-using SEngine.UI.Texts;
 using Microsoft.Xna.Framework;
 using SEngine;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Input;
 using FendeMex.Weapons;
 using FendeMex.PremiumCurrency;
-using FendeMex.Localization;
 
 namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.DraggedIconSystem.PopUpMessage
 {

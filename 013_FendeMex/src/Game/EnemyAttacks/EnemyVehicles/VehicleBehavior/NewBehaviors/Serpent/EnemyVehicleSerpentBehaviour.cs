@@ -8,19 +8,8 @@ using System.Linq;
 using FendeMex.Game;
 using FendeMex.Game.Camera;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates.ActionList;
-using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates.SubStates;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.GameWorld;
-using FendeMex.Game.Loading;
-using FendeMex.Game.Particles.AbilitiesParicles;
-using FendeMex.Game.Particles.DifferentParticles;
-using FendeMex.Game.Particles.UpdatingPoints;
-using FendeMex.Game.SeaObjects.MineList;
-using FendeMex.Game.Secrets.TideCrystals;
-using FendeMex.Game.Weapons;
-using FendeMex.Game.Weapons.BoatProjectileList;
 using FendeMex.TownMenu;
-using FendeMex.TownMenu.Stats;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.Serpent
 {

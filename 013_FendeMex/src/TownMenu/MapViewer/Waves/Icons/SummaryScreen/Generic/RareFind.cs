@@ -4,7 +4,6 @@ using FendeMex.Weapons;
 using SEngine;
 using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
-using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
 {

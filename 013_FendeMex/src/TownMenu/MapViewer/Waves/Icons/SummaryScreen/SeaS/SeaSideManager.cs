@@ -3,7 +3,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Comform;
-using Spring_Advert_Andriod_2;
 using SEngine;
 
 using FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic;

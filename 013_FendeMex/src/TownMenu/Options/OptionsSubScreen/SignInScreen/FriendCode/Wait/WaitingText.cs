@@ -5,7 +5,6 @@ using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
 
-using SpringInput;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait
 {
