@@ -1,2 +1,0 @@
-// Stand-in namespace holder until the Android platform stand-ins are written.
-namespace Stubs { }
