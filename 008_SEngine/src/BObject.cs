@@ -5,7 +5,6 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;

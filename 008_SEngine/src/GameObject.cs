@@ -8,27 +8,6 @@ using SEngine.HSVTintSystem;
 
 namespace SEngine
 {
-    /// <summary>
-    /// DrawOrigin (Circle Shape Origin Position)
-    /// </summary>
-    public enum DrawOriginPosition
-    {
-        BottomLeft,
-        BottomRight,
-        TopLeft,
-        TopRight,
-        CenterRight,
-        CentreLeft,
-        CentreBottom,
-        CentreTop,
-        Centre,
-
-
-    }
-
-
-
-
     public class GameObject : BObject
     {
         /// <summary>

@@ -25,12 +25,12 @@ namespace SEngine
             // middle of the edge cell. For example, with a corner size of 16 it starts at X + 24.
             if (CenterPieceSize == 1)
             {
-                pieces[(int)NineSlices.TopCentre].DrawRect =    new Rectangle(MainRect.X + CornerSizeAndEdgeSize + CornerSizeAndEdgeSize / 2      , MainRect.Y                                            , 1                    , CornerSizeAndEdgeSize);
+                pieces[(int)NineSlices.Top].DrawRect =    new Rectangle(MainRect.X + CornerSizeAndEdgeSize + CornerSizeAndEdgeSize / 2      , MainRect.Y                                            , 1                    , CornerSizeAndEdgeSize);
 
             }
             else
             {
-                pieces[(int)NineSlices.TopCentre].DrawRect =    new Rectangle(MainRect.X + CornerSizeAndEdgeSize                                    , MainRect.Y                                            , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
+                pieces[(int)NineSlices.Top].DrawRect =    new Rectangle(MainRect.X + CornerSizeAndEdgeSize                                    , MainRect.Y                                            , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
 
             }
             pieces[(int)NineSlices.TopRight].DrawRect =     new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y                                            , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
@@ -39,46 +39,46 @@ namespace SEngine
             {
                 // The side edges become one-pixel-tall rows starting half a cell down, so they
                 // stretch vertically without smearing the corner art.
-                pieces[(int)NineSlices.MiddleLeft].DrawRect =   new Rectangle(MainRect.X                                                            , MainRect.Y + CornerSizeAndEdgeSize / 2               , CornerSizeAndEdgeSize, CenterPieceSize);
+                pieces[(int)NineSlices.Left].DrawRect =   new Rectangle(MainRect.X                                                            , MainRect.Y + CornerSizeAndEdgeSize / 2               , CornerSizeAndEdgeSize, CenterPieceSize);
             }
             else
             {
-                pieces[(int)NineSlices.MiddleLeft].DrawRect =   new Rectangle(MainRect.X                                                            , MainRect.Y + CornerSizeAndEdgeSize               , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
+                pieces[(int)NineSlices.Left].DrawRect =   new Rectangle(MainRect.X                                                            , MainRect.Y + CornerSizeAndEdgeSize               , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
 
             }
-            pieces[(int)NineSlices.MiddleCentre].DrawRect = new Rectangle(MainRect.X + CornerSizeAndEdgeSize                                    , MainRect.Y + CornerSizeAndEdgeSize               , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
+            pieces[(int)NineSlices.Center].DrawRect = new Rectangle(MainRect.X + CornerSizeAndEdgeSize                                    , MainRect.Y + CornerSizeAndEdgeSize               , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
             if (CenterPieceSize == 1)
             {
-                pieces[(int)NineSlices.MiddleRight].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize / 2               , CornerSizeAndEdgeSize, CenterPieceSize);
+                pieces[(int)NineSlices.Right].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize / 2               , CornerSizeAndEdgeSize, CenterPieceSize);
             }
             else
             {
-                pieces[(int)NineSlices.MiddleRight].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize               , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
+                pieces[(int)NineSlices.Right].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize               , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
 
             }
             pieces[(int)NineSlices.BottomLeft].DrawRect =   new Rectangle(MainRect.X                                                            , MainRect.Y + CornerSizeAndEdgeSize * 2           , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
             if (CenterPieceSize == 1)
             {
-                pieces[(int)NineSlices.BottomCentre].DrawRect = new Rectangle(MainRect.X + CornerSizeAndEdgeSize + CornerSizeAndEdgeSize / 2      , MainRect.Y + CornerSizeAndEdgeSize * 2           , 1, CornerSizeAndEdgeSize);
+                pieces[(int)NineSlices.BottomMiddle].DrawRect = new Rectangle(MainRect.X + CornerSizeAndEdgeSize + CornerSizeAndEdgeSize / 2      , MainRect.Y + CornerSizeAndEdgeSize * 2           , 1, CornerSizeAndEdgeSize);
             }
             else
             {
-                pieces[(int)NineSlices.BottomCentre].DrawRect = new Rectangle(MainRect.X + CornerSizeAndEdgeSize                                    , MainRect.Y + CornerSizeAndEdgeSize * 2           , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
+                pieces[(int)NineSlices.BottomMiddle].DrawRect = new Rectangle(MainRect.X + CornerSizeAndEdgeSize                                    , MainRect.Y + CornerSizeAndEdgeSize * 2           , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
             }
-            pieces[(int)NineSlices.BottomRight].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize * 2           , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
+            pieces[(int)NineSlices.BotttomRight].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize * 2           , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
 
             // Right and bottom pieces are anchored on their outer corner so that they can be drawn
             // at the panel's edges, which are given as offsets of plus or minus half of
             // TotalScale.
             pieces[(int)NineSlices.TopRight].SetDrawOriginToPoint(DrawOriginPosition.TopRight);
-            pieces[(int)NineSlices.MiddleRight].SetDrawOriginToPoint(DrawOriginPosition.TopRight);
+            pieces[(int)NineSlices.Right].SetDrawOriginToPoint(DrawOriginPosition.TopRight);
             pieces[(int)NineSlices.BottomLeft].SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
-            pieces[(int)NineSlices.BottomCentre].SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
-            pieces[(int)NineSlices.BottomRight].SetDrawOriginToPoint(DrawOriginPosition.BottomRight);
+            pieces[(int)NineSlices.BottomMiddle].SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
+            pieces[(int)NineSlices.BotttomRight].SetDrawOriginToPoint(DrawOriginPosition.BottomRight);
 
             // The centre is anchored on its middle because it is drawn at Offset itself, which is
             // the panel's centre.
-            pieces[(int)NineSlices.MiddleCentre].SetDrawOriginToCentre();
+            pieces[(int)NineSlices.Center].SetDrawOriginToCentre();
         }
 
         private GameObject[] pieces;
@@ -133,7 +133,7 @@ namespace SEngine
 
             // The horizontal stretch factor for the top and bottom edges. For example, (300 - 64)
             // / 16 = 14.75.
-            float Broad_XScale= ((TotalScale.X - PHeight * 2) / pieces[(int)NineSlices.TopCentre].DrawRect.Width);
+            float Broad_XScale= ((TotalScale.X - PHeight * 2) / pieces[(int)NineSlices.Top].DrawRect.Width);
             
 
 
@@ -143,7 +143,7 @@ namespace SEngine
             {
                 Centre_YScale = Sengine.Portrait_ScreenRationReductionMultiplier.Y; //<1
                 Centre_Top_BottomYScale = Sengine.Portrait_ScreenRatioUpwardsMultiplier.Y; //>1
-                Broad_XScale = pieces[(int)NineSlices.TopCentre].DrawRect.Width;
+                Broad_XScale = pieces[(int)NineSlices.Top].DrawRect.Width;
                 Broad_XScale = ((TotalScale.X - PHeight *
                 (Sengine.ScreenRatioUpwardsMultiplier.Y) * 2 * Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant) / Broad_XScale );
             }
@@ -155,14 +155,14 @@ namespace SEngine
                 // The draw origin is changed every frame in portrait mode and is never reset for
                 // landscape, so after a rotation the landscape branch draws with this centred
                 // origin.
-                pieces[(int)NineSlices.TopCentre].SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
-                    pieces[(int)NineSlices.TopCentre].Draw(spritebatch, SpriteSheet, Offset + new Vector2(0, TotalScale.Y*-0.5f),
+                pieces[(int)NineSlices.Top].SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
+                    pieces[(int)NineSlices.Top].Draw(spritebatch, SpriteSheet, Offset + new Vector2(0, TotalScale.Y*-0.5f),
                     new Vector2(Broad_XScale, scale * Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant));
                
             }
             else
             {
-                pieces[(int)NineSlices.TopCentre].Draw(spritebatch, SpriteSheet, Offset + (-0.5f * TotalScale + new Vector2(PHeight, 0)),
+                pieces[(int)NineSlices.Top].Draw(spritebatch, SpriteSheet, Offset + (-0.5f * TotalScale + new Vector2(PHeight, 0)),
                            new Vector2(Broad_XScale, scale * Centre_YScale));
 
             }
@@ -178,10 +178,10 @@ namespace SEngine
             {
                 // This divides by the MiddleLeft height instead of RectSize, so a one-pixel middle
                 // strip stretches about RectSize times further than the centre piece.
-                float yScale = ((TotalScale.Y - PHeight * 2f * Centre_YScale) / (pieces[(int)NineSlices.MiddleLeft].DrawRect.Height*Centre_YScale)) * Centre_YScale;
-                pieces[(int)NineSlices.MiddleLeft].Draw(spritebatch, SpriteSheet, new Vector2(-0.5f * TotalScale.X, TargetY) + Offset, new Vector2(scale * scaleMultiplier, yScale));
-                pieces[(int)NineSlices.MiddleCentre].Draw(spritebatch, SpriteSheet, Offset, new Vector2((TotalScale.X - PHeight * 2f) / RectSize, Broad_YScale));
-                pieces[(int)NineSlices.MiddleRight].Draw(spritebatch, SpriteSheet, new Vector2(0.5f * TotalScale.X, TargetY) + Offset, new Vector2(scale * scaleMultiplier, yScale));
+                float yScale = ((TotalScale.Y - PHeight * 2f * Centre_YScale) / (pieces[(int)NineSlices.Left].DrawRect.Height*Centre_YScale)) * Centre_YScale;
+                pieces[(int)NineSlices.Left].Draw(spritebatch, SpriteSheet, new Vector2(-0.5f * TotalScale.X, TargetY) + Offset, new Vector2(scale * scaleMultiplier, yScale));
+                pieces[(int)NineSlices.Center].Draw(spritebatch, SpriteSheet, Offset, new Vector2((TotalScale.X - PHeight * 2f) / RectSize, Broad_YScale));
+                pieces[(int)NineSlices.Right].Draw(spritebatch, SpriteSheet, new Vector2(0.5f * TotalScale.X, TargetY) + Offset, new Vector2(scale * scaleMultiplier, yScale));
             }
 
             //BOTTOM CENTER//
@@ -189,19 +189,19 @@ namespace SEngine
             {
                 // This mirrors the top edge: the piece is anchored centre-bottom and placed on the
                 // panel's lower edge.
-                pieces[(int)NineSlices.BottomCentre].SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
-                pieces[(int)NineSlices.BottomCentre].Draw(spritebatch, SpriteSheet, Offset + new Vector2(0, TotalScale.Y * 0.5f),
+                pieces[(int)NineSlices.BottomMiddle].SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
+                pieces[(int)NineSlices.BottomMiddle].Draw(spritebatch, SpriteSheet, Offset + new Vector2(0, TotalScale.Y * 0.5f),
                     new Vector2(Broad_XScale, scale * Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant));
 
             }
             else
             {
-                pieces[(int)NineSlices.BottomCentre].Draw(spritebatch, SpriteSheet, 0.5f * TotalScale * new Vector2(-1f, 1f) + Offset + new Vector2(PHeight, 0),
+                pieces[(int)NineSlices.BottomMiddle].Draw(spritebatch, SpriteSheet, 0.5f * TotalScale * new Vector2(-1f, 1f) + Offset + new Vector2(PHeight, 0),
                     new Vector2(Broad_XScale, scale * Sengine.ScreenRatioUpwardsMultiplier.Y));
             }
             pieces[(int)NineSlices.BottomLeft].Draw(spritebatch, SpriteSheet, 0.5f * TotalScale * new Vector2(-1, 1) + Offset);
             
-            pieces[(int)NineSlices.BottomRight].Draw(spritebatch, SpriteSheet, 0.5f * TotalScale * new Vector2(1, 1) + Offset);
+            pieces[(int)NineSlices.BotttomRight].Draw(spritebatch, SpriteSheet, 0.5f * TotalScale * new Vector2(1, 1) + Offset);
 
         }
     }

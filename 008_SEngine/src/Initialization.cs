@@ -74,7 +74,7 @@ namespace SEngine
 		public static void OpenAppStore(ExternalLinks link, bool IsRatingPopup = false)
     {
 
-		if (link == ExternalLinks.AldezoHomepage) {
+		if (link == ExternalLinks.AldezoWebsite) {
 
 			LaunchBrowser ("http://www.studio-home.example");
 		} else if (link == ExternalLinks.AldezoFacebook) {
@@ -139,7 +139,7 @@ namespace SEngine
 				
 				var browserIntent = new Android.Content.Intent(Android.Content.Intent.ActionView);
 				browserIntent.SetData(Android.Net.Uri.Parse(URL));
-				Microsoft.Xna.Framework.Game.Activity. StartActivity(browserIntent);
+				((Android.App.Activity)Android.App.Application.Context).StartActivity(browserIntent);
 			}
 			catch (Exception)
 			{

@@ -77,7 +77,7 @@ namespace SEngine
 		{
 			try
 			{
-				return System.IO.File.Exists(FileInOut.FilePathUtils.GetWritableFilePath_Android(_fileName));
+				return System.IO.File.Exists(FilePathUtils.GetWritableFilePath_Android(_fileName));
 			}
 			catch (System.Exception)
 			{
@@ -92,7 +92,7 @@ namespace SEngine
 		{	
 			try
 			{
-				System.IO.File.Delete( FileInOut.FilePathUtils.GetWritableFilePath_Android( _fileName ) );
+				System.IO.File.Delete( FilePathUtils.GetWritableFilePath_Android( _fileName ) );
 			}
 			catch( System.Exception )
 			{

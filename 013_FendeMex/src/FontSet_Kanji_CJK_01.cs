@@ -11,7 +11,7 @@ namespace FendeMex
     {
         public FontSet_Kanji_CJK_01()
         {
-            CharacterSet = SEngine.CharSet.GLOBAL;
+            CharacterSet = SEngine.CharSet.CJK;
             TextureFileName = "Fonts/kanji_v2_01";
 
             // Inclusive-looking code range this sheet covers, starting at the first CJK Unified

@@ -6,7 +6,7 @@ namespace FendeMex
 	{
 		public FontSet_Kanji_CJK_02 ()
 		{
-			CharacterSet = CharSet.Kanji;
+			CharacterSet = CharSet.CJK;
 			TextureFileName = "Fonts/kanji_v2_02";
 			// Indices 22756 through 25495 cover 2740 characters on this page.
 			startIndex = 22756;

@@ -8,7 +8,7 @@ namespace FendeMex
 	{
 		public FontSet_Kanji_CJK_04()
 		{
-			CharacterSet = CharSet.CS_CJK;
+			CharacterSet = CharSet.CJK;
 			TextureFileName = "Fonts/kanji_v2_04";
 
 			// Glyph index range this set covers; ends at 30963.

@@ -4,7 +4,7 @@ namespace FendeMex
     {
         public FontSet_Kanji_CJK_06()
         {
-            this.CharacterSet = SEngine.CharSet.UTF8;
+            this.CharacterSet = SEngine.CharSet.CJK;
             this.TextureFileName = "Fonts/kanji_v2_06";
             // This sheet covers character codes between startIndex and endIndex, a span of 2715.
             this.startIndex = 33677;

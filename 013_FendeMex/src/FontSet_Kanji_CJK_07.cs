@@ -4,7 +4,7 @@ namespace FendeMex
 	{
 		public FontSet_Kanji_CJK_07 ()
 		{
-			this.CharacterSet = SEngine.CharSet.Kanji;
+			this.CharacterSet = SEngine.CharSet.CJK;
 			TextureFileName = "Fonts/kanji_v2_07";
 			// Glyph index range this sheet covers; other sheets cover other ranges.
 			startIndex = 36393;

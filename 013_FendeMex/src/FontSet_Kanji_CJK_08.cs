@@ -11,7 +11,7 @@ namespace FendeMex
 		/// </summary>
 		public FontSet_Kanji_CJK_08()
 		{
-			CharacterSet = SEngine.CharSet.CJK_KanaOnly;
+			CharacterSet = SEngine.CharSet.CJK;
 			TextureFileName = "Fonts/kanji_v2_08";
 			// The range 39133..40958 covers 1826 code values if both ends are inclusive. Keep both
 			// bounds in step with what the texture page holds.

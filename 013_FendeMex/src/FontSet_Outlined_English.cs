@@ -230,7 +230,7 @@ namespace FendeMex
 		{
 			// These fields are set on the base class, so whatever FontBase does with CharacterSet
 			// and TextureFileName applies to this font as well.
-			base.CharacterSet = CharSet.PHILSIC;
+			base.CharacterSet = CharSet.English;
 			base.TextureFileName = "Outlined_PNG";
 			// startIndex 32 matches the first character added in CreateFontSet, which is space.
 			startIndex = 32;

@@ -2,7 +2,6 @@ using MathStuff = SEngine.MathStuff;
 using Text = SEngine.Text;
 using GameObjectLib = SEngine.GameObject;
 using LerpHandler = SEngine.LerpHandler_Float;
-using RotLerpInt = SEngine.RotatingLerpInt;
 using ParaTeletext = SEngine.Text.ParagraphTeletext;
 using ShopMessage = SEngine.ScrollingMessage;
 using Animation = SEngine.Animation.Animation_Base;

@@ -6,6 +6,9 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
 using System.Text;
+using SEngine;
+using SEngine.Text;
+using SEngine.Player;
 
 
 
@@ -183,7 +186,7 @@ namespace GalvoVio.Text {
 		public void OverwriteLineSpace(float NewLineSpace) {
 
 			LineSpace = NewLineSpace;
-			LineSpace *= Galvovio.ScreenRatioUpwardsMultiplier.Y;
+			LineSpace *= Sengine.ScreenRatioUpwardsMultiplier.Y;
 		}
 
 		public void AddLines(List<string> newlines, Vector3 OverrideColour) {
@@ -263,10 +266,10 @@ namespace GalvoVio.Text {
             // landscape it is scaled only when the flag is set. LineHeightModifier is applied last
             // in both cases.
             if (!Orientation.IsLandscape) {
-                LineSpace = GalvoVio.Rendering.OrientationMath.GetFloatToMatchLowerRotation(LineSpace, true);
+                LineSpace = SEngine.Rendering.OrientationMath.GetFloatToMatchLowerRotation(LineSpace, true);
             } else {
                 if (Flags.UseTextRatioMultiplier)
-                    LineSpace *= Galvovio.ScreenRatioUpwardsMultiplier.Y;
+                    LineSpace *= Sengine.ScreenRatioUpwardsMultiplier.Y;
             }
 
             LineSpace *= LineHeightModifier;
@@ -373,7 +376,7 @@ namespace GalvoVio.Text {
 			} else {
 				// In portrait the height is also scaled by the aspect terms, to match the per-line
 				// spacing used when drawing.
-				return LineSpace * scale * ExtraMultiplier * TotalNumberOfLines * Galvovio.LesserAspectRatio * Galvovio.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant;
+				return LineSpace * scale * ExtraMultiplier * TotalNumberOfLines * Sengine.LesserAspectRatio * Sengine.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant;
 			}
         }
 
@@ -460,7 +463,7 @@ namespace GalvoVio.Text {
 			float RatioBasedMultOnXOnly = 1f;
 
             if (!Orientation.IsLandscape) {
-                RatioBasedMultOnXOnly = Galvovio.LesserAspectRatio * Galvovio.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant;
+                RatioBasedMultOnXOnly = Sengine.LesserAspectRatio * Sengine.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant;
             }
 
             int numberoflines = teletext.Count;

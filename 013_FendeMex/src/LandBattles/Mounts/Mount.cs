@@ -36,7 +36,7 @@ namespace FendeMex.LandBattles.Mounts
 
             scale = SceneData.PixelScale;
 
-            SetDrawOriginToPoint(DrawOriginPosition.Left);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 
             FrameRate = 0.1f;
             // Random start gives characters different phases, though FrameTime is a time value,

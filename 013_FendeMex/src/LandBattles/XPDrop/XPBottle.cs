@@ -65,7 +65,7 @@ namespace FendeMex.LandBattles.XPDrop
                 DrawRect = new Rectangle(365, 18, 17, 17);
             }
 
-            SetDrawOriginToPoint(DrawOriginPosition.Scaled);
+            SetDrawOriginToPoint(DrawOriginPosition.Centre);
             scale = 3;
 
             // The bouncer is created only once this wait runs out, so Update and Draw must not

@@ -38,7 +38,7 @@ namespace FendeMex.Gashapon.GachaRevealScreen.Chest
 			bool result = false;
 			SEngine.Lerp.POPLERPER_STATUS status = this.plerper.OnUpdate(DeltaTime);
 			this.scale = this.plerper.CurrentValue * this.FullScale;
-			if (status == SEngine.Lerp.POPLERPER_STATUS.HaltingHoldingValue && !this.WhiteTop.bActive)
+			if (status == SEngine.Lerp.POPLERPER_STATUS.COMPLETED && !this.WhiteTop.bActive)
 			{
 				this.Timer += DeltaTime;
 				// Waits 0.7 s after the pop settles before starting the white fade.

@@ -147,7 +147,7 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender
                     }
                     // The right-centre origin anchors the streak's leading end, because it travels
                     // toward the right edge where it is culled.
-                    particle.SetDrawOriginToPoint(DrawOriginPosition.RIGHT_CENTRE);
+                    particle.SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
                     particle.SetUpRandomMovement(270, 33, 20  , 40, 1f, Game1.Rnd);
                     particle.SetUpAnimation(particle.DrawRect, 1, false, 0.1f, 0.2f, Game1.Rnd, false, 0);
                     particle.SetLife(0.4f);
@@ -155,7 +155,7 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender
                     // Origin and movement are set a second time. The later calls (45-degree
                     // spread, speed 2 to 30) are the ones that take effect, provided each call
                     // overwrites the last.
-                    particle.SetDrawOriginToPoint(DrawOriginPosition.RIGHT_CENTRE);
+                    particle.SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
                     particle.SetUpRandomMovement(270, 45, 2, 30, 0f, Game1.Rnd);
                     particle.SetDeath(0.3f, 0);
                     particle.SetAlpha(0.4f);
@@ -247,7 +247,7 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender
                     // This origin replaces the centre origin set earlier in the case, so the
                     // trident pivots on its left end. Move it above SetDrawOriginToCentre and the
                     // centre origin would win.
-                    particle.SetDrawOriginToPoint(DrawOriginPosition.LEFT_CENTRE);
+                    particle.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
                     break;
                 case PARTICLETYPE.tridenTrail:
 

@@ -60,7 +60,7 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackStats
             // the block below stretches left by the same amount to sit behind the icon.
             Icon.vLocation.X = -Icon.DrawRect.Width * Icon.scale;
             Icon.vLocation.X -= 5;
-            Icon.SetDrawOriginToPoint(DrawOriginPosition.MiddleRight);
+            Icon.SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
 
 
             //Texts block

@@ -29,28 +29,28 @@ namespace FendeMex.LandBattles.igc.IGCText
                 {
                     case 0:
                         {
-                            texttosay.Add(FendeMex.Deprecated.Localization.Localization.GetText(1041));
+                            texttosay.Add(SEngine.Localization.Localization.GetText(1041));
                         }
                         break;
                     case 1:
                         {
-                            texttosay.Add(FendeMex.Deprecated.Localization.Localization.GetText(1042));
+                            texttosay.Add(SEngine.Localization.Localization.GetText(1042));
                         }
                         break;
                     case 2:
                         {
-                            texttosay.Add(FendeMex.Deprecated.Localization.Localization.GetText(1043));
+                            texttosay.Add(SEngine.Localization.Localization.GetText(1043));
                         }
                         break;
                     case 3:
                         {
-                            texttosay.Add(FendeMex.Deprecated.Localization.Localization.GetText(1044));
+                            texttosay.Add(SEngine.Localization.Localization.GetText(1044));
                         }
                         break;
                     // Rnd.Next(0, 5) tops out at 4, so default only ever catches 4.
                     default:
                         {
-                            texttosay.Add(FendeMex.Deprecated.Localization.Localization.GetText(1045));
+                            texttosay.Add(SEngine.Localization.Localization.GetText(1045));
                         }
                         break;
                 }

@@ -138,10 +138,10 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
         /// </summary>
         public bool IsWhiteFlashEffectPastPeak()
         {
-            return !(lastKnownLerperStatus != POPLERPER_STATUS.ImmediatelyPopped &&
-                    lastKnownLerperStatus != POPLERPER_STATUS.ImmediatelyRested &&
-                    lastKnownLerperStatus != POPLERPER_STATUS.LERPING_FROM_POPPED_TO_ALTERNATIVE) ||
-                    lastKnownLerperStatus == POPLERPER_STATUS.LERPING_FROM_RESTED_TO_ALTERNATIVE;
+            return !(lastKnownLerperStatus != POPLERPER_STATUS.REACHED_PEAK_THIS_FRAME &&
+                    lastKnownLerperStatus != POPLERPER_STATUS.REACHED_END_THIS_FRAME &&
+                    lastKnownLerperStatus != POPLERPER_STATUS.LERPING_TOWARD_END) ||
+                    lastKnownLerperStatus == POPLERPER_STATUS.COMPLETED;
         }
 
         public void DrawLootItemGhostComponent(SpriteBatch _targetSpriteBatch, Vector2 _position)

@@ -34,7 +34,7 @@ namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
             {
                 DrawRect = Pets.InGame.PetDataStuff.PetData.GetPetTokenRectangle(pettype);
                 scale = 2;
-                SetDrawOriginToPoint(DrawOriginPosition.Centreright);
+                SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
                 TextClrItem = new GameObject();
                 bActive = true;
                 // Token text is set before the max-level check, so the string exists even when

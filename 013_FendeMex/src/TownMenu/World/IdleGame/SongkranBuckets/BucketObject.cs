@@ -53,7 +53,7 @@ namespace FendeMex.TownMenu.World.IdleGame.SongkranBuckets
             vLocation = ObjectSpawner.GetObjectPosition();
             HasBeenTapped = false;
 
-            SetDrawOriginToPoint(DrawOriginPosition.DrawOriginBottom);
+            SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
 
             // Shifts the hit box up by half the scaled height, so taps are tested around the
             // sprite's middle instead of its bottom.

@@ -40,7 +40,7 @@ namespace FendeMex.TownMenu.World.IdleGame.UI
             bucketobj.vLocation = new Vector2(IdleGameUIManager.XPos, 50);
             bucketobj.scale = 2f;
             // The icon is anchored by its right edge, so the text at +45 X sits just after it.
-            bucketobj.SetDrawOriginToPoint(DrawOriginPosition.DrawOriginRight);
+            bucketobj.SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
 
             SetAllColours(ColourData.GoldTextColour);
 

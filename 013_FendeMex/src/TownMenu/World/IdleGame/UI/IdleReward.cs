@@ -75,7 +75,7 @@ namespace FendeMex.TownMenu.World.IdleGame.UI
 
                 DrawRect = GashaponData.GetDrawRectForGashapon(loottype);
 
-                SetDrawOriginToPoint(DrawOriginPosition.DrawOriginRight);
+                SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
 
                 Text += " " + LootTypes.GetLootTypeToString(loottype).ToString();
 
@@ -86,7 +86,7 @@ namespace FendeMex.TownMenu.World.IdleGame.UI
             {
                 DrawHackSil = true;
                 Text += " HACKSILVER";
-                hacksilver.SetDrawOriginToPoint(DrawOriginPosition.DrawOriginRight);
+                hacksilver.SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
             }
         }
 

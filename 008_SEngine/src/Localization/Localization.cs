@@ -1,4 +1,4 @@
-namespace FendeMex.Deprecated.Localization
+namespace SEngine.Localization
 {
 	using System.Linq;
 	using System.Collections.Generic;
@@ -9,7 +9,7 @@ namespace FendeMex.Deprecated.Localization
 	/// Static text lookup by integer id, filled from one CSV per language. Until a setup call
 	/// succeeds, every lookup returns the setup error text.
 	/// </summary>
-	static class Localization
+	public static class Localization
 	{
 		static string setupError = "SETUP NOT COMPLETE";
 		

@@ -1,0 +1,4 @@
+namespace SEngine.Input
+{
+    public enum ControllerType { Count }
+}

@@ -1,0 +1,118 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
+
+namespace SEngine.Input
+{
+    /// <summary>
+    /// Touch state in reference-resolution space. Tap and release arrays hold one slot per finger;
+    /// a slot without a tap or release this frame holds (-10000, -10000).
+    /// </summary>
+    public class TouchInput
+    {
+        const int MaxTouches = 4;
+        const float SwipeDistance = 100f;
+        static readonly Vector2 NoTouch = new Vector2(-10000, -10000);
+
+        public Vector2[] MultiTouchTapArray = new Vector2[MaxTouches];
+        public Vector2[] ReleaseTapArray = new Vector2[MaxTouches];
+        public Vector2[] MultiTouchTouchLocations = new Vector2[MaxTouches];
+
+        public Vector2 TouchLocation = NoTouch;
+        public Vector2 TouchStartLocation = NoTouch;
+
+        public bool DragActive;
+        public Vector2 DragVector;
+        public Vector2 DragVectorThisFrame;
+
+        public bool SwipeLeft, SwipeRight;
+        public bool RegisterSwipesOnReleaseOnly;
+        /// <summary>
+        /// Drops the next release, so the tap that closes one screen is not seen by the screen under it.
+        /// </summary>
+        public bool CancelNextTapRelease;
+
+        public TouchInput()
+        {
+            // The desktop build has no touch screen: the mouse stands in for one finger.
+            TouchPanel.EnableMouseTouchPoint = true;
+            EmptyTouchInput(true);
+        }
+
+        public void SetTouchInput(float DeltaTime)
+        {
+            EmptyTouchInput(true);
+            SwipeLeft = false;
+            SwipeRight = false;
+            DragVectorThisFrame = Vector2.Zero;
+
+            TouchCollection touches = TouchPanel.GetState();
+            bool touching = false;
+            for (int i = 0; i < touches.Count && i < MaxTouches; i++)
+            {
+                Vector2 pos = touches[i].Position / Game1.ScreenResolution * Sengine.ReferenceScreenRes;
+                switch (touches[i].State)
+                {
+                    case TouchLocationState.Pressed:
+                        MultiTouchTapArray[i] = pos;
+                        MultiTouchTouchLocations[i] = pos;
+                        break;
+                    case TouchLocationState.Moved:
+                        MultiTouchTouchLocations[i] = pos;
+                        break;
+                    case TouchLocationState.Released:
+                        if (CancelNextTapRelease)
+                            CancelNextTapRelease = false;
+                        else
+                            ReleaseTapArray[i] = pos;
+                        break;
+                }
+                if (i > 0 || touches[i].State == TouchLocationState.Released || touches[i].State == TouchLocationState.Invalid)
+                    continue;
+
+                touching = true;
+                if (touches[i].State == TouchLocationState.Pressed || !DragActive)
+                {
+                    TouchStartLocation = pos;
+                    TouchLocation = pos;
+                    DragVector = Vector2.Zero;
+                }
+                DragVectorThisFrame = pos - TouchLocation;
+                TouchLocation = pos;
+                DragVector = TouchLocation - TouchStartLocation;
+                DragActive = true;
+                if (!RegisterSwipesOnReleaseOnly)
+                    SetSwipe();
+            }
+
+            if (!touching)
+                TouchLocation = NoTouch;
+            if (!touching && DragActive)
+            {
+                DragActive = false;
+                if (RegisterSwipesOnReleaseOnly)
+                    SetSwipe();
+                DragVector = Vector2.Zero;
+            }
+        }
+
+        void SetSwipe()
+        {
+            SwipeLeft = DragVector.X < -SwipeDistance;
+            SwipeRight = DragVector.X > SwipeDistance;
+        }
+
+        /// <summary>
+        /// Clears this frame's taps and releases; with AlsoClearHeldTouches the held touch locations too.
+        /// </summary>
+        public void EmptyTouchInput(bool AlsoClearHeldTouches = false)
+        {
+            for (int i = 0; i < MaxTouches; i++)
+            {
+                MultiTouchTapArray[i] = NoTouch;
+                ReleaseTapArray[i] = NoTouch;
+                if (AlsoClearHeldTouches)
+                    MultiTouchTouchLocations[i] = NoTouch;
+            }
+        }
+    }
+}

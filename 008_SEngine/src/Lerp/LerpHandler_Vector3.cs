@@ -1,0 +1,31 @@
+using Microsoft.Xna.Framework;
+
+namespace SEngine.Lerp
+{
+    /// <summary>
+    /// LerpHandler_Float's easing for a Vector3 (the camera's X, Y and zoom).
+    /// </summary>
+    public class LerpHandler_Vector3
+    {
+        public Vector3 Value;
+        public Vector3 TargetValue;
+
+        float Speed = 3;
+        float LerpTimer;
+
+        public void SetLerp(bool doit, Vector3 Start, Vector3 End, float Speed = 3)
+        {
+            if (doit)
+                Value = Start;
+            TargetValue = End;
+            this.Speed = Speed;
+            LerpTimer = 0;
+        }
+
+        public bool UpdateLerpHandler(float DeltaTime)
+        {
+            LerpMath.LerpVector3(DeltaTime, Speed * 0.1f, 0, ref LerpTimer, TargetValue, ref Value);
+            return Value == TargetValue;
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using SEngine;
+using SEngine.Localization;
+using SEngine.Objects;
+using Xunit;
+
+public class SEngineTests
+{
+    [Fact]
+    public void SaveDataWrittenWithWriterIsReadBackWithReader()
+    {
+        string file = "sengine_test_" + Guid.NewGuid().ToString("N");
+        Writer writer = new Writer(file, false);
+        writer.WriteInt("hero", 42);
+        writer.WriteString("hero", "Ragnar");
+        writer.WriteBool("flags", true);
+        writer.Close();
+
+        Reader reader = new Reader(file, false);
+        Reader.DeleteFile(file);
+        int level = 0; string name = null; bool flag = false;
+        reader.ReadInt("hero", ref level);
+        reader.ReadString("hero", ref name);
+        reader.ReadBool("flags", ref flag);
+        ReadWriteData block = new ReadWriteData();
+        reader.GetDataBlock("hero", ref block);
+
+        Assert.Equal((42, "Ragnar", true), (level, name, flag));
+        Assert.Empty(block.queueOfInts);
+        Exception missing = Assert.Throws<Exception>(() => reader.ReadInt("never", ref level));
+        Assert.Contains("NO_KEY_FOUND", missing.Message);
+    }
+
+    [Fact]
+    public void LerpReachesItsTargetAndHoldsIt()
+    {
+        LerpHandler_Float lerper = new LerpHandler_Float();
+        lerper.SetLerp(true, 1024, 0, 3);
+        bool arrived = false;
+        for (int frame = 0; frame < 600 && !arrived; frame++)
+            arrived = lerper.UpdateLerpHandler(1 / 60f);
+
+        Assert.True(arrived);
+        Assert.True(lerper.UpdateLerpHandler(1 / 60f));
+        Assert.Equal(0, lerper.Value);
+    }
+
+    [Fact]
+    public void ObfuscatedNumberGivesBackWhatWasSetAndSurvivesASave()
+    {
+        Random rnd = new Random(7);
+        NumberObfiscatorV1 number = new NumberObfiscatorV1(rnd);
+        number.SetNewValue(1500);
+        Assert.True(number.AddOrRemoveValue(-200));
+
+        Writer writer = new Writer("null", false);
+        number.SaveObfiscator(writer);
+        Reader reader = new Reader();
+        reader.FromString(writer.PrepareAndGetDataToWrite());
+        NumberObfiscatorV1 loaded = new NumberObfiscatorV1(rnd);
+        loaded.LoadObfiscatorValuesFromFile(rnd, reader);
+
+        bool ok = false;
+        Assert.Equal(1300, loaded.GetvallidateValue(ref ok));
+        Assert.True(ok);
+    }
+
+    static void WriteContent(string path, string text)
+    {
+        string full = Path.Combine(AppContext.BaseDirectory, "Content", path);
+        Directory.CreateDirectory(Path.GetDirectoryName(full));
+        File.WriteAllText(full, text);
+    }
+
+    [Fact]
+    public void CsvIsReadIntoRowsAndCells()
+    {
+        WriteContent("TestData/table.csv", "Enum,English\r\n0,\"Hello, Viking\"\r\n1,\"Say \"\"Skal\"\"\"\n");
+        CSVFileReader reader = new CSVFileReader();
+
+        Assert.True(reader.Read("TestData\\table.csv"));
+        Assert.Equal(3, reader.Rows.Count);
+        List<string> column;
+        Assert.True(reader.GetColumn(reader.GetColumnIndexFromName("English"), 1, out column));
+        Assert.Equal(new[] { "Hello, Viking", "Say \"Skal\"" }, column);
+        Assert.False(reader.Read("TestData/none.csv"));
+    }
+
+    [Fact]
+    public void StringIdGivesItsTextInTheChosenLanguage()
+    {
+        WriteContent("TestLanguages/English/English.csv", "Enum,English\nOK,OK\nRAID,Raid\n");
+        WriteContent("TestLanguages/French/French.csv", "Enum,French\nOK,D'accord\nRAID,\n");
+        string[] names = { "English", "French" };
+
+        Assert.True(Localization.SetupLocalization("French", 2, 2, names, "TestLanguages"));
+        Assert.Equal("D'accord", Localization.GetText(0));
+        Assert.Equal("RAID", Localization.GetText(1));
+        Assert.True(Localization.SetupLocalization("English", 2, 2, names, "TestLanguages"));
+        Assert.Equal("Raid", Localization.GetText(1));
+    }
+}
