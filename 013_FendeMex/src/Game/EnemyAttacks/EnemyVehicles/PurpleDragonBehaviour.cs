@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Input;
 using System.Linq;
 using Microsoft.Xna.Framework.Content;
 using SEngine;
-using SEngine.Animation;
 using FendeMex.TownMenu;
 using Spring.Comms;
 using FendeMex.Utility;

@@ -11,7 +11,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.Animation;
 using FendeMex;
 using FendeMex.TownMenu.PotionTavern.PetUI;
 using SEngine.Objects;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Animation;
 
 namespace FendeMex.TownMenu.World.TreeLayer
 {

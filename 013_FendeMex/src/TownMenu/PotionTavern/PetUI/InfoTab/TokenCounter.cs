@@ -10,7 +10,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.Animation;
 using FendeMex;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab

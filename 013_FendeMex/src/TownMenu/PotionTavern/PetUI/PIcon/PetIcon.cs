@@ -12,7 +12,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.Animation;
 using FendeMex.Pets.InGame;
 using SEngine.Text;
 

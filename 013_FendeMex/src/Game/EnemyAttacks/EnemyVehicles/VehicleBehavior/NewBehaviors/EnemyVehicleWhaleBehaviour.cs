@@ -8,7 +8,6 @@ using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.Whal
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates.ActionList;
 using FendeMex.Game.GameBoat;
 using FendeMex.TownMenu;
-using SEngine.Animation;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 {
