@@ -3,7 +3,6 @@ using Text = SEngine.Text;
 using GameObjectLib = SEngine.GameObject;
 using LerpHandler = SEngine.LerpHandler_Float;
 using ParaTeletext = SEngine.Text.ParagraphTeletext;
-using OverlapResult = SEngine.MathStuff.OverlapResult;
 using BObject = SEngine.BObject;
 using Localization = SEngine.Localization.Localization;
 
