@@ -568,14 +568,13 @@ namespace Spring.Comms.TCP
                 sock.Blocking = true;
                 var d = client.GetStream();
 
-                // Set while the old threads are aborted, so any that are still running exit
-                // through their ENDIT check.
+                // Set while the old threads end (.NET has no Thread.Abort), so any that are still
+                // running exit through their ENDIT check.
                 ENDIT = true;
 
                 if (SendingThread != null)
                 {
-                    SendingThread.Abort();
-                    // Busy-waits until the aborted thread has ended, so the old and new threads
+                    // Busy-waits until the old thread has ended, so the old and new threads
                     // never run together.
                     while (SendingThread.IsAlive)
                     {
@@ -585,7 +584,6 @@ namespace Spring.Comms.TCP
 
                 if (PollThread != null)
                 {
-                    PollThread.Abort();
                     while (PollThread.IsAlive)
                     {
                         //idle

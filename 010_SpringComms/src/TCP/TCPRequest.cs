@@ -8,6 +8,7 @@ using System.Threading;
 
 using Spring.Comms.Request;
 using Spring.Comms.Errors;
+using Spring.Comms.Utils;
 
 
 namespace Spring.Comms.TCP

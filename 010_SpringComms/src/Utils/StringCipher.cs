@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using System.Text;
 using System.Security.Cryptography;
+using Org.BouncyCastle.Crypto.Engines;
+using Org.BouncyCastle.Crypto.Modes;
+using Org.BouncyCastle.Crypto.Paddings;
+using Org.BouncyCastle.Crypto.Parameters;
 
 namespace Spring.Comms.Utils
 {
@@ -22,28 +26,24 @@ namespace Spring.Comms.Utils
 			RijndaelManaged inRijn = new RijndaelManaged();
 			inRijn.Padding = PaddingMode.PKCS7;
 			inRijn.Mode = CipherMode.CBC;
-			inRijn.BlockSize = 256;
 			inRijn.KeySize = 256;
 			return inRijn;
 		}
 
+		// .NET's Rijndael has only 128-bit blocks: the 256-bit block cipher comes from BouncyCastle.
+		static PaddedBufferedBlockCipher GetCipher(bool inEncrypt, byte[] inPassword)
+		{
+			var cipher = new PaddedBufferedBlockCipher(new CbcBlockCipher(new RijndaelEngine(256)), new Pkcs7Padding());
+			cipher.Init(inEncrypt, new ParametersWithIV(new KeyParameter(inPassword), initVectorBytes));
+			return cipher;
+		}
+
 		public static string Encrypt(string encryptingText, RijndaelManaged inRijn, ref byte[] inPassword )
 		{
-			// Select the encryptor
-			ICryptoTransform encryptor = inRijn.CreateEncryptor(inPassword, initVectorBytes);
-
 			byte[] plainBytes = Encoding.UTF8.GetBytes(encryptingText);
 
 			// Encrypt
-			MemoryStream memoryStream = new MemoryStream();
-			CryptoStream cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write);
-
-			cryptoStream.Write(plainBytes, 0, plainBytes.Length);
-			cryptoStream.FlushFinalBlock();
-			byte[] encryptedByte = memoryStream.ToArray();
-
-			memoryStream.Close();
-			cryptoStream.Close();
+			byte[] encryptedByte = GetCipher(true, inPassword).DoFinal(plainBytes);
 
 			return Convert.ToBase64String(encryptedByte);
 		}
@@ -53,16 +53,9 @@ namespace Spring.Comms.Utils
 			string encryptingText = "";
 
 			try {
-				ICryptoTransform decryptor = inRijn.CreateDecryptor (inPassword, initVectorBytes);
 				byte[] encryptedBytes = Convert.FromBase64String (cipherText);
-				var memoryStream = new MemoryStream (encryptedBytes);
-				var cryptoStream = new CryptoStream (memoryStream, decryptor, CryptoStreamMode.Read);
-				byte[] encryptedStringBytes = new byte[encryptedBytes.Length];
-
-				var decryptedByteCnt = cryptoStream.Read (encryptedStringBytes, 0, encryptedStringBytes.Length);
-
-				memoryStream.Close ();
-				cryptoStream.Close ();
+				byte[] encryptedStringBytes = GetCipher (false, inPassword).DoFinal (encryptedBytes);
+				var decryptedByteCnt = encryptedStringBytes.Length;
 
 				encryptingText = Encoding.UTF8.GetString (encryptedStringBytes, 0, decryptedByteCnt);
 				encryptingText = encryptingText.Replace ("\0", "");
