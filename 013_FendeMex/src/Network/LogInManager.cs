@@ -15,7 +15,7 @@ namespace FendeMex.Network
     {
         private const string LIVE_SERVER_IP = "live.sample.example";
         private const string TEST_SERVER_IP = "test.sample.example"; 
-		private const string LOCAL_SERVER_IP = "192.168.1.164";
+		private const string LOCAL_SERVER_IP = "127.0.0.1";
 
         private string ServerIP;
         private int ServerPort;

@@ -1,0 +1,283 @@
+// Stand-in for the game's server: answers 010_SpringComms' requests on 127.0.0.1:11000 from accounts, sessions and PixBoxes kept in memory.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Spring.Comms;
+using Spring.Comms.Errors;
+using Spring.Comms.Request;
+using Spring.Comms.Response;
+using Spring.Comms.TCP;
+using Spring.Comms.Utils;
+
+namespace GameServer
+{
+    class Account
+    {
+        public string PIXID, ATOK;
+        public List<string> IDs = new List<string>();
+        public List<Held> Inbox = new List<Held>(), Outbox = new List<Held>();
+    }
+
+    class Held
+    {
+        public string Id;
+        public PixPackage P;
+    }
+
+    class Sess
+    {
+        public byte[] Key;
+        public Account Acc;
+    }
+
+    class Server
+    {
+        // The keys the client's TCPMainLoop and RequestManager are built with.
+        static byte[] TCPKey, GeneralKey;
+        RSA Rsa = RSA.Create(1024);
+        Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
+        Dictionary<string, Sess> Sessions = new Dictionary<string, Sess>();
+
+        static void Main(string[] args)
+        {
+            StringCipher.GetRijndaelManaged("TCP_HASH_KEY_PLACEHOLDER", ref TCPKey);
+            StringCipher.GetRijndaelManaged("YOUR_GENERAL_HASH_KEY", ref GeneralKey);
+            var server = new Server();
+            var listener = new TcpListener(IPAddress.Loopback, 11000);
+            listener.Start();
+            Console.WriteLine("GameServer (stand-in) listening on 127.0.0.1:11000");
+            while (true)
+            {
+                var client = listener.AcceptTcpClient();
+                new Thread(() => server.Serve(client)) { IsBackground = true }.Start();
+            }
+        }
+
+        // Frame: length, packet id, body, terminator. Requests carry the cipher bytes, replies their Base64 text.
+        void Serve(TcpClient client)
+        {
+            using (client)
+            {
+                var stream = client.GetStream();
+                var reader = new BinaryReader(stream);
+                try
+                {
+                    while (true)
+                    {
+                        int length = reader.ReadInt32(), packetID = reader.ReadInt32();
+                        byte[] body = reader.ReadBytes(length);
+                        reader.ReadBytes(TCPHelper.TERMINATELENGTH);
+                        var envelope = JObject.Parse(StringCipher.Decrypt(Convert.ToBase64String(body), null, ref TCPKey));
+                        string reply;
+                        lock (this)
+                            reply = Answer((string)envelope["EReq"], (string)envelope["PK"], (string)envelope["EData"]);
+                        Console.WriteLine(envelope["EReq"]);
+                        byte[] text = Encoding.ASCII.GetBytes(StringCipher.Encrypt(JsonConvert.SerializeObject(new DefaultResponse { Res = reply }), null, ref TCPKey));
+                        var frame = new List<byte>();
+                        frame.AddRange(BitConverter.GetBytes(text.Length));
+                        frame.AddRange(BitConverter.GetBytes(packetID));
+                        frame.AddRange(text);
+                        frame.AddRange(TCPHelper.CharacterTerminate);
+                        stream.Write(frame.ToArray(), 0, frame.Count);
+                    }
+                }
+                catch (EndOfStreamException) { }
+                catch (IOException) { }
+            }
+        }
+
+        // Session and its finalize go under the general key, the rest under the session's key;
+        // errors always go under the general key, which is where the client looks for them.
+        string Answer(string request, string pk, string data)
+        {
+            Sess sess;
+            Sessions.TryGetValue(pk ?? "", out sess);
+            bool general = request == nameof(Session) || request == nameof(SessionFinalizeRequest);
+            byte[] key = general ? GeneralKey : sess?.Key;
+            ErrorDataPacket edp;
+            try
+            {
+                if (key == null)
+                    Fail("NO SESSION");
+                string json = StringCipher.Decrypt(data, null, ref key);
+                return StringCipher.Encrypt(JsonConvert.SerializeObject(Handle(request, json, sess)), null, ref key);
+            }
+            catch (ErrorDataPacketException e) { edp = e.EDP; }
+            catch (Exception e) { edp = Edp("BAD REQUEST", e.Message); }
+            return StringCipher.Encrypt(JsonConvert.SerializeObject(edp), null, ref GeneralKey);
+        }
+
+        static ErrorDataPacket Edp(string head, string body)
+        {
+            var edp = new ErrorDataPacket() { ErrorPayload = 1 };
+            edp.MsgHeadStacks.Add(head);
+            edp.MsgBodyStacks.Add(body);
+            return edp;
+        }
+
+        static void Fail(string head, string body = "")
+        {
+            throw new ErrorDataPacketException() { EDP = Edp(head, body) };
+        }
+
+        static T Read<T>(string json) { return JsonConvert.DeserializeObject<T>(json); }
+
+        Account Find(string id)
+        {
+            Account acc;
+            Accounts.TryGetValue(id ?? "", out acc);
+            return acc;
+        }
+
+        void Link(Account acc, string id)
+        {
+            if (!acc.IDs.Contains(id)) acc.IDs.Add(id);
+            Accounts[id] = acc;
+        }
+
+        Account LoggedIn(Sess sess)
+        {
+            if (sess.Acc == null) Fail("NOT LOGGED IN");
+            return sess.Acc;
+        }
+
+        static string ErrorFor(SocialType type, string facebook, string google, string game)
+        {
+            return type == SocialType.Facebook ? facebook : type == SocialType.Google ? google : game;
+        }
+
+        object Handle(string request, string json, Sess sess)
+        {
+            switch (request)
+            {
+                case nameof(Session):
+                    Sessions[Read<Session>(json).SCOMMKEY] = new Sess();
+                    var rsa = Rsa.ExportParameters(false);
+                    return new SessionResponse() { SMO = Convert.ToBase64String(rsa.Modulus), SEX = Convert.ToBase64String(rsa.Exponent) };
+                case nameof(SessionFinalizeRequest):
+                    var fin = Read<SessionFinalizeRequest>(json);
+                    if (!Sessions.TryGetValue(fin.SCOMMKEY ?? "", out sess)) Fail("NO SESSION");
+                    string commKey = Encoding.UTF8.GetString(Rsa.Decrypt(Convert.FromBase64String(fin.CSPK), RSAEncryptionPadding.OaepSHA1));
+                    StringCipher.GetRijndaelManaged(commKey, ref sess.Key);
+                    return new SessionFinalizeResponse() { SUCCED = true };
+                case nameof(Login):
+                case nameof(Sub_Login):
+                    return Login(sess, Read<Sub_Login>(json), request == nameof(Login));
+                case nameof(AddSAC):
+                    var sac = Read<AddSAC>(json);
+                    var owner = Find(sac.PID) ?? LoggedIn(sess);
+                    var used = Find(sac.SID);
+                    if (used != null && used != owner)
+                        return new AddSACRes() { SACRes = SACResponse.SAC_ACCOUNT_USED, PID = used.PIXID, Message = "ACCOUNT USED" };
+                    Link(owner, sac.SID);
+                    return new AddSACRes() { SACRes = SACResponse.SAC_SUCCEDED, PID = owner.PIXID, Message = "" };
+                case nameof(GetPixID):
+                case nameof(GetSpecialID):
+                    var found = Find((string)JObject.Parse(json)["PID"]);
+                    if (found == null) Fail("NO ACCOUNT");
+                    return new GetPixIDResponse() { PIXID = found.PIXID, SUBID = found.IDs.FirstOrDefault(i => i != found.PIXID) ?? "" };
+                case nameof(Get_GameRegionVersion):
+                    // No newer version of any game or region is published here.
+                    return new Get_GameRegionVersionResponse() { V = "0" };
+                case nameof(SendPixBoxPackage):
+                    var send = Read<SendPixBoxPackage>(json);
+                    var held = new Held() { Id = Guid.NewGuid().ToString(), P = send.PPCKG };
+                    var res = new SendPixBoxPackageResponse() { PPID = held.Id, PLO = send.PPCKG.PLO, PLOH = send.PPCKG.PLOH };
+                    Deliver(LoggedIn(sess), send.RECID, new List<Held>() { held }, res.REFAIL);
+                    return res;
+                case nameof(SendPixBoxConvoPack):
+                    var convo = Read<SendPixBoxConvoPack>(json);
+                    Deliver(LoggedIn(sess), convo.RECID, (convo.PMSGS ?? new List<PixPackage>()).Select(p => new Held() { Id = Guid.NewGuid().ToString(), P = p }).ToList(), new List<string>());
+                    return new SendPixBoxConvoPackResponse() { IDPS = new List<MSGIDPair>(), MST = new List<MSGStatus>() };
+                case nameof(CheckPixBoxInbox):
+                    return new CheckPixBoxInboxResponse() { PMSG = Box(sess, json, true).Select(h => h.P).ToList() };
+                case nameof(CheckPixBoxOutbox):
+                    return new CheckPixBoxOutboxResponse() { PMSG = Box(sess, json, false).Select(h => h.P).ToList() };
+                case nameof(ConfirmPixBoxInbox):
+                    Confirm(Box(sess, json, true), Read<ConfirmPixBoxInbox>(json).MSGRec);
+                    return new ConfirmPixBoxInboxResponse() { SUCCED = true };
+                case nameof(ConfirmPixBoxOutbox):
+                    var outbox = Box(sess, json, false);
+                    Confirm(outbox, Read<ConfirmPixBoxOutbox>(json).MSGRec);
+                    return new ConfirmPixBoxOutboxResponse() { PMSG = outbox.Select(h => h.P).ToList() };
+                case nameof(ProcessPixBoxRequest):
+                    var process = Box(sess, json, true).Find(h => h.Id == Read<ProcessPixBoxRequest>(json).MID);
+                    return new ProcessPixBoxRequestResponse() { SUCCED = process != null, PMSG = process?.P };
+                case nameof(ConfirmProcessPixBoxRequest):
+                    string mid = Read<ConfirmProcessPixBoxRequest>(json).MID;
+                    return new ConfirmProcessPixBoxRequestResponse() { SUCCED = Box(sess, json, true).RemoveAll(h => h.Id == mid) > 0 };
+                // Nothing is ever paid here, so no purchase validates.
+                case nameof(IAP_GoogleCheck):
+                    LoggedIn(sess);
+                    return new IAP_GoogleCheckResponse() { SUCCED = false };
+                case nameof(IAP_IOSCheck):
+                    LoggedIn(sess);
+                    return new IAP_IOSCheckResponse() { SUCCED = false };
+            }
+            Fail("UNKNOWN REQUEST", request);
+            return null;
+        }
+
+        // Makes or finds the account for the given Selvanex id and sub account id, and checks its token.
+        object Login(Sess sess, Sub_Login login, bool primary)
+        {
+            if (string.IsNullOrEmpty(login.PIXID) && string.IsNullOrEmpty(login.SubAccID))
+                Fail(LoginError.GAME_PIX_ID_NOT_THERE);
+            var byPix = Find(login.PIXID);
+            var bySub = Find(login.SubAccID);
+            if (!string.IsNullOrEmpty(login.PIXID) && byPix == null)
+                Fail(LoginError.PIX_NO_SUB_ACCOUNT);
+            if (byPix != null && bySub != null && byPix != bySub)
+                Fail(ErrorFor(login.SType, LoginError.FACEBOOK_PIX_ID_CONFLICT, LoginError.GOOGLE_PIX_ID_CONFLICT, LoginError.GAME_PIX_ID_CONFLICT));
+            var acc = byPix ?? bySub;
+            bool isNew = acc == null;
+            if (isNew)
+            {
+                acc = new Account() { PIXID = SocialTypes.PrependReturn(SocialType.Selvanex, Guid.NewGuid().ToString("N")), ATOK = string.IsNullOrEmpty(login.ATokenID) ? Guid.NewGuid().ToString("N") : login.ATokenID };
+                Link(acc, acc.PIXID);
+            }
+            else if (acc.ATOK != login.ATokenID)
+                Fail(LoginError.PIX_ACCES_TOKEN_WRONG);
+            if (!string.IsNullOrEmpty(login.SubAccID))
+                Link(acc, login.SubAccID);
+            sess.Acc = acc;
+            if (primary)
+                return new LoginResponse() { NEW = isNew, PIXID = acc.PIXID, ATOK = acc.ATOK, SType = login.SType };
+            return new Sub_LoginResponse() { NEW = isNew, PIXID = acc.PIXID, ATOK = acc.ATOK, SType = login.SType };
+        }
+
+        // Each known recipient gets the packages in its inbox; unknown ones are listed as failed.
+        void Deliver(Account from, List<string> recipients, List<Held> packages, List<string> failed)
+        {
+            foreach (string id in recipients ?? new List<string>())
+            {
+                var to = Find(id);
+                if (to == null)
+                    failed.Add(id);
+                else
+                    to.Inbox.AddRange(packages);
+            }
+            from.Outbox.AddRange(packages);
+        }
+
+        List<Held> Box(Sess sess, string json, bool inbox)
+        {
+            var acc = Find((string)JObject.Parse(json)["PID"]) ?? LoggedIn(sess);
+            return inbox ? acc.Inbox : acc.Outbox;
+        }
+
+        static void Confirm(List<Held> box, List<PixPackage> received)
+        {
+            foreach (var p in received ?? new List<PixPackage>())
+                box.RemoveAll(h => h.P.PLO == p.PLO && h.P.PLOH == p.PLOH);
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Spring.Comms;
+using Spring.Comms.Errors;
+using Spring.Comms.Interface;
+using Spring.Comms.Request;
+using Spring.Comms.Response;
+using Xunit;
+
+// Talks to the stand-in game server on 127.0.0.1:11000, started as the README says (.ci/run starts it).
+[Collection("GameServer")]
+public class NetworkTests
+{
+    class Listener : SpringSessionInteface, SpringLoginInteface
+    {
+        public volatile int Sessions;
+        public volatile object Login;
+        public void SessionConnected() { Sessions++; }
+        public void SessionDisconnected() { }
+        public void LoginSucceded(LoginResponse inResponse) { Login = inResponse; }
+        public void LoginFailed(ErrorDataPacket inErrorDataPacket) { Login = inErrorDataPacket; }
+    }
+
+    static Listener L;
+
+    static SpringCommManager Comms
+    {
+        get
+        {
+            if (L == null)
+            {
+                L = new Listener();
+                SpringCommManager.Singleton.Initialize();
+                SpringCommManager.Singleton.AddClientSpringComSessionInterface(L);
+                SpringCommManager.Singleton.AddClientSpringComLoginInterface(L);
+                Assert.True(SpringCommManager.Singleton.StartConnection("127.0.0.1", 11000));
+            }
+            return SpringCommManager.Singleton;
+        }
+    }
+
+    static void WaitFor(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+        {
+            SpringCommManager.Singleton.PumpAndDump();
+            Thread.Sleep(50);
+        }
+        Assert.True(done());
+    }
+
+    // Opens a new session, then logs in with a game account: the LoginResponse or the error comes back.
+    static object LogIn(string token, string gameID)
+    {
+        int sessions = Comms.IsSessionConnected ? L.Sessions : -1;
+        Comms.StartSession();
+        WaitFor(() => L.Sessions > sessions && Comms.IsSessionConnected);
+        L.Login = null;
+        Comms.LoginWithGameAccount(token, gameID, SocialType.Vikings_UID);
+        WaitFor(() => L.Login != null);
+        return L.Login;
+    }
+
+    static T Ask<T>(Func<RequestProcessed, bool> send)
+    {
+        object reply = null;
+        Assert.True(send(r => reply = r ?? "no reply"));
+        WaitFor(() => reply != null);
+        return Assert.IsType<T>(reply);
+    }
+
+    static string NewID() { return "LVK|" + Guid.NewGuid().ToString("N"); }
+
+    [Fact]
+    public void PackageSentByOneAccountIsInTheOthersInbox()
+    {
+        string bobID = NewID();
+        var bob = Assert.IsType<LoginResponse>(LogIn("", bobID));
+        Assert.True(bob.NEW);
+        var alice = Assert.IsType<LoginResponse>(LogIn("", NewID()));
+        Assert.NotEqual(bob.PIXID, alice.PIXID);
+
+        var package = new PixPackage() { PLOH = "Message_AddFriend", PLO = "{\"From\":\"alice\"}" };
+        var sent = Ask<SendPixBoxPackageResponse>(done => Comms.SendServerProcessedPackage(new List<string>() { bobID }, package, done));
+        Assert.Empty(sent.REFAIL);
+
+        var bobAgain = Assert.IsType<LoginResponse>(LogIn(bob.ATOK, bobID));
+        Assert.False(bobAgain.NEW);
+        Assert.Equal(bob.PIXID, bobAgain.PIXID);
+        var inbox = Ask<CheckPixBoxInboxResponse>(done => Comms.DoRequest<CheckPixBoxInboxResponse>(new CheckPixBoxInbox() { PID = bob.PIXID }, done));
+        var got = Assert.Single(inbox.PMSG);
+        Assert.Equal(package.PLOH, got.PLOH);
+        Assert.Equal(package.PLO, got.PLO);
+    }
+
+    [Fact]
+    public void LoginWithAWrongTokenIsAnsweredWithItsError()
+    {
+        string id = NewID();
+        Assert.IsType<LoginResponse>(LogIn("", id));
+        var error = Assert.IsType<ErrorDataPacket>(LogIn("not-the-token", id));
+        Assert.Equal(LoginError.PIX_ACCES_TOKEN_WRONG, error.MsgHeadStacks[0]);
+        Assert.False(Comms.ConnectedToServer);
+    }
+
+    [Fact]
+    public void GooglePurchaseCheckIsRefused()
+    {
+        Assert.IsType<LoginResponse>(LogIn("", NewID()));
+        var check = new IAP_GoogleCheck() { PName = "gems_pack", PToken = "token-without-payment" };
+        Assert.False(Ask<IAP_GoogleCheckResponse>(done => Comms.DoGoogleIAPValidation(check, done)).SUCCED);
+    }
+}
