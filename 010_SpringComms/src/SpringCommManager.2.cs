@@ -53,6 +53,11 @@ namespace Spring.Comms
         Google,
         IOS,
         FriendCode,
-        Count
+        Count,
+        // The same kinds under the names the social manager uses.
+        Social_FaceBook = Facebook,
+        Social_GooglePlay = Google,
+        Social_GameCenter = IOS,
+        Email = EmailAddress
     }
 }
