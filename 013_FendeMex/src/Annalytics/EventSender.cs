@@ -119,7 +119,7 @@ namespace FendeMex.Annalytics
         //--------World Events------------------------
 
 
-        public void SendMajorBattleCompletedGoogle(Annalytics.Player playerinstance, int levelid)
+        public void SendMajorBattleCompletedGoogle(Player playerinstance, int levelid)
         {
             //lvl_ep
             MetricsPair LVLEP = new MetricsPair("lvl_ep", (int)levelid);
@@ -139,7 +139,7 @@ namespace FendeMex.Annalytics
         /// non-null, and the selected hero and equipped weapon slots must resolve to valid entries,
         /// or the method throws partway through after sending only some of the events.
         /// </summary>
-        public void SendLandBattleLostGoogle(Annalytics.Player playerinstance)
+        public void SendLandBattleLostGoogle(Player playerinstance)
         {
 
 
@@ -249,7 +249,7 @@ namespace FendeMex.Annalytics
         /// weapon slots. In addition, the most recently selected boat data must be non-null,
         /// because boat and seats dereference it.
         /// </summary>
-        public void SendSeaBattleLostGoogle(Annalytics.Player playerinstance)
+        public void SendSeaBattleLostGoogle(Player playerinstance)
         {
             //---Various data
             PlayerBoatData boatdata = playerinstance.boatdatamanager.GetMostRecentlySelectedBoatData();
@@ -344,7 +344,7 @@ namespace FendeMex.Annalytics
         /// triggered the call. For each resource, the amount currently held is paired with the
         /// lifetime amount spent.
         /// </summary>
-        public void SendEconomyStatsGoogle(Annalytics.Player playerinstance)
+        public void SendEconomyStatsGoogle(Player playerinstance)
         {
             //required analytics metrics
 
@@ -467,7 +467,7 @@ namespace FendeMex.Annalytics
         /// Each argument goes out as a separate event under "Premium Currency"/"Spent". A receiver
         /// has to regroup the four pairs to rebuild one purchase. playerinstance is not read.
         /// </summary>
-        public void SendPremiumCurrencySpentGoogle(Annalytics.Player playerinstance, string LocOfPurchaseID, float amount, int PackageID, int ItemID)
+        public void SendPremiumCurrencySpentGoogle(Player playerinstance, string LocOfPurchaseID, float amount, int PackageID, int ItemID)
         {
             //locs
             MetricsPair locs = new MetricsPair("locs", LocOfPurchaseID);
@@ -487,7 +487,7 @@ namespace FendeMex.Annalytics
         /// The gained location and amount go out as two separate events. playerinstance is not
         /// read.
         /// </summary>
-        public void SendPremiumCurrencyGainedGoogle(Annalytics.Player playerinstance, string Location, int amount)
+        public void SendPremiumCurrencyGainedGoogle(Player playerinstance, string Location, int amount)
         {
             //locg
             MetricsPair locg = new MetricsPair("locg", Location);

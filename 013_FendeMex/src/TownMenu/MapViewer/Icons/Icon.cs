@@ -76,7 +76,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
         /// broken.
         /// </summary>
         public Icon(int TownIndex, 
-            Game.World.Relics.RelicStatus relisstatus, int WaveIndex, bool PreviousIsIUnlocked, ref bool HackyChainBrken, Game.World.Player player,
+            Game.World.Relics.RelicStatus relisstatus, int WaveIndex, bool PreviousIsIUnlocked, ref bool HackyChainBrken, Player player,
             float HeightOfAllPreviousWaveFrames, MapViewMode mapviewmode, int  TotalIconsToMake, bool CreateStandardIcon = true)
         {
             HasOpenedUnBeatenLandbattle = false;
@@ -466,7 +466,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
             tapreminder = new TownMenu.TextBoxBuutons.TapReminder(false, false, false);
         }
 
-        public bool UpdateIcon(float DeltaTime, Game.World.Player player, Microsoft.Xna.Framework.Vector2 Offset)
+        public bool UpdateIcon(float DeltaTime, Player player, Microsoft.Xna.Framework.Vector2 Offset)
         {
 
             bool HasClickedIcon = false;
