@@ -118,7 +118,7 @@ namespace FendeMex.Utility
             // Logs the state being entered next, not the current one, so it belongs where the
             // transition is requested.
             string GameStateAsString = GetScreenStateToString(Game1.nextgamestate);
-            AnalyticsEventLog.SetScreenView(Microsoft.Xna.Framework.Game.Activity, GameStateAsString);
+            AnalyticsEventLog.SetScreenView(MainActivity.Instance, GameStateAsString);
         }
     }
 }

@@ -128,7 +128,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.SaveComparison
                 "Hi Aldezo, my cloudsave seems to be corrupt, this is the save data for you to look at and hopefully figure out what's wrong: START"
                 + FendeMex.Network.CloudSave.CloudSaveNetworkManager.CloudSaveString + "END. My Current Save is as follows: " + 
                 player.SaveThisPlayer(true, false) + "END";
-            BrasaVel.Email_Sender.SendEmail("SAVE DATA FOR REVIEW", StringOfData, "support@gamestudio.example", Microsoft.Xna.Framework.Game.Activity);
+            BrasaVel.Email_Sender.SendEmail("SAVE DATA FOR REVIEW", StringOfData, "support@gamestudio.example", MainActivity.Instance);
         }
         public void DrawSaveComparrisonManager(SpriteBatch pointspritebatch)
         {
