@@ -13,7 +13,6 @@ using Localization = SEngine.Localization.Localization;
 
 
 using Xna = Microsoft.Xna.Framework;
-using GamerServices = Microsoft.Xna.Framework.GamerServices;
 using Graphics = Microsoft.Xna.Framework.Graphics;
 using Media = Microsoft.Xna.Framework.Media;
 using Audio = Microsoft.Xna.Framework.Audio;
