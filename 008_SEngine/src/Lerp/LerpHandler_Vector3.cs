@@ -11,20 +11,25 @@ namespace SEngine.Lerp
         public Vector3 TargetValue;
 
         float Speed = 3;
+        float EaseInSpeed;
         float LerpTimer;
 
-        public void SetLerp(bool doit, Vector3 Start, Vector3 End, float Speed = 3)
+        /// <summary>
+        /// With doit the value jumps to Start first; EaseIn ramps the speed up from rest.
+        /// </summary>
+        public void SetLerp(bool doit, Vector3 Start, Vector3 End, float Speed = 3, bool EaseIn = false)
         {
             if (doit)
                 Value = Start;
             TargetValue = End;
             this.Speed = Speed;
+            EaseInSpeed = EaseIn ? 0.5f : 0;
             LerpTimer = 0;
         }
 
         public bool UpdateLerpHandler(float DeltaTime)
         {
-            LerpMath.LerpVector3(DeltaTime, Speed * 0.1f, 0, ref LerpTimer, TargetValue, ref Value);
+            LerpMath.LerpVector3(DeltaTime, Speed * 0.1f, EaseInSpeed, ref LerpTimer, TargetValue, ref Value);
             return Value == TargetValue;
         }
     }

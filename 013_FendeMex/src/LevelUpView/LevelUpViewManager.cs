@@ -38,7 +38,7 @@ namespace FendeMex.LevelUpView
             WorldPositionBeforeComingToLevelUp = Sengine.WorldOriginandScale;
             Vector2 newpos = TownMenu.World.ScreenOriginData.GetScreenOriginForThisScreenType(TownMenu.MenuState.Vault);
             // Moves the camera to the vault screen origin while keeping the current Z.
-            SEngine.Camera.CameraManager.HardSetCameraPosition(new Microsoft.Xna.Framework.Vector3(newpos.X, newpos.Y, Sengine.WorldOriginandScale.Z), false);
+            SEngine.CameraManager.HardSetCameraPosition(new Microsoft.Xna.Framework.Vector3(newpos.X, newpos.Y, Sengine.WorldOriginandScale.Z), false);
             HeroSelectButtonManager.BlockAllInput = false;
 
             HackTacularBoolForPostLevelUp = true;

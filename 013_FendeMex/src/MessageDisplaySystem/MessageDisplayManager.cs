@@ -24,7 +24,7 @@ namespace FendeMex.MessageDisplaySystem
 			// view.
 			Vector3 v = Sengine.TargetWorldOriginandScale;
 			Vector2 newlocation = ScreenOriginData.GetScreenOriginForThisScreenType(TownMenu.MenuState.CampFire);
-			SEngine.Camera.CameraManager.HardSetCameraPosition(new Vector3(newlocation.X, newlocation.Y, 1f), false);
+			SEngine.CameraManager.HardSetCameraPosition(new Vector3(newlocation.X, newlocation.Y, 1f), false);
 
 			//clear the explosion managers
 			FendeMex.ExplodingFrontParticles.ExplodingCoinsManager.instance.CancelAll();

@@ -44,7 +44,7 @@ namespace FendeMex.TownMenu
                 // arrival.
                 menuStateManager.menustate = menuStateManager.GetThisStateToSetUpState(TownShortcut_OverrideManager.ForceToThisMenuState);
                 TownShortcut_OverrideManager.ForceToThisMenuState = MenuState.None;
-                SEngine.Camera.CameraManager.SetCameraPositionWithLerp(new Vector3(screenorigin.X, screenorigin.Y, SEngine.Sengine.TargetWorldOriginandScale.Z), 9, false);
+                SEngine.CameraManager.SetCameraPositionWithLerp(new Vector3(screenorigin.X, screenorigin.Y, SEngine.Sengine.TargetWorldOriginandScale.Z), 9, false);
 
 
                 // Records where the camera was when the jump began, but only if it is actually
@@ -105,7 +105,7 @@ namespace FendeMex.TownMenu
                                 PlayerIsDragging = true;
                                 // Only X follows the finger, eased with a lerp factor of 3; Y and
                                 // zoom are kept.
-                                SEngine.Camera.CameraManager.SetCameraPositionWithLerp(new Vector3(SEngine.Sengine.TargetWorldOriginandScale.X - touchinput.DragVectorThisFrame.X, SEngine.Sengine.TargetWorldOriginandScale.Y, SEngine.Sengine.TargetWorldOriginandScale.Z), 3, false);
+                                SEngine.CameraManager.SetCameraPositionWithLerp(new Vector3(SEngine.Sengine.TargetWorldOriginandScale.X - touchinput.DragVectorThisFrame.X, SEngine.Sengine.TargetWorldOriginandScale.Y, SEngine.Sengine.TargetWorldOriginandScale.Z), 3, false);
                             }
                             else
                             {

@@ -46,7 +46,7 @@ namespace FendeMex.WeaponMergeReveal
             //move camera away
             WorldPosition = SEngine.Sengine.WorldOriginandScale;
             // Only X moves to 0; Y and Z are kept from the world origin.
-            SEngine.Camera.CameraManager.HardSetCameraPosition(new Vector3(
+            SEngine.CameraManager.HardSetCameraPosition(new Vector3(
                                                                            0f,
                                                                            WorldPosition.Y,
                                                                            WorldPosition.Z),

@@ -144,7 +144,7 @@ namespace FendeMex.TownMenu.World
             revisedcameramanager.DoNewWaveNow(worldOffset);
             ingameboatmanager.ingameboatpositioncontroller.DoNewWaveNow(worldOffset);
             inGameBoatPositionController.CurrentBoatPosition -= worldOffset;
-            SEngine.Camera.CameraManager.HardSetCameraPosition(new Vector3(SEngine.Sengine.WorldOriginandScale.X - worldOffset, SEngine.Sengine.WorldOriginandScale.Y, SEngine.Sengine.WorldOriginandScale.Z), true);
+            SEngine.CameraManager.HardSetCameraPosition(new Vector3(SEngine.Sengine.WorldOriginandScale.X - worldOffset, SEngine.Sengine.WorldOriginandScale.Y, SEngine.Sengine.WorldOriginandScale.Z), true);
             player.livestats.DoNewxtWave();
         }
 

@@ -166,7 +166,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			// icons after the level-up view.
 			if (LevelUpView.LevelUpViewManager.HackTacularBoolForPostLevelUp)
 			{
-				SEngine.Camera.CameraManager.HardSetCameraPosition(LevelUpView.LevelUpViewManager.WorldPositionBeforeComingToLevelUp, false);
+				SEngine.CameraManager.HardSetCameraPosition(LevelUpView.LevelUpViewManager.WorldPositionBeforeComingToLevelUp, false);
 				this.ResetHeroIcons(player, false);
 			}
 			PressedThisHeroType = HeroInfo.HEROTYPE.None;
