@@ -20,6 +20,9 @@ namespace Android.Content
 		public const string ConnectivityService = "connectivity";
 		public const string AudioService = "audio";
 
+		public virtual Context ApplicationContext { get { return this; } }
+		public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
+
 		public virtual Java.Lang.Object GetSystemService(string name)
 		{
 			if (name == ConnectivityService) return new Android.Net.ConnectivityManager();
@@ -28,8 +31,19 @@ namespace Android.Content
 		}
 	}
 
+	public class ContentResolver : Java.Lang.Object { }
+
+	public class DialogClickEventArgs : EventArgs { }
+
 	public class Intent : Java.Lang.Object
 	{
+		readonly Android.OS.Bundle extras = new Android.OS.Bundle();
+		public Intent() { }
+		public Android.OS.Bundle Extras { get { return extras; } }
+		public bool HasExtra(string name) { return extras.GetString(name) != null; }
+		public Android.OS.IParcelable GetParcelableExtra(string name) { return null; }
+		public Intent PutExtras(Android.OS.Bundle src) { foreach (var kv in src.Strings) extras.PutString(kv.Key, kv.Value); return this; }
+		public Intent SetClass(Context packageContext, Java.Lang.Class cls) { return this; }
 		public const string ActionView = "android.intent.action.VIEW";
 		public string Action;
 		public Android.Net.Uri Data;
@@ -90,13 +104,23 @@ namespace Android.OS
 
 	public static class Build
 	{
+		public static string Manufacturer = "unknown";
 		public static class VERSION
 		{
 			public static BuildVersionCodes SdkInt = BuildVersionCodes.P;
 		}
 	}
 
-	public class Bundle : Java.Lang.Object { }
+	public interface IParcelable : Android.Runtime.IJavaObject { }
+
+	public class Bundle : Java.Lang.Object
+	{
+		readonly System.Collections.Generic.Dictionary<string, string> strings = new System.Collections.Generic.Dictionary<string, string>();
+		public void PutString(string key, string value) { strings[key] = value; }
+		public string GetString(string key) { string v; return strings.TryGetValue(key, out v) ? v : null; }
+		internal System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<string, string>> Strings { get { return strings; } }
+		public override string ToString() { return string.Join(", ", strings.Select(kv => kv.Key + "=" + kv.Value)); }
+	}
 }
 
 namespace Android.Graphics
@@ -120,12 +144,6 @@ namespace Android.Media
 	}
 }
 
-namespace Android.Views { public class View : Java.Lang.Object { } }
-
-namespace Android.Widget { }
-
-namespace Android.Content.PM { }
-
 namespace Android.App
 {
 	public class Application : Android.Content.Context
@@ -133,12 +151,57 @@ namespace Android.App
 		public static Android.Content.Context Context { get; set; } = new Android.Content.Context();
 	}
 
+	public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+
+	public class Dialog : Java.Lang.Object { }
+
+	public class AlertDialog : Dialog
+	{
+		public class Builder : Java.Lang.Object
+		{
+			public Builder(Android.Content.Context context) { }
+			public Builder SetTitle(string title) { return this; }
+			public Builder SetMessage(string message) { return this; }
+			public Builder SetNegativeButton(string text, EventHandler<Android.Content.DialogClickEventArgs> handler) { return this; }
+			public Builder SetNeutralButton(string text, EventHandler<Android.Content.DialogClickEventArgs> handler) { return this; }
+			public Builder SetPositiveButton(string text, EventHandler<Android.Content.DialogClickEventArgs> handler) { return this; }
+			public AlertDialog Create() { return new AlertDialog(); }
+		}
+	}
+
 	public class Activity : Android.Content.Context
 	{
+		public Application Application { get; } = new Application();
+		public Android.Content.Intent Intent { get; set; }
 		protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { Application.Context = this; }
+		protected virtual void OnStart() { }
 		protected virtual void OnResume() { }
 		protected virtual void OnPause() { }
 		protected virtual void OnDestroy() { }
 		public virtual void StartActivity(Android.Content.Intent intent) { }
+		public virtual void StartActivityForResult(Android.Content.Intent intent, int requestCode) { }
+		public void SetContentView(int layoutResID) { }
+		public void SetResult(Result resultCode, Android.Content.Intent data) { }
+		public virtual void Finish() { }
 	}
+}
+
+namespace Android.Provider
+{
+	public static class Settings
+	{
+		public static class Secure
+		{
+			// No device settings here: every key is unset.
+			public static string GetString(Android.Content.ContentResolver resolver, string name) { return null; }
+		}
+	}
+}
+
+namespace Android.Locations { public class Location : Java.Lang.Object { } }
+
+namespace Org.Json
+{
+	public class JSONObject : Java.Lang.Object { }
+	public class JSONArray : Java.Lang.Object { }
 }

@@ -6,8 +6,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Com.Dravevia.Mediationsdk.Sdk;
 using Com.Dravevia.Mediationsdk.Model;
 using Android.Gms.Ads.Identifier;

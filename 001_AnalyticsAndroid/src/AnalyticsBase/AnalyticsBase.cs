@@ -4,6 +4,7 @@ using Android.OS;
 using System;
 using System.Collections.Generic;
 using Android.Gms.Analytics;
+using Flurry.Analytics;
 using static Android.Gms.Analytics.HitBuilders;
 using static Android.Gms.Analytics.Ecommerce;
 

@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Runtime;
 using Com.Jirbo.Adcolony;
 using Com.Applovin.Sdk;
-using Com.Leadbolt.Admobile;
 
 using Android.Gms.Ads.Identifier;
 using BelverixLibrary;

@@ -1,5 +1,6 @@
 using System;
 using Android.App;
+using AppTrackerXamarin;
 
 namespace BelverixAndroid
 {

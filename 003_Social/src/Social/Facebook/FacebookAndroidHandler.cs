@@ -5,7 +5,6 @@ using Java.Lang;
 using Java.Util;
 using Android.Content;
 using Android.Util;
-using Java.Net;
 using FacebookAndroid;
 using Android.App;
 using Android.Graphics;
