@@ -1,6 +1,5 @@
 // Stands in for the AdColony SDK types that its binding in 006_Com doesn't hold (compiled into 006_Com beside that binding, whose listener interfaces it takes). No zone ever has an ad ready.
 using System;
-using System.Collections.Generic;
 
 namespace Com.Jirbo.Adcolony
 {
@@ -10,21 +9,17 @@ namespace Com.Jirbo.Adcolony
 
 	public static class AdColony
 	{
-		static readonly List<IAdColonyAdAvailabilityListener> availabilityListeners = new List<IAdColonyAdAvailabilityListener>();
-		static readonly List<IAdColonyV4VCListener> v4vcListeners = new List<IAdColonyV4VCListener>();
-
 		public static void Configure(Android.App.Activity activity, string clientOptions, string appId, params string[] zoneIds) { Console.WriteLine("[AdColony] configured"); }
-		public static void AddAdAvailabilityListener(IAdColonyAdAvailabilityListener listener) { availabilityListeners.Add(listener); }
-		public static void AddV4VCListener(IAdColonyV4VCListener listener) { v4vcListeners.Add(listener); }
+		public static void AddAdAvailabilityListener(IAdColonyAdAvailabilityListener listener) { }
+		public static void AddV4VCListener(IAdColonyV4VCListener listener) { }
 		public static void Pause() { }
 		public static void Resume(Android.App.Activity activity) { }
 	}
 
 	public class AdColonyV4VCAd : AdColonyAd
 	{
-		IAdColonyAdListener listener;
 		public AdColonyV4VCAd(string zoneId) { }
-		public AdColonyV4VCAd WithListener(IAdColonyAdListener adListener) { listener = adListener; return this; }
+		public AdColonyV4VCAd WithListener(IAdColonyAdListener adListener) { return this; }
 		public AdColonyV4VCAd WithResultsDialog(bool show) { return this; }
 		public bool IsReady { get { return false; } }
 		public void Show() { }

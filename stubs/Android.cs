@@ -176,8 +176,6 @@ namespace Android.App
 		protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { Application.Context = this; }
 		protected virtual void OnStart() { }
 		protected virtual void OnResume() { }
-		protected virtual void OnPause() { }
-		protected virtual void OnDestroy() { }
 		public virtual void StartActivity(Android.Content.Intent intent) { }
 		public virtual void StartActivityForResult(Android.Content.Intent intent, int requestCode) { }
 		public void SetContentView(int layoutResID) { }

@@ -8,7 +8,6 @@ namespace Android.Runtime
 	public sealed class PreserveAttribute : Attribute
 	{
 		public bool AllMembers;
-		public bool Conditional;
 	}
 
 	public static class ResourceIdManager
@@ -29,11 +28,9 @@ namespace Android.Runtime
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
 	public sealed class RegisterAttribute : Attribute
 	{
-		public RegisterAttribute(string name) { Name = name; }
-		public RegisterAttribute(string name, string signature, string connector) { Name = name; Signature = signature; Connector = connector; }
-		public string Name, Signature, Connector;
+		public RegisterAttribute(string name) { }
+		public RegisterAttribute(string name, string signature, string connector) { }
 		public bool DoNotGenerateAcw;
-		public int ApiSince;
 	}
 
 	public struct JValue
@@ -42,7 +39,6 @@ namespace Android.Runtime
 		public JValue(bool value) { }
 		public JValue(int value) { }
 		public JValue(long value) { }
-		public JValue(float value) { }
 		public JValue(double value) { }
 		public JValue(IJavaObject value) { }
 	}
@@ -72,50 +68,46 @@ namespace Android.Runtime
 		public static IntPtr ToLocalJniHandle(IJavaObject value) { return value == null ? IntPtr.Zero : value.Handle; }
 		public static string GetJniName(Type type) { return type.FullName.Replace('.', '/'); }
 		public static Array GetArray(IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) { return null; }
-		public static T[] GetArray<T>(IntPtr array_ptr) { return null; }
 		public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] constructorParameters) { return IntPtr.Zero; }
-		public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters) { return IntPtr.Zero; }
 		public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] constructorParameters) { return IntPtr.Zero; }
-		public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { return IntPtr.Zero; }
+		public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters) { return IntPtr.Zero; }
 		public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) { return IntPtr.Zero; }
-		public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
+		public static IntPtr StartCreateInstance(IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { return IntPtr.Zero; }
 		public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters) { }
-		public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { }
+		public static void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* constructorParameters) { }
 		public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters) { }
+		public static void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters) { }
 		public static IntPtr GetObjectField(IntPtr jobject, IntPtr jfieldID) { return IntPtr.Zero; }
 		public static int GetIntField(IntPtr jobject, IntPtr jfieldID) { return 0; }
 		public static IntPtr GetStaticObjectField(IntPtr jclass, IntPtr jfieldID) { return IntPtr.Zero; }
 		public static void SetField(IntPtr jobject, IntPtr jfieldID, IntPtr val) { }
 		public static void SetField(IntPtr jobject, IntPtr jfieldID, int val) { }
-		public static void SetField(IntPtr jobject, IntPtr jfieldID, bool val) { }
-		public static void SetField(IntPtr jobject, IntPtr jfieldID, long val) { }
 		public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, IntPtr val) { }
-		public static void SetStaticField(IntPtr jclass, IntPtr jfieldID, int val) { }
-		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { }
+		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
 		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
-		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return IntPtr.Zero; }
+		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) { return IntPtr.Zero; }
 		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return IntPtr.Zero; }
-		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return false; }
+		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) { return false; }
 		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return false; }
-		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return 0; }
+		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod) { return 0; }
 		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-		public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return 0; }
+		public static long CallLongMethod(IntPtr jobject, IntPtr jmethod) { return 0; }
 		public static long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return 0; }
-		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
+		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { }
 		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return IntPtr.Zero; }
+		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return IntPtr.Zero; }
 		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return IntPtr.Zero; }
-		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return false; }
+		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return false; }
 		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return false; }
-		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
+		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return 0; }
 		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
-		public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return 0; }
+		public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) { return 0; }
 		public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return 0; }
-		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { }
+		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod) { }
 		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { }
-		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return IntPtr.Zero; }
+		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) { return IntPtr.Zero; }
 		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return IntPtr.Zero; }
-		public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return false; }
+		public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod) { return false; }
 		public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return false; }
 	}
 

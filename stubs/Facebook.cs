@@ -41,11 +41,7 @@ namespace Xamarin.Facebook
 		}
 	}
 
-	public class FacebookRequestError : Java.Lang.Object
-	{
-		public FacebookRequestError(string message) { ErrorMessage = message; }
-		public string ErrorMessage { get; private set; }
-	}
+	public class FacebookRequestError : Java.Lang.Object { }
 
 	public class Response : Java.Lang.Object
 	{
@@ -61,7 +57,7 @@ namespace Xamarin.Facebook
 
 		public static void ExecuteMeRequestAsync(Session session, IGraphUserCallback callback)
 		{
-			callback.OnCompleted(null, new Response { Error = new FacebookRequestError("Session is not open") });
+			callback.OnCompleted(null, new Response { Error = new FacebookRequestError() });
 		}
 	}
 
@@ -124,19 +120,15 @@ namespace Xamarin.Facebook.Widget
 	{
 		public class PendingCall : Java.Lang.Object { }
 
-		public interface ICallback : Android.Runtime.IJavaObject
-		{
-			void OnComplete(PendingCall pendingCall, Bundle data);
-			void OnError(PendingCall pendingCall, Java.Lang.Exception error, Bundle data);
-		}
+		public interface ICallback : Android.Runtime.IJavaObject { }
 	}
 
 	public abstract class PickerFragment : Android.Support.V4.App.Fragment
 	{
-		public interface IGraphObjectFilter : Android.Runtime.IJavaObject { bool IncludeItem(Java.Lang.Object graphObject); }
-		public interface IOnSelectionChangedListener : Android.Runtime.IJavaObject { void OnSelectionChanged(PickerFragment fragment); }
+		public interface IGraphObjectFilter : Android.Runtime.IJavaObject { }
+		public interface IOnSelectionChangedListener : Android.Runtime.IJavaObject { }
 		public interface IOnErrorListener : Android.Runtime.IJavaObject { void OnError(PickerFragment fragment, FacebookException error); }
-		public interface IOnDoneButtonClickedListener : Android.Runtime.IJavaObject { void OnDoneButtonClicked(PickerFragment fragment); }
+		public interface IOnDoneButtonClickedListener : Android.Runtime.IJavaObject { }
 
 		protected PickerFragment(Bundle args) { }
 		public virtual IGraphObjectFilter Filter { get; set; }

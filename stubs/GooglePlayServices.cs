@@ -58,11 +58,7 @@ namespace Android.Gms.Common.Apis
 		public abstract IResult Await();
 	}
 
-	public interface IGoogleApiClientConnectionCallbacks : Android.Runtime.IJavaObject
-	{
-		void OnConnected(Android.OS.Bundle connectionHint);
-		void OnConnectionSuspended(int cause);
-	}
+	public interface IGoogleApiClientConnectionCallbacks : Android.Runtime.IJavaObject { }
 
 	public interface IGoogleApiClientOnConnectionFailedListener : Android.Runtime.IJavaObject
 	{
@@ -175,10 +171,7 @@ namespace Android.Gms.Games.Snapshot
 		byte[] ReadFully();
 	}
 
-	public interface ISnapshotMetadata : Android.Runtime.IJavaObject
-	{
-		string UniqueName { get; }
-	}
+	public interface ISnapshotMetadata : Android.Runtime.IJavaObject { }
 
 	public interface ISnapshot : Android.Runtime.IJavaObject
 	{
@@ -187,7 +180,7 @@ namespace Android.Gms.Games.Snapshot
 
 	public class SnapshotMetadataEntity : Java.Lang.Object, ISnapshotMetadata, Android.OS.IParcelable
 	{
-		public string UniqueName { get; set; }
+		public string UniqueName { get; private set; }
 	}
 
 	public abstract class Snapshots : Java.Lang.Object
@@ -201,13 +194,10 @@ namespace Android.Gms.Games.Snapshot
 	{
 		public class Builder : Java.Lang.Object
 		{
-			readonly SnapshotMetadataChange change = new SnapshotMetadataChange();
-			public Builder SetCoverImage(Android.Graphics.Bitmap coverImage) { change.CoverImage = coverImage; return this; }
-			public Builder SetDescription(string description) { change.Description = description; return this; }
-			public SnapshotMetadataChange Build() { return change; }
+			public Builder SetCoverImage(Android.Graphics.Bitmap coverImage) { return this; }
+			public Builder SetDescription(string description) { return this; }
+			public SnapshotMetadataChange Build() { return new SnapshotMetadataChange(); }
 		}
-		public Android.Graphics.Bitmap CoverImage { get; private set; }
-		public string Description { get; private set; }
 	}
 }
 

@@ -5,12 +5,7 @@ namespace AppTrackerXamarin
 {
 	public interface IAppModuleListener : Android.Runtime.IJavaObject
 	{
-		void OnModuleLoaded(string placement);
 		void OnModuleFailed(string placement, string error, bool isCache);
-		void OnModuleClosed(string placement);
-		void OnModuleClicked(string placement);
-		void OnModuleCached(string placement);
-		void OnMediaFinished(bool viewCompleted);
 	}
 
 	public static class AppTracker
