@@ -90,7 +90,7 @@ namespace GameServer
                     }
                 }
                 catch (EndOfStreamException) { }
-                catch (IOException) { }
+                catch (Exception e) { Console.WriteLine("connection closed: " + e.Message); }
             }
         }
 
