@@ -7,8 +7,14 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Newtonsoft.Json.Linq;
 using SEngine;
+using BrasaVel.Achievements;
 using BrasaVel.Facebook;
 using BrasaVel.Friends;
+using BrasaVel.PlayServices;
+using BrasaVel.ScreenGrab;
+using BrasaVel.ServerQuery;
+using BrasaVel.Share;
+using BrasaVel.SocialPlatforms;
 using BrasaVel.User;
 using Spring.Comms;
 using Xamarin.Facebook.AppEvents;
@@ -68,6 +74,7 @@ namespace BrasaVel
             iOS_gamecentermanager = new IOSGameCenterManager();
             sharemanager = new Sharemanager();
             facebookmanager = new FacebookManager();
+            playservicesmanager = new PlayServicesManager();
             socialplatformmanager = new SocialPlatforms.SocialPlatformManager();
             pixManager = new Selvanex.SelvanexManager(this);
         }

@@ -5,6 +5,7 @@ using SEngine;
 using BrasaVel.User;
 using Spring.Comms;
 using Java.Lang;
+using BrasaVel.ServerQuery;
 
 namespace BrasaVel.Friends
 {

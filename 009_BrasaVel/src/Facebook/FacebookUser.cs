@@ -1,0 +1,12 @@
+namespace BrasaVel.Facebook
+{
+    /// <summary>
+    /// A Facebook user as the social manager keeps it.
+    /// </summary>
+    public class FacebookUser
+    {
+        public string name;
+        public string id;
+        public string accessToken;
+    }
+}

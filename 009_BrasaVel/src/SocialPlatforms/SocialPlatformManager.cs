@@ -1,0 +1,9 @@
+namespace BrasaVel.SocialPlatforms
+{
+    /// <summary>
+    /// The social platforms the social manager can ask for friends.
+    /// </summary>
+    public class SocialPlatformManager
+    {
+    }
+}
