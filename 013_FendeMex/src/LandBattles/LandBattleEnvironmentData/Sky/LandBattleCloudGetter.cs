@@ -2,12 +2,7 @@ using MathStuff = SEngine.MathStuff;
 using Text = SEngine.Text;
 using GameObjectLib = SEngine.GameObject;
 using LerpHandler = SEngine.LerpHandler_Float;
-using RotLerpInt = SEngine.RotatingLerpInt;
 using ParaTeletext = SEngine.Text.ParagraphTeletext;
-using ShopMessage = SEngine.ScrollingMessage;
-using Animation = SEngine.Animation.Animation_Base;
-using OverlapResult = SEngine.MathStuff.OverlapResult;
-using TextTests_SpecChars = SEngine.Text.TextTests_WithSpecChars;
 using BObject = SEngine.BObject;
 using Localization = SEngine.Localization.Localization;
 

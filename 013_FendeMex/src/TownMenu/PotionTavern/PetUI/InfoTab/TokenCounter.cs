@@ -10,7 +10,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.Animation;
 using FendeMex;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
@@ -34,7 +33,7 @@ namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
             {
                 DrawRect = Pets.InGame.PetDataStuff.PetData.GetPetTokenRectangle(pettype);
                 scale = 2;
-                SetDrawOriginToPoint(DrawOriginPosition.Centreright);
+                SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
                 TextClrItem = new GameObject();
                 bActive = true;
                 // Token text is set before the max-level check, so the string exists even when
