@@ -6,7 +6,6 @@ using System.Linq;
 using FendeMex.HeroInfo;
 using FendeMex.Weapons;
 using FendeMex.TownMenu;
-using PixelCharacter.TriggerShopState;
 using SEngine;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
 using FendeMex.VikingCharacters;

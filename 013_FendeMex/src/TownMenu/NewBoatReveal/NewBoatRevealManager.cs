@@ -5,9 +5,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 using PixelCharacter;
-using PixelCharacter.Pieces;
 using PixelCharacter.Speech;
-using PixelCharacter.CharacterDatas;
 using SEngine;
 using SEngine.Objects;
 

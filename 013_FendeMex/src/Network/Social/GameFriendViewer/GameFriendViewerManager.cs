@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using PixelCharacter.PVP;
 using SEngine;
 using SEngine.Localization;
 using Spring.Comms;

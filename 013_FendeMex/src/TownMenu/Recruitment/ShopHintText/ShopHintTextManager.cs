@@ -7,7 +7,7 @@ using ModifyForChina = FendeMex.TownMenu.Recruitment.ModifyForChina;
 using TileManager = GameTileManager.TileManager;
 using TileProperties = GameTileManager.TileProperties;
 using CharacterManager = FendeMex.VikingCharacters.CharacterManager;
-using TextBox = PixelCharacter.TextBox;
+using TextBox = GalvoVio.Text.TextBox;
 
 namespace FendeMex.TownMenu.Recruitment.ShopHintText
 {
