@@ -26,8 +26,7 @@ namespace PixelCharacter
 
         //1 is the standard pace of the frames, higher is faster
         public float AnimationSpeed;
-        //standing still shows the first frame, unless tired (panting) or this is set
-        bool IsTired;
+        //skeleton characters only move their pieces while walking, unless this is set
         public bool forceAnimation;
         //when above 0, walking frames step once per this many units walked, so feet match the ground
         public float frameRateMultiplier;
@@ -43,8 +42,8 @@ namespace PixelCharacter
 
         public Character(Rectangle StartFrame, Random rnd, float _scale, float _WalkSpeed, float _AnimationSpeed = 1f, bool isTired = false, int Frames = 4, float FrameTime = 0.08f, Texture2D texture = null)
         {
-            SetUpCharacter(_scale, _WalkSpeed, _AnimationSpeed, false, texture);
-            IsTired = isTired;
+            //the callers name this flag isTired; what they pass in it is whether the character is drawn in the world
+            SetUpCharacter(_scale, _WalkSpeed, _AnimationSpeed, isTired, texture);
             SetUpAnimation(StartFrame, Frames, true, FrameTime, FrameTime, rnd);
             DrawOrigin = new Vector2(StartFrame.Width * 0.5f, StartFrame.Height);
         }
@@ -109,7 +108,7 @@ namespace PixelCharacter
                 }
             }
 
-            if (!Walking && !IsTired && !forceAnimation)
+            if (skeleton != null && !Walking && !forceAnimation)
             {
                 Frame = 0;
                 SetAnimationDrawRectangle();
