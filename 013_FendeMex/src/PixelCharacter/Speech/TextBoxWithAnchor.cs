@@ -40,7 +40,8 @@ namespace PixelCharacter.Speech
         {
             font = _font != null ? _font : DefaultFont;
             textbox = new TextBox();
-            textbox.SetUpTextBox(text, font, Position, WidthTemplate, TextScale, -1, FlashingCursorAtEnd, 2, LineHeightModifier, SetToUpper);
+            //frame scale 0: the bubble's corners pad the text, so the paragraph's own frame adds nothing to its size
+            textbox.SetUpTextBox(text, font, Position, WidthTemplate, TextScale, -1, FlashingCursorAtEnd, 0, LineHeightModifier, SetToUpper);
             DrawFromCentre = _DrawFromCentre;
             direction = SpeechDirection.None;
             DrawBubble = true;
@@ -183,7 +184,7 @@ namespace PixelCharacter.Speech
 
             if (textbox.VerticalScale >= 1)
             {
-                textbox.paragraph.DrawParagraphTeletext(_font != null ? _font : font, pointspritebatch, pos + corner, true);
+                textbox.paragraph.DrawParagraphTeletext(_font != null ? _font : font, pointspritebatch, pos + corner, false);
             }
         }
 
