@@ -16,16 +16,6 @@ using FendeMex.Economy;
 namespace FendeMex
 {
     /// <summary>
-    /// Outcomes of CanWeaponBePlaced. Only the empty-slot and plain-swap outcomes make AssignWepon
-    /// change anything.
-    /// </summary>
-    enum TryToAssignWeaponResult
-    {
-        WeapponCanBePlacedInThisSlot_AsItIsEmpty, WeapinCanBeSwappedWithOneInSlot, WeapinCanBeSwappedWithOneInSlot_WeaponInSlotIsDestroyed, CannotBePlaced_UnknownError,CanBeMerged,
-        CannotBePlacedOrSwapped_AnotherSlotHasSameWeapon
-    }
-
-    /// <summary>
     /// One ActiveWeapon per Weapon value, indexed by (int)Weapon, plus the equipped slots. X of
     /// each slot is the weapon index, or -1 when the slot is empty.
     /// </summary>

@@ -4,29 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 namespace FendeMex.TownMenu.ReturnFromRaid
 {
     /// <summary>
-    /// Screens of the post-battle results flow; each view has a SetUp state that builds its manager
-    /// once and a running state that updates and draws it.
-    /// </summary>
-    enum RETURNFROMRAID_STATE
-    {
-        NewRelicSetUp,
-        newRelic,
-        newHeroSetUp,
-        NewHero,
-        NewWeaponSetUp,
-        NewWeapon,
-        HeroXPSetUp,
-        HeroXP,
-        NewSeatOrBoatAffordable,
-        NewSeatorBoatAffordableSetUp,
-        RecruitsLost,
-        RecruitsLostOrGained_SetUp,
-        Frame_NewLBPower,
-        EventsResults,
-    }
-
-
-    /// <summary>
     /// Drives the results screens one state per frame, then hands control back to the town pier
     /// when the flow ends.
     /// </summary>

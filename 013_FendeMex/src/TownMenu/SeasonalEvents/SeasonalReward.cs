@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.TownMenu.MainMenu;
 

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.GenericUI;
 using FendeMex.LootUsage;
 

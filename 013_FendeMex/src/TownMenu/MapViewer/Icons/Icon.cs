@@ -15,7 +15,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
         IconBridge icondridge;
         IconGlow iconglow;
         public bool HasIconGlow;
-        public Game.World.Relics.RELICSTATUS reicstatus;
+        public RELICSTATUS reicstatus;
         GoldReplenishmentManager goldreplenisher;
         StageNumber stagenumber;
         Waves.Icons.VikingsInBaseCampDisplay VikingsIconDisplayManager;
@@ -76,7 +76,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
         /// broken.
         /// </summary>
         public Icon(int TownIndex, 
-            Game.World.Relics.RelicStatus relisstatus, int WaveIndex, bool PreviousIsIUnlocked, ref bool HackyChainBrken, Game.World.Player player,
+            RelicStatus relisstatus, int WaveIndex, bool PreviousIsIUnlocked, ref bool HackyChainBrken, Player player,
             float HeightOfAllPreviousWaveFrames, MapViewMode mapviewmode, int  TotalIconsToMake, bool CreateStandardIcon = true)
         {
             HasOpenedUnBeatenLandbattle = false;
@@ -87,7 +87,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
             {
                 // A target icon only appears for an untaken relic with a special reward, and is
                 // skipped while returning from a raid or raid setup.
-                if(player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].Thisrelicstatus == Game.World.Relics.RELICSTATUS.NOTHELD &&
+                if(player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].Thisrelicstatus == RELICSTATUS.NOTHELD &&
                     Economy.TargetRewards.DoesThisLevelHaveASpecialTargetReward(WaveIndex, TownIndex) > -1)
                 {
                     if (menuStateManager.menustate == MenuState.ReturnFromRaidSetUp ||
@@ -104,18 +104,18 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                 // Barricade down but town never taken means the land battle has been opened but
                 // not won.
                 if(player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].BarricadeHealthRemaining <= 0 
-                    && player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].ThisTownStatus == Game.World.Relics.TOWNSTATUS.NeverTaken)
+                    && player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].ThisTownStatus == TOWNSTATUS.NeverTaken)
                 {
                     HasOpenedUnBeatenLandbattle = true;
                 }
 
 
-                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].Thisrelicstatus== Game.World.Relics.RELICSTATUS.NOTHELD)
+                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].Thisrelicstatus== RELICSTATUS.NOTHELD)
                 {
                     RelicNotTaken = true;
                 }
 
-                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].ThisTownStatus == Game.World.Relics.TOWNSTATUS.NeverTaken)
+                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex].ThisTownStatus == TOWNSTATUS.NeverTaken)
                 {
                     LandBattleIsBeaten = false;
                 }
@@ -148,7 +148,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
             }
             else
             {
-                reicstatus = Game.World.Relics.RELICSTATUS.NOTHELD;
+                reicstatus = RELICSTATUS.NOTHELD;
             }
 
             
@@ -177,14 +177,14 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
             // Any relic not held by the player starts blacked out; lost relics are recoloured red
             // further down.
-            if(reicstatus == Game.World.Relics.RELICSTATUS.HELDBYPLAYER)
+            if(reicstatus == RELICSTATUS.HELDBYPLAYER)
             {
                
             }
             else
             {
                 SetAllColours(0, 0, 0);
-                if (reicstatus == Game.World.Relics.RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN)
+                if (reicstatus == RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN)
                 {
 
                 }
@@ -198,7 +198,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                         // A just-lost relic breaks the chain; the broken-chain display shows only
                         // if the next town (or the first town of the next wave, at a wave's end)
                         // is still held or otherwise not NOTHELD.
-                        if (reicstatus == Game.World.Relics.RELICSTATUS.NOTHELD)
+                        if (reicstatus == RELICSTATUS.NOTHELD)
                         {
 
                         }
@@ -208,14 +208,14 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                             // wave.
                             if (TownIndex < player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses.Length - 1)
                             {
-                                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex + 1].Thisrelicstatus != Game.World.Relics.RELICSTATUS.NOTHELD)
+                                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex].relicstatuses[TownIndex + 1].Thisrelicstatus != RELICSTATUS.NOTHELD)
                                 {
                                      brokenchaindisplay = new BrokenChainDisplay();
                                 }
                             }
                             else if (WaveIndex < player.trophy_andworldprogress.trophiesandprogress_FullWave.Count - 1)
                             {
-                                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex + 1].relicstatuses[0].Thisrelicstatus != Game.World.Relics.RELICSTATUS.NOTHELD)
+                                if (player.trophy_andworldprogress.trophiesandprogress_FullWave[WaveIndex + 1].relicstatuses[0].Thisrelicstatus != RELICSTATUS.NOTHELD)
                                 {
                                     brokenchaindisplay = new BrokenChainDisplay();
                                 }
@@ -230,8 +230,8 @@ namespace FendeMex.TownMenu.MapViewer.Icons
             HasIconGlow = false;
             if (CreateStandardIcon)
             {
-                if (relisstatus.Thisrelicstatus == Game.World.Relics.RELICSTATUS.HELDBYPLAYER ||
-                    relisstatus.Thisrelicstatus == Game.World.Relics.RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN)
+                if (relisstatus.Thisrelicstatus == RELICSTATUS.HELDBYPLAYER ||
+                    relisstatus.Thisrelicstatus == RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN)
                 {
                     IsLocked = false;
                 }
@@ -275,7 +275,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
                 // Reveal effects only run when returning from a raid; the bubble-shield case also
                 // moves the town to Held so the reveal shows only once.
-                if (reicstatus == Game.World.Relics.RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN
+                if (reicstatus == RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN
                     && mapviewmode == MapViewMode.ReturningFromRaidView)
                 {
                     ShowingNewRevel = true;
@@ -284,7 +284,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                     MapViewManager.NewIconYPosition = vLocation.Y + HeightOfAllPreviousWaveFrames;
                     UseThisIconForYLocation = true;
                 }
-                else if (relisstatus.ThisTownStatus == Game.World.Relics.TOWNSTATUS.JustTaken_WaitingToShowInRewardsScreen
+                else if (relisstatus.ThisTownStatus == TOWNSTATUS.JustTaken_WaitingToShowInRewardsScreen
                         && mapviewmode == MapViewMode.ReturningFromRaidView)
                 {
                     ShowingNewRevel = true;
@@ -293,14 +293,14 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                     MapViewManager.NewIconYPosition = vLocation.Y + HeightOfAllPreviousWaveFrames;
                     // This writes back into the shared RelicStatus object, persisting the change
                     // beyond this icon.
-                    relisstatus.ThisTownStatus = Game.World.Relics.TOWNSTATUS.Held;
+                    relisstatus.ThisTownStatus = TOWNSTATUS.Held;
 
                     UseThisIconForYLocation = true;
                 }
 
-                if (reicstatus == Game.World.Relics.RELICSTATUS.DESTROYEDBYPLAYERSINKINGSHIP ||
-                    reicstatus == Game.World.Relics.RELICSTATUS.DESTROYEDBYOTHERPLAYERBYROWINGFURTHER ||
-                    reicstatus == Game.World.Relics.RELICSTATUS.DESTROYEDBYOHERPLAYERINRAID)
+                if (reicstatus == RELICSTATUS.DESTROYEDBYPLAYERSINKINGSHIP ||
+                    reicstatus == RELICSTATUS.DESTROYEDBYOTHERPLAYERBYROWINGFURTHER ||
+                    reicstatus == RELICSTATUS.DESTROYEDBYOHERPLAYERINRAID)
                 {
                     SetAllColours(0.7f, 0.1f, 0.1f);
                     losticonmanager = new LostIconManager(relisstatus);
@@ -308,7 +308,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
                 if (HackyChainBrken == true)
                 {
-                    if (reicstatus == Game.World.Relics.RELICSTATUS.HELDBYPLAYER)
+                    if (reicstatus == RELICSTATUS.HELDBYPLAYER)
                     {
                         SetDarkness();
                     }
@@ -316,20 +316,20 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
                 // Barrier status: barricade still standing, land battle opened but unbeaten, or
                 // land battle available on a held or sunk-ship town.
-                if(relisstatus.Thisrelicstatus != Game.World.Relics.RELICSTATUS.NOTHELD ||
-                    relisstatus.ThisTownStatus == Game.World.Relics.TOWNSTATUS.Held)
+                if(relisstatus.Thisrelicstatus != RELICSTATUS.NOTHELD ||
+                    relisstatus.ThisTownStatus == TOWNSTATUS.Held)
                 {
                     if(relisstatus.BarricadeHealthRemaining > 0)
                     {
                         UsingBarrierStatus = true;
                         barrierstatus = new Waves.Icons.BarrierStatus(true, false);
                     }
-                    else if(relisstatus.ThisTownStatus == Game.World.Relics.TOWNSTATUS.NeverTaken)
+                    else if(relisstatus.ThisTownStatus == TOWNSTATUS.NeverTaken)
                     {
                         UsingBarrierStatus = true;
                         barrierstatus = new Waves.Icons.BarrierStatus(false, false);
                     }
-                    else if(relisstatus.ThisTownStatus == Game.World.Relics.TOWNSTATUS.Held)
+                    else if(relisstatus.ThisTownStatus == TOWNSTATUS.Held)
                     {
                         if (relisstatus.IsLandBattleAvailable() == true)
                         {
@@ -337,7 +337,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                             barrierstatus = new Waves.Icons.BarrierStatus(false, true);
                         }
                     }
-                    else if(relisstatus.ThisTownStatus == Game.World.Relics.TOWNSTATUS.DestroyedBySinkingShip)
+                    else if(relisstatus.ThisTownStatus == TOWNSTATUS.DestroyedBySinkingShip)
                     {
                         if (relisstatus.IsLandBattleAvailable() == true)
                         {
@@ -349,7 +349,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
                 // Whatever was chosen above, barrier status is only drawn when the player holds
                 // the relic.
-                if(relisstatus.Thisrelicstatus != Game.World.Relics.RELICSTATUS.HELDBYPLAYER)
+                if(relisstatus.Thisrelicstatus != RELICSTATUS.HELDBYPLAYER)
                 {
                     UsingBarrierStatus = false;
                 }
@@ -466,7 +466,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
             tapreminder = new TownMenu.TextBoxBuutons.TapReminder(false, false, false);
         }
 
-        public bool UpdateIcon(float DeltaTime, Game.World.Player player, Microsoft.Xna.Framework.Vector2 Offset)
+        public bool UpdateIcon(float DeltaTime, Player player, Microsoft.Xna.Framework.Vector2 Offset)
         {
 
             bool HasClickedIcon = false;

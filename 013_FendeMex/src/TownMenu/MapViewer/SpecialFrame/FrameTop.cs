@@ -1,4 +1,3 @@
-using Comms.CommsDTO;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using ComponentsInUI = FendeMex.TownMenu.Ships.Builder.Components;
 using SEngine.Input;
 
 namespace FendeMex.TownMenu.Recruitment.CurrentWeapons

@@ -1,12 +1,9 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using Units = FendeMex.UnitsAndAbilities.Units;
 using SEngine.Input;
 using VikingCharacters = FendeMex.VikingCharacters;
 using CharacterManager = FendeMex.VikingCharacters.CharacterManager;
-using TileManager = GameTileManager.TileManager;
-using ModifyForChina = FendeMex.TownMenu.Recruitment.ModifyForChina;
 
 namespace FendeMex.TownMenu.Recruitment.Recruitment
 {

@@ -3,9 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Input;
-using ModifyForChina = FendeMex.TownMenu.Recruitment.ModifyForChina;
-using TileManager = GameTileManager.TileManager;
-using TileProperties = GameTileManager.TileProperties;
 using CharacterManager = FendeMex.VikingCharacters.CharacterManager;
 using TextBox = PixelCharacter.TextBox;
 

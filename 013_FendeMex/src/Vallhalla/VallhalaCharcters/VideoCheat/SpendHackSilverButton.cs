@@ -17,7 +17,6 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.Options.owls;
-using Calendar = FendeMex.TownMenu.Calendar;
 
 namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat
 {

@@ -9,7 +9,7 @@ namespace FendeMex.TownMenu.BoatYard.BYardFrame.RevisedBYFrame
     /// <summary>
     /// Used to manage a whole buy container
     /// </summary>
-    class RevisedBYframemanager
+    partial class RevisedBYframemanager
     {
         MainFrame mainframe;
         QMButton qmbtn;

@@ -1,4 +1,3 @@
-using Comms.Amazon.Lambda.AreaCaptureNextGen;
 
 
 using Microsoft.Xna.Framework;

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.RoutePicker;
 using SEngine;
-using Comform;
 using FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Guardian

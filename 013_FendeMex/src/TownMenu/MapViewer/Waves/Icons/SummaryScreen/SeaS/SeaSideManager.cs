@@ -2,7 +2,6 @@
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Comform;
 using SEngine;
 
 using FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic;
