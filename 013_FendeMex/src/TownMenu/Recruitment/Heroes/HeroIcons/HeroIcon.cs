@@ -38,11 +38,11 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 
 		public bool ShowingLevelUp;
 
-		private Recruitment.WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon CanLevelUpIcon;
+		private WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon CanLevelUpIcon;
 
 		public bool IsNewHero;
 
-		private Recruitment.WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon IsNewHeroIcon;
+		private WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon IsNewHeroIcon;
 
 		public bool SHowingSelectedStatus;
 

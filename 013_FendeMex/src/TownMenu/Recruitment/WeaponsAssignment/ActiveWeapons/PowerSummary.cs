@@ -79,7 +79,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.ActiveWeapons
     class PowerSummaryUIBars
     {
         AttackPanelBars attacpanelbars;
-        public PowerSummaryUIBars(Army army)
+        public PowerSummaryUIBars(BeachBattle.BattleSimulator.Army army)
         {
             attacpanelbars = new AttackPanelBars(army, false, -1, false, true, false, false);
         }
@@ -88,7 +88,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.ActiveWeapons
         {
             // Replaces the bars with a new instance built from a fresh army whose primary unit
             // holds the current weapon strength, so any bar animation state is lost.
-            Army army = new Army();
+            BeachBattle.BattleSimulator.Army army = new BeachBattle.BattleSimulator.Army();
             army.PrimaryUnit = player.playerarmy.GetWeaponStength(player);
             attacpanelbars = new AttackPanelBars(army, false, -1, false, true, false, false);
         }
