@@ -5,7 +5,7 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.PVPRaid.Oponent;
 using FendeMex.Network.Messages.MessageTypes;
-using FendeMex.BeachBattle;
+using BattleSimulator = FendeMex.BeachBattle.BattleSimulator;
 using FendeMex.Boats;
 
 namespace FendeMex

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using SEngine.Localization;
-using FendeMex.BeachBattle;
+using BattleSimulator = FendeMex.BeachBattle.BattleSimulator;
 using FendeMex.Gashapon;
 using Microsoft.Xna.Framework;
 

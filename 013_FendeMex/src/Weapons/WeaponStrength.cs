@@ -3,7 +3,7 @@ using System.Linq;
 
 using Microsoft.Xna.Framework;
 
-using FendeMex.BeachBattle;
+using BattleSimulator = FendeMex.BeachBattle.BattleSimulator;
 
 namespace FendeMex.Weapons
 {

@@ -7,6 +7,7 @@ using FendeMex.LandBattles.LandBattleEnvironmentData.Grass;
 using FendeMex.LandBattles.LandBattleEnvironmentData.Ground;
 using FendeMex.LandBattles.LandBattleEnvironmentData.MiddleLayer;
 using FendeMex.LandBattles.LandBattleEnvironmentData.Sky;
+using LayoutData = FendeMex.LandBattles.LandBattleEnvironmentData.LayoutData;
 
 namespace FendeMex.LandBattles.LandBattleWorld
 {

@@ -29,7 +29,7 @@ namespace FendeMex.LandBattles.LandBattleEnvironmentData.BackLayer {
     public enum LandBattleBackLayer { BigBlueMountains, DarkTreeSilhouette, Pyramids, YellowTreesTreeline, PinkTintMountainLine, BlueSilhouetteMountain, BambooForestBack, CastleWallBack, Sun,
         DesertMountains, OrangeBrownMountains, FurtherPlateau, SnowyMountains, ChinaMountains, TallThinTreesBack, OrangeRuinsBack, SmallOrangeMountains, BrownMountains, LushPlateauBack,
         HazyMountains, GhostMountainsBack,
-        GiantMoon, SunsetClouds
+        GiantMoon, SunsetClouds, None
     }
 
     /// <summary>

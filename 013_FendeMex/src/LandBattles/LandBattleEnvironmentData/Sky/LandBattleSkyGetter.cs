@@ -25,7 +25,7 @@ using FendeMex.BeachBattle.EnvironmentData;
 namespace FendeMex.LandBattles.LandBattleEnvironmentData.Sky{ 
     //====================SKYS======================
 
-    public enum LandBattleSky { BlueSky, YellowGreenForestSky, DarkForestSky, OrangeSunsetSky, BrightYellowDesertSky, SunsetPinkTintSky, GreenishLightSky, GreenishDarkSky, Black, YellowishGreenSky, BlueOrangeSky, HazySky, GhostlySky, DarkGreyOrangeSky }
+    public enum LandBattleSky { BlueSky, YellowGreenForestSky, DarkForestSky, OrangeSunsetSky, BrightYellowDesertSky, SunsetPinkTintSky, GreenishLightSky, GreenishDarkSky, Black, YellowishGreenSky, BlueOrangeSky, HazySky, GhostlySky, DarkGreyOrangeSky, None }
 
     /// <summary>
     /// Supplies the sky strip for a land battle: a 1-pixel-wide, 258-pixel-tall column cut from a
