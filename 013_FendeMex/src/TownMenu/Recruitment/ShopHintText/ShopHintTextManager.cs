@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Input;
 using CharacterManager = FendeMex.VikingCharacters.CharacterManager;
-using TextBox = PixelCharacter.TextBox;
+using TextBox = GalvoVio.Text.TextBox;
 
 namespace FendeMex.TownMenu.Recruitment.ShopHintText
 {
