@@ -7,6 +7,7 @@ using FendeMex.LandBattles.Gacha;
 using FendeMex.LandBattles.LandBattleEnvironmentData;
 using FendeMex.LandBattles.LandBattleTutorials;
 using FendeMex.TownMenu.RoutePicker;
+using SEngine;
 
 namespace FendeMex.LandBattles
 {

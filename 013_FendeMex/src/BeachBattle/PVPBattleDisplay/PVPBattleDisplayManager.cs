@@ -4,6 +4,7 @@ using FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD;
 using FendeMex.Game;
 using FendeMex.Gashapon.GashaponCalculator;
 using FendeMex.TownMenu.World.MainLayer;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 namespace FendeMex.BeachBattle.PVPBattleDisplay
 {
     class PVPBattleDisplayManager

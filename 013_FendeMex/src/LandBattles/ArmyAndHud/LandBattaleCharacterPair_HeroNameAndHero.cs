@@ -19,7 +19,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
             herotype = _herotype;
         }
 
-        public bool AddXP(int XP_To_Add, Player.Player player)
+        public bool AddXP(int XP_To_Add, Player player)
         {
             // The hero type's integer value is used as the index into the player's hero statuses.
             return player.herostatusinfo.herostatuses[(int)herotype].AddXP_CalledDuringLandBattleOnly(XP_To_Add);

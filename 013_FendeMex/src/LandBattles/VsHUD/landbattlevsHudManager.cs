@@ -6,6 +6,7 @@ using FendeMex.LandBattles.ArmyAndHud;
 using FendeMex.LandBattles.igc;
 using FendeMex.LandBattles.LandBattleCombat;
 using FendeMex.LandBattles.LandBattleEnvironmentData;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 
 namespace FendeMex.LandBattles.VsHUD
 {
@@ -44,7 +45,7 @@ namespace FendeMex.LandBattles.VsHUD
             // count.
             enemysquaddisplay = new LandBattles.ArmyAndHud.EnemySubSquads();
         }
-        public void StartNewBattle(Player.Player player,
+        public void StartNewBattle(Player player,
             PlayerArmyHolder playerarmyholder,
             EnemyArmyManager enemyarmy,
             LB_HealthBars lbhealthbarmanager, 
@@ -197,7 +198,7 @@ namespace FendeMex.LandBattles.VsHUD
             // Assumes StartNewBattle has already created hudmanager.
             hudmanager.ReduceTroopCount(NumberToRecuce, ReducePlayerCount);
         }
-        public void UpdatelandbattleHUDManager(float DeltaTime, Player.Player player,
+        public void UpdatelandbattleHUDManager(float DeltaTime, Player player,
             out bool StartFightNow,
             bool FightComplete,
             out bool FullyExitNow,

@@ -12,6 +12,7 @@ using FendeMex.TownMenu;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.Game.GameBoat.BoatArmy;
 using FendeMex.PVPRaid.Oponent;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.ArmyBoatAndBattle
 {

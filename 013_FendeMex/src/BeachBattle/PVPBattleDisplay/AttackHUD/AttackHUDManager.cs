@@ -4,6 +4,7 @@ using System.Linq;
 using PixelCharacter.Speech;
 
 using SEngine;
+using Lerp = SEngine.Lerp;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -3,16 +3,11 @@ using Text = SEngine.Text;
 using GameObjectLib = SEngine.GameObject;
 using LerpHandler = SEngine.LerpHandler_Float;
 using ParaTeletext = SEngine.Text.ParagraphTeletext;
-using ShopMessage = SEngine.ScrollingMessage;
-using Animation = SEngine.Animation.Animation_Base;
-using OverlapResult = SEngine.MathStuff.OverlapResult;
-using TextTests_SpecChars = SEngine.Text.TextTests_WithSpecChars;
 using BObject = SEngine.BObject;
 using Localization = SEngine.Localization.Localization;
 
 
 using Xna = Microsoft.Xna.Framework;
-using GamerServices = Microsoft.Xna.Framework.GamerServices;
 using Graphics = Microsoft.Xna.Framework.Graphics;
 using Media = Microsoft.Xna.Framework.Media;
 using Audio = Microsoft.Xna.Framework.Audio;

@@ -17,6 +17,7 @@ using FendeMex.PVPRaid.Oponent;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.ResultsBanner
 {

@@ -6,6 +6,7 @@ using FendeMex.LootUsage;
 using FendeMex.LandBattles.LevlledButtons;
 using FendeMex.Economy;
 using FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView;
+using StatusFrame = FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.StatusFrame;
 using FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.HeroView;
 
 namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.HeroView

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.GenericUI;
 using FendeMex.Annalytics;
+using gpgs = FendeMex.Annalytics.gpgs;
 
 using FendeMex.LootUsage;
 

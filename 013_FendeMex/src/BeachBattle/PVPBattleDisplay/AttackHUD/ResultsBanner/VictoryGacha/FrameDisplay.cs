@@ -4,6 +4,7 @@ using SEngine;
 using SEngine.Input;
 using FendeMex.Gashapon;
 using FendeMex.TownMenu;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.ResultsBanner.VictoryGacha
 {

@@ -6,6 +6,7 @@ using FendeMex.Gashapon;
 using FendeMex.LandBattles.LandBattleCombat;
 using FendeMex.PVPRaid;
 using FendeMex.PVPRaid.Oponent;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.ResultsBanner.VictoryGacha
 {

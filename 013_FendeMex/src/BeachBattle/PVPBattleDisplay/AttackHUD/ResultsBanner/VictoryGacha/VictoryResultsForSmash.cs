@@ -6,6 +6,7 @@ using FendeMex.Gashapon;
 using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
 using FendeMex.PVPRaid;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.ResultsBanner.VictoryGacha
 {

@@ -5,6 +5,7 @@ using SEngine.Text;
 using FendeMex.Gashapon;
 using FendeMex.LootUsage;
 using FendeMex.PVPRaid.Oponent;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 
 namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.ResultsBanner.VictoryGacha
 {
