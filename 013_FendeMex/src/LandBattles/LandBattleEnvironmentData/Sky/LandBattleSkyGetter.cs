@@ -3,13 +3,11 @@ using Text = SEngine.Text;
 using GameObjectLib = SEngine.GameObject;
 using LerpHandler = SEngine.LerpHandler_Float;
 using ParaTeletext = SEngine.Text.ParagraphTeletext;
-using OverlapResult = SEngine.MathStuff.OverlapResult;
 using BObject = SEngine.BObject;
 using Localization = SEngine.Localization.Localization;
 
 
 using Xna = Microsoft.Xna.Framework;
-using GamerServices = Microsoft.Xna.Framework.GamerServices;
 using Graphics = Microsoft.Xna.Framework.Graphics;
 using Media = Microsoft.Xna.Framework.Media;
 using Audio = Microsoft.Xna.Framework.Audio;
