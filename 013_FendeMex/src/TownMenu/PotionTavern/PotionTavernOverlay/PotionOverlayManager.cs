@@ -3,8 +3,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Spring.Comms;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
