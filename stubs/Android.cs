@@ -123,6 +123,10 @@ namespace Android.OS
 	}
 }
 
+namespace Android.Views { public class View : Java.Lang.Object { } }
+
+namespace Android.Widget { }
+
 namespace Android.Graphics
 {
 	public class Typeface : Java.Lang.Object

@@ -99,9 +99,7 @@ namespace FendeMex.LandBattles.LandBattleCombat
             }
             else
             {
-                // This single-jumper path builds the landing point with the one-argument Vector2
-                // constructor, so it uses the shifted X value for Y as well.
-                jumpcontrolers[IndexForJumper].StartJump(new Vector2(TargetPosition.X + (float)Game1.Rnd.Next(-num, num)), MobGuys[IndexForJumper].vLocation, JumpHeight, 0, Game1.Rnd, MobGuys[IndexForJumper].WalkSpeed, 0);
+                jumpcontrolers[IndexForJumper].StartJump(new Vector2(TargetPosition.X + (float)Game1.Rnd.Next(-num, num), TargetPosition.Y), MobGuys[IndexForJumper].vLocation, JumpHeight, 0, Game1.Rnd, MobGuys[IndexForJumper].WalkSpeed, 0);
             }
         }
 
