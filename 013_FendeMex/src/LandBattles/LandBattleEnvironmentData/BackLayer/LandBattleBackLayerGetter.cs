@@ -8,7 +8,6 @@ using Localization = SEngine.Localization.Localization;
 
 
 using Xna = Microsoft.Xna.Framework;
-using GamerServices = Microsoft.Xna.Framework.GamerServices;
 using Graphics = Microsoft.Xna.Framework.Graphics;
 using Media = Microsoft.Xna.Framework.Media;
 using Audio = Microsoft.Xna.Framework.Audio;
@@ -24,7 +23,7 @@ namespace FendeMex.LandBattles.LandBattleEnvironmentData.BackLayer {
     public enum LandBattleBackLayer { BigBlueMountains, DarkTreeSilhouette, Pyramids, YellowTreesTreeline, PinkTintMountainLine, BlueSilhouetteMountain, BambooForestBack, CastleWallBack, Sun,
         DesertMountains, OrangeBrownMountains, FurtherPlateau, SnowyMountains, ChinaMountains, TallThinTreesBack, OrangeRuinsBack, SmallOrangeMountains, BrownMountains, LushPlateauBack,
         HazyMountains, GhostMountainsBack,
-        GiantMoon, SunsetClouds
+        GiantMoon, SunsetClouds, None
     }
 
     /// <summary>

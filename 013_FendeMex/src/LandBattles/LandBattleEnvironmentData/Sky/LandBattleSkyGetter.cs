@@ -8,7 +8,6 @@ using Localization = SEngine.Localization.Localization;
 
 
 using Xna = Microsoft.Xna.Framework;
-using GamerServices = Microsoft.Xna.Framework.GamerServices;
 using Graphics = Microsoft.Xna.Framework.Graphics;
 using Media = Microsoft.Xna.Framework.Media;
 using Audio = Microsoft.Xna.Framework.Audio;
@@ -20,7 +19,7 @@ using FendeMex.BeachBattle.EnvironmentData;
 namespace FendeMex.LandBattles.LandBattleEnvironmentData.Sky{ 
     //====================SKYS======================
 
-    public enum LandBattleSky { BlueSky, YellowGreenForestSky, DarkForestSky, OrangeSunsetSky, BrightYellowDesertSky, SunsetPinkTintSky, GreenishLightSky, GreenishDarkSky, Black, YellowishGreenSky, BlueOrangeSky, HazySky, GhostlySky, DarkGreyOrangeSky }
+    public enum LandBattleSky { BlueSky, YellowGreenForestSky, DarkForestSky, OrangeSunsetSky, BrightYellowDesertSky, SunsetPinkTintSky, GreenishLightSky, GreenishDarkSky, Black, YellowishGreenSky, BlueOrangeSky, HazySky, GhostlySky, DarkGreyOrangeSky, None }
 
     /// <summary>
     /// Supplies the sky strip for a land battle: a 1-pixel-wide, 258-pixel-tall column cut from a
