@@ -57,7 +57,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LanguageSelect
                     DrawRect = new Rectangle(643, 453, 52, 37);
                 break;
 
-                case Language.Chinese:
+                case Language.Chinese_Simplified:
                     DrawRect = new Rectangle(429,453, 52, 37);
                     break;
                 

@@ -44,7 +44,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LanguageSelect
             languageflags = new List<LanguageFlag>();
             languageflags.Add(new LanguageFlag(Language.English, player.GetLanguage(), 0));
             languageflags.Add(new LanguageFlag(Language.French, player.GetLanguage(), 1));
-            languageflags.Add(new LanguageFlag(Language.Chinese, player.GetLanguage(), 2));
+            languageflags.Add(new LanguageFlag(Language.Chinese_Simplified, player.GetLanguage(), 2));
 
             // The flags are centred on x 512 and spaced 200 apart: 312, 512 and 712.
             int DeducedDistance = 200;
