@@ -10,11 +10,15 @@ namespace SEngine
     /// </summary>
     public class TextFunctions
     {
-        public static void DrawJustifiedText(string Text, float Scale, Vector2 Position, Color colour, float Alpha, SpringFont font, SpriteBatch spritebatch, bool DropShadow = true, bool UpperCase = false, string TargetString = null, bool DrawShadow = true)
+        /// <summary>
+        /// With centerhorisonatl false only the height is centred and Position is the left edge.
+        /// </summary>
+        public static void DrawJustifiedText(string Text, float Scale, Vector2 Position, Color colour, float Alpha, SpringFont font, SpriteBatch spritebatch, bool DropShadow = true, bool UpperCase = false, string TargetString = null, bool DrawShadow = true, bool centerhorisonatl = true)
         {
             if (UpperCase) Text = Text.ToUpper();
             // The full target string sets the width, so text revealed letter by letter stays put.
             Vector2 size = SpringFontUtil.MeasureString(TargetString == null ? Text : (UpperCase ? TargetString.ToUpper() : TargetString), font) * Scale;
+            if (!centerhorisonatl) size.X = 0;
             DrawText(Text, Scale, Position - size * 0.5f, colour, Alpha, font, spritebatch, DropShadow && DrawShadow, 1);
         }
 

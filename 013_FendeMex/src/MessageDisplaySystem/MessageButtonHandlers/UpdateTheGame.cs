@@ -16,7 +16,7 @@ namespace FendeMex.MessageDisplaySystem.MessageButtonHandlers
 		public void UpdateUpdateTheGame(messageDisplayCharacter messagedisplayguy, Player player)
 		{
 			if (messagedisplayguy.TextCounter >= 2)
-				SEngine.AppStoreLinker.OpenAppStore(SEngine.ExternalLinks.BelvoLiaVikingAppStore, false);
+				SEngine.AppStoreLinker.OpenAppStore(SEngine.ExternalLinks.TheLastVikings, false);
 		}
 
 		public void DrawUpdateTheGame()

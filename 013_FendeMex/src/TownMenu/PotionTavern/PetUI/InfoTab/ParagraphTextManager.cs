@@ -119,7 +119,7 @@ namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
             if (Active)
             {
                 paragraph = new SEngine.Text.ParagraphTeletext(false);
-                paragraph.SetUpParagraph(new Vector2(0, 80), 0, SEngine.AssetContainer.RevisedPixelFont, 4 * SEngine.Sengine.UltraWideSreenDownardsMultiplier,
+                paragraph.SetUpParagraph(new Vector2(0, 80), 0, AssetContainer.RevisedPixelFont, 4 * SEngine.Sengine.UltraWideSreenDownardsMultiplier,
                     text, "XXXXXXXXXX", false, false, 2, 1);
 
                 // Shows the whole text at once instead of typing it out.
