@@ -40,7 +40,7 @@ public class NetworkTests
         }
     }
 
-    static void WaitFor(Func<bool> done)
+    internal static void WaitFor(Func<bool> done)
     {
         for (int i = 0; i < 300 && !done(); i++)
         {
@@ -51,7 +51,7 @@ public class NetworkTests
     }
 
     // Opens a new session, then logs in with a game account: the LoginResponse or the error comes back.
-    static object LogIn(string token, string gameID)
+    internal static object LogIn(string token, string gameID)
     {
         int sessions = Comms.IsSessionConnected ? L.Sessions : -1;
         Comms.StartSession();
@@ -70,7 +70,7 @@ public class NetworkTests
         return Assert.IsType<T>(reply);
     }
 
-    static string NewID() { return "LVK|" + Guid.NewGuid().ToString("N"); }
+    internal static string NewID() { return "LVK|" + Guid.NewGuid().ToString("N"); }
 
     [Fact]
     public void PackageSentByOneAccountIsInTheOthersInbox()
@@ -110,5 +110,24 @@ public class NetworkTests
         Assert.IsType<LoginResponse>(LogIn("", NewID()));
         var check = new IAP_GoogleCheck() { PName = "gems_pack", PToken = "token-without-payment" };
         Assert.False(Ask<IAP_GoogleCheckResponse>(done => Comms.DoGoogleIAPValidation(check, done)).SUCCED);
+    }
+}
+
+[Collection("GameServer")]
+public class SocialManagerTests
+{
+    [Fact]
+    public void SelvanexSignInWithAPlatformAccountGivesTheUserItsSelvanexID()
+    {
+        Assert.IsType<LoginResponse>(NetworkTests.LogIn("", NetworkTests.NewID()));
+        var user = new BrasaVel.User.UserData();
+        user.AddSocialType(SocialType.Email, "Bob", Guid.NewGuid().ToString("N"), "");
+        var selvanex = new BrasaVel.Selvanex.SelvanexManager(null);
+        selvanex.SignIn(SocialType.Email, user);
+        Assert.True(selvanex.IsSigningIn);
+        NetworkTests.WaitFor(() => !selvanex.IsSigningIn);
+        Assert.True(selvanex.SignInSuccess);
+        bool signedIn;
+        Assert.StartsWith("PIX|", user.GetThisSocialPair(SocialType.Selvanex, out signedIn).UID);
     }
 }

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;

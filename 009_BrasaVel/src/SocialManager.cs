@@ -17,7 +17,6 @@ using BrasaVel.Share;
 using BrasaVel.SocialPlatforms;
 using BrasaVel.User;
 using Spring.Comms;
-using Xamarin.Facebook.AppEvents;
 using Java.Lang;
 
 namespace BrasaVel
