@@ -679,7 +679,7 @@ namespace FendeMex
             reader.ReadString("s", ref AccessToken);
            
         }
-        public void MigrateSocialDataToSocialManager(ref BrasaVel.SocialManagerMain socialmanager)
+        public void MigrateSocialDataToSocialManager(ref BrasaVel.SocialManager socialmanager)
         {
             for (int i = 0; i < socials.Count; i++)
             {
