@@ -1,4 +1,4 @@
-// Stands in for the Android platform API (Mono.Android: Android.App, Android.Content, Android.OS, Android.Net, Android.Util, Android.Graphics, Android.Media, ...).
+// Stands in for the Android platform API (Mono.Android: Android.App, .Content, .OS, .Net, .Util, .Graphics, .Media, .Provider, .Locations and Org.Json).
 using System;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -37,19 +37,19 @@ namespace Android.Content
 
 	public class Intent : Java.Lang.Object
 	{
-		readonly Android.OS.Bundle extras = new Android.OS.Bundle();
-		public Intent() { }
-		public Android.OS.Bundle Extras { get { return extras; } }
-		public bool HasExtra(string name) { return extras.GetString(name) != null; }
-		public Android.OS.IParcelable GetParcelableExtra(string name) { return null; }
-		public Intent PutExtras(Android.OS.Bundle src) { foreach (var kv in src.Strings) extras.PutString(kv.Key, kv.Value); return this; }
-		public Intent SetClass(Context packageContext, Java.Lang.Class cls) { return this; }
 		public const string ActionView = "android.intent.action.VIEW";
+		readonly Android.OS.Bundle extras = new Android.OS.Bundle();
 		public string Action;
 		public Android.Net.Uri Data;
+		public Intent() { }
 		public Intent(string action) { Action = action; }
 		public Intent(string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 		public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
+		public Intent SetClass(Context packageContext, Java.Lang.Class cls) { return this; }
+		public Android.OS.Bundle Extras { get { return extras; } }
+		public Intent PutExtras(Android.OS.Bundle src) { foreach (var kv in src.Strings) extras.PutString(kv.Key, kv.Value); return this; }
+		public bool HasExtra(string name) { return extras.GetString(name) != null; }
+		public Android.OS.IParcelable GetParcelableExtra(string name) { return null; }
 	}
 }
 
@@ -100,7 +100,7 @@ namespace Android.Net
 
 namespace Android.OS
 {
-	public enum BuildVersionCodes { Lollipop = 21, M = 23, N = 24, O = 26, P = 28 }
+	public enum BuildVersionCodes { P = 28 }
 
 	public static class Build
 	{

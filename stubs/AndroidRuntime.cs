@@ -143,25 +143,18 @@ namespace Java.Lang
 		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
 		public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject { return null; }
 
-		public Class Class { get { return new Class(GetType()); } }
+		public Class Class { get { return new Class(); } }
 
 		public static explicit operator string(Object value) { return value == null ? null : value.ToString(); }
 	}
 
-	public sealed class Class : Object
-	{
-		public readonly Type Type;
-		internal Class(Type type) { Type = type; }
-	}
+	public sealed class Class : Object { }
 
 	public class Throwable : System.Exception, IJavaObject
 	{
 		public Throwable() { }
 		public Throwable(string message) : base(message) { }
-		public Throwable(IntPtr handle, JniHandleOwnership transfer) { }
 		public IntPtr Handle { get { return IntPtr.Zero; } }
-		protected virtual IntPtr ThresholdClass { get { return IntPtr.Zero; } }
-		protected virtual Type ThresholdType { get { return GetType(); } }
 		public void Dispose() { }
 	}
 
@@ -169,7 +162,6 @@ namespace Java.Lang
 	{
 		public Exception() { }
 		public Exception(string message) : base(message) { }
-		public Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 	}
 
 	public class IllegalStateException : Exception
@@ -182,10 +174,7 @@ namespace Java.Lang
 		protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 	}
 
-	public sealed class Boolean : Object
-	{
-		public Boolean(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-	}
+	public sealed class Boolean : Object { }
 
 	public sealed class Double : Object
 	{
@@ -197,12 +186,7 @@ namespace Java.Lang
 
 namespace Java.Util
 {
-	using Android.Runtime;
-
-	public class EnumMap : Java.Lang.Object
-	{
-		public EnumMap(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-	}
+	public class EnumMap : Java.Lang.Object { }
 }
 
 namespace Java.Interop
