@@ -2,18 +2,12 @@ using MathStuff = SEngine.MathStuff;
 using Text = SEngine.Text;
 using GameObjectLib = SEngine.GameObject;
 using LerpHandler = SEngine.LerpHandler_Float;
-using RotLerpInt = SEngine.RotatingLerpInt;
 using ParaTeletext = SEngine.Text.ParagraphTeletext;
-using ShopMessage = SEngine.ScrollingMessage;
-using Animation = SEngine.Animation.Animation_Base;
-using OverlapResult = SEngine.MathStuff.OverlapResult;
-using TextTests_SpecChars = SEngine.Text.TextTests_WithSpecChars;
 using BObject = SEngine.BObject;
 using Localization = SEngine.Localization.Localization;
 
 
 using Xna = Microsoft.Xna.Framework;
-using GamerServices = Microsoft.Xna.Framework.GamerServices;
 using Graphics = Microsoft.Xna.Framework.Graphics;
 using Media = Microsoft.Xna.Framework.Media;
 using Audio = Microsoft.Xna.Framework.Audio;
@@ -29,7 +23,7 @@ namespace FendeMex.LandBattles.LandBattleEnvironmentData.BackLayer {
     public enum LandBattleBackLayer { BigBlueMountains, DarkTreeSilhouette, Pyramids, YellowTreesTreeline, PinkTintMountainLine, BlueSilhouetteMountain, BambooForestBack, CastleWallBack, Sun,
         DesertMountains, OrangeBrownMountains, FurtherPlateau, SnowyMountains, ChinaMountains, TallThinTreesBack, OrangeRuinsBack, SmallOrangeMountains, BrownMountains, LushPlateauBack,
         HazyMountains, GhostMountainsBack,
-        GiantMoon, SunsetClouds
+        GiantMoon, SunsetClouds, None
     }
 
     /// <summary>

@@ -3,11 +3,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Input;
-using ModifyForChina = FendeMex.TownMenu.Recruitment.ModifyForChina;
-using TileManager = GameTileManager.TileManager;
-using TileProperties = GameTileManager.TileProperties;
 using CharacterManager = FendeMex.VikingCharacters.CharacterManager;
-using TextBox = PixelCharacter.TextBox;
+using TextBox = GalvoVio.Text.TextBox;
 
 namespace FendeMex.TownMenu.Recruitment.ShopHintText
 {

@@ -2,15 +2,12 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Spring.Comms;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.Animation;
 using FendeMex;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
@@ -34,7 +31,7 @@ namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
             {
                 DrawRect = Pets.InGame.PetDataStuff.PetData.GetPetTokenRectangle(pettype);
                 scale = 2;
-                SetDrawOriginToPoint(DrawOriginPosition.Centreright);
+                SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
                 TextClrItem = new GameObject();
                 bActive = true;
                 // Token text is set before the max-level check, so the string exists even when
