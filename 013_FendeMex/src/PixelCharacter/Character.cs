@@ -23,6 +23,7 @@ namespace PixelCharacter
         public TextBoxWithAnchor personalTextBox;
         public bool DoNotUpdateTextBox;
         public bool IsSpeaking;
+        Vector2 TextBoxOffset;
 
         //1 is the standard pace of the frames, higher is faster
         public float AnimationSpeed;
@@ -136,6 +137,15 @@ namespace PixelCharacter
 
         public void SayThis(SpringFont font, SpeechDirection direction, float TextScale, string text, string WidthTemplate, float LineHeightModifier = 1f)
         {
+            SayThis(font, direction, TextScale, text, Vector2.Zero, WidthTemplate, LineHeightModifier);
+        }
+
+        /// <summary>
+        /// The bubble's tail points at the head moved by TextBoxOffset.
+        /// </summary>
+        public void SayThis(SpringFont font, SpeechDirection direction, float TextScale, string text, Vector2 _TextBoxOffset, string WidthTemplate, float LineHeightModifier = 1f)
+        {
+            TextBoxOffset = _TextBoxOffset;
             personalTextBox = new TextBoxWithAnchor(font, Vector2.Zero, text, true, WidthTemplate, false, TextScale, false, LineHeightModifier);
             personalTextBox.SetSpeechBubbleDefaultParams(direction);
             personalTextBox.UseSpeechAnchorAsVLocation();
@@ -273,7 +283,7 @@ namespace PixelCharacter
             if (personalTextBox != null)
             {
                 //the tail points at the top of the head
-                Vector2 Head = Feet - new Vector2(0, DrawOrigin.Y * scale);
+                Vector2 Head = Feet - new Vector2(0, DrawOrigin.Y * scale) + TextBoxOffset;
                 personalTextBox.DrawTextBoxWithAnchor(font, TextBoxTexture, pointspritebatch, Head, !WillWorldOffsetDraw);
             }
         }
