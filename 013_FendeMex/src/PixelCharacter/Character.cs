@@ -123,7 +123,6 @@ namespace PixelCharacter
                 UpdateAnimation(DeltaTime * AnimationSpeed);
             }
 
-            UpdateColours(DeltaTime);
             UpdateText(DeltaTime);
         }
 
