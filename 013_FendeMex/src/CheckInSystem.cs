@@ -1,5 +1,6 @@
 using SEngine;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.LootUsage;
 using System;
 using System.Collections.Generic;

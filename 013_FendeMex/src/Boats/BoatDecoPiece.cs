@@ -12,7 +12,7 @@ namespace FendeMex.Boats
     //This class only deals with the boat and the decos position and color
     class BoatDecoPiece : SEngine.GameObject
     {
-        public BoatDecoPiece(FendeMex.Boats.BoatDeco boatdeco,BoatType boattype)
+        public BoatDecoPiece(BoatDeco boatdeco,BoatType boattype)
         {
             DrawRect = DecoData.GetDrawRectForDeco(boatdeco.decoType);
             scale = FendeMex.TownMenu.SceneData.PixelScale;

@@ -1,5 +1,6 @@
 using FendeMex.Boats;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.LandBattles.LevlledButtons;
 using FendeMex.LootUsage;
 

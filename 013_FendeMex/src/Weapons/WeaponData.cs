@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using SEngine.Localization;
 using BattleSimulator = FendeMex.BeachBattle.BattleSimulator;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using Microsoft.Xna.Framework;
 
 namespace FendeMex.Weapons

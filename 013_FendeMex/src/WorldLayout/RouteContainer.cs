@@ -1,5 +1,6 @@
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu;
+using RoutePicker = FendeMex.TownMenu.RoutePicker;
 
 namespace FendeMex.WorldLayout
 {

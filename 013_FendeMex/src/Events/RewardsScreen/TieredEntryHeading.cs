@@ -7,6 +7,7 @@ using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.Network;
 using FendeMex.Network.Events;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.HeroInfo;
 using FendeMex.Pets.InGame;
 using FendeMex.Weapons;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 
 namespace FendeMex.Network.Events
 {

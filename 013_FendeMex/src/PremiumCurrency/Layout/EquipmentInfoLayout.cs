@@ -6,6 +6,7 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using FendeMex.Weapons;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.LootUsage;

@@ -6,6 +6,7 @@ using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.Events.CurrentEvent;
 using FendeMex.GenericUI;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.Network;
 using FendeMex.Network.Events;
 

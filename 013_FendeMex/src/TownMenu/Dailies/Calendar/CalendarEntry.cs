@@ -5,6 +5,7 @@ using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.LootUsage;
 
 namespace FendeMex.TownMenu.Dailies.Calendar

@@ -5,6 +5,7 @@ using SEngine;
 using SEngine.Localization;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 
 namespace FendeMex.TownMenu.Dailies.Calendar
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
 using FendeMex.Iap;
-using Xamarin.Social.Services;
 using SpringAdvert;
 
 namespace FendeMex.VikingCharacters.VillagePeople.TravellingMerchent

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.HeroInfo;
 using FendeMex.TownMenu.TextBoxBuutons;
