@@ -1,8 +1,6 @@
 using Android.Util;
 using Android.Content;
 using Android.Graphics;
-using Android.Views;
-using Android.Widget;
 using Android.OS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Android.Util;
 using Android.Content;
 using Android.Graphics;
-using Android.Views;
-using Android.Widget;
 using Android.OS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
