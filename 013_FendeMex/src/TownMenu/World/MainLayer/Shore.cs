@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.BeachBattle;
+using EnvironmentData = FendeMex.BeachBattle.EnvironmentData;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.VillageData;
 
