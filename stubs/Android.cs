@@ -123,6 +123,10 @@ namespace Android.OS
 	}
 }
 
+namespace Android.Views { public class View : Java.Lang.Object { } }
+
+namespace Android.Widget { }
+
 namespace Android.Graphics
 {
 	public class Typeface : Java.Lang.Object
@@ -176,8 +180,6 @@ namespace Android.App
 		protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { Application.Context = this; }
 		protected virtual void OnStart() { }
 		protected virtual void OnResume() { }
-		protected virtual void OnPause() { }
-		protected virtual void OnDestroy() { }
 		public virtual void StartActivity(Android.Content.Intent intent) { }
 		public virtual void StartActivityForResult(Android.Content.Intent intent, int requestCode) { }
 		public void SetContentView(int layoutResID) { }
