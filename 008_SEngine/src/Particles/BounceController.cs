@@ -10,9 +10,14 @@ namespace SEngine.Particles
     {
         public bool IsActive;
 
-        Vector2 Offset, Velocity;
+        Vector2 Start, Offset, Velocity;
         float GroundOffset, Friction, Bounciness, Gravity;
         int BouncesLeft;
+
+        /// <summary>
+        /// Where the point is now: the start plus every change so far.
+        /// </summary>
+        public Vector2 CurrentLoc { get { return Start + Offset; } }
 
         /// <summary>
         /// GroundOffset is the ground line's height below the start; each bounce keeps Bounciness of
@@ -20,6 +25,7 @@ namespace SEngine.Particles
         /// </summary>
         public BounceController(Vector2 Start, float XVelocity, float GroundOffset, float Friction, float Bounciness, float YVelocity, float Gravity, int Bounces)
         {
+            this.Start = Start;
             Velocity = new Vector2(XVelocity, YVelocity);
             this.GroundOffset = GroundOffset;
             this.Friction = Friction;

@@ -42,14 +42,14 @@ namespace FendeMex.BeachBattle.BeachEnvironment
 
             }
 
-            // Only Green sets a colour. Blue and everything else leave it at zero.
+            // Only Red sets a colour. Blue and everything else leave it at zero.
             switch (TypeofObject)
             {
                 case BeachLayerOneColour.Blue:
                     {
                         break;
                     }
-                case BeachLayerOneColour.Green:
+                case BeachLayerOneColour.Red:
                     {
 
                         ObjectColour = new Vector3(1, 0.3f, 0.3f);

@@ -23,8 +23,8 @@ namespace FendeMex.LandBattles.Mounts
             MountType tempMountType = mountbunny;
             switch (tempMountType)
             {
-                case MountType.NA:
-                case MountType.Mount:
+                case MountType.None:
+                case MountType.Bunny:
                 default:
                     NumberOfFrames = 6;
                     // Next(0, 4) excludes 4, so indices run 0 to 3 and each of the four regions is
@@ -53,8 +53,8 @@ namespace FendeMex.LandBattles.Mounts
             Vector2 VertOff = Vector2.Zero;
             switch (mounttyoe)
             {
-                case MountType.NA:
-                case MountType.Mount:
+                case MountType.None:
+                case MountType.Bunny:
                 default:
                     break;
             }
