@@ -3,7 +3,7 @@ using System.Collections.Generic;
 ////////////////////////////////////////////////////////////////////////////////
 // An interface to Spring
 ////////////////////////////////////////////////////////////////////////////////
-public class SpringCenter
+public class SpringCenterManager
 {
     // Enumerator for SignIn job status
     static public SignInStatusKind lastKnownSignInStatus;
@@ -89,19 +89,19 @@ public class SpringCenter
     };
 
     // Singleton handling
-    private static SpringCenter self;
+    private static SpringCenterManager self;
     /// <summary>
     /// A lazy singleton with no locking, so it should only be used from one thread.
     /// </summary>
-    public static SpringCenter Instance()
+    public static SpringCenterManager Instance()
     {
         if (null == self)
         {
-            self = new SpringCenter();
+            self = new SpringCenterManager();
         }
         return self;
     }
-    private SpringCenter() { }
+    private SpringCenterManager() { }
 
     // Class that contains accumulated submissions.
     public class ScoreSubmissionData
@@ -122,6 +122,32 @@ public class SpringCenter
         public string identifier;
         public float value;
         public AchievementSubmissionData(AchievementSubmissionData _rhs) { this.identifier = _rhs.identifier; this.value = _rhs.value; }
+    }
+
+    public class FriendData
+    {
+        public string id;
+        public string displayName;
+    }
+
+    // Nobody is signed in, so there is no player id or name and no friends to load.
+    public string GetPlayerID()
+    {
+        return "";
+    }
+
+    public string GetPlayerName()
+    {
+        return "";
+    }
+
+    public void LoadFriendsData(System.Action<FriendData[]> OnFriendsLoaded)
+    {
+        OnFriendsLoaded(new FriendData[0]);
+    }
+
+    public void ShowSavedGames()
+    {
     }
 
     public bool IsSignedIn()
