@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using SEngine;
 using System;
 using FendeMex.Game.EnemyAttacks;
 using FendeMex.Game.GameBoat;
