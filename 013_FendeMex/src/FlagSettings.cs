@@ -1,11 +1,16 @@
 namespace FendeMex
 {
+    public enum Servers { LIVE, TEST, LOCAL }
+
     /// <summary>
     /// The game's feature switches (the engine's own stay in SEngine.FlagSettings). The newer
     /// modes are on, every screen the game offers is open, and debug gifts and unlocks are off.
     /// </summary>
     class FlagSettings
     {
+        // The game server LogInManager connects to: LOCAL is 127.0.0.1, where the stand-in server listens.
+        internal static Servers server = Servers.LOCAL;
+
         // Newer modes: the old swipe mode leaves the sea battle's managers null, so the row mode is on.
         internal static bool UseNewRowMode = true;
         internal static bool UseNewRoundingForAttackUnits = true;

@@ -29,7 +29,6 @@ namespace FendeMex.Network
 
         private Player Player = null;
 
-        public enum Servers { LIVE, TEST, LOCAL }
 
         public LogInManager(Player player)
         {
