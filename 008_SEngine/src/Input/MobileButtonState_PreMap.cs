@@ -14,7 +14,7 @@ namespace SEngine.Input
         /// </summary>
         public void  SetNewState(GamePadState padstate)
         {
-            GamePadState_PreMap.UpdateButtonState(ref MobileBackButtonIsTapped, ref MobileBackButtonIsReleased, ref MobileBackButtonIsHeld, padstate.Buttons.Back == ButtonState.Pressed);
+            GamePadState_PreMap.UpdateButtonState(ref MobileBackButtonIsHeld, ref MobileBackButtonIsReleased, ref MobileBackButtonIsTapped, padstate.Buttons.Back == ButtonState.Pressed);
         }
     }
 }

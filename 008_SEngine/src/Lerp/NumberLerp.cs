@@ -3,8 +3,9 @@ using System;
 namespace SEngine.Lerp
 {
     /// <summary>
-    /// A counter that ticks its shown value toward a target one unit step at a time, taking
-    /// TimeToTake seconds for any change.
+    /// A counter whose shown value ticks toward its target in whole steps, fast while far off and
+    /// slowing near it, most of the way in TimeToTake seconds. The shown value may be set from
+    /// outside; the ticking carries on from there.
     /// </summary>
     public class NumberLerp
     {
@@ -12,27 +13,24 @@ namespace SEngine.Lerp
         public int CurrentTargetValue_DoNotDraw;
 
         float TimeToTake = 1;
-        float Progress;
-        int StartValue;
+        float Carry;
 
         public void SetBasicNumberAndTarget(int Value, float TimeToTake)
         {
             CurrentTransitioningValue = Value;
             CurrentTargetValue_DoNotDraw = Value;
-            StartValue = Value;
             this.TimeToTake = TimeToTake;
+            Carry = 0;
         }
 
         public void SetNewValue(int NewValue)
         {
-            StartValue = CurrentTransitioningValue;
             CurrentTargetValue_DoNotDraw = NewValue;
-            Progress = 0;
         }
 
         public void AddOrRemoveValue(int Change)
         {
-            SetNewValue(CurrentTargetValue_DoNotDraw + Change);
+            CurrentTargetValue_DoNotDraw += Change;
         }
 
         public bool LerpComplete()
@@ -45,12 +43,19 @@ namespace SEngine.Lerp
         /// </summary>
         public bool UpdateNumberLerp(float DeltaTime)
         {
-            if (LerpComplete())
+            long gap = (long)CurrentTargetValue_DoNotDraw - CurrentTransitioningValue;
+            if (gap == 0)
                 return false;
-            int old = CurrentTransitioningValue;
-            Progress = TimeToTake <= 0 ? 1 : Math.Min(1, Progress + DeltaTime / TimeToTake);
-            CurrentTransitioningValue = StartValue + (int)Math.Round((CurrentTargetValue_DoNotDraw - StartValue) * Progress);
-            return old != CurrentTransitioningValue;
+            if (TimeToTake <= 0)
+            {
+                CurrentTransitioningValue = CurrentTargetValue_DoNotDraw;
+                return true;
+            }
+            Carry += Math.Max(Math.Abs(gap), 1) * DeltaTime * 3 / TimeToTake;
+            long steps = Math.Min((long)Carry, Math.Abs(gap));
+            Carry -= steps;
+            CurrentTransitioningValue += (int)(Math.Sign(gap) * steps);
+            return steps > 0;
         }
     }
 }
