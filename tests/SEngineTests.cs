@@ -81,10 +81,12 @@ public class SEngineTests
         CSVFileReader reader = new CSVFileReader();
 
         Assert.True(reader.Read("TestData\\table.csv"));
-        Assert.Equal(3, reader.Rows.Count);
-        List<string> column;
+        List<string> ids, column;
+        Assert.True(reader.GetColumn(reader.GetColumnIndexFromName("Enum"), 0, out ids));
         Assert.True(reader.GetColumn(reader.GetColumnIndexFromName("English"), 1, out column));
+        Assert.Equal(new[] { "Enum", "0", "1" }, ids);
         Assert.Equal(new[] { "Hello, Viking", "Say \"Skal\"" }, column);
+        Assert.False(reader.GetColumn(reader.GetColumnIndexFromName("French"), 1, out column));
         Assert.False(reader.Read("TestData/none.csv"));
     }
 
