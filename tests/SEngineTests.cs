@@ -95,12 +95,12 @@ public class SEngineTests
     {
         WriteContent("TestLanguages/English/English.csv", "Enum,English\nOK,OK\nRAID,Raid\n");
         WriteContent("TestLanguages/French/French.csv", "Enum,French\nOK,D'accord\nRAID,\n");
-        string[] names = { "English", "French" };
 
-        Assert.True(Localization.SetupLocalization("French", 2, 2, names, "TestLanguages"));
+        Assert.True(Localization.SetupLocalization("English", 2, (int)Language.Language_MAX, Enum.GetNames(typeof(Language)), "TestLanguages"));
+        Assert.Equal("Raid", Localization.GetText(1));
+        Localization.SetUserLanguage(Language.French);
+        Assert.True(Localization.ReloadLocalization());
         Assert.Equal("D'accord", Localization.GetText(0));
         Assert.Equal("RAID", Localization.GetText(1));
-        Assert.True(Localization.SetupLocalization("English", 2, 2, names, "TestLanguages"));
-        Assert.Equal("Raid", Localization.GetText(1));
     }
 }

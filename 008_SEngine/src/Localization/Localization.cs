@@ -191,6 +191,15 @@ namespace SEngine.Localization
 			return selectedLanguage;
 		}
 
+		/// <summary>
+		/// Picks the language that the next ReloadLocalization reads; the names given at setup are
+		/// in Language order.
+		/// </summary>
+		public static void SetUserLanguage(Language language)
+		{
+			selectedLanguage = (int)language;
+		}
+
 		
         static private string GetLanguageFileSubdirectoryPath(string language)
 		{
