@@ -81,4 +81,27 @@ public class PixelCharacterTests
 
         Assert.Throws<ArgumentException>(() => CharacterGenerator.GetFullRandomCharacter(rnd, costume, skeleton, "tail", 3f, true));
     }
+
+    [Fact]
+    public void CharacterSpeaksUntilTheTextIsOutThenClosesTheBox()
+    {
+        Character c = new Character(new Rectangle(0, 0, 10, 10), new Random(3), 2f, 100f);
+        c.SayThis(new SpringFont(), PixelCharacter.Speech.SpeechDirection.UP, 2f, "HELLO THERE", "XXXXXXXX");
+        Assert.True(c.IsSpeaking);
+        Assert.False(c.personalTextBox.textbox.paragraph.ParagraphIsComplete);
+
+        for (int i = 0; i < 100 && !c.personalTextBox.textbox.paragraph.ParagraphIsComplete; i++)
+        {
+            c.UpdateCharacter(0.1f);
+        }
+        Assert.True(c.personalTextBox.textbox.paragraph.ParagraphIsComplete);
+
+        c.StopTalkingAndCloseTextBox();
+        for (int i = 0; i < 10; i++)
+        {
+            c.UpdateCharacter(0.1f);
+        }
+        Assert.False(c.IsSpeaking);
+        Assert.Equal(0f, c.personalTextBox.textbox.VerticalScale);
+    }
 }
