@@ -186,7 +186,7 @@ namespace FendeMex.Events.CurrentEvent
             return null;
         }
 
-        static public void RefreshPastEvents(Playerstats.player.Player player)
+        static public void RefreshPastEvents(Player player)
         {
         }
 
