@@ -4,7 +4,6 @@ using FendeMex.TownMenu.Options.OptionsSubScreen;
 using SEngine;
 using FendeMex.Server;
 using FendeMex.HeroInfo;
-using Android.Content.PM;
 
 using FendeMex.GenericUI;
 using Android.OS;
