@@ -37,7 +37,10 @@ namespace Android.Content
 
 	public class Intent : Java.Lang.Object
 	{
-		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionView = "android.intent.action.VIEW", ActionSend = "android.intent.action.SEND", ActionChooser = "android.intent.action.CHOOSER";
+		public const string ExtraEmail = "android.intent.extra.EMAIL", ExtraSubject = "android.intent.extra.SUBJECT", ExtraText = "android.intent.extra.TEXT", ExtraTitle = "android.intent.extra.TITLE";
+		public string Type;
+		public Intent Target;
 		readonly Android.OS.Bundle extras = new Android.OS.Bundle();
 		public string Action;
 		public Android.Net.Uri Data;
@@ -50,6 +53,10 @@ namespace Android.Content
 		public Intent PutExtras(Android.OS.Bundle src) { foreach (var kv in src.Strings) extras.PutString(kv.Key, kv.Value); return this; }
 		public bool HasExtra(string name) { return extras.GetString(name) != null; }
 		public Android.OS.IParcelable GetParcelableExtra(string name) { return null; }
+		public Intent PutExtra(string name, string value) { extras.PutString(name, value); return this; }
+		public Intent PutExtra(string name, string[] value) { extras.PutString(name, string.Join(",", value)); return this; }
+		public Intent SetType(string type) { Type = type; return this; }
+		public static Intent CreateChooser(Intent target, string title) { var chooser = new Intent(ActionChooser) { Target = target }; chooser.PutExtra(ExtraTitle, title); return chooser; }
 	}
 }
 

@@ -58,6 +58,11 @@ namespace Spring.Comms
         Social_FaceBook = Facebook,
         Social_GooglePlay = Google,
         Social_GameCenter = IOS,
-        Email = EmailAddress
+        Email = EmailAddress,
+        // The same kinds under the names the game's files use: its own account is the Vikings one.
+        VIKING_ACCOUNT = Vikings_UID, Viking = Vikings_UID, Vikings = Vikings_UID, TinyVikings = Vikings_UID, DISK = Vikings_UID,
+        FendeMex = Vikings_UID, LocalGUID = Vikings_UID, SPRING_CENTER_ANDROID = Vikings_UID,
+        FACEBOOK = Facebook, FaceBook = Facebook, SELVANEX_ID = Selvanex, SELVANEX = Selvanex,
+        GooglePlay = Google, APPLE = IOS, GHOST_ID_LINKING_FRIEND_CODE = FriendCode, NONE_SET_UP = None
     }
 }

@@ -170,9 +170,9 @@ namespace Spring.Comms
 			return true;
 		}
 
-		public bool DoRequest<Res>(DataPacket inReq, RequestProcessed inRequestProcessed)
+		public bool DoRequest<Res>(DataPacket inReq, RequestProcessed inRequestProcessed, bool inRequiresLogin = true)
 		{
-			if (mSelvanexAToken == "" || !mLoginSucceded || !mSessionConnected) {
+			if ((inRequiresLogin && (mSelvanexAToken == "" || !mLoginSucceded)) || !mSessionConnected) {
 				return false;
 			}
 

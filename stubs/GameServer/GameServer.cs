@@ -24,6 +24,17 @@ namespace GameServer
         public string PIXID, ATOK;
         public List<string> IDs = new List<string>();
         public List<Held> Inbox = new List<Held>(), Outbox = new List<Held>();
+        public string Name = "", FriendCode, Army;
+        public int[] Inventory;
+        public Dictionary<int, int> BattleResults = new Dictionary<int, int>();
+        // The id the game's own requests know this account by: its Vikings account id.
+        public string GameID { get { return IDs.FirstOrDefault(i => SocialTypes.GetSocialTypeFromID(i) == SocialType.Vikings_UID) ?? PIXID; } }
+    }
+
+    class Entry
+    {
+        public string ID, Name;
+        public int Score;
     }
 
     class Held
@@ -45,6 +56,10 @@ namespace GameServer
         RSA Rsa = RSA.Create(1024);
         Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         Dictionary<string, Sess> Sessions = new Dictionary<string, Sess>();
+        // Leaderboards by name ("LB", "PVP", "EV" + event id), each by player id; cloud saves by the id they were saved under.
+        Dictionary<string, Dictionary<string, Entry>> Boards = new Dictionary<string, Dictionary<string, Entry>>();
+        Dictionary<string, string> CloudSaves = new Dictionary<string, string>();
+        Random Rnd = new Random();
 
         static void Main(string[] args)
         {
@@ -156,6 +171,7 @@ namespace GameServer
 
         object Handle(string request, string json, Sess sess)
         {
+            var j = JObject.Parse(json);
             switch (request)
             {
                 case nameof(Session):
@@ -221,9 +237,134 @@ namespace GameServer
                 case nameof(IAP_IOSCheck):
                     LoggedIn(sess);
                     return new IAP_IOSCheckResponse() { SUCCED = false };
+                // The game's own requests (013's Server folder).
+                case "GetInbox":
+                    var box = Find((string)j["PID"]) ?? LoggedIn(sess);
+                    var mail = box.Inbox.Select(h => h.P).ToList();
+                    box.Inbox.Clear();
+                    return new { PMSG = mail, MST = new List<MSGStatus>() };
+                case "CloudSaveOnServer":
+                    CloudSaves[Key(sess, (string)j["ID"])] = (string)j["CLOUDDATA"];
+                    return new { SUCCED = "true" };
+                case "GetCloudSaveFromServer":
+                    string save;
+                    if (!CloudSaves.TryGetValue(Key(sess, (string)j["ID"]), out save)) Fail("NO CLOUD SAVE");
+                    return new { CLOUDDATA = save };
+                case "GetCurrentEventFromServer":
+                    // No event is ever published here.
+                    Fail("EVENT IS NOT RUNNING");
+                    break;
+                case "UpdateEventFromServer":
+                    var ev = Post("EV" + (string)j["EID"], Key(sess, null), (string)j["NAME"], (int)j["SC"], true);
+                    return new { SUCCED = true, FULL_SCORE = ev.Score };
+                case "AddUpdateToLeaderBoard":
+                    Post("LB", Key(sess, (string)j["ID"]), (string)j["NAME"], (int)j["SCORE"], false);
+                    return new { SUCCED = "true" };
+                case "AddUpdateToPVPBoard":
+                    Post("PVP", Key(sess, null), (string)j["NAME"], (int)j["SCORE"], false);
+                    return new { SUCCED = true };
+                case "GetLeaderBoard":
+                    return new { LBES = Board("LB", j, sess) };
+                case "GetPVPBoard":
+                    return new { LBES = Board("PVP", j, sess) };
+                case "GetEventBoard":
+                    return new { LBES = Board("EV" + (string)j["EID"], j, sess) };
+                case "UploadArmy":
+                    var me = LoggedIn(sess);
+                    if ((bool)j["UPARMY"]) me.Army = (string)j["AD"];
+                    if ((bool)j["UPINV"]) me.Inventory = j["INV"].ToObject<int[]>();
+                    if (!string.IsNullOrEmpty((string)j["NAME"])) me.Name = (string)j["NAME"];
+                    return new { Succed = true };
+                case "GetOpponent":
+                    // An empty OPID asks for any other player who has uploaded an army.
+                    var self = LoggedIn(sess);
+                    string opid = (string)j["OPID"];
+                    var foe = string.IsNullOrEmpty(opid) ? Accounts.Values.Distinct().Where(a => a != self && a.Army != null).OrderBy(a => Rnd.Next()).FirstOrDefault() : Find(opid);
+                    if (foe == null) Fail("NO OPPONENT");
+                    return new { AD = foe.Army, INV = foe.Inventory, NAME = foe.Name, ID = foe.GameID };
+                case "UpdateBattleResult":
+                    LoggedIn(sess);
+                    var beaten = Find((string)j["VID"]);
+                    if (beaten == null) Fail("NO ACCOUNT");
+                    var mod = j["MOD"].ToObject<int[]>();
+                    var ivo = j["IVO"].ToObject<int[]>();
+                    for (int i = 0; i < Math.Min(mod.Length, ivo.Length); i++)
+                        beaten.BattleResults[ivo[i]] = (beaten.BattleResults.TryGetValue(ivo[i], out int had) ? had : 0) + mod[i];
+                    return new { };
+                case "GetBattleResult":
+                    var mine = LoggedIn(sess);
+                    var results = mine.BattleResults;
+                    mine.BattleResults = new Dictionary<int, int>();
+                    return new { INVOR = results };
+                case "GetFCodeRequest":
+                    var coded = LoggedIn(sess);
+                    if (coded.FriendCode == null)
+                    {
+                        do coded.FriendCode = Rnd.Next(10000000, 99999999).ToString(); while (Find(SocialTypes.PrependReturn(SocialType.FriendCode, coded.FriendCode)) != null);
+                        Link(coded, SocialTypes.PrependReturn(SocialType.FriendCode, coded.FriendCode));
+                    }
+                    return new { FCOD = coded.FriendCode };
+                case "GetVikIdFromFCodeRequest":
+                    var friend = Find(SocialTypes.PrependReturn(SocialType.FriendCode, (string)j["FCOD"]));
+                    if (friend == null) Fail("NO FRIEND CODE");
+                    return new { VIKID = friend.GameID, SELVANEX = friend.PIXID, DNAME = friend.Name };
+                case "UpdateDisplayNameRequest":
+                    LoggedIn(sess).Name = (string)j["NAME"];
+                    return new { SUCCED = true };
+                case "GetSocialDataFromFaceID":
+                    LoggedIn(sess);
+                    var map = new List<Dictionary<SocialType, string>>();
+                    foreach (var known in j["FACEID"].ToObject<List<string>>().Select(Find).Where(a => a != null))
+                        map.Add(new Dictionary<SocialType, string>() { { SocialType.Vikings_UID, known.GameID }, { SocialType.Selvanex, known.PIXID }, { SocialType.Facebook, known.IDs.FirstOrDefault(i => SocialTypes.GetSocialTypeFromID(i) == SocialType.Facebook) ?? "" } });
+                    return new { RETURNMAP = map };
+                case "GhostAccount":
+                    // The ghost account's ids and the listed ones all move to the existing account.
+                    var kept = Find((string)j["EPID"]);
+                    var ghost = Find((string)j["GPID"]);
+                    if (kept == null) Fail("NO ACCOUNT");
+                    foreach (string id in (ghost?.IDs ?? new List<string>()).Concat(j["ID"]?.ToObject<List<string>>() ?? new List<string>()).ToList())
+                        Link(kept, id);
+                    return new { SUCCED = true };
             }
             Fail("UNKNOWN REQUEST", request);
             return null;
+        }
+
+        // The id a request names, or else the logged-in account's own.
+        string Key(Sess sess, string id)
+        {
+            return string.IsNullOrEmpty(id) ? LoggedIn(sess).GameID : id;
+        }
+
+        // Keeps a player's best score on a board, or adds to it on an event board.
+        Entry Post(string board, string id, string name, int score, bool add)
+        {
+            if (!Boards.ContainsKey(board)) Boards[board] = new Dictionary<string, Entry>();
+            Entry e;
+            if (!Boards[board].TryGetValue(id, out e)) Boards[board][id] = e = new Entry() { ID = id, Score = add ? 0 : int.MinValue };
+            e.Score = add ? e.Score + score : Math.Max(e.Score, score);
+            if (!string.IsNullOrEmpty(name)) e.Name = name;
+            return e;
+        }
+
+        // Ranked best first; Friends lists only the ids asked for and the asker, AllPlayers a window
+        // from START places around the asker, the rest from START places below the top; NOENT 0 means all.
+        object Board(string board, JObject j, Sess sess)
+        {
+            Dictionary<string, Entry> entries;
+            Boards.TryGetValue(board, out entries);
+            var ranked = (entries?.Values ?? Enumerable.Empty<Entry>()).OrderByDescending(e => e.Score).Select((e, rank) => new { e.ID, e.Score, Rank = rank, e.Name }).ToList();
+            string me = Key(sess, (string)j["ID"]);
+            int type = (int?)j["LTYPE"] ?? 0, start = (int?)j["START"] ?? 0, count = (int?)j["NOENT"] ?? 0;
+            if (type == 0)
+            {
+                var ids = j["IDSTOGET"]?.ToObject<List<string>>() ?? new List<string>();
+                return ranked.Where(e => e.ID == me || ids.Contains(e.ID)).ToList();
+            }
+            if (type == 1)
+                start += Math.Max(0, ranked.FindIndex(e => e.ID == me));
+            var page = ranked.Skip(Math.Max(0, start));
+            return (count > 0 ? page.Take(count) : page).ToList();
         }
 
         // Makes or finds the account for the given Selvanex id and sub account id, and checks its token.

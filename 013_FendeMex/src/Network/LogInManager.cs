@@ -11,7 +11,7 @@ namespace FendeMex.Network
     /// Connects to the game server over TCP, starts a session, then logs in with the saved game
     /// account. It reconnects whenever the connection drops or fails.
     /// </summary>
-    class LogInManager : SpringTCPSocketInterface
+    class LogInManager : SpringTCPSocketInterface, SpringSessionInteface, SpringLoginInteface
     {
         private const string LIVE_SERVER_IP = "live.sample.example";
         private const string TEST_SERVER_IP = "test.sample.example"; 
@@ -53,6 +53,8 @@ namespace FendeMex.Network
             // This object must be registered for the socket callbacks before TryConnect, or
             // Connected and SessionConnected would never reach it.
             SpringCommManager.Singleton.AddClientSpringComTCPSocketInterface(this);
+            SpringCommManager.Singleton.AddClientSpringComSessionInterface(this);
+            SpringCommManager.Singleton.AddClientSpringComLoginInterface(this);
 
             bool DoNotUseThis;
 
@@ -147,19 +149,19 @@ namespace FendeMex.Network
             TryConnect();
         }
 
-        void SpringTCPSocketInterface.SessionConnected()
+        void SpringSessionInteface.SessionConnected()
         {
 			Logger.Log("ROBIN::", "SESSIONCONNECTED");
 			TryVikingLogin ();
         }
 
-        void SpringTCPSocketInterface.SessionDisconnected()
+        void SpringSessionInteface.SessionDisconnected()
         {
             Logger.Log("ROBIN::", "SESSIONDISCONNECTED");
             
         }
 
-        void SpringTCPSocketInterface.LoginSucceded(LoginResponse inResponse)
+        void SpringLoginInteface.LoginSucceded(LoginResponse inResponse)
         {
             Logger.Log("ROBIN::", "LOGINCONNECTED");
 
@@ -175,7 +177,7 @@ namespace FendeMex.Network
             }
         }
 
-        void SpringTCPSocketInterface.LoginFailed(ErrorDataPacket inEDP)
+        void SpringLoginInteface.LoginFailed(ErrorDataPacket inEDP)
         {
             // Only a lost connection, a timeout or a missing Facebook sub-account leads to another
             // login attempt. Other errors are only logged.

@@ -6,7 +6,7 @@ using FendeMex.Network.Messages;
 
 namespace FendeMex.Network.Message_Manager
 {
-    class MessageManager : SpringTCPSocketInterface 
+    class MessageManager : SpringTCPSocketInterface, SpringSessionInteface, SpringLoginInteface
     {
         internal static int MinutesBetweenPollingInbox = 2;
 
@@ -40,6 +40,7 @@ namespace FendeMex.Network.Message_Manager
 
             IsCurrentlySendingMessage_Or_Polling = false;
             Spring.Comms.SpringCommManager.Singleton.AddClientSpringComTCPSocketInterface(this);    // Put here!
+            Spring.Comms.SpringCommManager.Singleton.AddClientSpringComLoginInterface(this);
             bool foo;
             TimeLastRequested = Game1.timemanager.GetDateTimeNow(out foo);
             RefOf_Player_MustBeReplacedOnLoadOrCloudLoad = player;
@@ -239,20 +240,20 @@ namespace FendeMex.Network.Message_Manager
 
         }
 
-        void SpringTCPSocketInterface.SessionConnected()
+        void SpringSessionInteface.SessionConnected()
         {
         }
 
-        void SpringTCPSocketInterface.SessionDisconnected()
+        void SpringSessionInteface.SessionDisconnected()
         {
         }
 
-        void SpringTCPSocketInterface.LoginSucceded(Spring.Comms.Request.LoginResponse inResponse)
+        void SpringLoginInteface.LoginSucceded(Spring.Comms.Request.LoginResponse inResponse)
         {
             HasLoggedIn = true;
         }
 
-        void SpringTCPSocketInterface.LoginFailed(Spring.Comms.ErrorDataPacket inErrorDataPacket)
+        void SpringLoginInteface.LoginFailed(Spring.Comms.ErrorDataPacket inErrorDataPacket)
         {
 
         }
