@@ -6,6 +6,12 @@ namespace BrasaVel
     public enum SocialManager_SocialType_Deprecate
     {
         None,
-        Facebook
+        Facebook,
+        GoogleSocialType,
+        GameCentre,
+        // The same platforms under the names other callers use (Google's game service on Android).
+        FaceBook = Facebook,
+        Google_Play_Games = GoogleSocialType,
+        GoogleGameCenter = GoogleSocialType
     }
 }

@@ -29,5 +29,16 @@ namespace BrasaVel
         {
             return DisplayName;
         }
+
+        public static SocialType GetSocialManager_SocialType_DeprecateToSocialType(SocialManager_SocialType_Deprecate social)
+        {
+            switch (social)
+            {
+                case SocialManager_SocialType_Deprecate.Facebook: return SocialType.Facebook;
+                case SocialManager_SocialType_Deprecate.GoogleSocialType: return SocialType.Google;
+                case SocialManager_SocialType_Deprecate.GameCentre: return SocialType.IOS;
+            }
+            return SocialType.None;
+        }
     }
 }
