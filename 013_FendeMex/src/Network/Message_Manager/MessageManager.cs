@@ -6,7 +6,7 @@ using FendeMex.Network.Messages;
 
 namespace FendeMex.Network.Message_Manager
 {
-    class MessageManager : SpringTCPSocketInterface, SpringSessionInteface, SpringLoginInteface
+    class MessageManager : SpringTCPSocketInterface, SpringSessionInteface, SpringLoginInteface 
     {
         internal static int MinutesBetweenPollingInbox = 2;
 
@@ -40,6 +40,7 @@ namespace FendeMex.Network.Message_Manager
 
             IsCurrentlySendingMessage_Or_Polling = false;
             Spring.Comms.SpringCommManager.Singleton.AddClientSpringComTCPSocketInterface(this);    // Put here!
+            Spring.Comms.SpringCommManager.Singleton.AddClientSpringComSessionInterface(this);
             Spring.Comms.SpringCommManager.Singleton.AddClientSpringComLoginInterface(this);
             bool foo;
             TimeLastRequested = Game1.timemanager.GetDateTimeNow(out foo);
