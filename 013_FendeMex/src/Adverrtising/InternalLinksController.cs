@@ -44,7 +44,7 @@ namespace FendeMex.Adverrtising
             {
                 if (SpringCommManager.Singleton.IsSessionConnected)
                 {
-                    bool advVideo = AdvertManager.ThereAreVideoAdsToShow();
+                    bool advVideo = AdvertManager_Android.ThereAreAdsToShow();
 
                     if (advVideo)
                     {

@@ -82,7 +82,7 @@ namespace FendeMex.Adverrtising
                 messageguy.VideoComplete();
                 // Reward views open only on Success; any other result leaves only the character's
                 // message.
-                if (SpringAdvert.AdvertManager.GetAdvertResult() == SpringAdvert.AdvertResult.Success)
+                if (SpringAdvert.AdvertManager_Android.GetAdvertResult() == SpringAdvert.AdvertResult.CompletedSuccessfully)
                 {
                     if (CameFromMapScreen == true)
                     {
@@ -162,7 +162,7 @@ namespace FendeMex.Adverrtising
             if (PressedPlay == true)//clicked play
             {
                 // Video adverts win over internal ones when both are available.
-                if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() == true)
+                if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() == true)
                 {
                     videoplaybackmanager.ActivateVideoPlayBackStateHandler();
                     tunnelbuttons.LerpOff();

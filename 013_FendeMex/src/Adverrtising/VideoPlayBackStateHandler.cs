@@ -72,7 +72,7 @@ namespace FendeMex.Adverrtising
                 {
                     if (screenfade.FadeToBlackComplete == true)
                     {
-                        SpringAdvert.AdvertManager.PlayVideoAd();
+                        SpringAdvert.AdvertManager_Android.PlayVideoAd();
                         IsPreparingToPlay = false;
                         PreparingToExit = true;
                     }
@@ -93,12 +93,12 @@ namespace FendeMex.Adverrtising
                 {
                     StartDelayTimer += DeltaTime;
 
-                    SpringAdvert.AdvertResult advertresult = SpringAdvert.AdvertManager.GetAdvertResult();
+                    SpringAdvert.AdvertResult advertresult = SpringAdvert.AdvertManager_Android.GetAdvertResult();
 
 
                     // Any of these results ends playback; PreparingToExit limits this to the first
                     // such frame.
-                    if(advertresult == SpringAdvert.AdvertResult.Success || advertresult == SpringAdvert.AdvertResult.Loaded || advertresult == SpringAdvert.AdvertResult.Shown || advertresult == SpringAdvert.AdvertResult.Clicked || advertresult == SpringAdvert.AdvertResult.Skipped || advertresult == SpringAdvert.AdvertResult.Error)
+                    if(advertresult == SpringAdvert.AdvertResult.CompletedSuccessfully || advertresult == SpringAdvert.AdvertResult.Cancelled || advertresult == SpringAdvert.AdvertResult.Error_FailedToPlay || advertresult == SpringAdvert.AdvertResult.Error_NotConnectedToNet || advertresult == SpringAdvert.AdvertResult.Error_ManagerNotInitialized || advertresult == SpringAdvert.AdvertResult.Loaded || advertresult == SpringAdvert.AdvertResult.Shown || advertresult == SpringAdvert.AdvertResult.Clicked || advertresult == SpringAdvert.AdvertResult.Skipped || advertresult == SpringAdvert.AdvertResult.Error)
                     {
                         if (PreparingToExit == true)
                         {

@@ -4,7 +4,7 @@ using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
 using FendeMex.LevelUpView;
 using FendeMex.PremiumCurrency;
-using static FendeMex.GenericUI.UIData;
+using FendeMex.GenericUI.UIData;
 
 namespace FendeMex.EvolutionState
 {

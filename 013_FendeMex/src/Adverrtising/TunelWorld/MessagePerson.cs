@@ -80,7 +80,7 @@ namespace FendeMex.Adverrtising.TunelWorld
                     {
                         // Only non-success results return true here; on Success the reward view
                         // brings the buttons back instead.
-                        if (SpringAdvert.AdvertManager.GetAdvertResult() != SpringAdvert.AdvertResult.Success)
+                        if (SpringAdvert.AdvertManager_Android.GetAdvertResult() != SpringAdvert.AdvertResult.CompletedSuccessfully)
                         {
                             result = true;
                         }
@@ -103,7 +103,7 @@ namespace FendeMex.Adverrtising.TunelWorld
             {
                 if (textstate == TextState.Waiting)
                 {
-                    if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() || !SpringAdvert.AdvertManager.IsCheckingForAvailableAds())
+                    if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() || !SpringAdvert.AdvertManager_Android.IsCheckingForAvailableAds())
                     {
                         IsSpeaking = false;
                         // Timer at 1 is already above 0.8, so the new line starts next frame.
@@ -112,7 +112,7 @@ namespace FendeMex.Adverrtising.TunelWorld
                 }
                 else if (textstate == TextState.ReadyToWatch)
                 {
-                    if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() == false)
+                    if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() == false)
                     {
                         IsSpeaking = false;
                         Timer = 1f;
@@ -120,7 +120,7 @@ namespace FendeMex.Adverrtising.TunelWorld
                 }
                 else if (textstate == TextState.NothingToSee)
                 {
-                    if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() || SpringAdvert.AdvertManager.IsCheckingForAvailableAds())
+                    if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() || SpringAdvert.AdvertManager_Android.IsCheckingForAvailableAds())
                     {
                         IsSpeaking = false;
                         Timer = 1f;
@@ -139,12 +139,12 @@ namespace FendeMex.Adverrtising.TunelWorld
 
                     // Text 1707 is kept only while adverts are still being checked.
                     string ThisSentence = Localization.Localization.GetText(1707);
-                    if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() == true)
+                    if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() == true)
                     {
                         textstate = TextState.ReadyToWatch;
                         ThisSentence = MessagePersonText.GetMessagePersonIntroText();
                     }
-                    else if (SpringAdvert.AdvertManager.IsCheckingForAvailableAds() == true)
+                    else if (SpringAdvert.AdvertManager_Android.IsCheckingForAvailableAds() == true)
                     {
                         textstate = TextState.Waiting;
                     }

@@ -24,7 +24,7 @@ namespace FendeMex.Adverrtising.TunelWorld
                 randomizerForNoAdsText = new RandomizeRepeatLimiter(11, 11);
             }
 
-            if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() == true)
+            if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() == true)
             {
                 string result = Localization.Localization.GetText(25);
 

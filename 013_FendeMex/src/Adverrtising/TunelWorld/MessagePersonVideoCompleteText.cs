@@ -21,7 +21,7 @@ namespace FendeMex.Adverrtising.TunelWorld
                 randomizerForErrorText = new RandomizeRepeatLimiter(5, 5);
             }
 
-            if (SpringAdvert.AdvertManager.GetAdvertResult() == SpringAdvert.AdvertResult.Success)
+            if (SpringAdvert.AdvertManager_Android.GetAdvertResult() == SpringAdvert.AdvertResult.CompletedSuccessfully)
             {
                 string result = Localization.Localization.GetText(8);
 

@@ -54,7 +54,7 @@ namespace FendeMex.Adverrtising.TunnelOfTimeButtonManager
                     }
 
                     // Play is only clickable when some advert, video or internal, can be shown.
-                    if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() || CanPlayInternalAdvert)
+                    if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() || CanPlayInternalAdvert)
                     {
                         PressedPlay = PlayButton.IsClicked(player.player.touchinput, Vector2.Zero, 0, 0, false);
                     }
@@ -88,7 +88,7 @@ namespace FendeMex.Adverrtising.TunnelOfTimeButtonManager
             BackButton.DrawButton(pointspritebatch, -Offset);
 
             // Play is always drawn, only its active look changes.
-            if (SpringAdvert.AdvertManager.ThereAreVideoAdsToShow() || IsForINternalAdvert)
+            if (SpringAdvert.AdvertManager_Android.ThereAreAdsToShow() || IsForINternalAdvert)
             {
                 PlayButton.bActive = true;
                 PlayButton.DrawButton(pointspritebatch, Offset);

@@ -80,7 +80,7 @@ namespace FendeMex.Vallhalla.VallhalaCharcters
                     HasStartedTalking = true;
 
                     // The intro text depends on whether a video ad can be shown right now.
-                    Ratatoskr.SayThis(AssetContainer.RevisedPixelFont, SpeechDirection.pixelSpeechDirection_top, AssetContainer.TextBoxTextSize, SquirrelGuyText.GetTextForSquirrelGuyIntro(SpringAdvert.AdvertManager.ThereAreVideoAdsToShow()), "XXXXXXXXXXXXXXXXXXXXXXXXXXXXX");
+                    Ratatoskr.SayThis(AssetContainer.RevisedPixelFont, SpeechDirection.pixelSpeechDirection_top, AssetContainer.TextBoxTextSize, SquirrelGuyText.GetTextForSquirrelGuyIntro(SpringAdvert.AdvertManager_Android.ThereAreAdsToShow()), "XXXXXXXXXXXXXXXXXXXXXXXXXXXXX");
                 }
             }
 

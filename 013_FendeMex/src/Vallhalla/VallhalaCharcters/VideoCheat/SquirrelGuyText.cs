@@ -112,9 +112,9 @@ namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat
 
             string FinalText = Localization.GetText(2220);
 
-            // GetAdvertResult(false) is read several times here; every read must return the same
+            // GetAdvertResult() is read several times here; every read must return the same
             // result for the branches to agree.
-            if (AdvertManager.GetAdvertResult(false) == AdvertResult.Awarded)
+            if (AdvertManager_Android.GetAdvertResult() == AdvertResult.CompletedSuccessfully)
             {
                 //Videoplayed completely
                 int TheIndex = randomizerForVideoPlayed_VikingReturned.GetNextIndex(Game1.Rnd);
@@ -147,10 +147,10 @@ namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat
                 //Not played complete
 
 
-                if ((AdvertManager.GetAdvertResult(false) == AdvertResult.Cancelled) ||
-                     (AdvertManager.GetAdvertResult(false) == AdvertResult.NetworkError) ||
-                      (AdvertManager.GetAdvertResult(false) == AdvertResult.NoVideo) ||
-                      (AdvertManager.GetAdvertResult(false) == AdvertResult.Paused))
+                if ((AdvertManager_Android.GetAdvertResult() == AdvertResult.Cancelled) ||
+                     (AdvertManager_Android.GetAdvertResult() == AdvertResult.Error_NotConnectedToNet) ||
+                      (AdvertManager_Android.GetAdvertResult() == AdvertResult.NoVideo) ||
+                      (AdvertManager_Android.GetAdvertResult() == AdvertResult.Paused))
                 {
                     //Failed to start
                     int TheIndex = randomizerForVideoFailedToStart.GetNextIndex(Game1.Rnd);

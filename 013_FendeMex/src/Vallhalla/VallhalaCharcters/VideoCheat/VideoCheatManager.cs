@@ -49,7 +49,7 @@ namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat
 
             // Checked once here; if no ad can be shown the portal never appears and only the skip
             // button is offered.
-            ShowingVideoButton = AdvertManager.ThereAreVideoAdsToShow();
+            ShowingVideoButton = AdvertManager_Android.ThereAreAdsToShow();
 
             DidRevive = false;
         }
@@ -69,7 +69,7 @@ namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat
             skiptotownbuttin = new SkipToTownButton(player);
 
 
-            if (AdvertManager.GetAdvertResult(false) == AdvertResult.Awarded)
+            if (AdvertManager_Android.GetAdvertResult() == AdvertResult.CompletedSuccessfully)
             {
                 //Got her back!!
                 ShowingVideoButton = false;
@@ -80,7 +80,7 @@ namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat
             {
                 // On Closed the portal is rebuilt so it grows in again, and another try is
                 // allowed.
-                if (AdvertManager.GetAdvertResult(false) == AdvertResult.Closed)
+                if (AdvertManager_Android.GetAdvertResult() == AdvertResult.Cancelled)
                 {
                     videoportalmanager = new VideoPortalManager();
                 }
