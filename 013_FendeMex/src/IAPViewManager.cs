@@ -43,7 +43,7 @@ namespace FendeMex
 
             public IAPViewManager()
             {
-                blackwall = new TownMenu.CampFire.TravellingMerchantObjectReveal.IAP_View.TMBlackWall();
+                blackwall = new TownMenu.CampFire.TravellingMerchantObjectReveal.TMBlackWall();
 
                 Back_btn = GenericUI.ButtonGetter.GetBackButton();
             }

@@ -30,6 +30,7 @@ namespace FendeMex
         LandBattleSkill_Revealed_Citical,
         LandBattleSkill_RevealedSpeedUp,
         LandBattleSkill_RevealedShield,
+        PreparedForFirstIntroForLandBattleChains,
         Count,
         /// <summary>
         /// None comes after Count, so it is outside any range sized by Count.

@@ -999,7 +999,7 @@ namespace FendeMex
 
 
 
-        public int GetStamcap(bool QuickGet)
+        public int GetStamcap(bool QuickGet = false)
         {
             // QuickGet returns the cached field. The full path validates it and falls back to a
             // cap of 10 if validation fails.
@@ -1027,7 +1027,7 @@ namespace FendeMex
             nbt.ForceSetNewValue(Game1.Rnd, StaminaRemaining); //just update it to inform it something changed when it's validated by the game itself with the gamestamcheck
 
         }
-        public int GetCurrentStamina(bool QuickGet)
+        public int GetCurrentStamina(bool QuickGet = false)
 
         {
 

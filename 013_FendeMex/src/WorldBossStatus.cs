@@ -46,7 +46,7 @@ namespace FendeMex
         /// Returns 0 when the player has no entry for EventID; QuickGet is passed straight to the
         /// pack.
         /// </summary>
-        public int GetCoOpScore(int EventID, bool QuickGet)
+        public int GetCoOpScore(int EventID, bool QuickGet = false)
         {
             int rscore = 0;
             for (int i = 0; i < worldeventhistory.Count; i++)

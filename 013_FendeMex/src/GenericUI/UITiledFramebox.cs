@@ -79,7 +79,7 @@ namespace FendeMex.GenericUI
         {
             base.Draw(pointspritebatch, style.texture, currPos + Offset, scale, 0, true, rect, 1f, Color.White);
         }
-        public void DrawFramebox(SpriteBatch pointspritebatch, Vector2 Offset)
+        public void DrawFramebox(SpriteBatch pointspritebatch, Vector2 Offset = default)
         {
             //Desert hack. Here because the IconBadges ability screen has them too close togehter when upscaling.
             //So this will ensure the framebox becomes as small of the width vertically as it can.

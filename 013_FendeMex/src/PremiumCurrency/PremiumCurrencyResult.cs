@@ -62,7 +62,7 @@ namespace FendeMex.PremiumCurrency
                     // Switches to the level-up view and unblocks the hero select buttons that were
                     // blocked while the overlay was open.
                     case IAPType.HeroLevelUp:
-                        player.inventory.SpendGoldToLevelUpHero_SolrenexCallMightNotBeUsed(GoldToSpend);
+                        player.inventory.SpendGoldToLevelUpHero_ChinnyCallMightNotBeUsed(GoldToSpend);
 
 
                         Game1.nextgamestate = GameState.LevelUpHeroViewSetUp;

@@ -7,5 +7,10 @@ namespace FendeMex.TutorialSystem
         /// </summary>
         internal static bool BlockDialogueButtons = false;
         internal static bool TapHintOnTextButtons = false;
+
+        internal static void SetBlockDialogueButtons(bool block)
+        {
+            BlockDialogueButtons = block;
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace FendeMex.Game.Tutorial
         public HoldTheButtonTutorial()
         {
             Timer = 0f;
-            tapreminder = new FendeMex.TownMenu.TextBoxBuutons.TapReminder(holding: true, up: false, doubleTap: false);
+            tapreminder = new FendeMex.TownMenu.TextBoxBuutons.TapReminder(true, false, false);
             HasAllowedFirstBarToSpawn = false;
             IsACtive = false;
             valkyriewithtextbox = new ValkyrieWithTextBox(TutorialText.GetTutorialText_HoldTheButton(), new Vector2(1200f, 0f - 100f), new Vector2(700f, 300f), PixelCharacter.Speech.SpeechDirection.W, Vector2.Zero);

@@ -213,7 +213,7 @@ namespace FendeMex.GenericUI.AlchemistTopUp
                         {
                             // Siege tower sources need a fresh button, since affordability may
                             // have changed.
-                            ManagerSiegeTowerView.TopUpButtonHolder.ForceMakeNewButton = true;
+                            LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.TopUpButtonHolder.ForceMakeNewButton = true;
                         }
                     }
                     else if (UsedHS)

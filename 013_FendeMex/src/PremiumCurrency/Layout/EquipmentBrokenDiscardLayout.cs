@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
+using FendeMex.Utility;
 using FendeMex.Weapons;
 using FendeMex.TownMenu.Recruitment.CurrentWeapons;
 

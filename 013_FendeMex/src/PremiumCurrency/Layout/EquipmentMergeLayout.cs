@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
+using SEngine.Input;
 using SEngine.Localization;
 using FendeMex.Economy;
 using FendeMex.GenericUI;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
+using SEngine.Input;
 using FendeMex.GenericUI;
 using FendeMex.Icons;
 using FendeMex.PremiumCurrency.Layout.equipment;

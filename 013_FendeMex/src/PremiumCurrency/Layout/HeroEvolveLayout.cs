@@ -9,6 +9,7 @@ using FendeMex.LevelUpView;
 using FendeMex.HeroInfo;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.Recruitment.Heroes;
+using HeroButtons = FendeMex.TownMenu.Recruitment.Heroes.HeroButtons;
 using FendeMex.Utility;
 using FendeMex.GenericUI.HeroSouls;
 using FendeMex.GenericUI;

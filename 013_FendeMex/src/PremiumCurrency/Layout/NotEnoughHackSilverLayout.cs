@@ -101,7 +101,7 @@ internal class NotEnoughHackSilverLayout : BaseLayout
             Vector2 topScreenPos = frameBox.GetTopScreenPos();
             ((BObject)hacksilverButton).vLocation.X = topScreenPos.X;
             ((BObject)hacksilverButton).vLocation.Y = topScreenPos.Y + 180f * Sengine.ScreenRatioUpwardsMultiplier.Y;
-            hacksilverButton.DrawButton(pointspritebatch);
+            hacksilverButton.DrawButton(pointspritebatch, Vector2.Zero);
             ButtonManager.Draw(frameBox, pointspritebatch, BUTTON_LAYOUT.SINGLE_BACK_BUTTON, buttons);
         }
     }

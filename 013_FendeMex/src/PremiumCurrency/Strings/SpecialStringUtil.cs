@@ -13,7 +13,7 @@ namespace FendeMex.PremiumCurrency.Strings
     /// </summary>
     class SpecialStringUtil
     {
-        public static List<SpecialString> ConvertNormalStringsToSpecialStrings(string[] strings, Color defaultColor, string alignment)
+        public static List<SpecialString> ConvertNormalStringsToSpecialStrings(string[] strings, Color defaultColor, string alignment = "left")
         {
             List<SpecialString> newlist = new List<SpecialString>();
 

@@ -39,7 +39,7 @@ namespace FendeMex.Events.PartyManagement.PartyAction
         {
             IsActive = true;
             WaitingForFriendPicker = true;
-            OptionsSubScreen.Selvanex.VikingFacebookHandler.OpenFriendPicker(player);
+            TownMenu.Options.OptionsSubScreen.Selvanex.VikingFacebookHandler.OpenFriendPicker(player);
 
             friendlist = new GameFriendViewerManager(player, FRIENDSLISTVIEWERTYPE.SelectPeopleToSendMessageTo_ForPartySelect,-1);
         }

@@ -79,7 +79,7 @@ namespace FendeMex.Events.PartyManagement.PartyAction
             if (player.party.PlayerIsPartyLeader)
             {
                 bool Foundit;
-                PartyLeaderUID = player.socialData.GetThisUID(SocialType.VikingConUID, out Foundit);
+                PartyLeaderUID = player.socialData.GetThisUID(SocialType.Vikings_UID, out Foundit);
                 PartyLeaderName = player.socialData.GetMainDisplayName();
             }
 
@@ -98,7 +98,7 @@ namespace FendeMex.Events.PartyManagement.PartyAction
             if (IndexTapped == 0)
             {
                 bool Foundit;
-                Vik_UIDOfSelectedPlayer = player.socialData.GetThisUID(SocialType.VikingConUID, out Foundit);
+                Vik_UIDOfSelectedPlayer = player.socialData.GetThisUID(SocialType.Vikings_UID, out Foundit);
                 DisplayNameOfSelectedPlayer = player.socialData.GetMainDisplayName();
 
                 if (player.party.PlayerIsPartyLeader)

@@ -155,7 +155,7 @@ namespace FendeMex.Events.PreBattleDisplay.Status
             if (Selected == true)
             {
                 // A selected bar pulses between 0.5 and 1 times its alpha.
-                Glow = 0.5f + Objects.FlashingAlpha.Slow.fAlpha * (float)0.5;
+                Glow = 0.5f + SEngine.Objects.FlashingAlpha.Slow.fAlpha * (float)0.5;
 
             }
             Draw(pointspritebatch, AssetContainer.SpriteSheet, Offset + vLocation, vScale, 0, true, DrawRect, fAlpha * Glow, GetColour(), DrawOrigin);

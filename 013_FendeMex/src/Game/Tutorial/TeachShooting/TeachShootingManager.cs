@@ -30,7 +30,7 @@ namespace FendeMex.Game.Tutorial.TeachShooting
             Active = false;
             TargetIsOnScreen = false;
             flyingvalaktrie = new ValkyrieWithTextBox(SEngine.Localization.Localization.GetText(307), new Vector2(0f - 200f, 0f - 100f), new Vector2(100f, 300f), PixelCharacter.Speech.SpeechDirection.E, new Vector2(100f, 10f));
-            tapreminder = new FendeMex.TownMenu.TextBoxBuutons.TapReminder(holding: false, up: false, doubleTap: false);
+            tapreminder = new FendeMex.TownMenu.TextBoxBuutons.TapReminder(false, false, false);
         }
 
         public void UpdateTeachShootingManager(ref float DeltaTime, AttackButtonManager attackbuttonmanager, Player player)

@@ -39,7 +39,7 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 			int itemCount = player.inventory.GetItemCount(LootType.Gold);
 			if (touchinput.MultiTouchTouchLocations[0].X >= 0f)
 			{
-				if (MathStuff.CheckPointCollision(blnGuiCoords: true, offset + vLocation, scale, DrawRect.Width, (float)DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
+				if (MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, (float)DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
 				{
 					// Repeat timing: the first step fires at once, the next after 0.2 s, then 0.08
 					// s after two steps, 0.04 s after 16 and 0.02 s after 26.

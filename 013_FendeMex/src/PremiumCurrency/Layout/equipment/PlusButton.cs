@@ -45,7 +45,7 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 			TouchInput touchinput = player.player.touchinput;
 			// Stops stepping at the merge maximum rate; unlike the minus button, it does not check
 			// the cost against the player's gold.
-			if (touchinput.MultiTouchTouchLocations[0].X >= 0f && SuccessRate < WeaponMergePercentages.MergeMaxSuccessRate && MathStuff.CheckPointCollision(blnGuiCoords: true, offset + vLocation, scale, DrawRect.Width, (float)DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
+			if (touchinput.MultiTouchTouchLocations[0].X >= 0f && SuccessRate < WeaponMergePercentages.MergeMaxSuccessRate && MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, (float)DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
 			{
 				holdElapsed -= DeltaTime;
 				if (holdElapsed < 0f)
