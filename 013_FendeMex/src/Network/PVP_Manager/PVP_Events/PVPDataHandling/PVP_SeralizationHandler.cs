@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using SEngine;
 using FendeMex.Boats;
 using FendeMex.Gashapon;
+using GashaponCalculator = FendeMex.Gashapon.GashaponCalculator;
 using FendeMex.LootUsage;
 using FendeMex.PVPRaid.Oponent;
 
