@@ -5,12 +5,10 @@ using FendeMex.Network;
 
 #if PIX_ANDROID
 using Com.Belvolia.Vikings_pixwrapper;
-using com.belvolia.vikings_pixwrapper;
 using Android.Util;
 
 
 #else
-using com.belvolia.vikings_pixwrapper;
 #endif
 
 

@@ -19,7 +19,7 @@ namespace FendeMex.Server
 	class DoSelvanexToGameTieLogin
 	{
 		#region //members
-    Del_ServerRespondedToSubmitNewHighScore delegateCallback;
+    LeaderBoardEvents.Del_ServerRespondedToSubmitNewHighScore delegateCallback;
 
 		Player Player;
 

@@ -9,12 +9,10 @@ using Spring.Comms;
 using FendeMex.Network.PVP;
 #if PIX_ANDROID
 using Com.Belvolia.Vikings_pixwrapper;
-using com.belvolia.vikings_pixwrapper;
 using Android.Util;
 
 
 #else
-using com.belvolia.vikings_pixwrapper;
 #endif
 
 namespace FendeMex.Server

@@ -3,8 +3,6 @@ using Newtonsoft.Json;
 using Spring.Comms;
 using FendeMex.TutorialSystem.TownMenuTutorial;
 
-using static FendeMex.TutorialSystem.TutorialMessageDatabase;
-using static FendeMex.Players.PlayerBehaviour;
 
 namespace FendeMex.Annalytics.gpgs
 {
