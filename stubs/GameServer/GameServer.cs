@@ -56,7 +56,7 @@ namespace GameServer
         RSA Rsa = RSA.Create(1024);
         Dictionary<string, Account> Accounts = new Dictionary<string, Account>();
         Dictionary<string, Sess> Sessions = new Dictionary<string, Sess>();
-        // Leaderboards by name ("LB", "PVP", "EV" + event id), each by player id; cloud saves by the id they were saved under.
+        // Leaderboards by name ("LB", "PVP", "EV" + event id), each by player id; cloud saves by the bare id they were saved under.
         Dictionary<string, Dictionary<string, Entry>> Boards = new Dictionary<string, Dictionary<string, Entry>>();
         Dictionary<string, string> CloudSaves = new Dictionary<string, string>();
         Random Rnd = new Random();
@@ -244,11 +244,11 @@ namespace GameServer
                     box.Inbox.Clear();
                     return new { PMSG = mail, MST = new List<MSGStatus>() };
                 case "CloudSaveOnServer":
-                    CloudSaves[Key(sess, (string)j["ID"])] = (string)j["CLOUDDATA"];
+                    CloudSaves[SocialTypes.StripPrepend(Key(sess, (string)j["ID"]))] = (string)j["CLOUDDATA"];
                     return new { SUCCED = "true" };
                 case "GetCloudSaveFromServer":
                     string save;
-                    if (!CloudSaves.TryGetValue(Key(sess, (string)j["ID"]), out save)) Fail("NO CLOUD SAVE");
+                    if (!CloudSaves.TryGetValue(SocialTypes.StripPrepend(Key(sess, (string)j["ID"])), out save)) Fail("NO CLOUD SAVE");
                     return new { CLOUDDATA = save };
                 case "GetCurrentEventFromServer":
                     // No event is ever published here.
@@ -306,7 +306,7 @@ namespace GameServer
                     return new { FCOD = coded.FriendCode };
                 case "GetVikIdFromFCodeRequest":
                     var friend = Find(SocialTypes.PrependReturn(SocialType.FriendCode, (string)j["FCOD"]));
-                    if (friend == null) Fail("NO FRIEND CODE");
+                    if (friend == null) Fail("NO VIKING FRIEND");
                     return new { VIKID = friend.GameID, SELVANEX = friend.PIXID, DNAME = friend.Name };
                 case "UpdateDisplayNameRequest":
                     LoggedIn(sess).Name = (string)j["NAME"];
@@ -330,10 +330,10 @@ namespace GameServer
             return null;
         }
 
-        // The id a request names, or else the logged-in account's own.
+        // The id a request names (a known account's by its game id, whichever of its ids is named), or else the logged-in account's own.
         string Key(Sess sess, string id)
         {
-            return string.IsNullOrEmpty(id) ? LoggedIn(sess).GameID : id;
+            return string.IsNullOrEmpty(id) ? LoggedIn(sess).GameID : Find(id)?.GameID ?? id;
         }
 
         // Keeps a player's best score on a board, or adds to it on an event board.
@@ -358,7 +358,7 @@ namespace GameServer
             int type = (int?)j["LTYPE"] ?? 0, start = (int?)j["START"] ?? 0, count = (int?)j["NOENT"] ?? 0;
             if (type == 0)
             {
-                var ids = j["IDSTOGET"]?.ToObject<List<string>>() ?? new List<string>();
+                var ids = (j["IDSTOGET"]?.ToObject<List<string>>() ?? new List<string>()).Select(id => Key(sess, id)).ToList();
                 return ranked.Where(e => e.ID == me || ids.Contains(e.ID)).ToList();
             }
             if (type == 1)
