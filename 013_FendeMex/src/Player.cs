@@ -52,6 +52,7 @@ namespace FendeMex
         public BrasaVel.SocialManager socialmanager;
         public Reciepts receipts;
         public PlayerTracking Tracking;
+        public Players.PlayerBehaviour playerbehaviour;
         public Pets.GPGS_GC_Counter gpgs_gc_SilentLogIng;
         public Language playersetlanguage;
         public int noOfTimesInGame_atthistime;
@@ -90,6 +91,7 @@ namespace FendeMex
             socialmanager = new BrasaVel.SocialManager(true);
             receipts = new Reciepts();
             Tracking = new PlayerTracking();
+            playerbehaviour = new Players.PlayerBehaviour();
             gpgs_gc_SilentLogIng = new Pets.GPGS_GC_Counter();
             playersetlanguage = Language.English;
         }
@@ -99,6 +101,7 @@ namespace FendeMex
             player.UpdatePlayer(DeltaTime);
             inputmap.UpdateInputMap(player.genericinput);
             gpgs_gc_SilentLogIng.UpdateGPGS_GC_Counter(DeltaTime, this);
+            playerbehaviour.UpdatePlayerBehaviour(DeltaTime);
         }
 
         public void DrawEveryFrame(SpriteBatch pointspritebatch)
@@ -252,6 +255,7 @@ namespace FendeMex
             idlegamestate.SaveIdleGameState(writer);
             receipts.SaveReciepts(writer);
             Tracking.SavePlayerTracking(writer);
+            playerbehaviour.SavePlayerBehaviour(writer);
             Events.CurrentEvent.CurrentEventStaticHolder.SavestatEvents(writer);
 
             // Chunks added by later versions, in version order.
@@ -368,6 +372,7 @@ namespace FendeMex
             idlegamestate.LoadIdleGameState(reader);
             receipts.LoadReciepts(reader);
             Tracking.LoadPlayerTracking(reader);
+            playerbehaviour.LoadPlayerBehaviour(reader);
             Events.CurrentEvent.CurrentEventStaticHolder.LoadstatEvents(reader);
 
             if (v >= 6) worldbossstatus.LoadV6(reader);

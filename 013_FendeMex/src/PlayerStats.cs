@@ -155,15 +155,15 @@ namespace FendeMex
         
             CheatIndex=CheatType.None;
             GetScoreFromServerAndOverwriteLocalOne=false;
-            // Sized from the enum's Totalsize entry, so adding a tutorial before Totalsize grows
+            // Sized from the enum's Count entry, so adding a tutorial before Count grows
             // the array automatically.
-            NEWTUTORIALS_Shown = new bool[((int)NEWTUTORIALS.Totalsize)];
+            NEWTUTORIALS_Shown = new bool[((int)NEWTUTORIALS.Count)];
             speed = new SEngine.Objects.NumberObfiscatorV1(Game1.Rnd);
             eventscores = new List<EventScoreSet>();
         }
 
         /// <summary>
-        /// The index must be below NEWTUTORIALS.Totalsize, or this throws.
+        /// The index must be below NEWTUTORIALS.Count, or this throws.
         /// </summary>
         public void SetNewTutorialsShown(NEWTUTORIALS _type)
         {
@@ -342,7 +342,7 @@ namespace FendeMex
 
         /// <summary>
         /// Returns false while the array is null. Otherwise it expects _type to be below
-        /// NEWTUTORIALS.Totalsize.
+        /// NEWTUTORIALS.Count.
         /// </summary>
         public bool IsNewTutorialShown(NEWTUTORIALS _type)
         {
@@ -923,11 +923,11 @@ namespace FendeMex
         /// The array is rebuilt at the current tutorial count before reading. Every stored flag is
         /// still read so the reader stays in step, but flags past the current size are dropped. A
         /// shorter saved array leaves the newer tutorials false. For example, 12 saved flags with a
-        /// Totalsize of 10 reads all 12 and keeps the first 10.
+        /// Count of 10 reads all 12 and keeps the first 10.
         /// </summary>
         public void LoadV19(Reader reader)
         {
-            NEWTUTORIALS_Shown = new bool[((int)NEWTUTORIALS.Totalsize)];//just in case they had a larger one
+            NEWTUTORIALS_Shown = new bool[((int)NEWTUTORIALS.Count)];//just in case they had a larger one
             int length = 0;
             reader.ReadInt("c", ref length);
             for (int i = 0; i < length; i++)

@@ -36,7 +36,7 @@ namespace FendeMex
 
                 // Receipts are sent again if never checked, or if rejected no more than
                 // RejectionThreshold times; completed receipts are skipped.
-                if (RecieptList[i].status == RecieptStatus.HasNeverBeenChecked ||
+                if (RecieptList[i].status == RecieptStatus.WaitingForSpringServer ||
                     (RecieptList[i].status == RecieptStatus.WasRejected && RecieptList[i].PurcahseWasRejectedByServerThisManyTimes < (cieptpair.RejectionThreshold + 1))
 
                     )

@@ -204,7 +204,7 @@ namespace FendeMex
                     }
                     else {
 
-                        if (this.trophiesandprogress_FullWave[i].relicstatuses[j].ThisTownStatus != TOWNSTATUS.Taken) {
+                        if (this.trophiesandprogress_FullWave[i].relicstatuses[j].ThisTownStatus != TOWNSTATUS.Held) {
                             TotalWavesToPickFrom++;
                         }
                     }
@@ -229,7 +229,7 @@ namespace FendeMex
                         }
                     }
                     else {
-                        if (this.trophiesandprogress_FullWave[i].relicstatuses[j].ThisTownStatus != TOWNSTATUS.Taken) {
+                        if (this.trophiesandprogress_FullWave[i].relicstatuses[j].ThisTownStatus != TOWNSTATUS.Held) {
                             if (TotalWavesToPickFrom == WaveNumberToPickFrom) {
                                 Wave = i;
                                 Stage = j;
