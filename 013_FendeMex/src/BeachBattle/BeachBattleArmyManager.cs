@@ -279,7 +279,7 @@ namespace FendeMex.BeachBattle
         /// </summary>
         public void DrawArmyManager(SpriteBatch pointspritebatch, Vector2 boatPosition)
         {
-            if (state == BeachArmyState.WAITING_TO_JUMP_ON_BOAT | state == BeachArmyState.SAILING_OFF)
+            if (state == BeachArmyState.WAITING_TO_PILLAGE | state == BeachArmyState.SAILING_OFF)
             {
                 for (int i = 0; i < runAndJumpControllers.Count; i++)
                 {

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using FendeMex.TownMenu.World;
 using FendeMex.TownMenu;
+using SEngine;
 
 namespace FendeMex.BeachBattle
 {

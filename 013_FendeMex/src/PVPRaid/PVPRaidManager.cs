@@ -200,7 +200,7 @@ namespace FendeMex.PVPRaid
                     // before the boat is activated.
                     player.playerarmy.FullyVallidatePVPArmyForPlayer(player, boatdata.SeatsBuilt, BoatCosts.GetMaximumSeatsForThisBoat(boatdata.ThisBoatType));
 
-                    Team playerarmy = OponentManager.currentoponent.GetPVPArmy();
+                    BeachBattle.BattleSimulator.Army playerarmy = OponentManager.currentoponent.GetPVPArmy();
 
                     this.battlescreenmanager.PlayerCompletedCharacterSelect_ActivateBoatNow(player);
 

@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using FendeMex.TownMenu;
 using FendeMex.TownMenu.World;
+using SEngine;
 
 namespace FendeMex.PVPRaid
 {

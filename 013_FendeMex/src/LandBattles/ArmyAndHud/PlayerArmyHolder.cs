@@ -1,6 +1,7 @@
 using System;
 using FendeMex.BeachBattle.BattleSimulator;
 using FendeMex.LandBattles.BattleBar;
+using BattleBarIcons = FendeMex.LandBattles.BattleBar.BattleBarIcons;
 
 namespace FendeMex.LandBattles.ArmyAndHud
 {

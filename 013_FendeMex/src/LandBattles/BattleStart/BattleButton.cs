@@ -75,7 +75,7 @@ namespace FendeMex.LandBattles.BattleStart
 
                 touchedbutton = MathStuff.CheckPointCollision(true, _ScreenLocaInselfWithOffsets + new Vector2(0, -(scale * (DrawRect.Height / 2))), scale, DrawRect.Width, (DrawRect.Height + 4) * Sengine.ScreenRatioUpwardsMultiplier.Y, player.player.touchinput.MultiTouchTapArray[0]);
                 // A raid button block from the siege tower manager cancels a detected tap.
-                if (SiegeTower.SiegeTowerManager.BlockRaidButton)
+                if (SiegeTower.SiegeTowerManager.BlockLandBattleRaidButton)
                 {
                     touchedbutton = false;
                 }

@@ -18,6 +18,7 @@ using FendeMex.LandBattles.SpecialAttack;
 using FendeMex.LandBattles.VsHUD;
 using FendeMex.LandBattles.igc;
 using FendeMex.TownMenu.RoutePicker;
+using BattleBarIcons = FendeMex.LandBattles.BattleBar.BattleBarIcons;
 
 namespace FendeMex.LandBattles.LandBattleCombat
 {

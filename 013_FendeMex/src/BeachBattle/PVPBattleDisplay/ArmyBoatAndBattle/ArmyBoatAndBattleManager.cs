@@ -77,7 +77,7 @@ namespace FendeMex.BeachBattle.PVPBattleDisplay.ArmyBoatAndBattle
             // Only the multiplayer route stamps the battle start time on the ticket system.
             if (RouteSelectionManager.currentlyselectedRoute == Route.MultiPlayer)
             {
-                player.pvp_ticketsystem.PVPBattleStarted_SetTime(false, false, WasADraw, player);
+                player.pvp_ticketsystem.PVPBattleStarted_SetTime(false, false, WasADraw, player, false);
             }
 
             // A win counts only when it is not a draw; a draw is checked first so it is never also

@@ -362,7 +362,7 @@ internal class AttackingGroupController
 		{
 			if (((SEngine.GameObject)aliveCharacters[i]).bActive)
 			{
-				((SEngine.BObject)aliveCharacters[i]).SetColours(applytocurrent: false, 0.5f, 1f, 0f, 0f, 1f, 1f, 1f);
+				((SEngine.BObject)aliveCharacters[i]).SetColours(TargetColoursOnly: false, 0.5f, 1f, 0f, 0f, 1f, 1f, 1f);
 			}
 		}
 	}

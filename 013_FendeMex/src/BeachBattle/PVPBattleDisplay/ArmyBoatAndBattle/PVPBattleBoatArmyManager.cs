@@ -93,7 +93,7 @@ internal class PVPBattleBoatArmyManager
 			if (player.playerarmy.getCurrentTotalUnitsInBaseCamp() - standardVikingsUsed > 0)
 			{
 				standardVikingsUsed++;
-				Character viking = GetViking.GetRandomViking(SceneData.PixelScale, UseFixedSkinTone: true);
+				Character viking = GetViking.GetRandomViking(SceneData.PixelScale, useWorldOffsetDraw: true);
 				AddVikingToPlayerArmy(viking, AssetContainer.PeopleSheet);
 			}
 		}
@@ -115,7 +115,7 @@ internal class PVPBattleBoatArmyManager
 			}
 			else
 			{
-				enemy = GetViking.GetRandomViking(SceneData.PixelScale, UseFixedSkinTone: true);
+				enemy = GetViking.GetRandomViking(SceneData.PixelScale, useWorldOffsetDraw: true);
 			}
 			// Only the first (player PVP heroes + opponent's remaining normal vikings) seats get
 			// an enemy on the beach; other enemies built here are discarded.

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using FendeMex.HeroInfo;
 using FendeMex.LandBattles.SpecialAttack.AttackRender.AttackFullscreenBlackOut;
+using HeroSpecials = FendeMex.HeroInfo.HeroSpecials;
 
 
 #region Main Special Attack Container;

@@ -3,6 +3,7 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.HeroInfo;
+using HeroSpecials = FendeMex.HeroInfo.HeroSpecials;
 
 
 

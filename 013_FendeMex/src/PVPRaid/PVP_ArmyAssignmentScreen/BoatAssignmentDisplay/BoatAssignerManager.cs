@@ -9,6 +9,7 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Boats;
 using FendeMex.HeroInfo;
 using FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.BoatAssignmentDisplay.AvaliableHerosGrid;
+using FendeMex.Economy;
 
 namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.BoatAssignmentDisplay
 {

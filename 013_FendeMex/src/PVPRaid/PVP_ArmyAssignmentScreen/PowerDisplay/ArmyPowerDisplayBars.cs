@@ -104,13 +104,13 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.PowerDisplay
                 HeroStats[i] = " ";
             }
 
-            uibars[0].SetGreyBar();
-            uibars[1].SetGreyBar();
-            uibars[2].SetGreyBar();
+            ColourData.SetGreyBar(uibars[0]);
+            ColourData.SetGreyBar(uibars[1]);
+            ColourData.SetGreyBar(uibars[2]);
 
-            uibarsForActualValue[0].SetRedBar();
-            uibarsForActualValue[1].SetGreenBar();
-            uibarsForActualValue[2].SetOrangeBar();
+            ColourData.SetRedBar(uibarsForActualValue[0]);
+            ColourData.SetGreenBar(uibarsForActualValue[1]);
+            ColourData.SetOrangeBar(uibarsForActualValue[2]);
 
             // Rows 1 and 2 are pushed down by one and two bar heights, plus 2 units of spacing per
             // row, all scaled by PixelScale.

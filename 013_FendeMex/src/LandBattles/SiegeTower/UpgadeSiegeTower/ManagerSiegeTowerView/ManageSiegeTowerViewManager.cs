@@ -130,7 +130,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (currentsigetowerpage == SiegeTowerPage.TroopsSetUp)
                 {
                     currentsigetowerpage = SiegeTowerPage.Troops;
-                    recruitviewmanager = new RecruitView.RecruitViewManager(player, false);
+                    recruitviewmanager = new UpgadeSiegeTower.RecruitView.RecruitViewManager(player, false);
 
                     overlayframe.SetHeading(SEngine.Localization.Localization.GetText(740));
                 }
@@ -145,7 +145,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (makenewone)
                 {
                     exitpage = false;
-                    recruitviewmanager = new RecruitView.RecruitViewManager(player, true);
+                    recruitviewmanager = new UpgadeSiegeTower.RecruitView.RecruitViewManager(player, true);
                 }
                 CheckExitFromSubPage(exitpage);
             }
@@ -154,7 +154,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (currentsigetowerpage == SiegeTowerPage.HeroesSetUp)
                 {
                     currentsigetowerpage = SiegeTowerPage.Heroes;
-                    heroviewmanager = new HeroView.HeroViewManager(player, false);
+                    heroviewmanager = new UpgadeSiegeTower.HeroView.HeroViewManager(player, false);
 
                     overlayframe.SetHeading(SEngine.Localization.Localization.GetText(741));
                 }
@@ -166,7 +166,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (makenewone)
                 {
                     exitpage = false;
-                    heroviewmanager = new HeroView.HeroViewManager(player,true);
+                    heroviewmanager = new UpgadeSiegeTower.HeroView.HeroViewManager(player,true);
                 }
                 // Only switches to hero assign when the page is not being rebuilt this frame.
                 if (UpgradeHero & !makenewone)
@@ -180,7 +180,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (currentsigetowerpage == SiegeTowerPage.StrategistsSetUp)
                 {
                     currentsigetowerpage = SiegeTowerPage.Strategists;
-                    strategicviewmanager = new StrategistView.StrategicViewManager(player, false);
+                    strategicviewmanager = new UpgadeSiegeTower.StrategistView.StrategicViewManager(player, false);
 
                     overlayframe.SetHeading(SEngine.Localization.Localization.GetText(742));
                 }
@@ -191,7 +191,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (makenewone)
                 {
                     exitpage = false;
-                    strategicviewmanager = new StrategistView.StrategicViewManager(player,true);
+                    strategicviewmanager = new UpgadeSiegeTower.StrategistView.StrategicViewManager(player,true);
                 }
                 CheckExitFromSubPage(exitpage);
             }
@@ -200,7 +200,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (currentsigetowerpage == SiegeTowerPage.TrainingSetUp)
                 {
                     currentsigetowerpage = SiegeTowerPage.Training;
-                    trainingviewmanager = new TrainingView.TrainingViewManager(player, false);
+                    trainingviewmanager = new UpgadeSiegeTower.TrainingView.TrainingViewManager(player, false);
 
                     overlayframe.SetHeading(SEngine.Localization.Localization.GetText(743));
                 }
@@ -212,7 +212,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
                 if (makenewone)
                 {
                     exitpage = false;
-                    trainingviewmanager = new TrainingView.TrainingViewManager(player, true);
+                    trainingviewmanager = new UpgadeSiegeTower.TrainingView.TrainingViewManager(player, true);
                 }
                 CheckExitFromSubPage(exitpage);
             }

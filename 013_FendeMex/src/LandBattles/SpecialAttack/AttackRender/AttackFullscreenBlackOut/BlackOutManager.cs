@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.HeroInfo;
+using HeroSpecials = FendeMex.HeroInfo.HeroSpecials;
 
 namespace FendeMex.LandBattles.SpecialAttack.AttackRender.AttackFullscreenBlackOut
 {
