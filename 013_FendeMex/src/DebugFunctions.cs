@@ -5,6 +5,7 @@ using SEngine;
 using SEngine.Localization;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.Network.Messages.MessageTypes;
+using Localization = SEngine.Localization;
 
 namespace FendeMex
 {

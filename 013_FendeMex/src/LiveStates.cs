@@ -11,6 +11,7 @@ using FendeMex.Processors;
 using FendeMex.TownMenu.MapViewer.PhoenixBar;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.WorldLayout;
+using Localization = SEngine.Localization;
 namespace FendeMex
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Spring.Comms;
+using Localization = SEngine.Localization;
 
 
 

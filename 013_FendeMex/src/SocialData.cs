@@ -4,6 +4,7 @@ using System.Linq;
 using Spring.Comms;
 using FendeMex.Network.Social;
 using FendeMex.Annalytics;
+using Localization = SEngine.Localization;
 
 namespace FendeMex
 {

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Boats
 {

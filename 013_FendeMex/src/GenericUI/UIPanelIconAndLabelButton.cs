@@ -5,6 +5,7 @@ using static FendeMex.Icons.IconData;
 using static FendeMex.PremiumCurrency.Layout.CommonData;
 using static FendeMex.TownMenu.SceneData;
 using FendeMex.Utility;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.GenericUI
 {

@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework.Graphics;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu
 {

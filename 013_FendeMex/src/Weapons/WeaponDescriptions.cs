@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Weapons
 {

@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.HeroInfo.HeroSpecials;
 

@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.TitleScreen
 {

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using Spring.Comms;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.GenericUI.AlchemistTopUp.AlchemistBuyPanel
 {

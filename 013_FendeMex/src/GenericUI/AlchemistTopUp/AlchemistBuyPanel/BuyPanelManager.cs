@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.Annalytics.gpgs;
 using FendeMex.LootUsage;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.GenericUI.AlchemistTopUp.AlchemistBuyPanel
 {

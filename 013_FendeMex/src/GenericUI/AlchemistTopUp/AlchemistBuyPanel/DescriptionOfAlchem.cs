@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using SEngine;
 using SEngine.Text;
 using FendeMex.Annalytics.gpgs;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.GenericUI.AlchemistTopUp.AlchemistBuyPanel
 {

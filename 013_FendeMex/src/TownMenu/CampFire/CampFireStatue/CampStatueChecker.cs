@@ -3,6 +3,7 @@ using SEngine;
 using FendeMex.Network.Messages.MessageTypes;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.TownMenu.World;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.CampFire.CampFireStatue
 {

@@ -6,6 +6,7 @@ using FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.HeroInfo;
 using FendeMex.Weapons;
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MercenaryGacha.BarrysStuff
 {

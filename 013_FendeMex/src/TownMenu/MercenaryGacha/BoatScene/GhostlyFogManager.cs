@@ -2,6 +2,7 @@ using SEngine;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MercenaryGacha.BoatScene
 {

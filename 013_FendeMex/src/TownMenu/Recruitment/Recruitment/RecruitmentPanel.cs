@@ -5,6 +5,7 @@ using FendeMex.Economy;
 using FendeMex.GenericUI;
 using PixelCharacter;
 using FendeMex.Annalytics.gpgs;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Recruitment.Recruitment
 {

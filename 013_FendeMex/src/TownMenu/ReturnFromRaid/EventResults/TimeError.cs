@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
+using Localization = SEngine.Localization;
 namespace FendeMex.TownMenu.ReturnFromRaid.EventResults
 {
     /// <summary>

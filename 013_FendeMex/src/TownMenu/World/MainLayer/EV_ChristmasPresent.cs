@@ -6,6 +6,7 @@ using Microsoft.Xna.Framework.Content;
 using SEngine;
 using FendeMex.TownMenu.SeasonalEvents;
 using DateTime = System.DateTime;
+using Localization = SEngine.Localization;
 
 
 

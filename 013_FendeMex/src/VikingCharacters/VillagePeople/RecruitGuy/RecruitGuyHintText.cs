@@ -1,4 +1,5 @@
 using System;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.VikingCharacters.VillagePeople.RecruitGuy
 {

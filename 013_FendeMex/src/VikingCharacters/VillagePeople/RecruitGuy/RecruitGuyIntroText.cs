@@ -1,5 +1,6 @@
 using System;
 using SEngine.Objects;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.VikingCharacters.VillagePeople.RecruitGuy
 {

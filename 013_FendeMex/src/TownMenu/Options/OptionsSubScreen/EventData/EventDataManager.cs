@@ -5,6 +5,7 @@ using SEngine.Input;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.Options.OptionsSubScreen;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.EventData
 {

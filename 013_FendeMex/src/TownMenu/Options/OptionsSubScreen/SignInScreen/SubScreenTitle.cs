@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
+using Localization = SEngine.Localization;
 
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen

@@ -10,6 +10,7 @@ using Microsoft.Xna.Framework.Input;
 using SEngine;
 using FendeMex.Pets.InGame;
 using SEngine.Text;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
 {

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Text;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Recruitment.Heroes.HeroButtons
 {

@@ -6,6 +6,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Objects;
 using SEngine.Localization;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView
 {

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack
 {

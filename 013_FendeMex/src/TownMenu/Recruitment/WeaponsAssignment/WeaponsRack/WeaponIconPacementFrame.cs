@@ -6,6 +6,7 @@ using FendeMex.TownMenu.Recruitment.WeaponsAssignment.DraggedIconSystem;
 using FendeMex.TownMenu.Recruitment.WeaponsAssignment;
 using FendeMex.GenericUI;
 using FendeMex.Weapons;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack
 {

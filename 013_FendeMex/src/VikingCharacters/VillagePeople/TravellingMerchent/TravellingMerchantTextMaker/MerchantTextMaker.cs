@@ -1,6 +1,7 @@
 using SEngine.Objects;
 using FendeMex.LootUsage;
 using FendeMex.Iap;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.VikingCharacters.VillagePeople.TravellingMerchent.TravellingMerchantTextMaker
 {

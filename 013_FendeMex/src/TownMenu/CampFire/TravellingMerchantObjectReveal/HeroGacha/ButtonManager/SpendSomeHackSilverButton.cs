@@ -5,6 +5,7 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.GenericUI;
 using FendeMex.VikingCharacters.VillagePeople.TravellingMerchent;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.ButtonManager
 {

@@ -5,6 +5,7 @@ using FendeMex.Gashapon.BlackHandGachaGenerator;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls.VomitBallButtons
 {

@@ -2,6 +2,7 @@ using SEngine;
 using FendeMex.GenericUI;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls.VomitBallButtons
 {

@@ -1,5 +1,6 @@
 using System;
 using SEngine;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.AchievementDisplay.AchievementsSubSCreen
 {

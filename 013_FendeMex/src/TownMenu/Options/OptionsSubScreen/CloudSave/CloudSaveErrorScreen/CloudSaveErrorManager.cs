@@ -4,6 +4,7 @@ using SEngine;
 using FendeMex.Game.Tutorial;
 using FendeMex.GenericUI;
 using FendeMex.Network;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.CloudSaveErrorScreen {
     /// <summary>

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using FendeMex.Game.Tutorial;
 using FendeMex.GenericUI;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.NoSignedIn
 {

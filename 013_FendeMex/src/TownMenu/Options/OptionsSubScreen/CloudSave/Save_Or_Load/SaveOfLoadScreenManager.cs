@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using FendeMex.Game.Tutorial;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.Save_Or_Load
 {

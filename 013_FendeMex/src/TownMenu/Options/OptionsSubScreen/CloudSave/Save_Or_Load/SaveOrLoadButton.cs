@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using FendeMex.GenericUI;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.Save_Or_Load
 {

@@ -4,6 +4,7 @@ using FendeMex.Game.Tutorial;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.Save_Or_Load;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.SpringCenterCloudSave
 {

@@ -9,6 +9,7 @@ using FendeMex.GenericUI;
 using FendeMex.Network;
 using FendeMex.Network.Leaderboard;
 using FendeMex.Processors;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay
 {

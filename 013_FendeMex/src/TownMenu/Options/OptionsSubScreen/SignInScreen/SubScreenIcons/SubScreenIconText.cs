@@ -3,6 +3,7 @@ using SEngine;
 using SEngine.Localization;
 using FendeMex.GenericUI;
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
 
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenIcons

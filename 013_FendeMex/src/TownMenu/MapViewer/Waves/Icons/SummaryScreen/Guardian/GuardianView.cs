@@ -6,6 +6,7 @@ using FendeMex.GenericUI;
 using FendeMex.TownMenu.RoutePicker;
 using SEngine;
 using FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Guardian
 {

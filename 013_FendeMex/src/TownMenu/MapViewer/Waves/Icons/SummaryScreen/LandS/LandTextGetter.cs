@@ -4,6 +4,7 @@ using System;
 using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.LandS
 {

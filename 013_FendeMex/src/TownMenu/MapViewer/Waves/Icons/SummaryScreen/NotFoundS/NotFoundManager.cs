@@ -11,6 +11,7 @@ using FendeMex.Weapons;
 using FendeMex.Pets.InGame;
 using FendeMex.Economy;
 using FendeMex.GenericUI;
+using Localization = SEngine.Localization;
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.NotFoundS
 {
     /// <summary>

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.GenericUI;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.NotFoundS
 {

@@ -4,6 +4,7 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.TownMenu.RoutePicker;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.SeaS
 {
