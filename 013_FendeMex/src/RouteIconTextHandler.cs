@@ -1,6 +1,8 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
+using FendeMex.GenericUI;
+using Objects = SEngine.Objects;
 using SEngine.Localization;
 
 namespace FendeMex

@@ -1,6 +1,7 @@
 using FendeMex.Boats;
 using FendeMex.TownMenu.World;
 using Microsoft.Xna.Framework;
+using SEngine;
 
 
 namespace FendeMex.TownMenu

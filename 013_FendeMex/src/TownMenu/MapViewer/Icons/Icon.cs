@@ -609,7 +609,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                 // Guardians show only their frame, not the relic sprite.
                 if (IsGuardian == false)
                 {
-                    Draw(pointspritebatch, Resources.AssetContainer.SpriteSheet2, Offset);
+                    Draw(pointspritebatch, AssetContainer.SpriteSheet2, Offset);
                 }
 
                 if (Game.FlagSettings.ShowCoinsOnRelicMap)
@@ -664,11 +664,11 @@ namespace FendeMex.TownMenu.MapViewer.Icons
             {
                 if (NewRevealIsForBubbleShield)
                 {
-                    newrelicreveal.DrawNewRelicReveal(pointspritebatch, Offset + vLocation, Resources.AssetContainer.UISheet, false);
+                    newrelicreveal.DrawNewRelicReveal(pointspritebatch, Offset + vLocation, AssetContainer.UISheet, false);
                 }
                 else
                 {
-                    newrelicreveal.DrawNewRelicReveal(pointspritebatch, Offset + vLocation, Resources.AssetContainer.SpriteSheet2, false);
+                    newrelicreveal.DrawNewRelicReveal(pointspritebatch, Offset + vLocation, AssetContainer.SpriteSheet2, false);
                 }
             }
         }

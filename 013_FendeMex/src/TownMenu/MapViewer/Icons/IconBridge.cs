@@ -83,7 +83,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
         public void DrawIconBridge(Microsoft.Xna.Framework.Graphics.SpriteBatch pointspritebatch, Microsoft.Xna.Framework.Vector2 Offset)
         {
-            Draw(pointspritebatch, Resources.AssetContainer.UISheet, Offset);
+            Draw(pointspritebatch, AssetContainer.UISheet, Offset);
         }
     }
 }

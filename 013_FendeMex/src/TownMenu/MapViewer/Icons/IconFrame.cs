@@ -61,7 +61,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
         public void DrawIconFrame(Microsoft.Xna.Framework.Graphics.SpriteBatch pointspritebatch,Microsoft.Xna.Framework.Vector2 Offset)
         {
-            Draw(pointspritebatch, Resources.AssetContainer.UISheet, Offset);
+            Draw(pointspritebatch, AssetContainer.UISheet, Offset);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
 
             fAlpha = 0.4f;
             scale = scale * 1.1f;
-            Draw(pointspritebatch, Resources.AssetContainer.UISheet, Offset);
+            Draw(pointspritebatch, AssetContainer.UISheet, Offset);
             scale = a2;
             fAlpha = a1;
         }

@@ -1,4 +1,5 @@
 using SEngine;
+using Objects = SEngine.Objects;
 using SEngine.Lerp;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
