@@ -559,7 +559,7 @@ namespace FendeMex.HeroInfo
                                         HeroIndexesForStore.Add(u);
                                     }
                                     else
-                                        if (player.herostatusinfo.herostatuses[u].Getherocollectedstatus() != HEROCOLLECTEDSTATUS.NotFoundYet)
+                                        if (player.herostatusinfo.herostatuses[u].Getherocollectedstatus() != HeroCollectedState.NeverBeenFound)
                                         {
                                             HeroIndexesForStore.Add(u);
                                         }

@@ -31,7 +31,7 @@ namespace FendeMex.TownMenu.BoatYard
 				if(BoughtSeat == true)
 				{
 				
-					player.stats.BuyNewSeatIncreaseCount();
+					player.stats.BuyNewSeatIncreaseCount(1);
                 
 					Boats.BoatSeatAddSystem.AddSeat(player, boattype);
                     player.pvp_ticketsystem.SetUploadArmy();

@@ -46,7 +46,7 @@ namespace FendeMex.TownMenu.UIComponents
         public void UpdateTownUIManager(ref float DeltaTime, Player player)
         {
             quicklinkmanager.UpdateQuickLinkManager(ref DeltaTime, player);
-            shortcuts.UpdateShortCutmanager(player, DeltaTime);
+            shortcuts.UpdateShortCutmanager(player, DeltaTime, Vector2.Zero);
             if (Active)
             {
                 Timer += DeltaTime;
@@ -86,7 +86,7 @@ namespace FendeMex.TownMenu.UIComponents
                 // 727 is the shown Y. The lerp adds 0 to 512 on top.
                 lootdisplay.DrawHacksilverAndLootDisplay(pointspritebatch, new Vector2(10, 727 + lerper.Value));
             }
-            shortcuts.DrawShortCutmanager(pointspritebatch);
+            shortcuts.DrawShortCutmanager(pointspritebatch, Vector2.Zero);
         }
     }
 }

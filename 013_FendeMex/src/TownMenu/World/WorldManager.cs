@@ -46,7 +46,7 @@ namespace FendeMex.TownMenu.World
         public void UpdateWorldManager(float DeltaTime,Player player)
         {
             skymanager.UpdateSkymanager(DeltaTime);
-            mainlayer.UpdatemainLayerManager(DeltaTime);
+            mainlayer.UpdatemainLayerManager(DeltaTime, player);
             treelayermanager.UpdateTrees(DeltaTime);
             mountainlayermanager.UpdateMountainLayerManager(DeltaTime);
             fronttreesmanager.UpdateFrontTreesManager(DeltaTime);

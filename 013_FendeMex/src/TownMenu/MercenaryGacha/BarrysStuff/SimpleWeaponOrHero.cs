@@ -43,7 +43,7 @@ namespace FendeMex.TownMenu.MercenaryGacha.BarrysStuff
             scale = 3;
             // Only NOTDISCOVERED heroes are dimmed; every other collected status draws at full
             // alpha.
-            if (player.herostatusinfo.herostatuses[(int)herotypr].Getherocollectedstatus() != HeroInfo.HERO_COLLECTEDSTATUS.NOTDISCOVERED)
+            if (player.herostatusinfo.herostatuses[(int)herotypr].Getherocollectedstatus() != HeroCollectedState.NeverBeenFound)
             {
                 hero = new Recruitment.Heroes.HeroIcons.HeroPortrait(herotypr, Recruitment.Heroes.HeroIcons.EVOLUTIONTYPE.None);
                 fAlpha = 1;

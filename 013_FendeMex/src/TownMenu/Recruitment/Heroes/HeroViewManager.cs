@@ -90,7 +90,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes
             this.CurrentOffset = new Vector2(1024.0f, 0);
 
             float IconsWidthOut; float iconsHeightOut;
-            this.heroiconmanager = new HeroIconManager(player,  ParentScale, false, ref hsdata, out  IconsWidthOut, out  iconsHeightOut);
+            this.heroiconmanager = new HeroIconManager(player,  ParentScale, false, ref hsdata, out  IconsWidthOut, out  iconsHeightOut, false, false);
             // Whichever icon extent is larger sets how far the list must drag. Any non-negative
             // value has 45% of the reference screen height taken off, so the target only reaches
             // past what fits on screen.

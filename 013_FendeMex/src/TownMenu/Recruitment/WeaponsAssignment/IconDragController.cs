@@ -168,7 +168,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment
                                 {
 
                                     CurrentDragResult = player.inventory.weaponsInventory.CanWeaponBePlaced(SwapManagerForEquippingaWeapon.CurrentActiveWeaponSlotSelectedForPlacement, this.draggediconmanager.WeaponTrypeBeingDragged);
-                                    if (CurrentDragResult == TryToAssignWeaponResult.Place || CurrentDragResult == TryToAssignWeaponResult.WeapinCanBeSwappedWithOneInSlot)
+                                    if (CurrentDragResult == TryToAssignWeaponResult.WeapponCanBePlacedInThisSlot_AsItIsEmpty || CurrentDragResult == TryToAssignWeaponResult.WeapinCanBeSwappedWithOneInSlot)
                                     {
 
                                         player.inventory.weaponsInventory.AssignWepon(SwapManagerForEquippingaWeapon.CurrentActiveWeaponSlotSelectedForPlacement, CurrentDragResult, this.draggediconmanager.WeaponTrypeBeingDragged,player);

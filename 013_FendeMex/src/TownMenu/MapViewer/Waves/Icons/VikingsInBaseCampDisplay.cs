@@ -29,7 +29,7 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons
 
 
             // Any state other than held or not held shows an x instead of the count.
-            if (relisstatus.Thisrelicstatus != RELICSTATUS.HELD)
+            if (relisstatus.Thisrelicstatus != RELICSTATUS.HELDBYPLAYER)
             {
                 Value = "x";
             }

@@ -98,7 +98,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex
         {
             exitcode = _exitCode;
             WaitingForFaceBooFreidnPicker = false;
-            if (_exitCode == FRIEND_PICKER_EXIT_CODE.EXIT_CODE_CANCEL || _exitCode == FRIEND_PICKER_EXIT_CODE.EXIT_CODE_FAIL)
+            if (_exitCode == FRIEND_PICKER_EXIT_CODE.CANCELLED || _exitCode == FRIEND_PICKER_EXIT_CODE.ERROR)
             {
                 OnCanceledFriendPicker();            
             }
@@ -122,7 +122,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex
                         SelectedFacebookFriends = new List<FacebookUser>();
                     }
 
-                    exitcode = FRIEND_PICKER_EXIT_CODE.EXIT_CODE_INIT;
+                    exitcode = FRIEND_PICKER_EXIT_CODE.NONE;
                     WaitingForFaceBooFreidnPicker = true;
 
                     if (player.socialmanager.GetUserInfo() != null)

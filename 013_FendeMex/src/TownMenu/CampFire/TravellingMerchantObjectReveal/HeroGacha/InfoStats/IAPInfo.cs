@@ -29,7 +29,7 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.In
             IAPText += Localization.GetText(2162);
 
             // Any status other than NotOwned replaces all text built above with the owned message.
-            if (player.herostatusinfo.herostatuses[(int)herotype].Getherocollectedstatus() != HEROCOLLECTEDSTATUS.NotOwned)
+            if (player.herostatusinfo.herostatuses[(int)herotype].Getherocollectedstatus() != HeroCollectedState.NeverBeenFound)
             { 
                 IAPText = Localization.GetText(2163);
             }
