@@ -3,6 +3,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace FendeMex
 {
     /// <summary>
@@ -35,6 +37,14 @@ namespace FendeMex
         internal static int PVPPercentX4 = 40;
         internal static int NemesisPercentX4 = 40;
         internal static float PVP_AllyRed = 0.5f;
+
+        /// <summary>
+        /// The local account: the game's own ids are kept under its social type.
+        /// </summary>
+        internal static class sLocal
+        {
+            internal static Spring.Comms.SocialType SocialType = Spring.Comms.SocialType.Vikings_UID;
+        }
 
         GraphicsDeviceManager graphics;
         SpriteBatch pointspritebatch;
