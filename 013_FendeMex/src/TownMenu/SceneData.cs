@@ -12,6 +12,11 @@ namespace FendeMex.TownMenu
         /// </summary>
         internal static float PixelScale = 3;
         internal static float FloorHeight = 19;
+        /// <summary>
+        /// The reference screen, where taps land and text is laid out.
+        /// </summary>
+        internal static Microsoft.Xna.Framework.Rectangle IphoneClickArea { get { return new Microsoft.Xna.Framework.Rectangle(0, 0, (int)SEngine.Sengine.ReferenceScreenRes.X, (int)SEngine.Sengine.ReferenceScreenRes.Y); } }
+        internal static Microsoft.Xna.Framework.Rectangle IphoneDisplayArea { get { return IphoneClickArea; } }
 
         internal static float BeachBattle_DepthOfLayer1 = 0.1f;
         internal static int LootvaultWidth = 8;

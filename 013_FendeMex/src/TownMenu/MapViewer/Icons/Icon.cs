@@ -612,7 +612,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
                     Draw(pointspritebatch, AssetContainer.SpriteSheet2, Offset);
                 }
 
-                if (Game.FlagSettings.ShowCoinsOnRelicMap)
+                if (FlagSettings.ShowCoinsOnRelicMap)
                 {
                     goldreplenisher.DrawGoldReplenishmentManager(pointspritebatch, Offset + vLocation);
                 }
