@@ -81,10 +81,12 @@ public class SEngineTests
         CSVFileReader reader = new CSVFileReader();
 
         Assert.True(reader.Read("TestData\\table.csv"));
-        Assert.Equal(3, reader.Rows.Count);
-        List<string> column;
+        List<string> ids, column;
+        Assert.True(reader.GetColumn(reader.GetColumnIndexFromName("Enum"), 0, out ids));
         Assert.True(reader.GetColumn(reader.GetColumnIndexFromName("English"), 1, out column));
+        Assert.Equal(new[] { "Enum", "0", "1" }, ids);
         Assert.Equal(new[] { "Hello, Viking", "Say \"Skal\"" }, column);
+        Assert.False(reader.GetColumn(reader.GetColumnIndexFromName("French"), 1, out column));
         Assert.False(reader.Read("TestData/none.csv"));
     }
 
@@ -93,12 +95,12 @@ public class SEngineTests
     {
         WriteContent("TestLanguages/English/English.csv", "Enum,English\nOK,OK\nRAID,Raid\n");
         WriteContent("TestLanguages/French/French.csv", "Enum,French\nOK,D'accord\nRAID,\n");
-        string[] names = { "English", "French" };
 
-        Assert.True(Localization.SetupLocalization("French", 2, 2, names, "TestLanguages"));
+        Assert.True(Localization.SetupLocalization("English", 2, (int)Language.Language_MAX, Enum.GetNames(typeof(Language)), "TestLanguages"));
+        Assert.Equal("Raid", Localization.GetText(1));
+        Localization.SetUserLanguage(Language.French);
+        Assert.True(Localization.ReloadLocalization());
         Assert.Equal("D'accord", Localization.GetText(0));
         Assert.Equal("RAID", Localization.GetText(1));
-        Assert.True(Localization.SetupLocalization("English", 2, 2, names, "TestLanguages"));
-        Assert.Equal("Raid", Localization.GetText(1));
     }
 }
