@@ -10,6 +10,7 @@ using FendeMex.Pets.InGame;
 using FendeMex.Processors;
 using FendeMex.Weapons;
 using Localization = SEngine.Localization;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.Pets
 {

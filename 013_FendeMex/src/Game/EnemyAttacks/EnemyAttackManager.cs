@@ -39,7 +39,7 @@ namespace FendeMex.Game.EnemyAttacks
 
         private int debug_int = 0;
 
-        public EnemyAttackManager(Player player, Events.CurrentEvent.EventHolder eventholder)
+        public EnemyAttackManager(Player player, FendeMex.Events.CurrentEvent.EventHolder eventholder)
         {
             wavemanager = new WaveController.WaveManager(player, eventholder);
 

@@ -1,4 +1,5 @@
 using Microsoft.Xna.Framework;
+using FendeMex.Game.EnemyAttacks.EnemyProjectileComponent;
 
 namespace FendeMex.Game.EnemyAttacks
 {

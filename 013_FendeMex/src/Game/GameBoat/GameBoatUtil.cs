@@ -1,7 +1,7 @@
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using FendeMex.Boats;
-using static FendeMex.Game.GameBoat.BoatArmy;
+using FendeMex.Game.GameBoat.BoatArmy;
 
 
 namespace FendeMex.Game.GameBoat

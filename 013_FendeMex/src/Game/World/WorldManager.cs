@@ -57,7 +57,7 @@ namespace FendeMex.Game.World
         /// World state must be initialised and updated once before the managers are built, because
         /// their constructors run after it.
         /// </summary>
-        public WorldManager(ref Events.CurrentEvent.EventHolder eventholder)
+        public WorldManager(ref FendeMex.Events.CurrentEvent.EventHolder eventholder)
         {
             Data.WorldLayoutData.InitializeNewWorld(ref eventholder);
             Data.WorldLayoutData.UpdateWorldState();

@@ -2,6 +2,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Objects;
 using FendeMex.Weapons;
+using FendeMex.Pets.InGame.PetComponents;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.Pets.InGame
 {

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using SEngine.Objects;
 using FendeMex.Weapons;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.Pets.InGame
 {

@@ -5,6 +5,7 @@ using FendeMex.Game.EnemyAttacks;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.PlayerProjectileSystem;
 using FendeMex.Weapons;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.Pets.InGame
 {

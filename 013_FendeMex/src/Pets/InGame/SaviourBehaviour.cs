@@ -4,6 +4,8 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.Game;
 using FendeMex.Weapons;
+using FendeMex.Pets.InGame.PetComponents;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.Pets.InGame
 {

@@ -206,7 +206,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
                 {
                     // The spawn point adds up the rider's own offset, its fire displacement and
                     // the carrier location. Target index -1 is passed as is.
-                    Game.GameBoat.BoatArmy.Behavior.EnemyProjectileLauncher.LaunchEnemyProjectile(Game.GameBoat.BoatArmy.Behavior.EnemyProjectileType.Enemy_BlackAxe, m_ParentReference.GetVehicleLocationWithOffset() + FireLocations[i] + _ParentVehicle.GetVehicleLocationWithOffset(), true, -1);
+                    EnemyProjectileLauncher.LaunchEnemyProjectile(EnemyProjectileType.Enemy_BlackAxe, m_ParentReference.GetVehicleLocationWithOffset() + FireLocations[i] + _ParentVehicle.GetVehicleLocationWithOffset(), true, -1);
                 }
             }
         }

@@ -9,7 +9,6 @@ using FendeMex.Game.GameBoat;
 using FendeMex.Game.ParticleSystems;
 using FendeMex.TownMenu;
 using FendeMex.Utility;
-using FendeMex.Game.GameBoat.Pickups.Drops;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
 {
@@ -251,7 +250,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
                 for (int i = 0; i < FireLocations.Count; i++)
                 {
                     // m_TargetIndex is set to -1 in InitializeBehavior and passed on unchanged.
-                    GameBoat.BoatArmy.Behavior.EnemyProjectileLauncher.LaunchEnemyProjectile(GameBoat.BoatArmy.Behavior.EnemyProjectileType.Unicorn_Rainbow_Vomit, m_ParentReference.GetVehicleLocationWithOffset() + FireLocations[i], true, m_TargetIndex);
+                    EnemyProjectileLauncher.LaunchEnemyProjectile(EnemyProjectileType.Unicorn_Rainbow_Vomit, m_ParentReference.GetVehicleLocationWithOffset() + FireLocations[i], true, m_TargetIndex);
                 }
             }
         }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using FendeMex.Game.EnemyAttacks.EnemyProjectileComponent;
 using SEngine.Particles;
 using FendeMex.Game.GameBoat;
-using FendeMex.Game.GameBoat.IngameBoatSystem;
 using FendeMex.Utility;
 
 namespace FendeMex.Game.EnemyAttacks.Projectiles

@@ -50,7 +50,7 @@ namespace FendeMex.Game.EnemyAttacks.WaveController
         /// Event wave. It uses the event's MonsterRush data and is the only constructor that
         /// creates eventmultipliers. The tutorial block is not applied here.
         /// </summary>
-        public WaveComponentManager(Events.CurrentEvent.EventHolder eventholder, Player player)
+        public WaveComponentManager(FendeMex.Events.CurrentEvent.EventHolder eventholder, Player player)
         {
             waveconstructiondata = eventholder.MonsterRush;
             eventmultipliers = new EventMultiplierHandler(eventholder);

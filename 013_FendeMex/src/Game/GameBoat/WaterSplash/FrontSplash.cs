@@ -1,6 +1,6 @@
 using SEngine;
 using FendeMex.Utility;
-using FendeMex.Data;
+using FendeMex.TownMenu.MercenaryGacha.WaterSplashes;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Newtonsoft.Json;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using static FendeMex.Game.GameUI.DailyReward.DailyrewardUI;
 
 namespace FendeMex.Game.GameUI.Distance
 {

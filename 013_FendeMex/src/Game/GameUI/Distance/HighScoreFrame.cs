@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 
 using FendeMex.GenericUI;
-using static FendeMex.Game.GameUI.DailyReward.DailyrewardUI;
-using static FendeMex.Game.GameUI.Store.StoreUI_BoatUpgrades;
 using FendeMex.TownMenu;
 
 namespace FendeMex.Game.GameUI.Distance

@@ -1,4 +1,4 @@
-using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.BehaviorList;
+using static FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.BehaviorList;
 using FendeMex.Game.GameBoat;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior

@@ -66,7 +66,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             m_StateMachine = new EnemyVehicleStateMachine(m_FlyByState, m_ParentReference);
         }
 
-        public override void Update(float deltaTime, ingame_BoatManager _BoatManager, EnemyVehicle _ParentVehicle)
+        public override void Update(float deltaTime, ingame_BoatManager _BoatManager, EnemyVehicle _ParentVehicle, Camera.RevisedCameraManager revisedcamera)
         {
             m_StateMachine.Update(deltaTime);
 

@@ -65,7 +65,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             
         }
 
-        public override void Update(float deltaTime, ingame_BoatManager _BoatManager, EnemyVehicle _ParentVehicle)
+        public override void Update(float deltaTime, ingame_BoatManager _BoatManager, EnemyVehicle _ParentVehicle, Camera.RevisedCameraManager revisedcamera)
         {
             m_StateMachine.Update(deltaTime);
 

@@ -38,7 +38,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_CarpetBombFireOffset = CarpetBombFireOffset;
         }
 
-        public override void StateOnStart(EnemyVehicle parent)
+        public override void StateOnStart(EnemyVehicle parent, ingame_BoatManager _BoatManager)
         {
             m_Finished = false;
             m_ParentReference = parent;
@@ -66,7 +66,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_ParentReference.AddFireDisplacement(m_CarpetBombFireOffset);
         }
 
-        public override void StateOnUpdate(float deltaTime)
+        public override void StateOnUpdate(float deltaTime, ingame_BoatManager _BoatManager)
         {
             m_CarpetBombComponent.UpdateCarpetBomb(deltaTime, m_BoatManager);
             // Re-sent every frame, so the attacked flag follows the component and also goes false
@@ -77,7 +77,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
                 m_Finished = true;
         }
 
-        public override void StateOnEnd()
+        public override void StateOnEnd(EnemyVehicle parent)
         {
         }
     }

@@ -46,7 +46,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_BombFireOffsetSave = BombFireOffset;
         }
 
-        public override void StateOnStart(EnemyVehicle parent)
+        public override void StateOnStart(EnemyVehicle parent, ingame_BoatManager _BoatManager)
         {
             m_Finished = false;
             m_ParentReference = parent;
@@ -80,7 +80,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_HasDroppedRock = false;
         }
 
-        public override void StateOnUpdate(float deltaTime)
+        public override void StateOnUpdate(float deltaTime, ingame_BoatManager _BoatManager)
         {
             m_BombDropBehaviorComponent.UpdateBombDropBehavior(deltaTime);
 
@@ -96,7 +96,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_BaseVehicle.CheckTargettableByPlayer(m_BoatManager.ingameboatpositioncontroller.boat.BoatPosition);
         }
 
-        public override void StateOnEnd()
+        public override void StateOnEnd(EnemyVehicle parent)
         {
         }
     }

@@ -32,7 +32,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_FacingLeft = _FacingLeft;
         }
 
-        public override void StateOnStart(EnemyVehicle parent)
+        public override void StateOnStart(EnemyVehicle parent, ingame_BoatManager _BoatManager)
         {
             
             m_Finished = false;
@@ -51,7 +51,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_ParentReference.LoadVehicle(vehicleAnimation,false);
         }
 
-        public override void StateOnUpdate(float deltaTime)
+        public override void StateOnUpdate(float deltaTime, ingame_BoatManager _BoatManager)
         {
             if (m_GoingRight) {
                 // Leaving to the left: it finishes once X drops below one sprite width minus one
@@ -75,7 +75,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             }
         }
 
-        public override void StateOnEnd()
+        public override void StateOnEnd(EnemyVehicle parent)
         {
             
         }

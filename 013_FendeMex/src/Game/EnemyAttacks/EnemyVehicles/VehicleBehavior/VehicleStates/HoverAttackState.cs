@@ -45,7 +45,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_HoverFireOffset2 = HoverFireOffset2;
         }
 
-        public override void StateOnStart(EnemyVehicle parent)
+        public override void StateOnStart(EnemyVehicle parent, ingame_BoatManager _BoatManager)
         {
             m_Finished = false;
             m_ParentReference = parent;
@@ -78,7 +78,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
 
         }
 
-        public override void StateOnUpdate(float deltaTime)
+        public override void StateOnUpdate(float deltaTime, ingame_BoatManager _BoatManager)
         {
             // Only the first component is updated, but the second head's attack flag is still read
             // below.
@@ -111,7 +111,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             }
         }
 
-        public override void StateOnEnd()
+        public override void StateOnEnd(EnemyVehicle parent)
         {
             
         }

@@ -52,7 +52,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             canEnd = false;
         }
 
-        public override void StateOnStart(EnemyVehicle parent)
+        public override void StateOnStart(EnemyVehicle parent, ingame_BoatManager _BoatManager)
         {
             CanDelay = true;
             m_delayCountUp = 0;
@@ -88,7 +88,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             }
         }
 
-        public override void StateOnUpdate(float deltaTime)
+        public override void StateOnUpdate(float deltaTime, ingame_BoatManager _BoatManager)
         {
             if (m_DoDelay)
             {
@@ -141,7 +141,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             }
         }
 
-        public override void StateOnEnd()
+        public override void StateOnEnd(EnemyVehicle parent)
         {
         }
     }
