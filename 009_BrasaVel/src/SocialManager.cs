@@ -7,11 +7,16 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Newtonsoft.Json.Linq;
 using SEngine;
+using BrasaVel.Achievements;
 using BrasaVel.Facebook;
 using BrasaVel.Friends;
+using BrasaVel.PlayServices;
+using BrasaVel.ScreenGrab;
+using BrasaVel.ServerQuery;
+using BrasaVel.Share;
+using BrasaVel.SocialPlatforms;
 using BrasaVel.User;
 using Spring.Comms;
-using Xamarin.Facebook.AppEvents;
 using Java.Lang;
 
 namespace BrasaVel
@@ -68,6 +73,7 @@ namespace BrasaVel
             iOS_gamecentermanager = new IOSGameCenterManager();
             sharemanager = new Sharemanager();
             facebookmanager = new FacebookManager();
+            playservicesmanager = new PlayServicesManager();
             socialplatformmanager = new SocialPlatforms.SocialPlatformManager();
             pixManager = new Selvanex.SelvanexManager(this);
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using Spring.Comms;
 using FendeMex.Network.Social;
 using FendeMex.Annalytics;
+using Localization = SEngine.Localization;
 
 namespace FendeMex
 {
@@ -679,7 +680,7 @@ namespace FendeMex
             reader.ReadString("s", ref AccessToken);
            
         }
-        public void MigrateSocialDataToSocialManager(ref BrasaVel.SocialManagerMain socialmanager)
+        public void MigrateSocialDataToSocialManager(ref BrasaVel.SocialManager socialmanager)
         {
             for (int i = 0; i < socials.Count; i++)
             {

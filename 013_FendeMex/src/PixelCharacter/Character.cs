@@ -23,11 +23,11 @@ namespace PixelCharacter
         public TextBoxWithAnchor personalTextBox;
         public bool DoNotUpdateTextBox;
         public bool IsSpeaking;
+        Vector2 TextBoxOffset;
 
         //1 is the standard pace of the frames, higher is faster
         public float AnimationSpeed;
-        //standing still shows the first frame, unless tired (panting) or this is set
-        bool IsTired;
+        //skeleton characters only move their pieces while walking, unless this is set
         public bool forceAnimation;
         //when above 0, walking frames step once per this many units walked, so feet match the ground
         public float frameRateMultiplier;
@@ -43,8 +43,8 @@ namespace PixelCharacter
 
         public Character(Rectangle StartFrame, Random rnd, float _scale, float _WalkSpeed, float _AnimationSpeed = 1f, bool isTired = false, int Frames = 4, float FrameTime = 0.08f, Texture2D texture = null)
         {
-            SetUpCharacter(_scale, _WalkSpeed, _AnimationSpeed, false, texture);
-            IsTired = isTired;
+            //the callers name this flag isTired; what they pass in it is whether the character is drawn in the world
+            SetUpCharacter(_scale, _WalkSpeed, _AnimationSpeed, isTired, texture);
             SetUpAnimation(StartFrame, Frames, true, FrameTime, FrameTime, rnd);
             DrawOrigin = new Vector2(StartFrame.Width * 0.5f, StartFrame.Height);
         }
@@ -109,7 +109,7 @@ namespace PixelCharacter
                 }
             }
 
-            if (!Walking && !IsTired && !forceAnimation)
+            if (skeleton != null && !Walking && !forceAnimation)
             {
                 Frame = 0;
                 SetAnimationDrawRectangle();
@@ -123,7 +123,6 @@ namespace PixelCharacter
                 UpdateAnimation(DeltaTime * AnimationSpeed);
             }
 
-            UpdateColours(DeltaTime);
             UpdateText(DeltaTime);
         }
 
@@ -137,6 +136,15 @@ namespace PixelCharacter
 
         public void SayThis(SpringFont font, SpeechDirection direction, float TextScale, string text, string WidthTemplate, float LineHeightModifier = 1f)
         {
+            SayThis(font, direction, TextScale, text, Vector2.Zero, WidthTemplate, LineHeightModifier);
+        }
+
+        /// <summary>
+        /// The bubble's tail points at the head moved by TextBoxOffset.
+        /// </summary>
+        public void SayThis(SpringFont font, SpeechDirection direction, float TextScale, string text, Vector2 _TextBoxOffset, string WidthTemplate, float LineHeightModifier = 1f)
+        {
+            TextBoxOffset = _TextBoxOffset;
             personalTextBox = new TextBoxWithAnchor(font, Vector2.Zero, text, true, WidthTemplate, false, TextScale, false, LineHeightModifier);
             personalTextBox.SetSpeechBubbleDefaultParams(direction);
             personalTextBox.UseSpeechAnchorAsVLocation();
@@ -274,7 +282,7 @@ namespace PixelCharacter
             if (personalTextBox != null)
             {
                 //the tail points at the top of the head
-                Vector2 Head = Feet - new Vector2(0, DrawOrigin.Y * scale);
+                Vector2 Head = Feet - new Vector2(0, DrawOrigin.Y * scale) + TextBoxOffset;
                 personalTextBox.DrawTextBoxWithAnchor(font, TextBoxTexture, pointspritebatch, Head, !WillWorldOffsetDraw);
             }
         }

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using SEngine.Localization;
-using FendeMex.BeachBattle;
+using BattleSimulator = FendeMex.BeachBattle.BattleSimulator;
 using FendeMex.Gashapon;
+using BlackHandGachaGenerator = FendeMex.Gashapon.BlackHandGachaGenerator;
 using Microsoft.Xna.Framework;
 
 namespace FendeMex.Weapons

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using SEngine;
@@ -5,36 +6,35 @@ using SEngine;
 namespace FendeMex.GenericUI.UIData
 {
     /// <summary>
-    /// Objects spaced evenly on a circle that turns at RotationSpeed radians a second; the radius
-    /// eases toward a new value at the speed given with it.
+    /// Objects spaced evenly round a circle that turns at the rotation speed (radians a second).
+    /// The radius moves towards the last one set at the speed given with it.
     /// </summary>
     class RadialSprialController
     {
         public List<GameObject> RadialObjects = new List<GameObject>();
         Vector2 Centre;
         float RotationSpeed;
+        float Angle;
         float Radius;
         float TargetRadius;
         float RadiusSpeed;
-        float Angle;
 
-        public void CreateEvenlySpacedRadialController(int Count, Vector2 _Centre, float _RotationSpeed, float _Radius)
+        public void CreateEvenlySpacedRadialController(int NumberOfObjects, Vector2 _Centre, float Speed, float _Radius)
         {
             RadialObjects.Clear();
-            for (int i = 0; i < Count; i++)
+            for (int i = 0; i < NumberOfObjects; i++)
             {
                 RadialObjects.Add(new GameObject());
             }
             Centre = _Centre;
-            RotationSpeed = _RotationSpeed;
+            RotationSpeed = Speed;
             Radius = TargetRadius = _Radius;
-            Angle = 0;
-            Place();
+            PlaceObjects();
         }
 
-        public void SetNewRadius(float NewRadius, float Speed)
+        public void SetNewRadius(float _Radius, float Speed)
         {
-            TargetRadius = NewRadius;
+            TargetRadius = _Radius;
             RadiusSpeed = Speed;
         }
 
@@ -51,20 +51,24 @@ namespace FendeMex.GenericUI.UIData
         public void UpdateRadialController(float DeltaTime)
         {
             Angle += RotationSpeed * DeltaTime;
-            float step = RadiusSpeed * DeltaTime;
-            if (System.Math.Abs(TargetRadius - Radius) <= step)
+            float Step = RadiusSpeed * DeltaTime;
+            if (Math.Abs(TargetRadius - Radius) <= Step)
+            {
                 Radius = TargetRadius;
+            }
             else
-                Radius += Radius < TargetRadius ? step : -step;
-            Place();
+            {
+                Radius += Math.Sign(TargetRadius - Radius) * Step;
+            }
+            PlaceObjects();
         }
 
-        void Place()
+        void PlaceObjects()
         {
             for (int i = 0; i < RadialObjects.Count; i++)
             {
-                float a = Angle + MathHelper.TwoPi * i / RadialObjects.Count;
-                RadialObjects[i].vLocation = Centre + new Vector2((float)System.Math.Cos(a), (float)System.Math.Sin(a)) * Radius;
+                float A = Angle + MathHelper.TwoPi * i / RadialObjects.Count;
+                RadialObjects[i].vLocation = Centre + new Vector2((float)Math.Cos(A), (float)Math.Sin(A)) * Radius;
             }
         }
     }

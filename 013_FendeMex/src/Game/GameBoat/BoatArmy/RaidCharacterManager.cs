@@ -4,20 +4,23 @@ using PixelCharacter;
 namespace FendeMex.Game.GameBoat.BoatArmy
 {
     /// <summary>
-    /// The vikings that left town for this raid, and how many of them are still alive. The town
-    /// fills RaidCharacters as they jump into the boat; the sea battle takes the living ones out
-    /// of LivingGuys_IndexFromArray as they are thrown out of the boat.
+    /// The vikings that jumped into the boat for this raid, and the army counts the battles set
+    /// and the results screens read.
     /// </summary>
-    class RaidCharacterManager
+    static class RaidCharacterManager
     {
         internal static List<Character> RaidCharacters = new List<Character>();
-        internal static List<int> LivingGuys_IndexFromArray = new List<int>();
-
         internal static int ArmyUnitsAtStartOfBattle;
         internal static int ArmyUnitsAlive;
         internal static int RecruitGachaCount;
         internal static int VikingHeroesInLandBattle;
         internal static int EntrieLandBattleArmySizeForPlayer_RunningCount;
+
+        /// <summary>
+        /// Indexes into RaidCharacters of the vikings still alive: all of them when the boat sets
+        /// out, less those thrown out of the boat at sea.
+        /// </summary>
+        internal static List<int> LivingGuys_IndexFromArray = new List<int>();
 
         internal static void ResetAtStartOfRaid()
         {
@@ -30,7 +33,7 @@ namespace FendeMex.Game.GameBoat.BoatArmy
         }
 
         /// <summary>
-        /// Every raid character starts alive.
+        /// Every raid character starts the sea battle alive.
         /// </summary>
         internal static void SetAllAlive()
         {

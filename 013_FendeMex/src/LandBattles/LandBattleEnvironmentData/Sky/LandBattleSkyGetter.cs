@@ -3,16 +3,11 @@ using Text = SEngine.Text;
 using GameObjectLib = SEngine.GameObject;
 using LerpHandler = SEngine.LerpHandler_Float;
 using ParaTeletext = SEngine.Text.ParagraphTeletext;
-using ShopMessage = SEngine.ScrollingMessage;
-using Animation = SEngine.Animation.Animation_Base;
-using OverlapResult = SEngine.MathStuff.OverlapResult;
-using TextTests_SpecChars = SEngine.Text.TextTests_WithSpecChars;
 using BObject = SEngine.BObject;
 using Localization = SEngine.Localization.Localization;
 
 
 using Xna = Microsoft.Xna.Framework;
-using GamerServices = Microsoft.Xna.Framework.GamerServices;
 using Graphics = Microsoft.Xna.Framework.Graphics;
 using Media = Microsoft.Xna.Framework.Media;
 using Audio = Microsoft.Xna.Framework.Audio;
@@ -24,7 +19,7 @@ using FendeMex.BeachBattle.EnvironmentData;
 namespace FendeMex.LandBattles.LandBattleEnvironmentData.Sky{ 
     //====================SKYS======================
 
-    public enum LandBattleSky { BlueSky, YellowGreenForestSky, DarkForestSky, OrangeSunsetSky, BrightYellowDesertSky, SunsetPinkTintSky, GreenishLightSky, GreenishDarkSky, Black, YellowishGreenSky, BlueOrangeSky, HazySky, GhostlySky, DarkGreyOrangeSky }
+    public enum LandBattleSky { BlueSky, YellowGreenForestSky, DarkForestSky, OrangeSunsetSky, BrightYellowDesertSky, SunsetPinkTintSky, GreenishLightSky, GreenishDarkSky, Black, YellowishGreenSky, BlueOrangeSky, HazySky, GhostlySky, DarkGreyOrangeSky, None }
 
     /// <summary>
     /// Supplies the sky strip for a land battle: a 1-pixel-wide, 258-pixel-tall column cut from a

@@ -1,8 +1,6 @@
 using Android.Util;
 using Android.Content;
 using Android.Graphics;
-using Android.Views;
-using Android.Widget;
 using Android.OS;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
@@ -17,7 +15,6 @@ using SEngine;
 using SEngine.Objects;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.Options.owls;
-using Calendar = FendeMex.TownMenu.Calendar;
 
 namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat
 {

@@ -2,17 +2,15 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Spring.Comms;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
-using SEngine.Animation;
 using FendeMex.Pets.InGame;
 using SEngine.Text;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
 {
@@ -122,7 +120,7 @@ namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
             if (Active)
             {
                 paragraph = new SEngine.Text.ParagraphTeletext(false);
-                paragraph.SetUpParagraph(new Vector2(0, 80), 0, SEngine.AssetContainer.RevisedPixelFont, 4 * SEngine.Sengine.UltraWideSreenDownardsMultiplier,
+                paragraph.SetUpParagraph(new Vector2(0, 80), 0, AssetContainer.RevisedPixelFont, 4 * SEngine.Sengine.UltraWideSreenDownardsMultiplier,
                     text, "XXXXXXXXXX", false, false, 2, 1);
 
                 // Shows the whole text at once instead of typing it out.

@@ -5,8 +5,8 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu.RoutePicker;
 using SEngine;
-using Comform;
 using FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Guardian
 {
