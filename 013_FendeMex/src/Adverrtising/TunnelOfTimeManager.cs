@@ -6,6 +6,7 @@ using FendeMex.Adverrtising.TunelWorld;
 using FendeMex.Adverrtising.TunelWorld.Vortex;
 using FendeMex.Adverrtising.TunnelOfTimeButtonManager;
 using FendeMex.Adverrtising.StaminaRewardScreen;
+using SEngine.Localization;
 
 namespace FendeMex.Adverrtising
 {
@@ -90,7 +91,7 @@ namespace FendeMex.Adverrtising
                         staminarewardview = new StaminaRewardScreenManager(player);
 
                         // Stamina is read after the reward view was created from the player.
-                        if(player.stam.GetCurrentStamina() < player.stam.GetStamcap()) //make sure stamina wasnt at 100 before they watched an add
+                        if(player.stam.GetCurrentStamina(true) < player.stam.GetStamcap(true)) //make sure stamina wasnt at 100 before they watched an add
                         {
                             BlockPlayButtonDueToComingFromMapScreenAndStaminaBeingAtCap = false;
                         }

@@ -1,4 +1,5 @@
 using System;
+using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -1,5 +1,6 @@
 using SEngine;
 using SEngine.Objects;
+using SEngine.Localization;
 
 namespace FendeMex.Adverrtising.TunelWorld
 {

@@ -47,19 +47,19 @@ namespace FendeMex.Adverrtising.VideoAds
                         AdvertJustAboutToStart();
                         break;
                     }
-                case PLAYBACK_STATE.FINISHED_WITH_SUCCESS:
+                case PLAYBACK_STATE.ENDED_SUCCESFULLY:
                     {
                         advertresult = AdvertResult.UserCompletedAdvertSuccessfully;
                         AdvertIsComplete(false, false, true);
                         break;
                     }
-                case PLAYBACK_STATE.FINISHED_WITH_SKIP:
+                case PLAYBACK_STATE.USER_CANCELLED:
                     {
                         advertresult = AdvertResult.UserCancelledAdvertMidway;
                         AdvertIsComplete(false, true, false);
                         break;
                     }
-                case PLAYBACK_STATE.FINISHED_WITH_ERROR:
+                case PLAYBACK_STATE.ERROR:
                     {
                         advertresult = AdvertResult.AdvertError_FailedToPlay;
                         AdvertIsComplete(true, false, false);

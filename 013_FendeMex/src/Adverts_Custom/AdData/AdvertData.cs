@@ -151,7 +151,7 @@ namespace FendeMex.Adverts_Custom.AdData
                 Text,
                 Localization.GetText((int)FendeMex.Localization_Enums.TEXT_IDENTIFIERS.ADVERT_ADVERT_DIEDUNGEON_TITLE),
                 "",
-                ExternalLinks.TinyDieDungeon
+                ExternalLinks.TinyDiceDungeon
             );
             return TTDDInfo;
         }

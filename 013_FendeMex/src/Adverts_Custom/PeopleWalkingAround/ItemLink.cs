@@ -69,7 +69,7 @@ namespace FendeMex.Adverts_Custom.PeopleWalkingAround
 
                         // Store links go to the app store opener; the web value opens the advert's
                         // URL in a browser.
-                        if (adinfo.appstorelinkerShortCut != ExternalLinks.SpringLoadeWeb)
+                        if (adinfo.appstorelinkerShortCut != ExternalLinks.None)
                         {
                             AppStoreLinker.OpenAppStore(adinfo.appstorelinkerShortCut);
                         }

@@ -351,7 +351,7 @@ namespace FendeMex.Gashapon.BlackHandGachaGenerator
             gachatype = GACHATYPE.Hero;
             if (gachatype == GACHATYPE.Hero)
             {
-                if (player.herostatusinfo.herostatuses[CountOrIndex].Getherocollectedstatus() != HeroCollectedState.Recruited)
+                if (player.herostatusinfo.herostatuses[CountOrIndex].Getherocollectedstatus() != HeroCollectedState.Found_And_Alive)
                 {
                     HSo = hsdata.GetHSDropforHero((HEROTYPE)CountOrIndex, Weapon_Or_Hero_Or_Pet_Level,
                         Evolution_OrPetTokenCount,

@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
+using Lerp = SEngine.Lerp;
 using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using PixelCharacter.Speech;
