@@ -12,6 +12,7 @@ using FendeMex.Weapons;
 using FendeMex.Gashapon.GachaRevealScreen.Spinner;
 using FendeMex.TownMenu;
 using FendeMex.Pets.InGame;
+using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.Gashapon.Spinner;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.Audio;

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework.Graphics;
 
 using Microsoft.Xna.Framework;
+using FendeMex.TownMenu.Recruitment.Heroes.HeroButtons;
 
 namespace FendeMex.LevelUpView
 {

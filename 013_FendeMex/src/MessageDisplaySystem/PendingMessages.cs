@@ -53,7 +53,7 @@ namespace FendeMex.MessageDisplaySystem
 			else if (MessageToAdd is Message_ChangeSelvanexID)
 			{
 				messagesShown.Add(MessageToAdd);
-				SignInContainer.DealWithConflict.SetDealWithOtherPlayerUpdatingUID((Message_ChangeSelvanexID)MessageToAdd);
+				Network.SignInContainer.DealWithConflict.SetDealWithOtherPlayerUpdatingUID((Message_ChangeSelvanexID)MessageToAdd);
 			}
 			else if (MessageToAdd is LOCALMESSAGE_GhostingNotCompleted)
 			{

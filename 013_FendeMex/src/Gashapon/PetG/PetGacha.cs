@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FendeMex.Pets.InGame;
+using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.LootUsage;
 using FendeMex.Gashapon.GashaponCalculator;
 namespace FendeMex.Gashapon.PetG

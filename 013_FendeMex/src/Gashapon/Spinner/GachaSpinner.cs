@@ -10,6 +10,7 @@ using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
 using FendeMex.Weapons;
 using FendeMex.Pets.InGame;
+using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.TownMenu;
 using SEngine.Particles;
 using FendeMex.GenericUI.UIData;

@@ -95,7 +95,7 @@ namespace FendeMex.TownMenu.NewBoatReveal
             // Fits the boat into 512 units without zooming in past 1; a boat 1024 long gives 0.5.
             float ZoomLevel = 512 / BoatLength;
             ZoomLevel = Math.Min(1, ZoomLevel);
-            Camera.CameraManager.HardSetCameraPosition(new Vector3(PierOrigin.X + 150 + (BoatLength*0.5f), PierOrigin.Y, ZoomLevel), false);
+            CameraManager.HardSetCameraPosition(new Vector3(PierOrigin.X + 150 + (BoatLength*0.5f), PierOrigin.Y, ZoomLevel), false);
             
             StartBoatTransitionTimer = 0;
 
@@ -172,7 +172,7 @@ namespace FendeMex.TownMenu.NewBoatReveal
 
             if (DoCameraZoomOutNow == true)
             {
-                Camera.CameraManager.SetCameraPositionWithLerp(new Vector3(Sengine.WorldOriginandScale.X, Sengine.WorldOriginandScale.Y, 1), 0.5f, true);
+                CameraManager.SetCameraPositionWithLerp(new Vector3(Sengine.WorldOriginandScale.X, Sengine.WorldOriginandScale.Y, 1), 0.5f, true);
             }
 
             //this is all the boat stuff

@@ -8,6 +8,7 @@ using FendeMex.GenericUI;
 using FendeMex.Weapons;
 
 using FendeMex.TownMenu.Recruitment;
+using CurrentWeapons = FendeMex.TownMenu.Recruitment.CurrentWeapons;
 
 namespace FendeMex.WeaponMergeReveal.MergeText
 {

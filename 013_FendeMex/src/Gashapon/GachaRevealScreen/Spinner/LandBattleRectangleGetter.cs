@@ -7,6 +7,7 @@ using FendeMex.Gashapon.HeroGacha;
 using FendeMex.HeroInfo;
 using FendeMex.LootUsage;
 using FendeMex.Pets.InGame;
+using FendeMex.Pets.InGame.PetDataStuff;
 using FendeMex.TownMenu.RoutePicker;
 using FendeMex.Weapons;
 namespace FendeMex.Gashapon.GachaRevealScreen.Spinner
