@@ -1,11 +1,15 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
+using SEngine;
 using System;
 using FendeMex.Game.EnemyAttacks;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.PlayerProjectileSystem;
 using FendeMex.TownMenu;
 using FendeMex.Weapons;
+using SEngine;
+using FendeMex.Pets.InGame.PetBehaviours;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.Pets.InGame
 {
