@@ -7,10 +7,5 @@ namespace FendeMex.TutorialSystem
         /// </summary>
         internal static bool BlockDialogueButtons = false;
         internal static bool TapHintOnTextButtons = false;
-
-        internal static void SetBlockDialogueButtons(bool block)
-        {
-            BlockDialogueButtons = block;
-        }
     }
 }

@@ -68,7 +68,7 @@ namespace FendeMex.Events.RewardsScreen
             // Pet tokens are titled by pet name instead of the generic type name.
             if(reward.gachapair.GetGachaType() == BlackHandGachaGenerator.GACHATYPE.PetToken)
             {
-                ObjectTypeHeadingString = PetDataStuff.PetData.GetPetNameToString((PETTYPE)reward.gachapair.CountOrIndex) + Localization.GetText(422);
+                ObjectTypeHeadingString = Pets.InGame.PetDataStuff.PetData.GetPetNameToString((PETTYPE)reward.gachapair.CountOrIndex) + Localization.GetText(422);
             }
 
             this.ObjectDescription = new GameObject();

@@ -115,14 +115,14 @@ namespace FendeMex.TutorialSystem.TownMenuTutorial
 			{
 				// A player who already has HeroSewyn skips both the hero and land battle
 				// introductions.
-				if(player.herostatusinfo.herostatuses[HeroName.HeroSewyn].Getherocollectedstatus() != HeroCollectedStatus.Locked)
+				if(player.herostatusinfo.herostatuses[(int)HeroInfo.HEROTYPE.SweynForkbeard].Getherocollectedstatus() != HeroCollectedState.NeverBeenFound)
 				{
 					player.stats.SetNewTutorialsShown(NEWTUTORIALS.Town_EquipHeroSewyn);
 					player.stats.SetNewTutorialsShown(NEWTUTORIALS.Town_IntroducedFirstLandBattle);
 				}
 			}
 
-			if((player.stats.IsNewTutorialShown(NEWTUTORIALS.Town_IntroducedFirstLandBattle) == false || player.stats.IsNewTutorialShown(NEWTUTORIALS.Town_EquipHeroSewyn) == false) && player.herostatusinfo.herostatuses[HeroName.HeroSewyn].Getherocollectedstatus() != HeroCollectedStatus.Locked)
+			if((player.stats.IsNewTutorialShown(NEWTUTORIALS.Town_IntroducedFirstLandBattle) == false || player.stats.IsNewTutorialShown(NEWTUTORIALS.Town_EquipHeroSewyn) == false) && player.herostatusinfo.herostatuses[(int)HeroInfo.HEROTYPE.SweynForkbeard].Getherocollectedstatus() != HeroCollectedState.NeverBeenFound)
 			{
 				player.stats.SetNewTutorialsShown(NEWTUTORIALS.Town_EquipHeroSewyn);
 				player.stats.SetNewTutorialsShown(NEWTUTORIALS.Town_IntroducedFirstLandBattle);

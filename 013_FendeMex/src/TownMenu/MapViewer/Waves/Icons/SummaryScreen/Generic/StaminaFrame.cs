@@ -144,7 +144,7 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
             }
         }
 
-        public void DrawStaminaFrame(SpriteBatch pointspritebatch, Vector2 Offset, float AlphaMultiplierForNiblets)
+        public void DrawStaminaFrame(SpriteBatch pointspritebatch, Vector2 Offset, float AlphaMultiplierForNiblets = 1f)
         {
             // The one-pixel-wide middle strip is stretched to the bar length by vscale. The end
             // caps are drawn at their own scale.
