@@ -21,4 +21,9 @@ namespace FendeMex
     {
         internal const int HUB_MENUHOTSPOT_RESPENDHS = 2795;
     }
+
+    static class Text
+    {
+        internal const int GlobalWorldBoss_Time_Ended = 2796;
+    }
 }
