@@ -54,6 +54,7 @@ namespace FendeMex
         public PlayerTracking Tracking;
         public Players.PlayerBehaviour playerbehaviour;
         public Pets.GPGS_GC_Counter gpgs_gc_SilentLogIng;
+        Player_SpringCentreManager springcentremanager;
         public Language playersetlanguage;
         public int noOfTimesInGame_atthistime;
         public Vector2 MousePosition;
@@ -93,6 +94,7 @@ namespace FendeMex
             Tracking = new PlayerTracking();
             playerbehaviour = new Players.PlayerBehaviour();
             gpgs_gc_SilentLogIng = new Pets.GPGS_GC_Counter();
+            springcentremanager = new Player_SpringCentreManager();
             playersetlanguage = Language.English;
         }
 
@@ -102,6 +104,8 @@ namespace FendeMex
             inputmap.UpdateInputMap(player.genericinput);
             gpgs_gc_SilentLogIng.UpdateGPGS_GC_Counter(DeltaTime, this);
             playerbehaviour.UpdatePlayerBehaviour(DeltaTime);
+            socialmanager.UpdateSocialManager();
+            springcentremanager.UpdatevPlayer_SpringCentreManager(livestats, stats, socialData, achievements, this);
         }
 
         public void DrawEveryFrame(SpriteBatch pointspritebatch)
