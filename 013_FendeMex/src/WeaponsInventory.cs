@@ -31,7 +31,7 @@ namespace FendeMex
 
         public WeaponsInventory()
         {
-            WeaponInventoryStatus = new ActiveWeapon[(int)Weapon.TOTAL];
+            WeaponInventoryStatus = new ActiveWeapon[(int)Weapon.Count];
 
             CurrelyEquippedWeaponIndexes = new List<Vector2Int>();
             // Four equipped slots by default. LoadWeaponsInventory rebuilds the list with whatever
@@ -354,8 +354,8 @@ namespace FendeMex
         /// </summary>
         void MakeNewWeapons()
         {
-            WeaponInventoryStatus = new ActiveWeapon[(int)Weapon.TOTAL];
-            for (int i = 0; i < (int)Weapon.TOTAL; i++)
+            WeaponInventoryStatus = new ActiveWeapon[(int)Weapon.Count];
+            for (int i = 0; i < (int)Weapon.Count; i++)
             {
                 WeaponInventoryStatus[i] = new ActiveWeapon((Weapon)i);
             }

@@ -63,8 +63,9 @@ namespace SEngine.Objects
 
         /// <summary>
         /// Reads what SaveObfiscator wrote; a value that validates is stored again under a new key.
+        /// Returns whether it validated.
         /// </summary>
-        public void LoadObfiscatorValuesFromFile(Random Rnd, Reader reader)
+        public bool LoadObfiscatorValuesFromFile(Random Rnd, Reader reader)
         {
             reader.ReadInt("obf", ref Masked);
             reader.ReadInt("obf", ref Key);
@@ -73,6 +74,7 @@ namespace SEngine.Objects
             int value = GetvallidateValue(ref ok);
             if (ok)
                 ForceSetNewValue(Rnd, value);
+            return ok;
         }
     }
 }
