@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using FendeMex.Economy;
 using FendeMex.GenericUI;
 using FendeMex.LandBattles.SiegeTower;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.StatusAndUpgradesPage
 {

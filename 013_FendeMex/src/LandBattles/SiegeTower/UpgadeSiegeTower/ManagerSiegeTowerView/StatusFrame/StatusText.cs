@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView;
 using FendeMex.Economy;
 using FendeMex.GenericUI;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.StatusFrame
 {

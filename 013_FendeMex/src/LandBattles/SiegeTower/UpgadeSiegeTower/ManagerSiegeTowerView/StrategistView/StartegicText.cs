@@ -2,6 +2,7 @@ using System;
 using SEngine;
 using SEngine.Objects;
 using System.Linq;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.StrategistView
 {

@@ -1,5 +1,6 @@
 using SEngine;
 using SEngine.Objects;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView.TrainingView
 {
