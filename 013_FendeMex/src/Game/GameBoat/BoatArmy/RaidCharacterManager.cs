@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using PixelCharacter;
 
 namespace FendeMex.Game.GameBoat.BoatArmy
@@ -18,20 +17,33 @@ namespace FendeMex.Game.GameBoat.BoatArmy
         internal static int EntrieLandBattleArmySizeForPlayer_RunningCount;
 
         /// <summary>
-        /// Indexes into RaidCharacters of the vikings still alive; none is lost before the beach.
+        /// Indexes into RaidCharacters of the vikings still alive: all of them when the boat sets
+        /// out, less those thrown out of the boat at sea.
         /// </summary>
-        internal static List<int> LivingGuys_IndexFromArray
-        {
-            get { return Enumerable.Range(0, RaidCharacters.Count).ToList(); }
-        }
+        internal static List<int> LivingGuys_IndexFromArray = new List<int>();
 
         internal static void ResetAtStartOfRaid()
         {
+            LivingGuys_IndexFromArray.Clear();
             ArmyUnitsAtStartOfBattle = 0;
             ArmyUnitsAlive = 0;
             RecruitGachaCount = 0;
             VikingHeroesInLandBattle = 0;
             EntrieLandBattleArmySizeForPlayer_RunningCount = 0;
+        }
+
+        /// <summary>
+        /// Every raid character starts the sea battle alive.
+        /// </summary>
+        internal static void SetAllAlive()
+        {
+            LivingGuys_IndexFromArray.Clear();
+            for (int i = 0; i < RaidCharacters.Count; i++)
+            {
+                LivingGuys_IndexFromArray.Add(i);
+            }
+            ArmyUnitsAtStartOfBattle = RaidCharacters.Count;
+            ArmyUnitsAlive = RaidCharacters.Count;
         }
     }
 }
