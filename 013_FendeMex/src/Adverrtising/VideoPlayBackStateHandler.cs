@@ -2,7 +2,6 @@ using System;
 using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine;
 
 
 namespace FendeMex.Adverrtising
