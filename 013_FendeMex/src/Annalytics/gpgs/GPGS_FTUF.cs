@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using Spring.Comms;
 using FendeMex.TutorialSystem.TownMenuTutorial;
 
+using static FendeMex.Players.PlayerBehaviour;
 
 namespace FendeMex.Annalytics.gpgs
 {
