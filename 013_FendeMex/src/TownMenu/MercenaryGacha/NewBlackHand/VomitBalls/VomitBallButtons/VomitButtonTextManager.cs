@@ -40,7 +40,7 @@ namespace FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls.VomitBallButt
             // Heading text follows the draw type. Any type not listed gets a single space, so the
             // heading still draws without content.
             var Type = gacha.GetGachaType();
-            if (Type == GACHATYPE.PotionStandard || Type== GACHATYPE.PotionSuperior)
+            if (Type == GACHATYPE.PotionMinor || Type== GACHATYPE.PotionSuperior)
             {
                 HeadingString = Localization.Localization.GetText(Localization.ID.PoitonName);
             }
