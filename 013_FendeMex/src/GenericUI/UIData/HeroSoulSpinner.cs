@@ -57,7 +57,7 @@ namespace FendeMex.GenericUI.UIData
             radialcontroller.CreateEvenlySpacedRadialController(NumberOfHeroSouls, Vector2.Zero, 2f, Radius);
             for(int i = 0; i < NumberOfHeroSouls; i++)
             {
-                HeroSoulObject newsoul = new HeroSoulObject();
+                HeroSoulObject newsoul = new HeroSoulObject(false);
                 newsoul.SetAlpha(false, 0.4f, 0.0f, 1);
                 herosouls.Add(newsoul);
             }

@@ -29,7 +29,7 @@ namespace FendeMex.TownMenu.ConfirmQuitPanel
         public ConfirmQuitPanelManager()
         {
             IsActive = false;
-            Simpleframe = new GenericFrame_Revised(400, 800, new Vector2(512, 250));
+            Simpleframe = new GenericFrame_Revised(400, 800, new Vector2(512, 250), 0f, 0f);
             Simpleframe.SetHeading(Localization.GetText(2150));
             // Both buttons are created with the same text. Cancel is then relabelled; OK keeps the
             // first label.

@@ -8,6 +8,7 @@ using FendeMex.GenericUI;
 using FendeMex.TownMenu.MapViewer.PhoenixBar;
 using FendeMex.TownMenu.ReturnFromRaid;
 using FendeMex.TownMenu.RoutePicker;
+using FlagSettings = FendeMex.FlagSettings;
 
 /// <summary>
 /// Owns the bottom-of-frame buttons for the wave frame; which buttons exist and how they behave
