@@ -41,7 +41,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen
 
             if (lerper.Value == 0 && IsExiting == false)
             {
-                retval = backbutton.IsClicked(player.player.touchinput);
+                retval = backbutton.IsClicked(player.player.touchinput, Vector2.Zero);
 
                 if (player.inputmap.BackTapped == true)
                 {

@@ -216,12 +216,12 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			if (IsReadyToLevelUp)
 			{
 				this.ShowingLevelUp = true;
-				this.CanLevelUpIcon = new Recruitment.WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon(Recruitment.WeaponsAssignment.WeaponsRack.ICONTYPE.HeroIsReadyToLevelUp);
+				this.CanLevelUpIcon = new WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon(WeaponsAssignment.WeaponsRack.ICONTYPE.HeroIsReadyToLevelUp);
 			}
 			if (player.herostatusinfo.herostatuses[(int)_herotype].IsNew)
 			{
 				this.ShowingIsNew = true;
-				this.IsNewHeroIcon = new Recruitment.WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon(Recruitment.WeaponsAssignment.WeaponsRack.ICONTYPE.NewHero);
+				this.IsNewHeroIcon = new WeaponsAssignment.WeaponsRack.NewWeaponFoundIcon(WeaponsAssignment.WeaponsRack.ICONTYPE.NewHero);
 			}
 			// Siege tower view keeps selection badges off, so selection setup is skipped.
 			if (this.IsSiegeTowerView)
