@@ -58,7 +58,7 @@ namespace FendeMex.PVPRaid.BattleScreen.NemesisBattle
                     Vector3 newcolour = new Vector3(1, 0.5f, 0.5f);
                     beachenvironmentmanaer.beach.seawatermanager.SetBeachColours(1f, newcolour);
                     this.battlestate = NemesisBattleSTate.MonsterComing;
-                    armyboatandbattlemanager.boatmanager.watersplashManager.SetNewColour(newcolour, 1);
+                    armyboatandbattlemanager.boatmanager.watersplashManager.SetNewColour(new Color(newcolour), 1);
                     this.Timer = 0;
                 }
             }

@@ -18,6 +18,7 @@ namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
         public bool Finished;
 
         Character character;
+        public Character characterRef { get { return character; } }
         float fallDepth;
         Vector2 velocity;
         float startY;
