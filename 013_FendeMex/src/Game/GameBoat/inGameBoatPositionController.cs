@@ -12,7 +12,7 @@ namespace FendeMex.Game.GameBoat
     class inGameBoatPositionController
     {
         internal static float CurrentBoatPosition;
-        internal static float boatY = 620;
+        internal static float boatY = 40;
 
         const float Drag = 0.6f;
         const float MaxVelocity = 900f;

@@ -25,6 +25,10 @@ namespace FendeMex.Game.GameBoat
 
         public ingame_BoatManager(Player player)
         {
+            // Every raid rows out from the start of the sea; the run's live stats count from here.
+            inGameBoatPositionController.CurrentBoatPosition = 0;
+            player.livestats.StartGame(0, player);
+
             Boat boat = new Boat(player.GetMostRecentlySelectedBoatData());
             ingameboatpositioncontroller = new inGameBoatPositionController(boat);
             boatarmymanager = new BoatArmyManager(boat, player);

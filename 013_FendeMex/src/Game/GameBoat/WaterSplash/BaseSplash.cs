@@ -40,7 +40,7 @@ namespace FendeMex.Game.GameBoat.WaterSplash
 
 		public void SetColour(Color colour)
 		{
-			this.waterSprite.SetAllColours(colour);
+			this.waterSprite.SetAllColours(colour.ToVector3());
 		}
 
 		public void UpdateSplash(float DeltaTime)

@@ -6,7 +6,7 @@ using PixelCharacter;
 namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
 {
     /// <summary>
-    /// Throws a character up and backwards out of the boat and lets it fall into the sea under
+    /// Throws a characterRef up and backwards out of the boat and lets it fall into the sea under
     /// gravity, leaving a fading trail; Finished once it is below the water line.
     /// </summary>
     class FallFromBoatController
@@ -17,7 +17,7 @@ namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
         public Color START_TRAIL_COLOR = Color.White;
         public bool Finished;
 
-        Character character;
+        public Character characterRef;
         float fallDepth;
         Vector2 velocity;
         float startY;
@@ -26,7 +26,7 @@ namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
 
         public FallFromBoatController(Character _character, float FallDepth)
         {
-            character = _character;
+            characterRef = _character;
             fallDepth = FallDepth;
         }
 
@@ -34,7 +34,7 @@ namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
         {
             falling = true;
             Finished = false;
-            startY = character.vLocation.Y;
+            startY = characterRef.vLocation.Y;
             velocity = new Vector2(-Game1.Rnd.Next(60, 140), -Game1.Rnd.Next(250, 400));
             trail.Clear();
         }
@@ -44,18 +44,18 @@ namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
             if (!falling || Finished)
                 return;
 
-            trail.Insert(0, character.vLocation);
+            trail.Insert(0, characterRef.vLocation);
             if (trail.Count > TrailLength)
                 trail.RemoveAt(trail.Count - 1);
 
             velocity.Y += Gravity * DeltaTime;
-            character.vLocation += velocity * DeltaTime;
-            character.Rotation += 8f * DeltaTime;
+            characterRef.vLocation += velocity * DeltaTime;
+            characterRef.Rotation += 8f * DeltaTime;
 
-            if (velocity.Y > 0 && character.vLocation.Y > startY + fallDepth)
+            if (velocity.Y > 0 && characterRef.vLocation.Y > startY + fallDepth)
             {
                 Finished = true;
-                Game.ParticleSystems.CharacterWaterSplashManager.GetInstance().CreateCharacterWaterSplash(character.vLocation);
+                Game.ParticleSystems.CharacterWaterSplashManager.GetInstance().CreateCharacterWaterSplash(characterRef.vLocation);
             }
         }
 
@@ -69,7 +69,7 @@ namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
                 float a = 1f - (i + 1) / (float)(TrailLength + 1);
                 pointspritebatch.Draw(Game1.WHitePixelRect, trail[i], null, START_TRAIL_COLOR * a, 0, Vector2.Zero, 3f * a + 1f, SpriteEffects.None, 0);
             }
-            character.DrawCharacter(pointspritebatch, texture, Vector2.Zero, false);
+            characterRef.DrawCharacter(pointspritebatch, texture, Vector2.Zero, false);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
         BehaviorType m_currentBehaviorType;
         public bool IsAtBase = false;
         public bool m_IsPeak = false;
-        public EnemyVehicleCosmeticPiece(ENEMY_VEHICLE_TYPE _ParentVehicleType, Vector3 Colour, int index, bool DrawsAtBase, bool IsPeak) : base()
+        public EnemyVehicleCosmeticPiece(ENEMY_VEHICLE_TYPE _ParentVehicleType, Vector3 Colour, int index, bool DrawsAtBase = false, bool IsPeak = false) : base()
         {
             m_Index = index;
             m_ParentVehicleType = _ParentVehicleType;

@@ -63,12 +63,12 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             m_HoverAttackState = new HoverAttackState(_BoatManager, this, ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_DRAGON_HOVER, false, tempOffset2, tempOffset3, tempFireOffset2, tempOffset3);
             // The state machine starts in the fly-by state; the later states are entered only
             // through the checks in Update.
-            m_StateMachine = new EnemyVehicleStateMachine(m_FlyByState, m_ParentReference);
+            m_StateMachine = new EnemyVehicleStateMachine(m_FlyByState, m_ParentReference, _BoatManager);
         }
 
         public override void Update(float deltaTime, ingame_BoatManager _BoatManager, EnemyVehicle _ParentVehicle, Camera.RevisedCameraManager revisedcamera)
         {
-            m_StateMachine.Update(deltaTime);
+            m_StateMachine.Update(deltaTime, _BoatManager);
 
 
 
@@ -89,7 +89,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             // through both transitions.
             if (m_CarpetBombState.m_Finished)
             {
-                m_StateMachine.ChangeState(m_HoverAttackState);
+                m_StateMachine.ChangeState(m_HoverAttackState, _BoatManager);
                 m_CarpetBombState.InState = false;
                 m_HoverAttackState.InState = true;
                 // Finished flags are reset after each handoff; leaving one set would re-enter the
@@ -99,7 +99,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 
             if (m_FlyByState.m_Finished)
             {
-                m_StateMachine.ChangeState(m_CarpetBombState);
+                m_StateMachine.ChangeState(m_CarpetBombState, _BoatManager);
                 m_CarpetBombState.InState = true;
                 m_HoverAttackState.InState = false;
                 m_FlyByState.m_Finished = false;

@@ -49,12 +49,12 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             m_DropBombState = new DropBombState(_BoatManager, ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_GRIFFIN_ROCK, ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_GRIFFIN_FLY, this, tempBombOffset, tempBombFireOffset);
 
 
-            m_StateMachine = new EnemyVehicleStateMachine(m_FlyByState, m_ParentReference);
+            m_StateMachine = new EnemyVehicleStateMachine(m_FlyByState, m_ParentReference, _BoatManager);
         }
 
         public override void Update(float deltaTime, ingame_BoatManager _BoatManager, EnemyVehicle _ParentVehicle, Camera.RevisedCameraManager revisedcamera)
         {
-            m_StateMachine.Update(deltaTime);
+            m_StateMachine.Update(deltaTime, _BoatManager);
 
             if (m_ParentReference.m_Health <= 0 && m_CanDie)
             {
@@ -68,13 +68,13 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             // forced; ChangeState then runs every frame while this holds.
             if (RenderMath.TranslateWorldSpaceToScreenSpace(m_ParentReference.vLocation + _BoatManager.ingameboatpositioncontroller.boat.GetBoatPositionWithOscillatorOffset()).X <= -m_ParentReference.DrawRect.Width * m_ParentReference.scale)
             {
-                m_StateMachine.ChangeState(m_DropBombState);
+                m_StateMachine.ChangeState(m_DropBombState, _BoatManager);
             }
 
             // The normal route into the drop state, once the fly-by reports it has finished.
             if (m_FlyByState.m_Finished)
             {
-                m_StateMachine.ChangeState(m_DropBombState);
+                m_StateMachine.ChangeState(m_DropBombState, _BoatManager);
                 m_FlyByState.m_Finished = false;
             }
 

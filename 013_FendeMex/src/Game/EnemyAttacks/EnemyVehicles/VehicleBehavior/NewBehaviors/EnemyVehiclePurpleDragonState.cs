@@ -59,7 +59,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 
             m_CarpetBombState = new CarpetBombState(_BoatManager, this, ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_PURPLE_DRAGON_GLIDING, 2, tempOffset, tempFireOffset);
             m_HoverAttackState = new HoverAttackState(_BoatManager, this, ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_PURPLE_DRAGON_HOVER, true, tempOffset2, tempOffset3, tempFireOffset2, tempFireOffset3);
-            m_StateMachine = new EnemyVehicleStateMachine(m_FlyByState, m_ParentReference);
+            m_StateMachine = new EnemyVehicleStateMachine(m_FlyByState, m_ParentReference, _BoatManager);
 
 
             
@@ -67,7 +67,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 
         public override void Update(float deltaTime, ingame_BoatManager _BoatManager, EnemyVehicle _ParentVehicle, Camera.RevisedCameraManager revisedcamera)
         {
-            m_StateMachine.Update(deltaTime);
+            m_StateMachine.Update(deltaTime, _BoatManager);
 
             // Reuses the normal dragon's death animation; m_CanDie limits it to a single trigger.
             if (m_ParentReference.m_Health <= 0 && m_CanDie)
@@ -82,7 +82,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             // at most one transition.
             if (m_CarpetBombState.m_Finished)
             {
-                m_StateMachine.ChangeState(m_HoverAttackState);
+                m_StateMachine.ChangeState(m_HoverAttackState, _BoatManager);
                 m_CarpetBombState.InState = false;
                 m_HoverAttackState.InState = true;
                 m_CarpetBombState.m_Finished = false;
@@ -90,7 +90,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 
             if (m_FlyByState.m_Finished)
             {
-                m_StateMachine.ChangeState(m_CarpetBombState);
+                m_StateMachine.ChangeState(m_CarpetBombState, _BoatManager);
                 m_CarpetBombState.InState = true;
                 m_HoverAttackState.InState = false;
                 m_FlyByState.m_Finished = false;

@@ -4,6 +4,7 @@ using System;
 using FendeMex.Game;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors;
+using static FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.BehaviorList;
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates.ActionList
 {
@@ -28,7 +29,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
         public MoveToLocation(EnemyVehicleBehaviorBase _Base,
                               Vector2 SpeedToMoveAt,
                               Vector2 PositionToMoveTo,
-                              bool UseDelay,
+                              bool UseDelay = false,
                               float DelayTimer = 0)
         {
             m_BaseVehicle = _Base;

@@ -3,6 +3,7 @@ using SEngine;
 using FendeMex.Game;
 using FendeMex.Game.GameBoat;
 using FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors;
+using static FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.BehaviorList;
 
 
 namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates.ActionList
@@ -34,7 +35,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
         public RiseFromSeaWithSlicing(ENEMY_VEHICLE_BODY_TYPE VehicleBodyType,                                     
                                       int IntededDrawRectHeight,
                                       EnemyVehicleBehaviorBase _BaseVehicle,
-                                      bool UseDelay,
+                                      bool UseDelay = false,
                                       float DelayTimer = 0)
         {
             m_UseDelay = UseDelay;

@@ -23,7 +23,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
         bool UseDelay;
         Vector2 RiseLocation;
         public SwimUpToLocation(Vector2 DrawOffset, Vector2 BubbleOffset, FendeMex.Game.GameBoat.ingame_BoatManager _BoatManager, int TargetPositionByIndex,
-            EnemyVehicleBehaviorBase _Base, float _DelayTimer, bool _UseDelay) : base()
+            EnemyVehicleBehaviorBase _Base, float _DelayTimer = 0, bool _UseDelay = false) : base()
         {
             m_DrawOffset = DrawOffset;
             m_BuddleOffset = BubbleOffset;
