@@ -8,7 +8,7 @@ namespace FendeMex.Game.PlayerProjectileSystem
 	internal class PlayerProjectileUtility
 	{
 		/// <summary>
-		/// True for weapons thrown as projectiles; Axe, None and any unlisted weapon return false.
+		/// True for weapons thrown as projectiles; None and any unlisted weapon return false.
 		/// </summary>
 		public static bool Check_ThrowableWeapon(Weapon weaponType)
 		{
@@ -97,7 +97,6 @@ namespace FendeMex.Game.PlayerProjectileSystem
 				case Weapon.LB_PoopMud:
 					return true;
 
-				case Weapon.Axe:
 				case Weapon.None:
 				default:
 					return false;

@@ -53,9 +53,9 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
         }
         private static ExplosionParticleData GetRandomWaterParticleData()
         {
-            // The roll stays in range only while EV_WATER_PIECE_TYPE_COUNT equals the number of
+            // The roll stays in range only while WATER_PIECE_TYPE_COUNT equals the number of
             // table rows.
-            int RandomPieceNum = Game1.Rnd.Next(0, (int)WATER_PIECE_TYPE.EV_WATER_PIECE_TYPE_COUNT );
+            int RandomPieceNum = Game1.Rnd.Next(0, (int)WATER_PIECE_TYPE.WATER_PIECE_TYPE_COUNT );
             return GetWaterParticleData( (WATER_PIECE_TYPE)RandomPieceNum );
         }
 

@@ -218,7 +218,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
         }
 
         private Texture2D m_TextureSheet = AssetContainer.SpriteSheet2;
-        public void LoadVehicle(ObjectData data, bool _PlayOnlyOnce)
+        public void LoadVehicle(ObjectData data, bool _PlayOnlyOnce = true)
         {
             UseCustomRectangleList = false;
             PlayOnlyOnce = _PlayOnlyOnce;

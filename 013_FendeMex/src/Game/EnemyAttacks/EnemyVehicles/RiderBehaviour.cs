@@ -88,7 +88,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
 
             // Body type NONE gives the rider no vehicle sprite of its own; only the viking
             // character is drawn.
-            objectDataToUse = Game.EnemyAttacks.EnemyVehicles.EnemyVehicleData_Getter.GetEnemyVehicleData(Map.ENEMY_VEHICLE_BODY_TYPE.NONE);
+            objectDataToUse = Game.EnemyAttacks.EnemyVehicles.EnemyVehicleData_Getter.GetEnemyVehicleData(ENEMY_VEHICLE_BODY_TYPE.NONE);
 
             m_ParentReference.LoadVehicle(objectDataToUse, false);
 
