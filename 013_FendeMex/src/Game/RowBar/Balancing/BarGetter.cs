@@ -50,7 +50,7 @@ namespace FendeMex.Game.RowBar.Balancing
 
             // Land-battle zones are used only in single-player. Otherwise the sea zones are built
             // below.
-            if (Game1.IsPlayingLandBattle && RoutePicker.RouteSelectionManager.currentlyselectedRoute == RoutePicker.Route.SinglePlayerGame)
+            if (Game1.IsPlayingLandBattle && TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute == TownMenu.RoutePicker.Route.SinglePlayerGame)
             {
                 SetLandbattleZones(ref TargetZonesToFill, ref FullLengthOfTargetZones, progressrecord);
             }
