@@ -1,7 +1,7 @@
 using System;
+using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine;
 
 
 namespace FendeMex.Adverrtising
