@@ -3,7 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using PixelCharacter.Speech;
 using SEngine;
-using SEngine.Localization;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Adverrtising.TunelWorld
 {

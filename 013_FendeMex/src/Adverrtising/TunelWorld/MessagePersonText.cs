@@ -1,6 +1,6 @@
 using SEngine;
 using SEngine.Objects;
-using SEngine.Localization;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Adverrtising.TunelWorld
 {
