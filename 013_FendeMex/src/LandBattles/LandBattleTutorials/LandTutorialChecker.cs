@@ -103,17 +103,17 @@ namespace FendeMex.LandBattles.LandBattleTutorials
                     player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.LandBattleEnemyArmyAppeared] = true;
                 }
                 else if (
-            player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.SPecialTutoiralFlag_BlockBarBeforeSpecials] == false &&
+            player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.PreparedForFirstIntroForLandBattleChains] == false &&
             LandBattleEnvironmentData.LandBattleLocationManager.CurrentStageInLandBattle == 1)
                 {
                     LandBattleTutorials.landBattkleTutorialManager.BlockAllButAttackInLandBattleBar = false;
 
                     LandBattleTutorials.landBattkleTutorialManager.BattleBarContentsModifierIsActive = false;
-                    player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.SPecialTutoiralFlag_BlockBarBeforeSpecials] = true;
+                    player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.PreparedForFirstIntroForLandBattleChains] = true;
                     LandBattleTutorials.landBattkleTutorialManager.BlockRowBarFromScrolling = true;
 
 
-                    player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.SPecialTutoiralFlag_BlockBarBeforeSpecials] = true;
+                    player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.PreparedForFirstIntroForLandBattleChains] = true;
                     LandBattleTutorials.landBattkleTutorialManager.BlockRunTimer_ForEndlessnessForTutorial = true;
                 }
 
