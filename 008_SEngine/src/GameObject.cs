@@ -572,6 +572,16 @@ namespace SEngine
         /// <param name="Location"></param>
         /// <param name="Scale"></param>
         /// <param name="DrawRotation"></param>
+        public void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, float Scale)
+        {
+            WorldOffsetDraw(spritebatch, SpriteToDraw, Location, Scale, Rotation);
+        }
+
+        public void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, Vector2 Scale)
+        {
+            WorldOffsetDraw(spritebatch, SpriteToDraw, Location, Scale, Rotation);
+        }
+
         public virtual void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, float Scale, float DrawRotation)
         {
             Color MyColour = GetColour();
@@ -1129,7 +1139,7 @@ namespace SEngine
 
 
 
-        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool CheckCull, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
+        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool CheckCull = false, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
         {
             WorldOffsetDistanceDraw(spritebatch, SpriteToDraw, false, Vector2.Zero, CheckCull, UseZDepthForScale, XOnly, YOnly, ScaleMultiplier, OffsetInWorldSpaceX, OffsetInWorldSpaceY);
 

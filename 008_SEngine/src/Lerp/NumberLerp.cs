@@ -9,11 +9,11 @@ namespace SEngine.Lerp
     /// </summary>
     public class NumberLerp
     {
-        public int CurrentTransitioningValue;
+        public float CurrentTransitioningValue;
         public int CurrentTargetValue_DoNotDraw;
 
         float TimeToTake = 1;
-        float Carry;
+        double Carry;
 
         public void SetBasicNumberAndTarget(int Value, float TimeToTake)
         {
@@ -43,7 +43,7 @@ namespace SEngine.Lerp
         /// </summary>
         public bool UpdateNumberLerp(float DeltaTime)
         {
-            long gap = (long)CurrentTargetValue_DoNotDraw - CurrentTransitioningValue;
+            double gap = (double)CurrentTargetValue_DoNotDraw - CurrentTransitioningValue;
             if (gap == 0)
                 return false;
             if (TimeToTake <= 0)
@@ -52,9 +52,9 @@ namespace SEngine.Lerp
                 return true;
             }
             Carry += Math.Max(Math.Abs(gap), 1) * DeltaTime * 3 / TimeToTake;
-            long steps = Math.Min((long)Carry, Math.Abs(gap));
+            double steps = Math.Min(Math.Floor(Carry), Math.Abs(gap));
             Carry -= steps;
-            CurrentTransitioningValue += (int)(Math.Sign(gap) * steps);
+            CurrentTransitioningValue = (float)(CurrentTransitioningValue + Math.Sign(gap) * steps);
             return steps > 0;
         }
     }

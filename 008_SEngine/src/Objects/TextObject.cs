@@ -40,11 +40,16 @@ namespace SEngine.Objects
 
         public void DrawText(SpringFont font, SpriteBatch spritebatch, Vector2 Offset, bool CentreJustify = false)
         {
-            Vector2 position = vLocation + Offset;
-            position.Y -= MeasuredStringSize.Y * scale * VerticalAllignment;
+            DrawText(stringToDraw, font, Offset, scale, vLocation, GetColour(), fAlpha, spritebatch, CentreJustify, false);
+        }
+
+        public void DrawText(string Text, SpringFont font, Vector2 Offset, float Scale, Vector2 Location, Color colour, float Alpha, SpriteBatch spritebatch, bool CentreJustify, bool UpperCase)
+        {
+            Vector2 position = Location + Offset;
+            position.Y -= MeasuredStringSize.Y * Scale * VerticalAllignment;
             if (CentreJustify)
-                position.X -= MeasuredStringSize.X * scale * 0.5f;
-            TextFunctions.DrawTextWithDropShadow(stringToDraw, scale, position, GetColour(), fAlpha, font, spritebatch, DropShadow, RightJustify);
+                position.X -= MeasuredStringSize.X * Scale * 0.5f;
+            TextFunctions.DrawTextWithDropShadow(Text, Scale, position, colour, Alpha, font, spritebatch, DropShadow, RightJustify, UpperCase);
         }
     }
 }
