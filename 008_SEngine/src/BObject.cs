@@ -216,6 +216,11 @@ namespace SEngine
 
         }
 
+        public void SetAllColours(Color Clr)
+        {
+            SetAllColours(Clr.ToVector3());
+        }
+
         public virtual void SetAllColours(Vector3 Clr)
         {
             fTargetRed = Clr.X;

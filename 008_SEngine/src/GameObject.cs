@@ -808,7 +808,7 @@ namespace SEngine
         /// <param name="MyColour"></param>
         /// <param name="fScale"></param>
         /// <param name="ScaleVector"></param>
-        public void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, Vector2 Scale, float DrawRotation, Rectangle DrawThisRectangle, float Alpha, Color MyColour, float fScale, bool ScaleVector, bool DoNotDrawIfNotOnScreen = false)
+        public void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, Vector2 Scale, float DrawRotation, Rectangle DrawThisRectangle, float Alpha, Color MyColour, float fScale = 0, bool ScaleVector = true, bool DoNotDrawIfNotOnScreen = false)
         {
 
             if (Alpha > 0)
@@ -1145,7 +1145,7 @@ namespace SEngine
 
         }
 
-        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool UseVectorScale, Vector2 VScale, bool CheckCull, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
+        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool UseVectorScale, Vector2 VScale, bool CheckCull = false, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
         {
             WorldOffsetDistanceDraw(spritebatch, SpriteToDraw, UseVectorScale, VScale, CheckCull, vLocation, UseZDepthForScale, XOnly, YOnly, ScaleMultiplier, OffsetInWorldSpaceX, OffsetInWorldSpaceY);
         }

@@ -13,6 +13,7 @@ namespace SEngine
     /// </summary>
     public class RenderMath
     {
+		public const float PI = MathHelper.Pi;
 		static float SixteenNine = 16f / 9f;
         /// USED TO DO MATHES THAT MATCH REF RESOLUTION TO BE 1024 *
         static float RefXMult = 1f / 1024f;

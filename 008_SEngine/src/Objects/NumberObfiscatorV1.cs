@@ -24,10 +24,15 @@ namespace SEngine.Objects
             SetNewValue(Value);
         }
 
-        public void SetNewValue(int Value)
+        /// <summary>
+        /// Returns whether the stored value reads back valid.
+        /// </summary>
+        public bool SetNewValue(int Value)
         {
             Masked = Value ^ Key;
             Check = ~Value ^ (Key >> 3);
+            bool ok = false;
+            return GetvallidateValue(ref ok) == Value && ok;
         }
 
         public int GetUnvallidatedValue()
