@@ -142,7 +142,7 @@ namespace SEngine
             fAlpha = Alpha;
         }
 
-        public virtual void SetAlpha(bool AlphaTargetOnly, float blendTime, float CurrentAlpha, float AlphaTarget)
+        public virtual void SetAlpha(bool AlphaTargetOnly, float blendTime, float CurrentAlpha = 1, float AlphaTarget = 0)
         {
             fTargetAlpha = AlphaTarget;
             fAlphaTransitionTime = blendTime;
