@@ -7,6 +7,7 @@ using FendeMex.Adverrtising.TunelWorld.Vortex;
 using FendeMex.Adverrtising.TunnelOfTimeButtonManager;
 using FendeMex.Adverrtising.StaminaRewardScreen;
 using SEngine.Localization;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Adverrtising
 {

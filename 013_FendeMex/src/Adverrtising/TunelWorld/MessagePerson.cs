@@ -4,6 +4,7 @@ using PixelCharacter;
 using PixelCharacter.Speech;
 using SEngine;
 using SEngine.Localization;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Adverrtising.TunelWorld
 {

@@ -1,6 +1,7 @@
 using SEngine;
 using SEngine.Objects;
 using SEngine.Localization;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Adverrtising.TunelWorld
 {

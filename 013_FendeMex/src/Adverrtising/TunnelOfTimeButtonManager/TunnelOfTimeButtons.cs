@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.GenericUI;
 using SEngine.Localization;
+using Localization = SEngine.Localization;
 
 namespace FendeMex.Adverrtising.TunnelOfTimeButtonManager
 {

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using SEngine;
+using Localization = SEngine.Localization;
 using SEngine.Input;
 
 namespace FendeMex.Network.Social.GameFriendViewer.SelectedFriendNames

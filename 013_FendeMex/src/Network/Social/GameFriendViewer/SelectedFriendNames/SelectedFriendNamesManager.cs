@@ -5,6 +5,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
+using Localization = SEngine.Localization;
 using SEngine.Text;
 
 namespace FendeMex.Network.Social.GameFriendViewer.SelectedFriendNames
