@@ -48,6 +48,18 @@ public class SEngineTests
     }
 
     [Fact]
+    public void NumberLerpCountsOnFromARestoredShownValueToItsTarget()
+    {
+        SEngine.Lerp.NumberLerp lerp = new SEngine.Lerp.NumberLerp();
+        lerp.SetBasicNumberAndTarget(100, 0.5f);
+        lerp.CurrentTransitioningValue = 40.5f;
+        for (int frame = 0; frame < 600 && !lerp.LerpComplete(); frame++)
+            lerp.UpdateNumberLerp(1 / 60f);
+
+        Assert.Equal(100f, lerp.CurrentTransitioningValue);
+    }
+
+    [Fact]
     public void ObfuscatedNumberGivesBackWhatWasSetAndSurvivesASave()
     {
         Random rnd = new Random(7);
