@@ -4,6 +4,7 @@ using FendeMex.Game;
 using FendeMex.Game.World.Data;
 using FendeMex.Game.World;
 using FendeMex.BeachBattle;
+using EnvironmentData = FendeMex.BeachBattle.EnvironmentData;
 
 namespace FendeMex.Game.World.Data
 {

@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using FendeMex.BeachBattle;
+using EnvironmentData = FendeMex.BeachBattle.EnvironmentData;
 
 namespace FendeMex.Game.World.Data
 {

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using FendeMex.Game.World.Data;
 using FendeMex.BeachBattle;
+using EnvironmentData = FendeMex.BeachBattle.EnvironmentData;
 using SEngine;
 using FendeMex.TownMenu;
 

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 
 using FendeMex.BeachBattle;
+using EnvironmentData = FendeMex.BeachBattle.EnvironmentData;
 
 namespace FendeMex.Game.World.Ocean
 {

@@ -5,6 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
 using FendeMex.BeachBattle;
+using EnvironmentData = FendeMex.BeachBattle.EnvironmentData;
 using FendeMex.Game.World.Data;
 using FendeMex.TownMenu;
 namespace FendeMex.Game.World.VillageLine
