@@ -26,4 +26,25 @@ namespace FendeMex
     {
         internal const int GlobalWorldBoss_Time_Ended = 2796;
     }
+
+    static class TextKeys
+    {
+        /// <summary>
+        /// Text ids of the weapons' names, in the order WeaponData.GetWeaponName asks for them.
+        /// </summary>
+        internal static class WeaponKeys
+        {
+            internal const int BattleAxe = 2797, Hammer = 2798, IronSword = 2799, Mace = 2800, MetalShield = 2801,
+                Scimitar = 2802, ShortBow = 2803, Spear = 2804, SteelSword = 2805, WoodenShield = 2806, LongBow = 2807,
+                Dagger = 2808, Zweihander = 2809, LeafSpear = 2810, Glaive = 2811, Atgeir = 2812, BlackAxe = 2813,
+                Skeggox = 2814, PurpleAxe = 2815, ButterflyAxe = 2816, TornadoAxe = 2817, ArrowSword = 2818,
+                SquareHiltSword = 2819, BlackWhiteSword = 2820, SilverBow = 2821, WoodenBow = 2822, DragonBow = 2823,
+                CrossGoldBow = 2824, RedShield = 2825, FrostShield = 2826, KiteShield = 2827, BlueMace = 2828,
+                Tenderiser = 2829, EV_RainbowSpear = 2830, EV_RubyShield = 2831, EV_BlueSpear = 2832,
+                EV_DarkHammer = 2833, EV_ForkSpear = 2834, EV_GreenHammer = 2835, EV_DinoAxe = 2836,
+                Gacha_GoldenLance = 2837, Gacha_AmethystBlade = 2838, Gacha_ObsidianReaver = 2839,
+                Gacha_SunstoneHammer = 2840, Pincer = 2841, EV_VirgosAxe = 2842, EV_CrystalIceBlade = 2843,
+                Gacha_WindRazor = 2844, Gacha_LegionGreatShield = 2845, Gacha_Thorns = 2846;
+        }
+    }
 }

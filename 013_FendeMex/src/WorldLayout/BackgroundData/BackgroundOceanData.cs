@@ -14,8 +14,8 @@ namespace FendeMex.WorldLayout.BackgroundData
         {
             switch (RouteSelectionManager.currentlyselectedRoute)
             {
-                // Only Route1 builds a table; this ocean layer runs calm from 58000 to 90000.
-                case Route.Route1:
+                // Only the single player route builds a table; this ocean layer runs calm from 58000 to 90000.
+                case Route.SinglePlayerGame:
                     if (Route01 == null)
                     {
                         var terrainlevel0isA01 = (int)Constants.TerrainMode.PathLevel0_A01;
@@ -27,7 +27,7 @@ namespace FendeMex.WorldLayout.BackgroundData
                     }
                     return Route01;
 
-                // Returns Route01 as it is, which stays null until Route1 has been selected once.
+                // Returns Route01 as it is, which stays null until the single player route has been selected once.
                 default:
                     return Route01;
             }
