@@ -9,6 +9,7 @@ using Microsoft.Xna.Framework.Input;
 using PixelCharacter.Costumes;
 using FendeMex.Audio;
 using SpringAdvert;
+using AdvertManager = SpringAdvert.AdvertManager_Android;
 using FendeMex.GenericUI;
 using PixelCharacter.Speech;
 
@@ -208,7 +209,7 @@ namespace FendeMex
 
             // A fetch starts only when no video ads are cached and no check is already running.
             // This prevents overlapping requests when this method runs more than once.
-            if (!AdvertManager.ThereAreVideoAdsToShow() 
+            if (!AdvertManager.ThereAreAdsToShow() 
                 && !AdvertManager.IsCheckingForAvailableAds())
             {
                 AdvertManager.FetchVideoAds();

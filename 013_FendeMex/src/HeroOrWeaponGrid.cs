@@ -79,7 +79,7 @@ namespace FendeMex
                     // Indexes beyond the player's hero list are treated as not owned.
                     if (travellingSalesmanScheduler.mbox.mbps[i].Index < player.herostatusinfo.herostatuses.Length)
                     {
-                        if (player.herostatusinfo.herostatuses[travellingSalesmanScheduler.mbox.mbps[i].Index].Getherocollectedstatus() != HeroStatusInfo.HEROCOLLECTEDSTATUS.NotCollected)
+                        if (player.herostatusinfo.herostatuses[travellingSalesmanScheduler.mbox.mbps[i].Index].Getherocollectedstatus() != HeroCollectedState.NeverBeenFound)
                         {
                             AlreadyHeld[i] = true;
                         }

@@ -56,7 +56,9 @@ namespace FendeMex
 
 
             int DecodedIndex = GetIDFromLootType(loottypetoset);
-            bool working = GhostBases[DecodedIndex].SetNewValue(NewValue);
+            GhostBases[DecodedIndex].SetNewValue(NewValue);
+            bool working = false;
+            GhostBases[DecodedIndex].GetvallidateValue(ref working);
 
             return working;
         }

@@ -1,4 +1,5 @@
 using SEngine;
+using FendeMex.Pets.InGame.PetDataStuff;
 using SEngine.Objects;
 using System;
 using System.Collections.Generic;

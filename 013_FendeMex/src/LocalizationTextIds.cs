@@ -24,7 +24,8 @@ namespace FendeMex
 
     static class Text
     {
-        internal const int GlobalWorldBoss_Time_Ended = 2796;
+        internal const int GlobalWorldBoss_Time_Ended = 2796,
+            settingsTextB1b_Dev_Message1 = 2847, settingsTextB1b_Dev_Message2 = 2848, settingsTextB1b_Dev_Message4 = 2849;
     }
 
     static class TextKeys

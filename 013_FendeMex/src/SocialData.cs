@@ -685,7 +685,7 @@ namespace FendeMex
             for (int i = 0; i < socials.Count; i++)
             {
                 Social_ID_Pair par = socials[i];
-                socialmanager.GetUser().socialpaircontainer.AddSocialType(par.socialsignintype, par.DisplayName, par.Social_UID, par.AccessToken, true, socialmanager.GetUser().Partylists, true);
+                socialmanager.GetUser().socialpaircontainer.AddSocialType(par.socialsignintype, par.DisplayName, par.Social_UID, par.AccessToken);
             }
         }
         #endregion

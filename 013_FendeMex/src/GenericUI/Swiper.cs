@@ -72,7 +72,7 @@ namespace FendeMex.GenericUI
 
         public void DrawSwiper(SpriteBatch pointspritebatch)
         {
-            this.WorldOffsetDraw(pointspritebatch, AssetContainer.UISheet, vLocation + new Vector2(0, lerper.Value), scale);
+            this.WorldOffsetDraw(pointspritebatch, AssetContainer.UISheet, vLocation + new Vector2(0, lerper.Value), scale, 0);
             swiperhand.DrawSwiperHand(pointspritebatch, vLocation + new Vector2(0, lerper.Value));
         }
     }
@@ -138,7 +138,7 @@ namespace FendeMex.GenericUI
 
         public void DrawSwiperHand(SpriteBatch pointspritebatch, Vector2 ParentLocation)
         {
-            WorldOffsetDraw(pointspritebatch, AssetContainer.UISheet, ParentLocation + LerpOffset, scale);
+            WorldOffsetDraw(pointspritebatch, AssetContainer.UISheet, ParentLocation + LerpOffset, scale, 0);
         }
     }
 

@@ -10,11 +10,11 @@ namespace FendeMex.GenericUI
         /// </summary>
         internal static void SetColoursForBar(ref UI_Bar uibar)
         {
-            uibar.SetUpColours(newDarkBackColour: new Vector3(0.1764706f, 0.1568627f, 0.1215686f),
-                    newWhiteBackColour: new Vector3(0.1960784f, 0.1764706f, 0.1372549f),
-                    DarkCol1: new Vector3(0.4823529f,0.3882353f,0.2941176f),
-                    LightCol1: new Vector3(0.5725490f, 0.4823529f, 0.3960784f), 
-                    SIN_Col: new Vector3(0.3882353f,0.3058824f,0.2235294f));
+            uibar.SetUpColours(new Vector3(0.1764706f, 0.1568627f, 0.1215686f),
+                    new Vector3(0.1960784f, 0.1764706f, 0.1372549f),
+                    new Vector3(0.4823529f,0.3882353f,0.2941176f),
+                    new Vector3(0.5725490f, 0.4823529f, 0.3960784f), 
+                    new Vector3(0.3882353f,0.3058824f,0.2235294f));
         }
     }
 }

@@ -145,7 +145,7 @@ namespace FendeMex.Utility
 
         private static void _DrawObjectInWorldOffsetSpace(SpriteBatch _targetSpriteBatch, Texture2D _targetSpriteSheet, GameObject _gameObj, Vector2 _scale, float _angle, float _alpha, Color _color)
         {
-            _gameObj.WorldOffsetDraw(_targetSpriteBatch, _targetSpriteSheet, m_gameObjForLineRenderer.vLocation, _scale, _angle, m_gameObjForLineRenderer.DrawRect, _alpha, _color);
+            _gameObj.WorldOffsetDraw(_targetSpriteBatch, _targetSpriteSheet, m_gameObjForLineRenderer.vLocation, _scale, _angle, false, m_gameObjForLineRenderer.DrawRect, _alpha, _color);
         }
 
         private static void _PrepareLineObject(Vector2 _startPos, Vector2 _endPos, ref GameObject _outObj, out Vector2 _outScale, out float _outAngle)

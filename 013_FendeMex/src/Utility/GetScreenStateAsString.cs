@@ -20,7 +20,7 @@ namespace FendeMex.Utility
         internal static string GetScreenStateToString(GameState gamestate)
         {
 
-            if (gamestate == GameState.SplashScreenSetUp || gamestate == GameState.SplashScreen)
+            if (gamestate == GameState.SplashSetUp || gamestate == GameState.SplashScreen)
             {
                 return "SplashSceen";
             }
