@@ -32,7 +32,7 @@ namespace FendeMex.Debug
 
         public VikingViewer()
         {
-            character = VikingCharacters.GetViking.GetRandomViking(vikingScale);
+            character = VikingCharacters.GetViking.GetRandomViking(vikingScale, false);
 
             // Cell origin sits half a character width plus the gap in from the left, and one
             // character height plus the gap down from the top.
@@ -64,7 +64,7 @@ namespace FendeMex.Debug
 
                 for (int i = 0; i < numOfCharsHorizontal; i++)
                 {
-                    fullGrid[x].Add(VikingCharacters.GetViking.GetRandomViking(vikingScale));
+                    fullGrid[x].Add(VikingCharacters.GetViking.GetRandomViking(vikingScale, false));
 
                     fullGrid[x][i].vLocation = fullGrid[x][i].TargetLocation =
                         new Vector2(firstTopLeftPosition.X + ((charWidth + horizontalSpaceBetweenCharacters) * i),

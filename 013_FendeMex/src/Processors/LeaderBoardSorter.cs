@@ -68,7 +68,7 @@ namespace FendeMex.Processors
                         {
                             if (_leaderboardentries[playerposition+ 1].Score < ThisDistanceScore)
                             {
-                                _leaderboardentries.SwapListElements(playerposition, playerposition + 1);
+                                UtilityFunction.SwapListElements(_leaderboardentries, playerposition, playerposition + 1);
                                 playerposition += 1;
 
                             }

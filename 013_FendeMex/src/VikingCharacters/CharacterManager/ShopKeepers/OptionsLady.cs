@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using PixelCharacter;
 using PixelCharacter.Speech;
 using FendeMex.TownMenu;
+using FendeMex.TownMenu.World;
 using FendeMex.TownMenu.Options.owls;
 using FendeMex.VikingCharacters.VillagePeople;
 using FendeMex.VikingCharacters.VillagePeople.Options;

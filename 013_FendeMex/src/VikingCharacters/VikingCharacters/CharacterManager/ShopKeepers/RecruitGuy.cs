@@ -31,7 +31,7 @@ namespace FendeMex.VikingCharacters.VikingCharacters.CharacterManager.ShopKeeper
 Game1.Rnd, SceneData.PixelScale, 150, 3.0f, false, 4, 0.08f, null);
             RecruitGuymanz.WillWorldOffsetDraw = true;
             // Starts at the town hub's screen origin. X and Y are then adjusted below.
-            RecruitGuymanz.vLocation = World.ScreenOriginData.GetScreenOriginForThisScreenType(MenuState.TownHub);
+            RecruitGuymanz.vLocation = TownMenu.World.ScreenOriginData.GetScreenOriginForThisScreenType(MenuState.TownHub);
 
             string firstLineOFTextForTextBoxAttachedToRecruitGuy = RecruitGuyIntroText.GetMainIntroText();
 
