@@ -572,7 +572,7 @@ namespace SEngine
         /// <param name="Location"></param>
         /// <param name="Scale"></param>
         /// <param name="DrawRotation"></param>
-        public virtual void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, float Scale, float DrawRotation)
+        public virtual void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, float Scale, float DrawRotation = 0)
         {
             Color MyColour = GetColour();
             WorldOffsetDraw(spritebatch, SpriteToDraw, Location, Scale, DrawRotation, DrawRect, fAlpha, MyColour, false);
@@ -586,7 +586,7 @@ namespace SEngine
         /// <param name="Location"></param>
         /// <param name="Scale"></param>
         /// <param name="DrawRotation"></param>
-        public virtual void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, Vector2 Scale, float DrawRotation)
+        public virtual void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, Vector2 Location, Vector2 Scale, float DrawRotation = 0)
         {
 
             Color MyColour = GetColour();
@@ -1129,7 +1129,7 @@ namespace SEngine
 
 
 
-        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool CheckCull, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
+        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool CheckCull = false, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
         {
             WorldOffsetDistanceDraw(spritebatch, SpriteToDraw, false, Vector2.Zero, CheckCull, UseZDepthForScale, XOnly, YOnly, ScaleMultiplier, OffsetInWorldSpaceX, OffsetInWorldSpaceY);
 

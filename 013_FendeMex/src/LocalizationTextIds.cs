@@ -27,3 +27,35 @@ namespace FendeMex
         internal const int GlobalWorldBoss_Time_Ended = 2796;
     }
 }
+
+namespace SEngine.Localization
+{
+    /// <summary>
+    /// Text ids of the mercenary screens' lines, numbered on from 2900 after the other added ids.
+    /// </summary>
+    static class ID
+    {
+        internal const int BlackHandOpenButton = 2900, BlackHand_ItemSetRareAppearHeroes = 2901, BlackHand_ItemSetRareAppearWeapons = 2902,
+            BlackHand_ItemSetUltraRareAppearHeroes = 2903, BlackHand_ItemSetUltraRareAppearWeapons = 2904,
+            BlackHand_ItemSetVeryRareAppearHeroes = 2905, BlackHand_ItemSetVeryRareAppearWeapons = 2906,
+            DaldaniaHeroFirstCleared = 2907, DaldaniaHeroOrWeaponFirstCleared = 2908, DaldaniaItemFirstCleared = 2909,
+            DaldaniaPotionFirstCleared = 2910, DaldaniaResourceFirstCleared = 2911, MercChant_BarrysFreeRun = 2912,
+            MercChant_DaldaniaDarkMercInfo = 2913, MercChant_DaldaniaInfo1 = 2914, MercChant_DaldaniaInfo2 = 2915,
+            MercChant_DaldaniaInfo3 = 2916, MercChant_DaldaniaInfo4 = 2917, MercChant_DaldaniaPitch1 = 2918,
+            MercChant_DaldaniaPitch2 = 2919, MercChant_DaldaniaPitch3 = 2920, MercChant_DaldaniaPitch4 = 2921,
+            MercChant_HaroldDarkMercInfo = 2922, MercChant_HaroldInfo1 = 2923, MercChant_HaroldInfo2 = 2924,
+            MercChant_HaroldInfo3 = 2925, MercChant_HaroldInfo4 = 2926, MercChant_HaroldPitch1 = 2927,
+            MercChant_HaroldPitch2 = 2928, MercChant_HaroldPitch3 = 2929, MercChant_RunItBack = 2930, MercChant_TapDark = 2931,
+            MercChant_TryItOut = 2932, PoitonName = 2933, ResourcesGacha = 2934, WeaponOrHero = 2935;
+    }
+
+    /// <summary>
+    /// English text of the sign-in screen's titles and icons, shown as is.
+    /// </summary>
+    static class EnglishMessages
+    {
+        internal const string Connect = "Connect", Connected = "Connected", Share = "Share", Friends = "Friends", ChangeName = "Change Name",
+            Leaderboards = "Leaderboards", ManageData = "Manage Data", FaceBook = "Facebook", FriendID = "Friend ID",
+            GoogleLogin = "Google Login", ManageFriend = "Manage Friend";
+    }
+}

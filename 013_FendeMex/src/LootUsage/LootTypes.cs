@@ -56,11 +56,11 @@ namespace FendeMex.LootUsage
 
 			switch (pvpdrop)
 			{
-				case FendeMex.PVPRaid.PVPDrop.Cloth: { drop = LootType.Cloth; break; }
-				case FendeMex.PVPRaid.PVPDrop.Nails: { drop = LootType.Nails; break; }
-				case FendeMex.PVPRaid.PVPDrop.Rope: { drop = LootType.Rope; break; }
-				case FendeMex.PVPRaid.PVPDrop.Wood: { drop = LootType.Wood; break; }
-				case FendeMex.PVPRaid.PVPDrop.Gold: { drop = LootType.Gold; break; }
+				case PVPDrop.Cloth: { drop = LootType.Cloth; break; }
+				case PVPDrop.Nails: { drop = LootType.Nails; break; }
+				case PVPDrop.Rope: { drop = LootType.Rope; break; }
+				case PVPDrop.Wood: { drop = LootType.Wood; break; }
+				case PVPDrop.Gold: { drop = LootType.Gold; break; }
 			}
 			return drop;
 		}

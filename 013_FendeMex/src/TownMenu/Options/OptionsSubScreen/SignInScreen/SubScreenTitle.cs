@@ -26,22 +26,22 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen
             switch (signinscreenstate)
             {
                 case SignInSCreenState.FaceBook:
-                    Text = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.FaceBook);
+                    Text = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.FaceBook);
                     break;
                 case SignInSCreenState.FriendCode:
-                    Text = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.FriendID);
+                    Text = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.FriendID);
                     break;
                 case SignInSCreenState.GPGS_GAmeCentre:
-                    Text = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.GoogleLogin);
+                    Text = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.GoogleLogin);
                     break;
                 case SignInSCreenState.ManageFriends:
-                    Text = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.ManageFriend);
+                    Text = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.ManageFriend);
                     break;
                 case SignInSCreenState.EditName:
-                    Text = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.ChangeName);
+                    Text = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.ChangeName);
                     break;
                 case SignInSCreenState.ManageData:
-                    Text = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.ManageData);
+                    Text = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.ManageData);
                     break;
 
             }

@@ -11,6 +11,7 @@ using SEngine;
 using FendeMex.Pets.InGame;
 using SEngine.Text;
 using Localization = SEngine.Localization;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.InfoTab
 {

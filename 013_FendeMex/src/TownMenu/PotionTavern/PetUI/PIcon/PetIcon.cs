@@ -12,6 +12,7 @@ using Microsoft.Xna.Framework.Input;
 using SEngine;
 using FendeMex.Pets.InGame;
 using SEngine.Text;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.PIcon
 {

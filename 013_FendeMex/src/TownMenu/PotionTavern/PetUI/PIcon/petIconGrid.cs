@@ -11,6 +11,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using FendeMex.Pets.InGame;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.TownMenu.PotionTavern.PetUI.PIcon
 {

@@ -28,49 +28,49 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenIcons
                 case SignInSCreenState.FaceBook:
                     if (IsSignedIn == true)
                     {
-                        SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Connected);
+                        SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Connected);
                     }
                     else
                     {
-                        SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Connect);
+                        SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Connect);
                     }
                     break;
                 case SignInSCreenState.GPGS_GAmeCentre:
 #if __ANDROID__
                     if (IsSignedIn == true)
                     {
-                        SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Connected);
+                        SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Connected);
                     }
                     else
                     {
-                        SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Connect);
+                        SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Connect);
                     }
 #elif __IOS__
                         if (IsSignedIn == true)
                     {
-                        SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Connected);
+                        SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Connected);
                     }
                     else
                     {
-                        SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Connect);
+                        SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Connect);
                     }
 #endif
 
                     break;
                 case SignInSCreenState.FriendCode:
-                    SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Share);
+                    SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Share);
                     break;
                 case SignInSCreenState.ManageFriends:
-                    SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Friends);
+                    SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Friends);
                     break;
                 case SignInSCreenState.EditName:
-                    SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.ChangeName);
+                    SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.ChangeName);
                     break;
                 case SignInSCreenState.Leaderboards:
-                    SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.Leaderboards);
+                    SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Leaderboards);
                     break;
                 case SignInSCreenState.ManageData:
-                    SignInStatus = SEngine.Localization.Localization.GetText(FendeMex.Localization.EnglishMessages.ManageData);
+                    SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.ManageData);
                     break;
 
             }

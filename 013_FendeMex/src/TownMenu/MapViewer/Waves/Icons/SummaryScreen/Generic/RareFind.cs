@@ -4,6 +4,7 @@ using FendeMex.Weapons;
 using SEngine;
 using FendeMex.GenericUI;
 using FendeMex.HeroInfo;
+using FendeMex.Pets.InGame.PetDataStuff;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
 {
