@@ -20,6 +20,7 @@ namespace FendeMex.GenericUI
 
         internal static Vector3 GreyTextColour = new Vector3(101,95,94)/255;
         internal static Vector3 GoldTextColour = new Vector3(186, 143, 67) / 255;
+        internal static Vector3 BlackTextColour = Vector3.Zero;
         /// <summary>
         /// The gold text colour at 70 percent brightness.
         /// </summary>

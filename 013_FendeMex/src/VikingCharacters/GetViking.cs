@@ -7,7 +7,7 @@ namespace FendeMex.VikingCharacters
         /// first and keeps its walk speed as the base for any special-look replacement. Every
         /// branch then gets the same final 4x walk-speed boost.
         /// </summary>
-        internal static PixelCharacter.Character GetRandomViking(float scale, bool useWorldOffsetDraw)
+        internal static PixelCharacter.Character GetRandomViking(float scale, bool useWorldOffsetDraw = true)
         {
             PixelCharacter.Character pc;
             if (GameFlags.IsCNY || GameFlags.IsCNYTwo)
@@ -124,7 +124,7 @@ Game1.Rnd, AssetContainer.m_VillagerCostumeData, AssetContainer.skeletonData, "r
         /// <summary>
         /// Uses the villager skeleton with ghost costumes. Speed is left as generated.
         /// </summary>
-        internal static PixelCharacter.Character GetFullyRandomisedGhost(float _Scale, bool _UseWorldOffsetDraw)
+        internal static PixelCharacter.Character GetFullyRandomisedGhost(float _Scale, bool _UseWorldOffsetDraw = true)
         {
             PixelCharacter.Character VillagerCharacter;
 

@@ -193,7 +193,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
                 // restore it. The count then starts from the displayed number instead of snapping.
                 // The same save, reset and restore order is used for every animated number below,
                 // and swapping the steps would make the number jump.
-                float currentNumber = numberLerperForCapacityAmount.CurrentTransitioningValue;
+                int currentNumber = numberLerperForCapacityAmount.CurrentTransitioningValue;
                 numberLerperForCapacityAmount.SetBasicNumberAndTarget(info.currentCapacity, 0.5f);
                 numberLerperForCapacityAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForCapacityAmount.SetNewValue(info.currentCapacity);
@@ -283,7 +283,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
 
             if (_useNumberLerper)
             {
-                float currentNumber = numberLerperForAtRiskAmount.CurrentTransitioningValue;
+                int currentNumber = numberLerperForAtRiskAmount.CurrentTransitioningValue;
                 numberLerperForAtRiskAmount.SetBasicNumberAndTarget(numberAtRisk, 0.5f);
                 numberLerperForAtRiskAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForAtRiskAmount.SetNewValue(numberAtRisk);
@@ -305,7 +305,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
 
             if (_useNumberLerper)
             {
-                float currentNumber = numberLerperForUpgradeCostAmount.CurrentTransitioningValue;
+                int currentNumber = numberLerperForUpgradeCostAmount.CurrentTransitioningValue;
                 numberLerperForUpgradeCostAmount.SetBasicNumberAndTarget(info.upgradeCost, 0.5f);
                 numberLerperForUpgradeCostAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForUpgradeCostAmount.SetNewValue(info.upgradeCost);
@@ -377,7 +377,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
 
             if (_useNumberLerper)
             {
-                float currentNumber = numberLerperForSafeAmount.CurrentTransitioningValue;
+                int currentNumber = numberLerperForSafeAmount.CurrentTransitioningValue;
                 numberLerperForSafeAmount.SetBasicNumberAndTarget(numberSafe, 0.5f);
                 numberLerperForSafeAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForSafeAmount.SetNewValue(numberSafe);

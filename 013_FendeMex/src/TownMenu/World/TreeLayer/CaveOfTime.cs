@@ -9,6 +9,7 @@ using FendeMex.VikingCharacters.CharacterManager.Hero;
 using SEngine;
 using SEngine.Input;
 using SpringAdvert;
+using AdvertManager = SpringAdvert.AdvertManager_Android;
 
 namespace FendeMex.TownMenu.World.TreeLayer
 {

@@ -7,6 +7,7 @@ using FendeMex.TownMenu;
 using FendeMex.TownMenu.Options.owls;
 using FendeMex.VikingCharacters.VillagePeople;
 using FendeMex.VikingCharacters.VillagePeople.Options;
+using FendeMex.TownMenu.World;
 
 namespace FendeMex.VikingCharacters.CharacterManager.ShopKeepers
 {

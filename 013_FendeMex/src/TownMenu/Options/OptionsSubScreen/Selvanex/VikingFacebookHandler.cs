@@ -5,6 +5,7 @@ using BrasaVel;
 using BrasaVel.Facebook;
 using FendeMex.MessageDisplaySystem;
 using FendeMex.Network.Messages.MessageTypes;
+using BrasaVel.User;
 
 
 namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex

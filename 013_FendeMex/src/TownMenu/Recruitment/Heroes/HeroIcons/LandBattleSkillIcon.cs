@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 using FendeMex.HeroInfo;
+using HeroSpecials = FendeMex.HeroInfo.HeroSpecials;
 
 namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 {

@@ -8,6 +8,7 @@ using FendeMex.VikingCharacters.VillagePeople;
 using FendeMex.VikingCharacters.VillagePeople.RecruitGuy;
 using FendeMex.TownMenu;
 using FendeMex.TutorialSystem.TownMenuTutorial;
+using World = FendeMex.TownMenu.World;
 
 namespace FendeMex.VikingCharacters.VikingCharacters.CharacterManager.ShopKeepers
 {   //---------------------------------------------------------------------------

@@ -6,6 +6,7 @@ using FendeMex.Gashapon.HeroGacha;
 using FendeMex.Weapons;
 using FendeMex.HeroInfo;
 using FendeMex.Pets.InGame;
+using HeroGacha = FendeMex.Gashapon.HeroGacha;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
 {

@@ -5,6 +5,7 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Localization = SEngine.Localization;
+using FendeMex.GenericUI;
 
 namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.LandS
 {
