@@ -7,6 +7,7 @@ using PixelCharacter.Speech;
 using SEngine;
 using SEngine.Localization;
 using FendeMex.Game.Tutorial;
+using Game1 = FendeMex.Game1;
 
 internal class LootVaultTutorialManager
 {

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
+using Game1 = FendeMex.Game1;
 
 /// <summary>
 /// A semi-transparent black box, 550 by 60, holding two lines of explanation text.

@@ -77,7 +77,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.AdviceTip
                 {
                     // First hint only for a lone Viking with fewer than 2 hero slots; otherwise a
                     // hint only when no hero quarters upgrade is bought.
-                    if(player.herostatusinfo.HeroesForLandBattles.Count==1 && player.herostatusinfo.HeroesForLandBattles[0]==(int)HEROTYPE.VIKING && player.siegetowerstatus.GetNumberOfHeroesThatCanBeDeployed()<2)
+                    if(player.herostatusinfo.HeroesForLandBattles.Count==1 && player.herostatusinfo.HeroesForLandBattles[0]==(int)HEROTYPE.EricBloodaxe && player.siegetowerstatus.GetNumberOfHeroesThatCanBeDeployed()<2)
                     {
                         List<string> TT = new List<string>();
                         TT.Add("YOU JUST LOST A LAND BATTLE! MODIFY YOUR ARMY IN THE SIEGE TOWER!");

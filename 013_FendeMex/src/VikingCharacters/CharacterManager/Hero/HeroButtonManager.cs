@@ -156,7 +156,7 @@ namespace FendeMex.VikingCharacters.CharacterManager.Hero
 			//BLOCK BUTTONS WHILE THE SECOND HERO IS COLLECTED BUT NOT YET EQUIPPED
             else if(player.stats.IsNewTutorialShown(NEWTUTORIALS.Town_IntroduceDaldania) &&
 			!player.stats.IsNewTutorialShown(NEWTUTORIALS.Town_EquipHeroSewyn) &&
-			player.herostatusinfo.herostatuses[1].Getherocollectedstatus() != HeroStatus.None )
+			player.herostatusinfo.herostatuses[1].Getherocollectedstatus() != HeroCollectedState.NeverBeenFound )
 			{
 				GameFlags.SetBlockDialogueButtons(true);
 			}
