@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using PixelCharacter;
 using FendeMex.VikingCharacters.CharacterManager;
-using FendeMex.Game.WaterSplashSystem;
 using SEngine;
 using SEngine.Input;
 using SEngine.Text;
