@@ -53,7 +53,7 @@ namespace FendeMex.GenericUI
                 // Any alignment value other than these two draws nothing, but the line position
                 // still advances.
                 if (alignment == ALIGNMENT.CENTER)
-                    TextFunctions.DrawJustifiedText(s, SceneData.PixelScale, drawPos, CommonData.FrameTextColor, 1.0f, CommonData.FrameTextFont, pointspritebatch, dropShadow:false);
+                    TextFunctions.DrawJustifiedText(s, SceneData.PixelScale, drawPos, CommonData.FrameTextColor, 1.0f, CommonData.FrameTextFont, pointspritebatch, DropShadow:false);
                 else if (alignment == ALIGNMENT.LEFT)
                     TextFunctions.DrawTextWithDropShadow(s, SceneData.PixelScale, drawPos, CommonData.FrameTextColor, 1.0f, CommonData.FrameTextFont, pointspritebatch, dropShadow: false);
 

@@ -80,7 +80,7 @@ internal class LootVaultTutorialManager
 			MenuPositionHandler.BlockMenuDrag = true;
 			if (_player.player.touchinput.MultiTouchTapArray[0].X > 0f)
 			{
-				_player.player.touchinput.EmptyTouchInput(BlockState: true);
+				_player.player.touchinput.EmptyTouchInput(AlsoClearHeldTouches: true);
 				if (!this.Exiting)
 				{
 					if (this.valkyrieForLootVault != null)
@@ -143,7 +143,7 @@ internal class LootVaultTutorialManager
 				this.IsActive = false;
 				MenuPositionHandler.BlockMenuDrag = false;
 			}
-			_player.player.touchinput.EmptyTouchInput(BlockState: true);
+			_player.player.touchinput.EmptyTouchInput(AlsoClearHeldTouches: true);
 		}
 	}
 

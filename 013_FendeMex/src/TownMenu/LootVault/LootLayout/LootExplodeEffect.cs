@@ -14,7 +14,7 @@ internal class LootExplodeEffect : AnimatedGameObject
 		this.bActive = false;
 		this.scale = SceneData.PixelScale * 1.5f;
 		Rectangle strip = new Rectangle(801, 151, 19, 22);
-		base.SetUpAnimation(strip, 4, isLooping: false, 0.1f, 0.2f, Game1.Rnd);
+		base.SetUpAnimation(strip, 4, StartOnRandomFrame: false, 0.1f, 0.2f, Game1.Rnd);
 		base.SetDrawOriginToCentre();
 	}
 
@@ -25,12 +25,12 @@ internal class LootExplodeEffect : AnimatedGameObject
 		{
 			// Fires only when the spawn succeeds, so spawns that are refused do not shake the
 			// camera.
-			CameraShake.BeginCameraShake(Game1.Rnd, 0.2f, 0.4f, USE_SMALLSHAKE: true, MoveByCentre: true, 1.3f);
+			CameraShake.BeginCameraShake(Game1.Rnd, 0.2f, 0.4f, X: true, Y: true, 1.3f);
 			this.vLocation = Position;
 			this.bActive = true;
 			result = true;
 			// Spawned explosions play at twice the frame rate set in the constructor.
-			base.SetUpAnimation(new Rectangle(801, 151, 19, 22), 4, isLooping: false, 0.05f, 0.1f, Game1.Rnd);
+			base.SetUpAnimation(new Rectangle(801, 151, 19, 22), 4, StartOnRandomFrame: false, 0.05f, 0.1f, Game1.Rnd);
 			base.SetZDepth(_ZDepth);
 			base.SetDrawOriginToCentre();
 			this.PlayOnlyOnce = true;
@@ -55,7 +55,7 @@ internal class LootExplodeEffect : AnimatedGameObject
 	{
 		if (this.bActive)
 		{
-			base.WorldOffsetDistanceDraw(pointspritebatch, AssetContainer.SpriteSheet2, flipX: false, flipY: false, ignoreDepth: false, isShadow: false, 1f, 0f, 0f);
+			base.WorldOffsetDistanceDraw(pointspritebatch, AssetContainer.SpriteSheet2, CheckCull: false, UseZDepthForScale: false, XOnly: false, YOnly: false, 1f, 0f, 0f);
 		}
 	}
 }

@@ -60,7 +60,7 @@ internal class PhoenixBarManager
 		bool result = false;
 		IsAutoDefender = false;
 		int unvallidatedValue = player.petinventory.PhoenixCharge.GetUnvallidatedValue();
-		if (player.trophy_andworldprogress.GetHighestTownIndexEvereReached(withGold: false, out var HighestIndex) < 5 && RouteSelectionManager.currentlyselectedRoute == Route.SinglePlayerGame)
+		if (player.trophy_andworldprogress.GetHighestTownIndexEvereReached(getHighestTownFromAnyWaveForRelicDisplay: false, out var HighestIndex) < 5 && RouteSelectionManager.currentlyselectedRoute == Route.SinglePlayerGame)
 		{
 			result = true;
 			IsAutoDefender = true;
@@ -88,12 +88,12 @@ internal class PhoenixBarManager
 				{
 					// With the panel open its tap area is wider, 600 by 80, than the bar's 180 by
 					// 70, so a tap anywhere on the panel closes it.
-					if (MathStuff.CheckPointCollision(UseOffsetForTouch: true, this.Pos + Offset, 1f, 600f, 80f * Sengine.ScreenRatioUpwardsMultiplier.Y, player.player.touchinput.MultiTouchTapArray[0]))
+					if (MathStuff.CheckPointCollision(CollisionFromCentre: true, this.Pos + Offset, 1f, 600f, 80f * Sengine.ScreenRatioUpwardsMultiplier.Y, player.player.touchinput.MultiTouchTapArray[0]))
 					{
 						this.textfram.bActive = !this.textfram.bActive;
 					}
 				}
-				else if (MathStuff.CheckPointCollision(UseOffsetForTouch: true, this.Pos + Offset, 1f, 180f, 70f * Sengine.ScreenRatioUpwardsMultiplier.Y, player.player.touchinput.MultiTouchTapArray[0]))
+				else if (MathStuff.CheckPointCollision(CollisionFromCentre: true, this.Pos + Offset, 1f, 180f, 70f * Sengine.ScreenRatioUpwardsMultiplier.Y, player.player.touchinput.MultiTouchTapArray[0]))
 				{
 					this.textfram.bActive = !this.textfram.bActive;
 				}
