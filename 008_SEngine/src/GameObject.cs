@@ -1135,7 +1135,7 @@ namespace SEngine
 
         }
 
-        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool UseVectorScale, Vector2 VScale, bool CheckCull, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
+        public void WorldOffsetDistanceDraw(SpriteBatch spritebatch, Texture2D SpriteToDraw, bool UseVectorScale, Vector2 VScale, bool CheckCull = false, bool UseZDepthForScale = false, bool XOnly = false, bool YOnly = false, float ScaleMultiplier = 1, float OffsetInWorldSpaceX = 0, float OffsetInWorldSpaceY = 0)
         {
             WorldOffsetDistanceDraw(spritebatch, SpriteToDraw, UseVectorScale, VScale, CheckCull, vLocation, UseZDepthForScale, XOnly, YOnly, ScaleMultiplier, OffsetInWorldSpaceX, OffsetInWorldSpaceY);
         }
