@@ -49,7 +49,7 @@ namespace BrasaVel.Facebook
                         signinstate = SocialSignInStateAndeErrors.SigninInFailed;
                         return;
                     }
-                    userinfo = new FacebookUser() { name = user.name, id = user.id, accessToken = user.accessToken };
+                    userinfo = new FacebookUser() { name = user.name, id = user.id, accessToken = user.accessToken, firstName = user.firstName, middleName = user.middleName, lastName = user.lastName };
                     userfriends = new List<FacebookUser>();
                     signinstate = SocialSignInStateAndeErrors.SignInSuccess;
                 });

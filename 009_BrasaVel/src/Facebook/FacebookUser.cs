@@ -8,5 +8,6 @@ namespace BrasaVel.Facebook
         public string name;
         public string id;
         public string accessToken;
+        public string firstName, middleName, lastName;
     }
 }

@@ -2,6 +2,7 @@ using System;
 
 using Microsoft.Xna.Framework;
 
+using FendeMex.Network;
 using FendeMex.Network.CloudSave;
 using Spring.Comms;
 using Spring.Comms.Errors;

@@ -7,6 +7,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using System.Collections.Generic;
 using Spring.Comms;
+using FendeMex.Network;
 using FendeMex.Network.PVP;
 #if PIX_ANDROID
 using Com.Belvolia.Vikings_pixwrapper;

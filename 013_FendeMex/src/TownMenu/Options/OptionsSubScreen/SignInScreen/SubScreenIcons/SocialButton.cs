@@ -74,7 +74,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenIcons
                 gcIcon.scale = 3;
 
                 // Converts the old social type enum to SocialType for the UID lookup.
-                var t = SocialManager_SocialType_Deprecate.GoogleGameCenter.GetSocialManager_SocialType_DeprecateToSocialType();
+                var t = SocialPair.GetSocialManager_SocialType_DeprecateToSocialType(SocialManager_SocialType_Deprecate.GoogleGameCenter);
                 player.socialData.GetThisUID(t, out IsSignedIn);
 
                 if (IsSignedIn == false)
