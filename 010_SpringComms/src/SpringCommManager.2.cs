@@ -66,11 +66,7 @@ namespace Spring.Comms
         FACEBOOK = Facebook, FaceBook = Facebook, UIDFacebook = Facebook, SELVANEX_ID = Selvanex, SELVANEX = Selvanex,
         GooglePlay = Google, GOOGLE = Google, GOOGLE_PLAY = Google, APPLE = IOS, GAME_CENTER = IOS,
         PHONE_NUMBER = PhoneNumber, EMAIL = EmailAddress, GHOST_ID_LINKING_FRIEND_CODE = FriendCode, NONE_SET_UP = None, Undefined = None,
-<<<<<<< HEAD
-        Spring = Vikings_UID, Local = Vikings_UID, Playfab = Vikings_UID, SelvanexFriendCode = FriendCode
-=======
         Spring = Vikings_UID, Welritro = Vikings_UID, SmallWorldNetwork = Vikings_UID, TLV = Vikings_UID, Playfab = Vikings_UID, Local = Vikings_UID,
         USER_CODE = FriendCode, SelvanexFriendCode = FriendCode
->>>>>>> refs/heads/fixsocial
     }
 }
