@@ -133,11 +133,11 @@ namespace FendeMex.Game
             this.newwavedisplaymessage = new NewWave.NewWaveTransitionManager();
             if (TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute == TownMenu.RoutePicker.Route.WorldBoss)
             {
-                Audio.MusicManager.playsong(Audio.SongTitle.Event, ref Game1.MusicMngr);
+                Audio.MusicManager.playsong(Audio.SongTitle.Event, ref Game1.MusicMngr, true);
             }
             else
             {
-                Audio.MusicManager.playsong(Audio.SongTitle.RandomBattleMusic, ref Game1.MusicMngr);
+                Audio.MusicManager.playsong(Audio.SongTitle.RandomBattleMusic, ref Game1.MusicMngr, true);
             }
 
 
@@ -289,7 +289,7 @@ namespace FendeMex.Game
 
                     // Player projectiles and particles keep updating even while town selection is
                     // forced.
-                    bool TestAttackHit2 = Playerprojectilemanager.UpdateProjectileManager(DeltaTime , this.ingameboatmanager.ingameboatpositioncontroller.boat.BoatPosition, enemyattackmanager.projectiles, enemyattackmanager.explosionmanager , player);
+                    Playerprojectilemanager.UpdateProjectileManager(DeltaTime , this.ingameboatmanager.ingameboatpositioncontroller.boat.BoatPosition, enemyattackmanager.projectiles, enemyattackmanager.explosionmanager , player);
 
                     ParticleSystems.ParticleSystemControllerManager.Singleton.UpdateParticleSystemControllerManager(DeltaTime);
                     ParticleSystems.CharacterWaterSplashManager.GetInstance().UpdateCharacterWaterSplashManager(DeltaTime);

@@ -63,7 +63,7 @@ namespace FendeMex.Game.SocialGameStatus
                 {
                     // A cancelled picker and a failed picker both lead to the same cancellation
                     // message, and the list is left alone.
-                    if (VikingFacebookHandler.exitcode == OldSocial.Facebook.FRIEND_PICKER_EXIT_CODE.CANCELED || VikingFacebookHandler.exitcode == OldSocial.Facebook.FRIEND_PICKER_EXIT_CODE.ERROR)
+                    if (VikingFacebookHandler.exitcode == FRIEND_PICKER_EXIT_CODE.CANCELLED || VikingFacebookHandler.exitcode == FRIEND_PICKER_EXIT_CODE.ERROR)
                     {
                         // the cancle case
                         messagehandler = new VikingFriendIDRequestMessageHandler("Friend selection was cancelled, your friends list is unaffected!","cancelled");

@@ -3,6 +3,7 @@ namespace FendeMex.Game.RowBar.Chain
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
     using SEngine;
+    using FendeMex.TownMenu;
 
     /// <summary>
     /// One of the three combo-chain icons along the top of the screen. Each is spaced 60 units

@@ -6,6 +6,7 @@ using FendeMex.Game.RowBar.Balancing;
 using SEngine;
 using FendeMex.Game.AttackButton;
 using FendeMex.LandBattles.BattleBar;
+using BattleBarIcons = FendeMex.LandBattles.BattleBar.BattleBarIcons;
 using SEngine.Objects;
 using FendeMex.Audio;
 

@@ -82,7 +82,7 @@ namespace FendeMex.Game.RowBar.DrawableBar
                         if (touchinput.MultiTouchTapArray[0].X >= 0)
                         {
 
-                            if (FlagSettings.BlockNewLandBattleModifierBubbles)
+                            if (FendeMex.FlagSettings.BlockNewLandBattleModifierBubbles)
                             {
                                 Untouch = true;
                             }

@@ -89,5 +89,6 @@ namespace FendeMex.Game.World.Data
 		 Scotland23,
 		 Scotland24,
 		 Scotland25,
+		 Tutorial,
     }
 }

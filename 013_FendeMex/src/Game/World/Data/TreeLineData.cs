@@ -21,7 +21,7 @@ namespace FendeMex.Game.World.Data
         /// returns the Rectangle to be pulled off of the sprite sheet.
         /// </summary>
         internal static Rectangle GetTreeLineRectangle(TreeLineType treelinetype,
-            ref EnvironmentData.TEXTUREToDrawWith texturetouse)
+            out EnvironmentData.TEXTUREToDrawWith texturetouse)
         {
             // The texture is reset here on every call, so any value the caller passed in is always
             // overwritten; a case that leaves the texture alone draws from Tex_VikingIslands.

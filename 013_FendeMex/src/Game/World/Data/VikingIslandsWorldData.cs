@@ -11,7 +11,7 @@ namespace FendeMex.Game.World.Data
         /// ref argument. Every sky region is one pixel wide and 512 tall, so the caller must
         /// stretch it horizontally to fill the background.
         /// </summary>
-        internal static Rectangle GetSkyRectangle(GameSkyType skytype, ref EnvironmentData.TEXTUREToDrawWith texturetouse)
+        internal static Rectangle GetSkyRectangle(GameSkyType skytype, out EnvironmentData.TEXTUREToDrawWith texturetouse)
         {
             // The sheet is reset here first so that a previous value in the caller's variable
             // never survives; cases that use another sheet overwrite it.

@@ -24,7 +24,7 @@ namespace FendeMex.Game.World.Data
         /// The texture is returned through the ref parameter, so callers must draw with that sheet;
         /// a rectangle is meaningless on any other sheet.
         /// </summary>
-        internal static Rectangle GetVillageLineRectangle(VillageLineType Villagelinetype,ref TEXTUREToDrawWith texturetouse)
+        internal static Rectangle GetVillageLineRectangle(VillageLineType Villagelinetype,out TEXTUREToDrawWith texturetouse)
         {
             // Defaults to the first island sheet so that cases which never set a texture, and
             // unknown types, still draw from a defined sheet.

@@ -86,7 +86,7 @@ namespace FendeMex.Game.World.Town
                 }
                 else if(buildingdata.townstructure == TownStructure.Fence||
 			            buildingdata.townstructure == TownStructure.Lighthouse||
-			            buildingdata.townstructure == TownStructure.Smallhouse||
+			            buildingdata.townstructure == TownStructure.Smallbrownhouse||
 			            buildingdata.townstructure == TownStructure.Bush01||
 			            buildingdata.townstructure == TownStructure.Tower01||
 			            buildingdata.townstructure == TownStructure.Brownwatermill||

@@ -68,7 +68,7 @@ namespace FendeMex.Game.GameBoat.BoatArmy.Behavior
             for (int i = 0; i < trail.Count; i++)
             {
                 float a = 1f - (i + 1) / (float)(TrailLength + 1);
-                pointspritebatch.Draw(Game1.WHitePixelRect, trail[i], null, START_TRAIL_COLOR * a, 0, Vector2.Zero, 3f * a + 1f, SpriteEffects.None, 0);
+                pointspritebatch.Draw(AssetContainer.SpriteSheet, trail[i], Game1.WHitePixelRect, START_TRAIL_COLOR * a, 0, Vector2.Zero, 3f * a + 1f, SpriteEffects.None, 0);
             }
             character.DrawCharacter(pointspritebatch, texture, Vector2.Zero, false);
         }

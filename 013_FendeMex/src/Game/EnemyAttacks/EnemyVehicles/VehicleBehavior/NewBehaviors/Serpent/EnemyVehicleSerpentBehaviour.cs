@@ -89,7 +89,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.
 			{
 				this.m_ParentReference.m_vehicleStates = new List<EnemyVehicleState>();
 			}
-			this.m_ShootFromDistance = new ShootFromDistance(_BoatManager, ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_FAR, this.m_Base, 5, 2f, new Vector2(80f, 0f), new Vector2(30f, -150f), SerpentData.m_RiseFarAnimation.ToArray<Texture2D>());
+			this.m_ShootFromDistance = new ShootFromDistance(_BoatManager, ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_FAR, this.m_Base, 5, 2f, new Vector2(80f, 0f), new Vector2(30f, -150f), SerpentData.m_RiseFarAnimation.ToArray());
 			this.m_ShootFromDistance.PauseOnFrame(6);
 			this.m_ParentReference.m_vehicleStates.Add(this.m_ShootFromDistance);
 			// The pivot is the bottom centre of the draw rect. For example, a 370x342 rect gives
@@ -101,12 +101,12 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.
 			// Targetability turns on when the index reaches 2 (swim up). No off index is set here,
 			// so it stays on for the rest of the cycle.
 			this.SetTargetable(2);
-			this.m_RiseWithAnimation = new RiseFromSeaWithAnimation(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_RISE, this.m_Base, true, 2f, SerpentData.m_RiseAnimation.ToArray<Texture2D>());
+			this.m_RiseWithAnimation = new RiseFromSeaWithAnimation(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_RISE, this.m_Base, true, 2f, SerpentData.m_RiseAnimation.ToArray());
 			this.m_ParentReference.m_vehicleStates.Add(this.m_RiseWithAnimation);
 			// Only the first melee (index 3) gets the distance-based lerp. Later melee entries
 			// reuse the same object, so whatever lerp was set last carries over to them.
 			this.MeleeLerpAtIndex(3);
-			this.m_MeleeCharge = new MeleeChargeAtSpecificFrame(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_MELEE, 4, 6, this.m_Base, true, 2f, 0f, SerpentData.m_AttackAnimation.ToArray<Texture2D>());
+			this.m_MeleeCharge = new MeleeChargeAtSpecificFrame(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_MELEE, 4, 6, this.m_Base, true, 2f, 0f, SerpentData.m_AttackAnimation.ToArray());
 			this.m_ParentReference.m_vehicleStates.Add(this.m_MeleeCharge);
 			this.SetTargetable(4);
 			this.m_SinkWithSlice = new SinkIntoSeaWithSlicing(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT, 0, this.m_Base, true, new Vector2(185f, 171f), SerpentData.m_RiseFarAnimation[1], 2f, false);
@@ -120,7 +120,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.
 			this.m_ParentReference.m_vehicleStates.Add(this.m_RiseWithAnimation);
 			this.m_ParentReference.m_vehicleStates.Add(this.m_MeleeCharge);
 			this.m_ParentReference.m_vehicleStates.Add(this.m_SinkWithSlice);
-			this.m_SinkDeathAnimation = new SinkIntoSeaWithAnimation(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_DEATH, this.m_ParentReference, this.m_Base, false, 0f, SerpentData.m_DeathAnimation.ToArray<Texture2D>());
+			this.m_SinkDeathAnimation = new SinkIntoSeaWithAnimation(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT_DEATH, this.m_ParentReference, this.m_Base, false, 0f, SerpentData.m_DeathAnimation.ToArray());
 			this.m_ParentReference.DyingState = new List<EnemyVehicleState>();
 			this.m_ParentReference.DyingState.Add(this.m_SinkDeathAnimation);
 			// The monster starts under the sea and not targetable. Health is fixed at 10.
