@@ -17,7 +17,8 @@ namespace FendeMex.ExplodingFrontParticles
             WOOD,
             CLOTH,
             NAILS,
-            ROPE
+            ROPE,
+            WATER_TRAIL
 
         }
         public class RectTextureData
@@ -50,6 +51,7 @@ namespace FendeMex.ExplodingFrontParticles
             dd.Add(SPRITE.CLOTH, new RectTextureData(IconData.GetRectange(IconData.SPRITE.CLOTH_SMALL), AssetContainer.UISheet, 1, 1f));
           dd.Add(SPRITE.NAILS, new RectTextureData(IconData.GetRectange(IconData.SPRITE.NAIL_SMALL), AssetContainer.UISheet, 1, 1f));
             dd.Add(SPRITE.ROPE, new RectTextureData(IconData.GetRectange(IconData.SPRITE.ROPE_SMALL), AssetContainer.UISheet, 1, 1f));
+            dd.Add(SPRITE.WATER_TRAIL, new RectTextureData(Game1.WHitePixelRect, AssetContainer.SpriteSheet, 1, 1f));
 
 
             dDrawData = dd;

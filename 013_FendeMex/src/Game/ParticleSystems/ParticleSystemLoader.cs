@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using FendeMex.GenericUI;
 using FendeMex.TownMenu;
+using FendeMex.ExplodingFrontParticles;
 
 namespace FendeMex.Game.ParticleSystems
 {
@@ -169,7 +170,7 @@ namespace FendeMex.Game.ParticleSystems
 
         public WaterTrailParticle(float _scale = 35f)
 		{
-			DrawRect = ParticleData.GetRectangle(ParticleData.SPRITE.WATER_TRAIL);
+			DrawRect = ParticleData.GetRectange(ParticleData.SPRITE.WATER_TRAIL);
 			// Origin at the bottom-right corner of the sprite, so the particle extends up and left
 			// of its spawn point.
 			DrawOrigin.X = DrawRect.Width;
