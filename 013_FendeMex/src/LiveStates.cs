@@ -291,7 +291,7 @@ namespace FendeMex
                 for (int i = 0; i < player.friendslist.friends.Count; i++)
                 {
                     bool foundit;
-                    string UID = player.friendslist.friends[i].GetThisUID(Spring.Comms.SocialType.Spring, out foundit);
+                    string UID = player.friendslist.friends[i].GetThisUID(Spring.Comms.SocialType.Vikings_UID, out foundit);
 
 
                     if (foundit)
