@@ -57,6 +57,7 @@ namespace FendeMex
         internal static SpringFont GameFont;
         internal static SpringFont PixelFont;
         internal static SpringFont RevisedPixelFont;
+        internal static float Transition_Speed = 1f;
         internal static SpringFont OutlinedFont;
 
         /// <summary>

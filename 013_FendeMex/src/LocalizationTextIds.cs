@@ -28,6 +28,11 @@ namespace FendeMex
             settingsTextB1b_Dev_Message1 = 2847, settingsTextB1b_Dev_Message2 = 2848, settingsTextB1b_Dev_Message4 = 2849;
     }
 
+    static class LocalizedTextEntries
+    {
+        internal const int WaveXTitle = 2936;
+    }
+
     static class TextKeys
     {
         /// <summary>

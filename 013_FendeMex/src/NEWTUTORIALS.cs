@@ -31,6 +31,7 @@ namespace FendeMex
         LandBattleSkill_RevealedSpeedUp,
         LandBattleSkill_RevealedShield,
         PreparedForFirstIntroForLandBattleChains,
+        Shown_Daily,
         Count,
         /// <summary>
         /// None comes after Count, so it is outside any range sized by Count.

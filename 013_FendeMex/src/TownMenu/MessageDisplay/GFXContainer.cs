@@ -63,7 +63,7 @@ namespace FendeMex.TownMenu.MessageDisplay
                         player.stats.PVPIsUnlocked = true;
 
                         PlayerBoatData pbd = player.GetMostRecentlySelectedBoatData();
-                        if (pbd.ThisBoatType == Entities.Boat.BOATYPE.RAIDING)
+                        if (pbd.ThisBoatType == FendeMex.Boats.BoatType.BasicStartingBoat)
                         {
                             if (pbd.SeatsBuilt < 2)
                                 (message as Message_PVPGameResult).WasVictory = true;

@@ -221,7 +221,7 @@ namespace FendeMex.TownMenu.ShortCuts
 
             if (!player.checkInSystem.HasClaimedDailyToday)
             {
-                if (player.stats.NEWTUTORIALS_Shown[(int)TUTORIALTYPE.Shown_Daily])
+                if (player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.Shown_Daily])
                 {
                     DailyCheckIn = true;
                 }

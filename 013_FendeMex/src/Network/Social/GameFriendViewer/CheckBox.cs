@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using FendeMex.TownMenu.Recruitment.Heroes;
+using HeroIcons = FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
 
 namespace FendeMex.Network.Social.GameFriendViewer
 {

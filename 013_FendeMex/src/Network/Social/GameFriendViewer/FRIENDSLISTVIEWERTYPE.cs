@@ -6,7 +6,7 @@ namespace FendeMex.Network.Social.GameFriendViewer
     enum FRIENDSLISTVIEWERTYPE
     {
         SelectOnUserForBattle ,
-        SelectPeopleToSendMessageTo_ForPartySelect, SelectNemesis, None
+        SelectPeopleToSendMessageTo_ForPartySelect, SelectNemesis, None, SelectFriendFromMakeClan
     }
     enum FriendEntryBoxType
     {

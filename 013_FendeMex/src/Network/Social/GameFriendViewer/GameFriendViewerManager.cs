@@ -11,6 +11,7 @@ using FendeMex.Network.Social.GameFriendViewer.HintText;
 using FendeMex.Network.Social.GameFriendViewer.SelectedFriendNames;
 using FendeMex.TownMenu.Recruitment.Heroes;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView;
+using HeroIcons = FendeMex.TownMenu.Recruitment.Heroes.HeroIcons;
 namespace FendeMex.Network.Social.GameFriendViewer
 {
 	/// <summary>

@@ -18,7 +18,7 @@ namespace FendeMex.TownMenu.Dailies.InternetMessage
         public bool FoundInternetTime;
         public NoInternetManager()
         {
-            valkyriewithtest = new ValkyrieWithTextBox(NoInternetText.GetNoInternetTextGetter(), new Vector2(-100, -200), new Vector2(100, 450));
+            valkyriewithtest = new ValkyrieWithTextBox(NoInternetText.GetNoInternetTextGetter(), new Vector2(-100, -200), new Vector2(100, 450), PixelCharacter.Speech.SpeechDirection.Right, Vector2.Zero);
         }
 
 

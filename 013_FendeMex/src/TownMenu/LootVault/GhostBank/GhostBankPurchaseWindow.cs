@@ -193,7 +193,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
                 // restore it. The count then starts from the displayed number instead of snapping.
                 // The same save, reset and restore order is used for every animated number below,
                 // and swapping the steps would make the number jump.
-                int currentNumber = numberLerperForCapacityAmount.CurrentTransitioningValue;
+                int currentNumber = (int)numberLerperForCapacityAmount.CurrentTransitioningValue;
                 numberLerperForCapacityAmount.SetBasicNumberAndTarget(info.currentCapacity, 0.5f);
                 numberLerperForCapacityAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForCapacityAmount.SetNewValue(info.currentCapacity);
@@ -283,7 +283,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
 
             if (_useNumberLerper)
             {
-                int currentNumber = numberLerperForAtRiskAmount.CurrentTransitioningValue;
+                int currentNumber = (int)numberLerperForAtRiskAmount.CurrentTransitioningValue;
                 numberLerperForAtRiskAmount.SetBasicNumberAndTarget(numberAtRisk, 0.5f);
                 numberLerperForAtRiskAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForAtRiskAmount.SetNewValue(numberAtRisk);
@@ -305,7 +305,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
 
             if (_useNumberLerper)
             {
-                int currentNumber = numberLerperForUpgradeCostAmount.CurrentTransitioningValue;
+                int currentNumber = (int)numberLerperForUpgradeCostAmount.CurrentTransitioningValue;
                 numberLerperForUpgradeCostAmount.SetBasicNumberAndTarget(info.upgradeCost, 0.5f);
                 numberLerperForUpgradeCostAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForUpgradeCostAmount.SetNewValue(info.upgradeCost);
@@ -377,12 +377,12 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
 
             if (_useNumberLerper)
             {
-                int currentNumber = numberLerperForSafeAmount.CurrentTransitioningValue;
+                int currentNumber = (int)numberLerperForSafeAmount.CurrentTransitioningValue;
                 numberLerperForSafeAmount.SetBasicNumberAndTarget(numberSafe, 0.5f);
                 numberLerperForSafeAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForSafeAmount.SetNewValue(numberSafe);
 
-                currentNumber = numberLerperForCurrentResourceAmount.CurrentTransitioningValue;
+                currentNumber = (int)numberLerperForCurrentResourceAmount.CurrentTransitioningValue;
                 numberLerperForCurrentResourceAmount.SetBasicNumberAndTarget(info.currentResourceCount, 0.5f);
                 numberLerperForCurrentResourceAmount.CurrentTransitioningValue = currentNumber;
                 numberLerperForCurrentResourceAmount.SetNewValue(info.currentResourceCount);

@@ -141,7 +141,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
 
             // The in-progress value is saved because SetBasicNumberAndTarget resets it; restoring
             // it lets the count animate from where it was.
-            int temp = numberLerperForCurrentResourceAmount.CurrentTransitioningValue;
+            int temp = (int)numberLerperForCurrentResourceAmount.CurrentTransitioningValue;
             numberLerperForCurrentResourceAmount.SetBasicNumberAndTarget(info.currentResourceCount, 0.5f);
 
             if (_useNumberLerper == true)

@@ -60,7 +60,7 @@ internal class PhoenixBarManager
 		bool result = false;
 		IsAutoDefender = false;
 		int unvallidatedValue = player.petinventory.PhoenixCharge.GetUnvallidatedValue();
-		if (player.trophy_andworldprogress.GetHighestTownIndexEvereReached(withGold: false, out var HighestIndex) < 5 && RouteSelectionManager.currentlyselectedRoute == Route.SinglePlayerGame)
+		if (player.trophy_andworldprogress.GetHighestTownIndexEvereReached(false, out var HighestIndex) < 5 && RouteSelectionManager.currentlyselectedRoute == Route.SinglePlayerGame)
 		{
 			result = true;
 			IsAutoDefender = true;

@@ -20,7 +20,7 @@ namespace FendeMex.TownMenu.MessageDisplay.LeaderboardRelicSmashed
         /// Only Attacker_PlayerName affects the output. IsMercy and the count parameters are not
         /// read, and the mercy randomiser is created but never drawn from.
         /// </summary>
-        internal static List<string> GetTextForLeaderbaordSmash(bool IsMercy, string Attacker_PlayerName, int HeroIDUsedByAttacker, int TotalTimesThisPlayerHasBeatenYou, int TheirSmashes, int TheirMercy, int YourSmashes, int YourMercies)
+        internal static List<string> GetTextForLeaderbaordSmash(bool IsMercy, string Attacker_PlayerName, int HeroIDUsedByAttacker, int TotalTimesThisPlayerHasBeatenYou = 0, int TheirSmashes = 0, int TheirMercy = 0, int YourSmashes = 0, int YourMercies = 0)
         {
             // Only the smash randomiser is checked, because both are always assigned together
             // here.

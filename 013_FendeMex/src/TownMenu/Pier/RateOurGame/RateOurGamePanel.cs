@@ -92,7 +92,7 @@ namespace FendeMex.TownMenu.Pier.RateOurGame
 
                     if (yes)
                     {
-                        AppStoreLinker.OpenAppStore(ExternalLinks.ASK_USER_TO_RATE_ENDLESS, false);
+                        AppStoreLinker.OpenAppStore(ExternalLinks.TheLastVikings, false);
                     }
                 }
             }

@@ -214,7 +214,7 @@ namespace FendeMex.VikingCharacters.VillagePeople.TravellingMerchent
                         #region secondary measure : catch drift
                         // Outside tutorials, a tap in the screen box X 512 to 800, Y 300 to 600
                         // also moves his speech on, even when it misses the hit box.
-                        if (TownTutorialManager.activetowntutorial == ActiveTownTutorial.None && player.stats.NEWTUTORIALS_Shown[(int)PlayerStatTutorialStage.Seen_FirstMerchantArrive])
+                        if (TownTutorialManager.activetowntutorial == ActiveTownTutorial.None && player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.Town_ShownMerchentGuy])
                         {
                             if (player.player.touchinput.ReleaseTapArray[0].X > 0)
                             {

@@ -271,7 +271,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroButtons
 			if (lerperTopButton.Value < 200) {
 				if (!CurrentlySelectedHeroIsShowing) {
 					SelectButton.DrawButton (pointspritebatch, Offset + new Vector2 (-lerperTopButton.Value, 0), 1f);
-					if (TutorialSystem.TownMenuTutorial.TownTutorialManager.activetowntutorial != TutorialSystem.TownMenuTutorial.ActiveTownButtonTutorials.None) {
+					if (TutorialSystem.TownMenuTutorial.TownTutorialManager.activetowntutorial != TutorialSystem.TownMenuTutorial.ActiveTownTutorial.None) {
 						// Records where the Select button is on screen while a town tutorial is
 						// running, so the tutorial can point at it.
 						LocationForrSelectButton = SelectButton.vLocation + Offset + new Vector2(-lerperTopButton.Value);

@@ -40,7 +40,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView
 
         public void DrawHeroStatBars(SpriteBatch pointspritebatch, Vector2 Offset)
         {
-            StatUIBars_Wpn.StaticDrawUIBars(pointspritebatch, Offset, Blocked, uibars, false);
+            StatUIBars_Wpn.StaticDrawUIBars(pointspritebatch, Offset, Blocked, uibars, false, null);
         }
     }
 

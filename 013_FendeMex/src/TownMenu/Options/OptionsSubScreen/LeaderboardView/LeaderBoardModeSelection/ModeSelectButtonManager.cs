@@ -23,8 +23,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoard
 			this.TextOb.SetAllColours(ColourData.GoldTextColour);
 			this.TextOb.vLocation = new Microsoft.Xna.Framework.Vector2(774f, 690f);
 			this.TextOb.vLocation.X = 512f;
-			this.TextOb.scale.X = AssetContainer.TextScaleSix.X;
-			this.TextOb.scale.Y = AssetContainer.TextScaleSix.Y;
+			this.TextOb.scale = AssetContainer.TextScaleSix;
 			this.lerper = new LerpHandler_Float();
 			this.lerper.SetLerp(true, 1024f, 0f, 3f, false);
 			this.SideOffset = new Microsoft.Xna.Framework.Vector2(this.lerper.Value, 0f);
