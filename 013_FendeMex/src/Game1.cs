@@ -87,6 +87,8 @@ namespace FendeMex
             Utility.Debugging.Init(WHitePixelRect);
             purchaseoverlay = new Iap.PurchaseOverlay();
             AssetContainer.LoadAssets(Content);
+            SEngine.Localization.Localization.SetupLocalization((int)players[0].GetLanguage(), 2937, (int)SEngine.Localization.Language.Language_MAX, System.Enum.GetNames(typeof(SEngine.Localization.Language)), "Languages");
+            Font.FontHolder.InitializeFonts(Content, players[0].GetLanguage());
 
             gamestatemanager = new GameStateManager();
             offlineeventscheduler = new Events.OfflineEvents.OfflineEventScheduler();

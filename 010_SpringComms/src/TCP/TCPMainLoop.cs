@@ -499,10 +499,14 @@ namespace Spring.Comms.TCP
 
                 bytesToRead = socket.EndReceive(ar);
 
+                // A receive of 0 bytes means the server closed the link: .NET keeps Connected true
+                // then, so receiving again would only recurse on the closed socket.
+                bool serverClosed = bytesToRead == 0;
+
                 HandleDataBuffer(ref bytesToRead, ref startReadingIndex);
 
 
-                if (socket.Connected)
+                if (socket.Connected && !serverClosed)
                 {//recieve
                     socket.BeginReceive(RecieveBuffer, 0, 1024, SocketFlags.None, HandleTCPDataRecieved, socket);
                 }
