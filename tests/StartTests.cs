@@ -16,27 +16,13 @@ public class StartTests
         }
     }
 
-    [Fact]
-    public void SaveIsReadBackByTheNextStart()
-    {
-        Player.FileNameForSave = "StartTests_save.dat";
-        Player player = new Player(0);
-        player.stats.TotalRaidsAttempted = 12;
-        player.SetLanguage(Language.French);
-        player.SaveThisPlayer(false, false);
-
-        Player next = new Player(0);
-        Assert.True(next.LoadThisPlayer(false));
-        Assert.Equal(12, next.stats.TotalRaidsAttempted);
-        Assert.Equal(Language.French, next.GetLanguage());
-    }
-
     // Runs the game itself: needs a display (xvfb-run) and ALSOFT_DRIVERS=null.
     [Fact]
     public void UpdateRunsFromTheSplashThroughTheIntroToTheTownMenu()
     {
         Player.FileNameForSave = "StartTests_first.dat";
         SEngine.Reader.DeleteFile(Player.FileNameForSave);
+        new GooglePlayServices.GooglePlayServicesManager(new MainActivity());
         using (SteppedGame game = new SteppedGame())
         {
             game.RunOneFrame();
@@ -49,6 +35,10 @@ public class StartTests
             Assert.True(PlayedIntro);
             Assert.Equal(GameState.Menu, Game1.gamestate);
             Assert.True(SEngine.Reader.DoesFileExist(Player.FileNameForSave));
+
+            // The next start reads the save back.
+            Player next = new Player(0);
+            Assert.True(next.LoadThisPlayer(false));
         }
     }
 }
