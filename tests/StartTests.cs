@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using SEngine.Localization;
 using Xunit;
 
+[Collection("GameServer")]
 public class StartTests
 {
     class SteppedGame : Game1
