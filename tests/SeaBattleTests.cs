@@ -13,6 +13,7 @@ using FendeMex.TownMenu.World;
 using FendeMex.Game.World.Data;
 using Xunit;
 
+[Collection("The game")]
 public class SeaBattleTests
 {
     [Fact]

@@ -50,7 +50,7 @@ namespace FendeMex
         SpriteBatch pointspritebatch;
         SpriteBatch bilinearspritebatch;
         SpriteBatch frontlayerpointspritebatch;
-        Player[] players;
+        internal Player[] players;
         GameStateManager gamestatemanager;
         Network.PersistentNetworkManager persistentnetworkmanager;
         Events.CurrentEvent.EventHolder eventholder;

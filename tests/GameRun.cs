@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using FendeMex;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
+using Xunit;
+using Xunit.Abstractions;
+
+// One test at a time; the collections by name, so the network tests log in before the game does
+// ("GameServer" < "Test collection for ..." < "The game").
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("CollectionsByName", "Tests")]
+
+public class CollectionsByName : ITestCollectionOrderer
+{
+    public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+    {
+        return testCollections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+    }
+}
+
+[CollectionDefinition("The game")]
+public class TheGame : ICollectionFixture<GameRun> { }
+
+/// <summary>
+/// The game as the host runs it (needs xvfb-run and ALSOFT_DRIVERS=null), one for the whole run and
+/// stepped by the tests: MainActivity's Play services, then Game1 from the splash on, with the save in its own file.
+/// </summary>
+public class GameRun : IDisposable
+{
+    class SteppedGame : Game1
+    {
+        public void Step(float DeltaTime)
+        {
+            GameTime gametime = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(DeltaTime));
+            Update(gametime);
+            Draw(gametime);
+        }
+    }
+
+    readonly SteppedGame game;
+    internal readonly HashSet<GameState> Seen = new HashSet<GameState>();
+
+    public GameRun()
+    {
+        Player.FileNameForSave = "GameRun.dat";
+        SEngine.Reader.DeleteFile(Player.FileNameForSave);
+        new GooglePlayServices.GooglePlayServicesManager(new MainActivity());
+        game = new SteppedGame();
+        game.RunOneFrame();
+    }
+
+    internal Player Player { get { return game.players[0]; } }
+
+    /// <summary>Steps frames until done holds (true) or the frames run out (false).</summary>
+    public bool RunUntil(Func<bool> done, int frames = 4000, float DeltaTime = 0.05f)
+    {
+        for (int frame = 0; frame < frames && !done(); frame++)
+        {
+            game.Step(DeltaTime);
+            Seen.Add(Game1.gamestate);
+        }
+        return done();
+    }
+
+    /// <summary>Runs on to the town menu, from the splash the first time.</summary>
+    public void ToTownMenu()
+    {
+        if (Game1.gamestate != GameState.Menu && Seen.Contains(GameState.Menu))
+            Game1.gamestate = Game1.nextgamestate = GameState.MenuSetUp;
+        Assert.True(RunUntil(() => Game1.gamestate == GameState.Menu && !Game1.screenfade.FadeToBlackComplete));
+    }
+
+    static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static);
+
+    /// <summary>A finger down and up at a point of the reference screen, a frame each.</summary>
+    public void Tap(Vector2 at)
+    {
+        Vector2 pixels = at / SEngine.Sengine.ReferenceScreenRes * SEngine.Game1.ScreenResolution;
+        AddEvent.Invoke(null, new object[] { 1, TouchLocationState.Pressed, pixels });
+        RunUntil(() => false, 1);
+        AddEvent.Invoke(null, new object[] { 1, TouchLocationState.Released, pixels });
+        RunUntil(() => false, 1);
+    }
+
+    public void Dispose()
+    {
+        game.Dispose();
+    }
+}
