@@ -23,12 +23,27 @@ public class TownTests
             FieldInfo f = null;
             for (; f == null && t != null; t = t.BaseType)
                 f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
-            o = f.GetValue(o is Type ? null : o);
+            o = f != null ? f.GetValue(o is Type ? null : o) : (o as Type ?? o.GetType()).GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o is Type ? null : o);
         }
         return o;
     }
 
     object Menu { get { return F(F(run, "game"), "gamestatemanager", "menumanager"); } }
+
+    /// <summary>The town menu as a player finds it who is past the tutorials (two raids made, a seat bought, the town tutorials shown).</summary>
+    void ToTown()
+    {
+        run.ToTownMenu();
+        FendeMex.PlayerStats stats = run.Player.stats;
+        stats.TutorialProgress = Math.Max(stats.TutorialProgress, 2);
+        stats.TotalRaidsAttempted = Math.Max(stats.TotalRaidsAttempted, 2);
+        stats.TotalSeatsPurchased = Math.Max(stats.TotalSeatsPurchased, 1);
+        foreach (FendeMex.NEWTUTORIALS shown in Enum.GetValues(typeof(FendeMex.NEWTUTORIALS)))
+            if (shown.ToString().StartsWith("Town_") || shown.ToString().StartsWith("Has"))
+                stats.SetNewTutorialsShown(shown);
+        FendeMex.TutorialSystem.TownMenuTutorial.TownTutorialManager.activetowntutorial = FendeMex.TutorialSystem.TownMenuTutorial.ActiveTownTutorial.None;
+        FendeMex.GameFlags.SetBlockDialogueButtons(false);
+    }
 
     /// <summary>Goes to a town page as the shortcuts do and lets the camera settle.</summary>
     void GoTo(MenuState page)
@@ -39,7 +54,7 @@ public class TownTests
             run.Tap(new Vector2(512, 400));
         }
         TownShortcut_OverrideManager.ForceToThisMenuState = page;
-        Assert.True(run.RunUntil(() => menuStateManager.menustate == page && Vector3.Distance(SEngine.Sengine.WorldOriginandScale, SEngine.Sengine.TargetWorldOriginandScale) < 1, 400), menuStateManager.menustate + " " + SEngine.Sengine.WorldOriginandScale + " " + SEngine.Sengine.TargetWorldOriginandScale);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == page && SEngine.Sengine.WorldOriginandScale == SEngine.Sengine.TargetWorldOriginandScale, 400), menuStateManager.menustate + " " + SEngine.Sengine.WorldOriginandScale + " " + SEngine.Sengine.TargetWorldOriginandScale);
     }
 
     /// <summary>Taps a point every 20 frames until done holds.</summary>
@@ -59,11 +74,9 @@ public class TownTests
     [Fact]
     public void RecruitingTakesItsCostAndAddsTheRecruit()
     {
-        run.ToTownMenu();
-        run.Player.stats.TotalRaidsAttempted = 2;
+        ToTown();
         run.Player.inventory.GiveLootToPlayer(LootType.Gold, 100000, run.Player.pvp_ticketsystem, default);
         GoTo(MenuState.TownHub);
-        output.WriteLine("cam " + SEngine.Sengine.WorldOriginandScale);
         TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.RecruitmentAndWeaponHut.HutXLoc, SceneData.FloorHeight - 100));
         object overlay = null;
         run.RunUntil(() => (overlay = F(Menu, "recruitmentmanager", "recruitmentoverlay")) != null, 5);
@@ -89,8 +102,7 @@ public class TownTests
     [Fact]
     public void TheBoatYardBuysASeatForItsCost()
     {
-        run.ToTownMenu();
-        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 2);
+        ToTown();
         GiveLoot(100000);
         GoTo(MenuState.BoatYard);
         TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.BoatyardHouse.BoatHouseLocation.X, SceneData.FloorHeight - 100));
@@ -98,12 +110,49 @@ public class TownTests
         Assert.True(run.RunUntil(() => (overlay = F(Menu, "boatyardmanager", "boatyardoverlay")) != null && ((Vector2)F(overlay, "positioncontroller", "Offset")).X == 0, 200));
         FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
         int seats = boat.SeatsBuilt, wood = run.Player.inventory.GetItemCount(LootType.Wood);
-        output.WriteLine("seats " + seats + " boat " + boat.ThisBoatType);
         run.Tap((Vector2)F(overlay, "boatyardframe", "revisedpanel", "costlayout", "alchemisttopupbutton", "vLocation"));
         Assert.Equal(seats + 1, boat.SeatsBuilt);
         Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < wood);
         // The seat is shown on the boat reveal, which then returns to the town.
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.BoatReveal, 200));
         Assert.True(TapUntil(() => Game1.gamestate == GameState.Menu, new Vector2(512, 400)));
+        Assert.True(TapUntil(() => !(bool)F(Menu, "boatyardmanager", "OverlayIsActive"), new Vector2(512, 400)));
+    }
+
+    [Fact]
+    public void ThePierSetsOutTheArmyAndTheMapChoosesTheRaid()
+    {
+        ToTown();
+        GoTo(MenuState.Pier);
+        FendeMex.Boats.Boat boat = (FendeMex.Boats.Boat)F(Menu, "piermanager", "boatmanager", "boat");
+        Vector2 at = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(boat.BoatPosition);
+        run.Player.playerarmy.armyinBoat = null;
+        run.Player.playerarmy.AddUnitToArmy(5);
+        run.Tap(at - new Vector2(boat.FullBoatLength * 0.5f, boat.boatpieces[0].DrawRect.Height * boat.boatpieces[0].scale * 0.5f));
+        Assert.Equal(Math.Min(run.Player.GetMostRecentlySelectedBoatData().SeatsBuilt, run.Player.playerarmy.getCurrentTotalUnitsInBaseCamp()), run.Player.playerarmy.armyinBoat.NumberOfStandardTroopsInArmy);
+
+        // The boat sails out to the route picker, whose sea raid opens the map.
+        object picker = null;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.RoutePicker && ((Vector2)F(picker = F(Menu, "routeselectionmanager"), "Offset")).X == 0, 600));
+        foreach (object icon in (System.Collections.IList)F(picker, "routeicons"))
+            if ((FendeMex.TownMenu.RoutePicker.Route)F(icon, "route") == FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame)
+                run.Tap((Vector2)F(icon, "vLocation"));
+        object map = null;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.MapView && ((Vector2)F(map = F(Menu, "mapviewmanager"), "VerticalOffset")).Y == 0, 600));
+
+        // A tap on the first stage of the first wave opens its summary, whose battle button launches the raid.
+        object wave = ((System.Collections.IList)F(map, "wavemanager", "waves"))[0];
+        object stage = ((System.Collections.IList)F(wave, "iconlayoutmanager", "icons"))[0];
+        run.Tap((Vector2)F(map, "VerticalOffset") + (Vector2)F(map, "DragOffset") + (Vector2)F(map, "wavemanager", "FrameTopLeft") + (Vector2)F(wave, "OriginForThisWave") + (Vector2)F(stage, "vLocation"));
+        Type summary = typeof(FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.SummaryHolder).Assembly.GetType("FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.SummaryScreenManager");
+        Assert.True((bool)F(summary, "RevisedSummaryIsActive"));
+        run.RunUntil(() => false, 60);
+        int stamina = run.Player.stam.GetCurrentStamina(false);
+        object holder = F(summary, "summaryholder"), sea = F(holder, "seasidemanager"), battle = F(sea, "battlebutton");
+        run.Tap((Vector2)F(holder, "frameholder", "genericframe", "Position") + (Vector2)F(sea, "CentrePoint") + (Vector2)F(battle, "ButtonOffset") + (Vector2)F(battle, "button", "vLocation"));
+        Assert.True(run.Player.stam.GetCurrentStamina(false) < stamina);
+        Assert.Equal(0, FendeMex.TownMenu.RoutePicker.RouteSelectionManager.GetIndexForTown());
+        Assert.True(run.RunUntil(() => Game1.gamestate != GameState.Menu, 100));
+        Assert.Equal(GameState.GameSetUp, Game1.nextgamestate);
     }
 }
