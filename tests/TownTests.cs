@@ -155,4 +155,47 @@ public class TownTests
         Assert.True(run.RunUntil(() => Game1.gamestate != GameState.Menu, 100));
         Assert.Equal(GameState.GameSetUp, Game1.nextgamestate);
     }
+
+    [Fact]
+    public void ReturnFromRaidHandsOutTheRelicTaken()
+    {
+        ToTown();
+        // A sea raid won on the first stage of the first wave, as the battle leaves it.
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame;
+        FendeMex.TownMenu.World.WaveWrapManager.SetWave(0);
+        Game1.IsPlayingLandBattle = false;
+        FendeMex.RelicStatus relic = run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[0];
+        relic.Thisrelicstatus = FendeMex.RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN;
+        FendeMex.TrophyCollection.NewRelicWasTakenThisRound = true;
+        Game1.screenfade.BeginFade(true);
+        Game1.nextgamestate = GameState.MenuSetUp;
+
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.ReturnFromRaid, 300));
+        Assert.True(TapUntil(() => menuStateManager.menustate == MenuState.Pier, new Vector2(874, 730)), "" + F(Menu, "returnfromraidmanager", "returnfromraidstate"));
+        Assert.Equal(FendeMex.RELICSTATUS.HELDBYPLAYER, relic.Thisrelicstatus);
+    }
+
+    [Fact]
+    public void TheVaultListsTheLootAndSpendsItOnTheGhostBank()
+    {
+        ToTown();
+        GiveLoot(100000);
+        GoTo(MenuState.Vault);
+        run.RunUntil(() => false, 60);
+        // The loot given is laid out as crates in the vault.
+        Assert.NotEmpty((System.Collections.IList)F(Menu, "lootvaultmanager", "lootlayoumanager", "lootitem"));
+        object bank = F(Menu, "lootvaultmanager", "ghostBankWindow");
+        System.Collections.IList tabs = (System.Collections.IList)F(bank, "resourceTabs");
+        // The first visit's tutorial goes with a tap.
+        Assert.True(TapUntil(() => !(bool)F(Menu, "lootvaultmanager", "lootVaultTutorialManager", "IsActive"), new Vector2(512, 400)));
+        object wood = tabs[1];
+        Assert.Equal(LootType.Wood, (LootType)F(wood, "info", "resourceKind"));
+        run.Tap((Vector2)F(wood, "vLocationIncludingLerp") + new Vector2(20, 20));
+        Assert.True(run.RunUntil(() => (bool)F(wood, "isSelected"), 20));
+        run.RunUntil(() => false, 60);
+        int woodheld = run.Player.inventory.GetItemCount(LootType.Wood), cap = run.Player.inventory.CurrentGhostBankCaps.GetCount(LootType.Wood, false);
+        run.Tap((Vector2)F(bank, "purchaseWindow", "PurchaseButtonPosition"));
+        Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < woodheld);
+        Assert.True(run.Player.inventory.CurrentGhostBankCaps.GetCount(LootType.Wood, false) > cap);
+    }
 }
