@@ -198,4 +198,38 @@ public class TownTests
         Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < woodheld);
         Assert.True(run.Player.inventory.CurrentGhostBankCaps.GetCount(LootType.Wood, false) > cap);
     }
+
+    [Fact]
+    public void TheDailyCheckInWithoutServerTimeShowsTheOfflineMessageAndGoesBack()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        GoTo(MenuState.Pier);
+        // The check-in shortcut sails to the route picker, which opens the dailies.
+        TownShortcut_OverrideManager.ForceOpenThisSubMenu = SHOPTYPE.DailyCheckIn;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Dailies, 600));
+        // No date service answers here, so the calendar is not shown and nothing is claimed.
+        object dailies = F(Menu, "dailiesmanager");
+        Assert.False((bool)F(dailies, "HasServerTime"));
+        Assert.NotNull(F(dailies, "nointernet"));
+        Assert.False(run.Player.checkInSystem.HasClaimedDailyToday);
+        Assert.True(TapUntil(() => menuStateManager.menustate == MenuState.RoutePicker, (Vector2)F(dailies, "backbutton", "vLocation") - new Vector2(50, 0)));
+    }
+
+    [Fact]
+    public void TheDailyRewardIsPaidOnceADay()
+    {
+        run.ToTownMenu();
+        FendeMex.CheckInSystem checkin = new FendeMex.CheckInSystem();
+        Player player = new Player(0);
+        var daily = checkin.getdaily(checkin.ConsecutiveDaysCheckedIn);
+        Assert.Equal(LootType.Gold, daily.loottype);
+        Assert.Equal(100, daily.CountOrIndex);
+        Assert.True(checkin.ConfirmGachaPair(ref daily, player));
+        // A second claim the same day is turned into one gold.
+        var again = checkin.getdaily(checkin.ConsecutiveDaysCheckedIn);
+        Assert.False(checkin.ConfirmGachaPair(ref again, player));
+        Assert.Equal(1, again.CountOrIndex);
+        Assert.Equal(1, player.stats.CheatCount);
+    }
 }
