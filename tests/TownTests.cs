@@ -45,6 +45,24 @@ public class TownTests
         FendeMex.GameFlags.SetBlockDialogueButtons(false);
     }
 
+    /// <summary>Waits for the route picker to slide in and taps a route's icon.</summary>
+    void TapRoute(FendeMex.TownMenu.RoutePicker.Route route)
+    {
+        object picker = null;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.RoutePicker && ((Vector2)F(picker = F(Menu, "routeselectionmanager"), "Offset")).X == 0, 600));
+        foreach (object icon in (System.Collections.IList)F(picker, "routeicons"))
+            if ((FendeMex.TownMenu.RoutePicker.Route)F(icon, "route") == route)
+                run.Tap((Vector2)F(icon, "vLocation"));
+    }
+
+    /// <summary>Taps the boat at the pier, which sails out to the route picker.</summary>
+    void SailOut()
+    {
+        FendeMex.Boats.Boat boat = (FendeMex.Boats.Boat)F(Menu, "piermanager", "boatmanager", "boat");
+        Vector2 at = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(boat.BoatPosition);
+        run.Tap(at - new Vector2(boat.FullBoatLength * 0.5f, boat.boatpieces[0].DrawRect.Height * boat.boatpieces[0].scale * 0.5f));
+    }
+
     /// <summary>Goes to a town page as the shortcuts do and lets the camera settle.</summary>
     void GoTo(MenuState page)
     {
@@ -124,19 +142,13 @@ public class TownTests
     {
         ToTown();
         GoTo(MenuState.Pier);
-        FendeMex.Boats.Boat boat = (FendeMex.Boats.Boat)F(Menu, "piermanager", "boatmanager", "boat");
-        Vector2 at = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(boat.BoatPosition);
         run.Player.playerarmy.armyinBoat = null;
         run.Player.playerarmy.AddUnitToArmy(5);
-        run.Tap(at - new Vector2(boat.FullBoatLength * 0.5f, boat.boatpieces[0].DrawRect.Height * boat.boatpieces[0].scale * 0.5f));
+        SailOut();
         Assert.Equal(Math.Min(run.Player.GetMostRecentlySelectedBoatData().SeatsBuilt, run.Player.playerarmy.getCurrentTotalUnitsInBaseCamp()), run.Player.playerarmy.armyinBoat.NumberOfStandardTroopsInArmy);
 
         // The boat sails out to the route picker, whose sea raid opens the map.
-        object picker = null;
-        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.RoutePicker && ((Vector2)F(picker = F(Menu, "routeselectionmanager"), "Offset")).X == 0, 600));
-        foreach (object icon in (System.Collections.IList)F(picker, "routeicons"))
-            if ((FendeMex.TownMenu.RoutePicker.Route)F(icon, "route") == FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame)
-                run.Tap((Vector2)F(icon, "vLocation"));
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame);
         object map = null;
         Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.MapView && ((Vector2)F(map = F(Menu, "mapviewmanager"), "VerticalOffset")).Y == 0, 600));
 
@@ -231,5 +243,37 @@ public class TownTests
         Assert.False(checkin.ConfirmGachaPair(ref again, player));
         Assert.Equal(1, again.CountOrIndex);
         Assert.Equal(1, player.stats.CheatCount);
+    }
+
+    [Fact]
+    public void TheMissionDetailsShowAndGoBackToTheRoutePicker()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        GoTo(MenuState.Pier);
+        SailOut();
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.Mission02);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.MissionDetailsView, 200));
+        object details = F(Menu, "missiondetailsmanager");
+        Assert.True(run.RunUntil(() => ((Vector2)F(details, "Offset")).X == 0, 200));
+        run.Tap((Vector2)F(details, "framebox", "vLocation") + (Vector2)F(details, "missiondetailbuttonmanager", "GoButton", "vLocation"));
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.RoutePicker, 200));
+    }
+
+    [Fact]
+    public void TheShipOfTheDeadTakesTheMercenariesOutAndBack()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        GoTo(MenuState.Pier);
+        SailOut();
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.Mercenaries);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Mercenaries, 300));
+        object buttons = F(Menu, "mercenaryviewmanager", "revisedblackhand", "buttonmanager");
+        // The crew's talk goes on with taps until Daldania has spewed the gacha and the back button is in.
+        Assert.True(TapUntil(() => (bool)F(buttons, "IsActive") && ((Vector2)F(buttons, "Offset")).X == 0, new Vector2(512, 100), 100), "" + F(Menu, "mercenaryviewmanager", "mercarmy", "TalkingIsDone"));
+        run.Tap((Vector2)F(buttons, "BackButton", "vLocation"));
+        // Back in town the raid's return pop-up is skipped for the ship of the dead.
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu && menuStateManager.menustate == MenuState.Pier, 600), Game1.gamestate + " " + menuStateManager.menustate);
     }
 }
