@@ -276,4 +276,22 @@ public class TownTests
         // Back in town the raid's return pop-up is skipped for the ship of the dead.
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu && menuStateManager.menustate == MenuState.Pier, 600), Game1.gamestate + " " + menuStateManager.menustate);
     }
+
+    [Fact]
+    public void TheMerchantsMonsterBoxStaysShutWithoutServerTime()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        run.Player.inventory.Gipc(10000, FendeMex.Annalytics.gpgs.PCSource.StartOfGame);
+        int silver = run.Player.inventory.Gipc(false);
+        // The town's monster box shortcut leads to the campfire and taps the merchant, who has a box to show.
+        TownShortcut_OverrideManager.ShortCutWasTapped(FendeMex.TownMenu.ShortCuts.SHORTCUT.Nomad_MonsterBox, run.Player);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.CampFire && !TownShortcut_OverrideManager.ForceOpenNomad, 600));
+        run.RunUntil(() => false, 20);
+        Assert.True(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.CanRevealSomething);
+        // No date service answers here, so the tap is refused and nothing is sold.
+        Assert.True(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.CanNotRevealAnythingDueToInternet);
+        Assert.False(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.IsActive);
+        Assert.Equal(silver, run.Player.inventory.Gipc(false));
+    }
 }
