@@ -117,24 +117,45 @@ public class TownTests
             run.Player.inventory.GiveLootToPlayer(loot, count, run.Player.pvp_ticketsystem, default);
     }
 
+    /// <summary>Opens the boat yard's shop, taps its buy button, goes through the reveal and closes the shop.</summary>
+    void BuyAtTheBoatYard(Action bought)
+    {
+        GoTo(MenuState.BoatYard);
+        TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.BoatyardHouse.BoatHouseLocation.X, SceneData.FloorHeight - 100));
+        object overlay = null;
+        Assert.True(run.RunUntil(() => (overlay = F(Menu, "boatyardmanager", "boatyardoverlay")) != null && ((Vector2)F(overlay, "positioncontroller", "Offset")).X == 0, 200));
+        int wood = run.Player.inventory.GetItemCount(LootType.Wood);
+        run.Tap((Vector2)F(overlay, "boatyardframe", "revisedpanel", "costlayout", "alchemisttopupbutton", "vLocation"));
+        bought();
+        Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < wood);
+        // The purchase is shown on the boat reveal, which then returns to the town.
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.BoatReveal, 200));
+        Assert.True(TapUntil(() => Game1.gamestate == GameState.Menu, new Vector2(512, 400)));
+        Assert.True(TapUntil(() => !(bool)F(Menu, "boatyardmanager", "OverlayIsActive"), new Vector2(512, 400)));
+    }
+
     [Fact]
     public void TheBoatYardBuysASeatForItsCost()
     {
         ToTown();
         GiveLoot(100000);
-        GoTo(MenuState.BoatYard);
-        TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.BoatyardHouse.BoatHouseLocation.X, SceneData.FloorHeight - 100));
-        object overlay = null;
-        Assert.True(run.RunUntil(() => (overlay = F(Menu, "boatyardmanager", "boatyardoverlay")) != null && ((Vector2)F(overlay, "positioncontroller", "Offset")).X == 0, 200));
         FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
-        int seats = boat.SeatsBuilt, wood = run.Player.inventory.GetItemCount(LootType.Wood);
-        run.Tap((Vector2)F(overlay, "boatyardframe", "revisedpanel", "costlayout", "alchemisttopupbutton", "vLocation"));
-        Assert.Equal(seats + 1, boat.SeatsBuilt);
-        Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < wood);
-        // The seat is shown on the boat reveal, which then returns to the town.
-        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.BoatReveal, 200));
-        Assert.True(TapUntil(() => Game1.gamestate == GameState.Menu, new Vector2(512, 400)));
-        Assert.True(TapUntil(() => !(bool)F(Menu, "boatyardmanager", "OverlayIsActive"), new Vector2(512, 400)));
+        int seats = boat.SeatsBuilt;
+        BuyAtTheBoatYard(() => Assert.Equal(seats + 1, boat.SeatsBuilt));
+    }
+
+    [Fact]
+    public void TheBoatYardBuysTheNextBoatOnceItsSeatsAreFullAndItIsUnlocked()
+    {
+        ToTown();
+        GiveLoot(1000000);
+        FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
+        boat.SeatsBuilt = FendeMex.Economy.BoatCosts.GetMaximumSeatsForThisBoat(boat.ThisBoatType);
+        FendeMex.PlayerBoatData next = run.Player.boatdatamanager.playerboatdata[(int)boat.ThisBoatType + 1];
+        // As the guardian's defeat leaves it.
+        next.IsAvailableForPurchase = true;
+        BuyAtTheBoatYard(() => Assert.Same(next, run.Player.GetMostRecentlySelectedBoatData()));
+        Assert.Equal(1, next.SeatsBuilt);
     }
 
     [Fact]
@@ -293,5 +314,23 @@ public class TownTests
         Assert.True(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.CanNotRevealAnythingDueToInternet);
         Assert.False(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.IsActive);
         Assert.Equal(silver, run.Player.inventory.Gipc(false));
+    }
+
+    [Fact]
+    public void TheTitleIsTappedAwayToTheCampfire()
+    {
+        run.ToTownMenu();
+        GameState before = Game1.Previousnextgamestate;
+        // As after the intro, the town opens on its title.
+        Game1.Previousnextgamestate = GameState.IntroCutScene;
+        Game1.gamestate = Game1.nextgamestate = GameState.MenuSetUp;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Title, 50));
+        // Taps in its first 0.7 seconds are not taken.
+        run.Tap(new Vector2(512, 400));
+        Assert.Equal(MenuState.Title, menuStateManager.menustate);
+        run.RunUntil(() => false, 20);
+        run.Tap(new Vector2(512, 400));
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.CampFire, 100));
+        Game1.Previousnextgamestate = before;
     }
 }
