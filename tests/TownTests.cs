@@ -1,0 +1,336 @@
+using System;
+using System.Reflection;
+using FendeMex;
+using FendeMex.LootUsage;
+using FendeMex.TownMenu;
+using Microsoft.Xna.Framework;
+using Xunit;
+using Xunit.Abstractions;
+
+[Collection("The game")]
+public class TownTests
+{
+    readonly GameRun run;
+    readonly ITestOutputHelper output;
+    public TownTests(GameRun run, ITestOutputHelper output) { this.run = run; this.output = output; }
+
+    /// <summary>A field down a path of private fields, from an object or (first name a type) a static.</summary>
+    static object F(object o, params string[] path)
+    {
+        foreach (string name in path)
+        {
+            Type t = o as Type ?? o.GetType();
+            FieldInfo f = null;
+            for (; f == null && t != null; t = t.BaseType)
+                f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+            o = f != null ? f.GetValue(o is Type ? null : o) : (o as Type ?? o.GetType()).GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o is Type ? null : o);
+        }
+        return o;
+    }
+
+    object Menu { get { return F(F(run, "game"), "gamestatemanager", "menumanager"); } }
+
+    /// <summary>The town menu as a player finds it who is past the tutorials (two raids made, a seat bought, the town tutorials shown).</summary>
+    void ToTown()
+    {
+        run.ToTownMenu();
+        FendeMex.PlayerStats stats = run.Player.stats;
+        stats.TutorialProgress = Math.Max(stats.TutorialProgress, 2);
+        stats.TotalRaidsAttempted = Math.Max(stats.TotalRaidsAttempted, 2);
+        stats.TotalSeatsPurchased = Math.Max(stats.TotalSeatsPurchased, 1);
+        foreach (FendeMex.NEWTUTORIALS shown in Enum.GetValues(typeof(FendeMex.NEWTUTORIALS)))
+            if (shown.ToString().StartsWith("Town_") || shown.ToString().StartsWith("Has"))
+                stats.SetNewTutorialsShown(shown);
+        FendeMex.TutorialSystem.TownMenuTutorial.TownTutorialManager.activetowntutorial = FendeMex.TutorialSystem.TownMenuTutorial.ActiveTownTutorial.None;
+        FendeMex.GameFlags.SetBlockDialogueButtons(false);
+    }
+
+    /// <summary>Waits for the route picker to slide in and taps a route's icon.</summary>
+    void TapRoute(FendeMex.TownMenu.RoutePicker.Route route)
+    {
+        object picker = null;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.RoutePicker && ((Vector2)F(picker = F(Menu, "routeselectionmanager"), "Offset")).X == 0, 600));
+        foreach (object icon in (System.Collections.IList)F(picker, "routeicons"))
+            if ((FendeMex.TownMenu.RoutePicker.Route)F(icon, "route") == route)
+                run.Tap((Vector2)F(icon, "vLocation"));
+    }
+
+    /// <summary>Taps the boat at the pier, which sails out to the route picker.</summary>
+    void SailOut()
+    {
+        FendeMex.Boats.Boat boat = (FendeMex.Boats.Boat)F(Menu, "piermanager", "boatmanager", "boat");
+        Vector2 at = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(boat.BoatPosition);
+        run.Tap(at - new Vector2(boat.FullBoatLength * 0.5f, boat.boatpieces[0].DrawRect.Height * boat.boatpieces[0].scale * 0.5f));
+    }
+
+    /// <summary>Goes to a town page as the shortcuts do and lets the camera settle.</summary>
+    void GoTo(MenuState page)
+    {
+        if (menuStateManager.menustate == MenuState.Title)
+        {
+            run.RunUntil(() => false, 20);
+            run.Tap(new Vector2(512, 400));
+        }
+        TownShortcut_OverrideManager.ForceToThisMenuState = page;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == page && SEngine.Sengine.WorldOriginandScale == SEngine.Sengine.TargetWorldOriginandScale, 400), menuStateManager.menustate + " " + SEngine.Sengine.WorldOriginandScale + " " + SEngine.Sengine.TargetWorldOriginandScale);
+    }
+
+    /// <summary>Taps a point every 20 frames until done holds.</summary>
+    bool TapUntil(Func<bool> done, Vector2 at, int taps = 50)
+    {
+        for (int i = 0; i < taps && !done(); i++)
+            if (!run.RunUntil(done, 20))
+                run.Tap(at);
+        return done();
+    }
+
+    void TapWorld(Vector2 world)
+    {
+        run.Tap(SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(world));
+    }
+
+    [Fact]
+    public void RecruitingTakesItsCostAndAddsTheRecruit()
+    {
+        ToTown();
+        run.Player.inventory.GiveLootToPlayer(LootType.Gold, 100000, run.Player.pvp_ticketsystem, default);
+        GoTo(MenuState.TownHub);
+        TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.RecruitmentAndWeaponHut.HutXLoc, SceneData.FloorHeight - 100));
+        object overlay = null;
+        run.RunUntil(() => (overlay = F(Menu, "recruitmentmanager", "recruitmentoverlay")) != null, 5);
+        Assert.NotNull(overlay);
+        // The shop opens on the weapons; its recruit button leads to the recruitment panel.
+        Assert.True(run.RunUntil(() => ((Vector2)F(overlay, "positioncontroller", "Offset")).X == 0, 200));
+        SEngine.GameObject swap = (SEngine.GameObject)F(overlay, "weaponassigmentmanager", "swapbutton");
+        run.Tap(swap.vLocation + new Vector2(swap.DrawRect.Width * swap.scale / 2 - 10, swap.DrawRect.Height * swap.scale / 2));
+        object recruitment = null;
+        Assert.True(run.RunUntil(() => (recruitment = F(overlay, "recruitmentmanager")) != null && ((Vector2)F(recruitment, "CurrentOffset")).X == -761.5f, 200));
+        int gold = run.Player.inventory.GetItemCount(LootType.Gold), army = run.Player.playerarmy.getCurrentTotalUnitsInBaseCamp();
+        run.Tap((Vector2)F(recruitment, "CurrentOffset") + (Vector2)F(recruitment, "recruitmentpanel", "newvikingmanager", "Location"));
+        Assert.Equal(gold - FendeMex.Economy.EconomyData.GetCostForAVikingUnit(), run.Player.inventory.GetItemCount(LootType.Gold));
+        Assert.True(run.RunUntil(() => run.Player.playerarmy.getCurrentTotalUnitsInBaseCamp() == army + 1, 300));
+    }
+
+    void GiveLoot(int count)
+    {
+        foreach (LootType loot in new[] { LootType.Wood, LootType.Nails, LootType.Cloth, LootType.Rope, LootType.Iron, LootType.Gold })
+            run.Player.inventory.GiveLootToPlayer(loot, count, run.Player.pvp_ticketsystem, default);
+    }
+
+    /// <summary>Opens the boat yard's shop, taps its buy button, goes through the reveal and closes the shop.</summary>
+    void BuyAtTheBoatYard(Action bought)
+    {
+        GoTo(MenuState.BoatYard);
+        TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.BoatyardHouse.BoatHouseLocation.X, SceneData.FloorHeight - 100));
+        object overlay = null;
+        Assert.True(run.RunUntil(() => (overlay = F(Menu, "boatyardmanager", "boatyardoverlay")) != null && ((Vector2)F(overlay, "positioncontroller", "Offset")).X == 0, 200));
+        int wood = run.Player.inventory.GetItemCount(LootType.Wood);
+        run.Tap((Vector2)F(overlay, "boatyardframe", "revisedpanel", "costlayout", "alchemisttopupbutton", "vLocation"));
+        bought();
+        Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < wood);
+        // The purchase is shown on the boat reveal, which then returns to the town.
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.BoatReveal, 200));
+        Assert.True(TapUntil(() => Game1.gamestate == GameState.Menu, new Vector2(512, 400)));
+        Assert.True(TapUntil(() => !(bool)F(Menu, "boatyardmanager", "OverlayIsActive"), new Vector2(512, 400)));
+    }
+
+    [Fact]
+    public void TheBoatYardBuysASeatForItsCost()
+    {
+        ToTown();
+        GiveLoot(100000);
+        FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
+        int seats = boat.SeatsBuilt;
+        BuyAtTheBoatYard(() => Assert.Equal(seats + 1, boat.SeatsBuilt));
+    }
+
+    [Fact]
+    public void TheBoatYardBuysTheNextBoatOnceItsSeatsAreFullAndItIsUnlocked()
+    {
+        ToTown();
+        GiveLoot(1000000);
+        FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
+        boat.SeatsBuilt = FendeMex.Economy.BoatCosts.GetMaximumSeatsForThisBoat(boat.ThisBoatType);
+        FendeMex.PlayerBoatData next = run.Player.boatdatamanager.playerboatdata[(int)boat.ThisBoatType + 1];
+        // As the guardian's defeat leaves it.
+        next.IsAvailableForPurchase = true;
+        BuyAtTheBoatYard(() => Assert.Same(next, run.Player.GetMostRecentlySelectedBoatData()));
+        Assert.Equal(1, next.SeatsBuilt);
+    }
+
+    [Fact]
+    public void ThePierSetsOutTheArmyAndTheMapChoosesTheRaid()
+    {
+        ToTown();
+        GoTo(MenuState.Pier);
+        run.Player.playerarmy.armyinBoat = null;
+        run.Player.playerarmy.AddUnitToArmy(5);
+        SailOut();
+        Assert.Equal(Math.Min(run.Player.GetMostRecentlySelectedBoatData().SeatsBuilt, run.Player.playerarmy.getCurrentTotalUnitsInBaseCamp()), run.Player.playerarmy.armyinBoat.NumberOfStandardTroopsInArmy);
+
+        // The boat sails out to the route picker, whose sea raid opens the map.
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame);
+        object map = null;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.MapView && ((Vector2)F(map = F(Menu, "mapviewmanager"), "VerticalOffset")).Y == 0, 600));
+
+        // A tap on the first stage of the first wave opens its summary, whose battle button launches the raid.
+        object wave = ((System.Collections.IList)F(map, "wavemanager", "waves"))[0];
+        object stage = ((System.Collections.IList)F(wave, "iconlayoutmanager", "icons"))[0];
+        run.Tap((Vector2)F(map, "VerticalOffset") + (Vector2)F(map, "DragOffset") + (Vector2)F(map, "wavemanager", "FrameTopLeft") + (Vector2)F(wave, "OriginForThisWave") + (Vector2)F(stage, "vLocation"));
+        Type summary = typeof(FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.SummaryHolder).Assembly.GetType("FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.SummaryScreenManager");
+        Assert.True((bool)F(summary, "RevisedSummaryIsActive"));
+        run.RunUntil(() => false, 60);
+        int stamina = run.Player.stam.GetCurrentStamina(false);
+        object holder = F(summary, "summaryholder"), sea = F(holder, "seasidemanager"), battle = F(sea, "battlebutton");
+        run.Tap((Vector2)F(holder, "frameholder", "genericframe", "Position") + (Vector2)F(sea, "CentrePoint") + (Vector2)F(battle, "ButtonOffset") + (Vector2)F(battle, "button", "vLocation"));
+        Assert.True(run.Player.stam.GetCurrentStamina(false) < stamina);
+        Assert.Equal(0, FendeMex.TownMenu.RoutePicker.RouteSelectionManager.GetIndexForTown());
+        Assert.True(run.RunUntil(() => Game1.gamestate != GameState.Menu, 100));
+        Assert.Equal(GameState.GameSetUp, Game1.nextgamestate);
+    }
+
+    [Fact]
+    public void ReturnFromRaidHandsOutTheRelicTaken()
+    {
+        ToTown();
+        // A sea raid won on the first stage of the first wave, as the battle leaves it.
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame;
+        FendeMex.TownMenu.World.WaveWrapManager.SetWave(0);
+        Game1.IsPlayingLandBattle = false;
+        FendeMex.RelicStatus relic = run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[0];
+        relic.Thisrelicstatus = FendeMex.RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN;
+        FendeMex.TrophyCollection.NewRelicWasTakenThisRound = true;
+        Game1.screenfade.BeginFade(true);
+        Game1.nextgamestate = GameState.MenuSetUp;
+
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.ReturnFromRaid, 300));
+        Assert.True(TapUntil(() => menuStateManager.menustate == MenuState.Pier, new Vector2(874, 730)), "" + F(Menu, "returnfromraidmanager", "returnfromraidstate"));
+        Assert.Equal(FendeMex.RELICSTATUS.HELDBYPLAYER, relic.Thisrelicstatus);
+    }
+
+    [Fact]
+    public void TheVaultListsTheLootAndSpendsItOnTheGhostBank()
+    {
+        ToTown();
+        GiveLoot(100000);
+        GoTo(MenuState.Vault);
+        run.RunUntil(() => false, 60);
+        // The loot given is laid out as crates in the vault.
+        Assert.NotEmpty((System.Collections.IList)F(Menu, "lootvaultmanager", "lootlayoumanager", "lootitem"));
+        object bank = F(Menu, "lootvaultmanager", "ghostBankWindow");
+        System.Collections.IList tabs = (System.Collections.IList)F(bank, "resourceTabs");
+        // The first visit's tutorial goes with a tap.
+        Assert.True(TapUntil(() => !(bool)F(Menu, "lootvaultmanager", "lootVaultTutorialManager", "IsActive"), new Vector2(512, 400)));
+        object wood = tabs[1];
+        Assert.Equal(LootType.Wood, (LootType)F(wood, "info", "resourceKind"));
+        run.Tap((Vector2)F(wood, "vLocationIncludingLerp") + new Vector2(20, 20));
+        Assert.True(run.RunUntil(() => (bool)F(wood, "isSelected"), 20));
+        run.RunUntil(() => false, 60);
+        int woodheld = run.Player.inventory.GetItemCount(LootType.Wood), cap = run.Player.inventory.CurrentGhostBankCaps.GetCount(LootType.Wood, false);
+        run.Tap((Vector2)F(bank, "purchaseWindow", "PurchaseButtonPosition"));
+        Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < woodheld);
+        Assert.True(run.Player.inventory.CurrentGhostBankCaps.GetCount(LootType.Wood, false) > cap);
+    }
+
+    [Fact]
+    public void TheDailyCheckInWithoutServerTimeShowsTheOfflineMessageAndGoesBack()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        GoTo(MenuState.Pier);
+        // The check-in shortcut sails to the route picker, which opens the dailies.
+        TownShortcut_OverrideManager.ForceOpenThisSubMenu = SHOPTYPE.DailyCheckIn;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Dailies, 600));
+        // No date service answers here, so the calendar is not shown and nothing is claimed.
+        object dailies = F(Menu, "dailiesmanager");
+        Assert.False((bool)F(dailies, "HasServerTime"));
+        Assert.NotNull(F(dailies, "nointernet"));
+        Assert.False(run.Player.checkInSystem.HasClaimedDailyToday);
+        Assert.True(TapUntil(() => menuStateManager.menustate == MenuState.RoutePicker, (Vector2)F(dailies, "backbutton", "vLocation") - new Vector2(50, 0)));
+    }
+
+    [Fact]
+    public void TheDailyRewardIsPaidOnceADay()
+    {
+        run.ToTownMenu();
+        FendeMex.CheckInSystem checkin = new FendeMex.CheckInSystem();
+        Player player = new Player(0);
+        var daily = checkin.getdaily(checkin.ConsecutiveDaysCheckedIn);
+        Assert.Equal(LootType.Gold, daily.loottype);
+        Assert.Equal(100, daily.CountOrIndex);
+        Assert.True(checkin.ConfirmGachaPair(ref daily, player));
+        // A second claim the same day is turned into one gold.
+        var again = checkin.getdaily(checkin.ConsecutiveDaysCheckedIn);
+        Assert.False(checkin.ConfirmGachaPair(ref again, player));
+        Assert.Equal(1, again.CountOrIndex);
+        Assert.Equal(1, player.stats.CheatCount);
+    }
+
+    [Fact]
+    public void TheMissionDetailsShowAndGoBackToTheRoutePicker()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        GoTo(MenuState.Pier);
+        SailOut();
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.Mission02);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.MissionDetailsView, 200));
+        object details = F(Menu, "missiondetailsmanager");
+        Assert.True(run.RunUntil(() => ((Vector2)F(details, "Offset")).X == 0, 200));
+        run.Tap((Vector2)F(details, "framebox", "vLocation") + (Vector2)F(details, "missiondetailbuttonmanager", "GoButton", "vLocation"));
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.RoutePicker, 200));
+    }
+
+    [Fact]
+    public void TheShipOfTheDeadTakesTheMercenariesOutAndBack()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        GoTo(MenuState.Pier);
+        SailOut();
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.Mercenaries);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Mercenaries, 300));
+        object buttons = F(Menu, "mercenaryviewmanager", "revisedblackhand", "buttonmanager");
+        // The crew's talk goes on with taps until Daldania has spewed the gacha and the back button is in.
+        Assert.True(TapUntil(() => (bool)F(buttons, "IsActive") && ((Vector2)F(buttons, "Offset")).X == 0, new Vector2(512, 100), 100), "" + F(Menu, "mercenaryviewmanager", "mercarmy", "TalkingIsDone"));
+        run.Tap((Vector2)F(buttons, "BackButton", "vLocation"));
+        // Back in town the raid's return pop-up is skipped for the ship of the dead.
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu && menuStateManager.menustate == MenuState.Pier, 600), Game1.gamestate + " " + menuStateManager.menustate);
+    }
+
+    [Fact]
+    public void TheMerchantsMonsterBoxStaysShutWithoutServerTime()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        run.Player.inventory.Gipc(10000, FendeMex.Annalytics.gpgs.PCSource.StartOfGame);
+        int silver = run.Player.inventory.Gipc(false);
+        // The town's monster box shortcut leads to the campfire and taps the merchant, who has a box to show.
+        TownShortcut_OverrideManager.ShortCutWasTapped(FendeMex.TownMenu.ShortCuts.SHORTCUT.Nomad_MonsterBox, run.Player);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.CampFire && !TownShortcut_OverrideManager.ForceOpenNomad, 600));
+        run.RunUntil(() => false, 20);
+        Assert.True(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.CanRevealSomething);
+        // No date service answers here, so the tap is refused and nothing is sold.
+        Assert.True(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.CanNotRevealAnythingDueToInternet);
+        Assert.False(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.IsActive);
+        Assert.Equal(silver, run.Player.inventory.Gipc(false));
+    }
+
+    [Fact]
+    public void TheTitleIsTappedAwayToTheCampfire()
+    {
+        run.ToTownMenu();
+        GameState before = Game1.Previousnextgamestate;
+        // As after the intro, the town opens on its title.
+        Game1.Previousnextgamestate = GameState.IntroCutScene;
+        Game1.gamestate = Game1.nextgamestate = GameState.MenuSetUp;
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Title, 50));
+        // Taps in its first 0.7 seconds are not taken.
+        run.Tap(new Vector2(512, 400));
+        Assert.Equal(MenuState.Title, menuStateManager.menustate);
+        run.RunUntil(() => false, 20);
+        run.Tap(new Vector2(512, 400));
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.CampFire, 100));
+        Game1.Previousnextgamestate = before;
+    }
+}
