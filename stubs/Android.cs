@@ -187,7 +187,8 @@ namespace Android.App
 		protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { Application.Context = this; }
 		protected virtual void OnStart() { }
 		protected virtual void OnResume() { }
-		public virtual void StartActivity(Android.Content.Intent intent) { }
+		public Android.Content.Intent StartedIntent;
+		public virtual void StartActivity(Android.Content.Intent intent) { StartedIntent = intent; }
 		public virtual void StartActivityForResult(Android.Content.Intent intent, int requestCode) { }
 		public void SetContentView(int layoutResID) { }
 		public void SetResult(Result resultCode, Android.Content.Intent data) { }

@@ -118,6 +118,7 @@ namespace FendeMex
                 persistentnetworkmanager.UpdatePersistentNetworkManager(players[0], ref eventholder);
             }
 
+            SEngine.CameraManager.UpdateCameraManager(DeltaTime);
             gamestatemanager.UpdateGameStateManager(DeltaTime, ref players, Content, ref persistentnetworkmanager, ref eventholder, ref offlineeventscheduler);
 
             base.Update(gameTime);

@@ -47,7 +47,7 @@ namespace FendeMex
         /// </summary>
         public void PopEmail()
         {
-            StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("mailto:support@gamestudio.example")));
+            BrasaVel.Email_Sender.SendEmail("Support", "", "support@gamestudio.example", this);
         }
     }
 }

@@ -230,6 +230,8 @@ namespace FendeMex
             Writer writer = new Writer(FileNameForSave, false);
             writer.WriteInt("v", SaveVersion);
             writer.WriteInt("v", (int)playersetlanguage);
+            writer.WriteFloat("v", Audio.MusicManager.MusicVol);
+            writer.WriteFloat("v", Audio.SoundEffectsManager.SFXVolume);
 
             stats.SavePlayerStats(writer);
             inventory.SavePlayerInventory(writer);
@@ -345,6 +347,8 @@ namespace FendeMex
             int language = 0;
             reader.ReadInt("v", ref language);
             playersetlanguage = (Language)language;
+            reader.ReadFloat("v", ref Audio.MusicManager.MusicVol);
+            reader.ReadFloat("v", ref Audio.SoundEffectsManager.SFXVolume);
 
             stats.LoadPlayerStats(reader, v);
             stats.LoadV4(reader);

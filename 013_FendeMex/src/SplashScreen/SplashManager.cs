@@ -158,6 +158,12 @@ namespace FendeMex.SplashScreen
                         }
                         
                         
+                        // The saved language is applied to the text and the fonts.
+                        SEngine.Localization.Localization.SetUserLanguage(players[0].GetLanguage());
+                        SEngine.Localization.Localization.ReloadLocalization();
+                        Font.LoadFontSet.LoadLanguage(players[0].GetLanguage());
+                        Font.FontHolder.LoadLanguageModifiers(players[0].GetLanguage());
+
                         SoundEffectsManager.PlaySpecificSound(SoundEffectType.Menu_Splash);
                         Player.HasCompletedFileLoad = true;
 

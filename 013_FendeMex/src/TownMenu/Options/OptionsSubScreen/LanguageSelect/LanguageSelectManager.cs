@@ -137,6 +137,8 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LanguageSelect
                             // The user language is set before the text tables are reloaded, so the
                             // reload picks up the new language.
                             Localization.ReloadLocalization();
+                            Font.LoadFontSet.LoadLanguage(LanguageSelectedInThisMenu);
+                            Font.FontHolder.LoadLanguageModifiers(LanguageSelectedInThisMenu);
 
                             player.SaveThisPlayer(false, false);
                         }

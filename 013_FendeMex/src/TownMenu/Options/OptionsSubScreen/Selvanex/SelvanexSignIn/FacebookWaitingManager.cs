@@ -32,6 +32,14 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.SelvanexSignIn
             {
                 if(facebookstatuswaitingforresult == FaceBookStatus.WaitingForSginInResponse)
                 {
+                    // The social manager's result is handed on once its sign-in is no longer pending.
+                    if (VikingFacebookHandler.facebookstatus == FaceBookStatus.WaitingForSginInResponse && !player.socialmanager.SigningInTofacebook_TempVariable)
+                    {
+                        if (player.socialmanager.signinstate == BrasaVel.SocialSignInStateAndeErrors.SignInSuccess)
+                            VikingFacebookHandler.AfterSignInGetDertails(player);
+                        else
+                            VikingFacebookHandler.CancelOrFailSignInToFaceBook();
+                    }
                     if (VikingFacebookHandler.facebookstatus == FaceBookStatus.CancelledOrFailedToSignIn || VikingFacebookHandler.facebookstatus == FaceBookStatus.FailedToGetDetailsFromFacebook)
                     {
                         SignInFailed = true;

@@ -66,7 +66,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignI
         {
             bool UpdateReturn = false;
             StartedExit = false;
-            if (pixonasigninstate == SelvanexSignInState.None || pixonasigninstate == SelvanexSignInState.FaceBookSignIn)
+            if (pixonasigninstate == SelvanexSignInState.FaceBookSignInSetUp || pixonasigninstate == SelvanexSignInState.FaceBookSignIn)
             {
                 if(pixonasigninstate == SelvanexSignInState.FaceBookSignInSetUp)
                 {

@@ -36,7 +36,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenIcons
                     }
                     break;
                 case SignInSCreenState.GPGS_GAmeCentre:
-#if __ANDROID__
+#if !__IOS__
                     if (IsSignedIn == true)
                     {
                         SignInStatus = SEngine.Localization.Localization.GetText(Localization.EnglishMessages.Connected);
