@@ -189,4 +189,16 @@ public class OptionsTests
         run.Tap(new Vector2(512, 384));
         AssertReturns();
     }
+
+    [Fact]
+    public void CloudSaveIsRefusedWhileNoSignInServiceHasSignedThePlayerIn()
+    {
+        ToOptions();
+        Assert.True(run.RunUntil(() => Spring.Comms.SpringCommManager.Singleton.ConnectedToServer));
+        Assert.False(run.Player.socialData.HasSelvanexID);
+        TapOwl(OwlButtonType.CloudSave);
+        Assert.Null(SubScreen);
+        OwlButton owl = ((List<OwlButton>)Path(Options, "owlmanager", "owlbuttons")).Find(o => o.owlbuttontype == OwlButtonType.CloudSave);
+        Assert.Equal(0.5f, owl.fAlpha);
+    }
 }

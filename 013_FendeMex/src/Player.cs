@@ -16,7 +16,7 @@ namespace FendeMex
         /// The save format version; a chunk written from version N on is read only when the file
         /// is at least N.
         /// </summary>
-        internal static int SaveVersion = 61;
+        internal static int SaveVersion = 62;
         internal static string FileNameForSave = "save.dat";
         internal static bool HasCompletedFileLoad;
         internal static bool didpurchase;
@@ -347,8 +347,8 @@ namespace FendeMex
             int language = 0;
             reader.ReadInt("v", ref language);
             playersetlanguage = (Language)language;
-            reader.ReadFloat("v", ref Audio.MusicManager.MusicVol);
-            reader.ReadFloat("v", ref Audio.SoundEffectsManager.SFXVolume);
+            if (v >= 62) reader.ReadFloat("v", ref Audio.MusicManager.MusicVol);
+            if (v >= 62) reader.ReadFloat("v", ref Audio.SoundEffectsManager.SFXVolume);
 
             stats.LoadPlayerStats(reader, v);
             stats.LoadV4(reader);
