@@ -118,8 +118,8 @@ namespace FendeMex
                 persistentnetworkmanager.UpdatePersistentNetworkManager(players[0], ref eventholder);
             }
 
-            SEngine.CameraManager.UpdateCameraManager(DeltaTime);
             gamestatemanager.UpdateGameStateManager(DeltaTime, ref players, Content, ref persistentnetworkmanager, ref eventholder, ref offlineeventscheduler);
+            SEngine.CameraManager.UpdateCameraManager(DeltaTime);
 
             base.Update(gameTime);
         }
