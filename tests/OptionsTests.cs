@@ -11,14 +11,12 @@ using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenIcons;
 using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlow.FaceBookSignin;
 using Microsoft.Xna.Framework;
 using Xunit;
-using Xunit.Abstractions;
 
 [Collection("The game")]
 public class OptionsTests
 {
     readonly GameRun run;
-    readonly ITestOutputHelper output;
-    public OptionsTests(GameRun run, ITestOutputHelper output) { this.run = run; this.output = output; }
+    public OptionsTests(GameRun run) { this.run = run; }
 
     static object Field(object o, string name)
     {
@@ -30,7 +28,15 @@ public class OptionsTests
         throw new MissingFieldException(name);
     }
 
-    OptionsManager Options { get { return (OptionsManager)Field(Field(Field(Field(run, "game"), "gamestatemanager"), "menumanager"), "optionsmanager"); } }
+    /// <summary>Follows the named fields; null where one is not set.</summary>
+    static object Path(object o, params string[] names)
+    {
+        foreach (string name in names)
+            o = o == null ? null : Field(o, name);
+        return o;
+    }
+
+    OptionsManager Options { get { return (OptionsManager)Path(run, "game", "gamestatemanager", "menumanager", "optionsmanager"); } }
     SubScreenManager SubScreen { get { return (SubScreenManager)Field(Options, "subscreenmanager"); } }
 
     /// <summary>The town's shortcut to the options screen, then the owls fly in.</summary>
@@ -44,7 +50,7 @@ public class OptionsTests
 
     void TapOwl(OwlButtonType type)
     {
-        OwlButton owl = ((List<OwlButton>)Field(Field(Options, "owlmanager"), "owlbuttons")).Find(o => o.owlbuttontype == type);
+        OwlButton owl = ((List<OwlButton>)Path(Options, "owlmanager", "owlbuttons")).Find(o => o.owlbuttontype == type);
         run.Tap(owl.vLocation + new Vector2(owl.DrawRect.Width, owl.DrawRect.Height) * owl.scale / 2);
     }
 
@@ -95,14 +101,6 @@ public class OptionsTests
         SEngine.Localization.Localization.ReloadLocalization();
     }
 
-    /// <summary>Follows the named fields; null where one is not set.</summary>
-    static object Path(object o, params string[] names)
-    {
-        foreach (string name in names)
-            o = o == null ? null : Field(o, name);
-        return o;
-    }
-
     [Fact]
     public void AFacebookSignInFromTheSignInScreenIsReportedAsFailedAndTheScreenReturns()
     {
@@ -139,10 +137,10 @@ public class OptionsTests
         MainActivity.Instance = MainActivity.Instance ?? new MainActivity();
         ToOptions();
         TapOwl(OwlButtonType.Support);
-        object owl = Field(Field(SubScreen, "supportmanager"), "emailOwl");
-        Assert.True(run.RunUntil(() => !(bool)Field(Field(SubScreen, "supportmanager"), "bringOwlOn") && SEngine.Sengine.WorldOriginMovementThisFrame == Vector2.Zero, 400));
+        object support = Field(SubScreen, "supportmanager");
+        Assert.True(run.RunUntil(() => !(bool)Field(support, "bringOwlOn") && SEngine.Sengine.WorldOriginMovementThisFrame == Vector2.Zero, 400));
         run.RunUntil(() => false, 40);
-        FendeMex.TownMenu.Options.OptionsSubScreen.Support.EmailOwl emailowl = (FendeMex.TownMenu.Options.OptionsSubScreen.Support.EmailOwl)owl;
+        FendeMex.TownMenu.Options.OptionsSubScreen.Support.EmailOwl emailowl = (FendeMex.TownMenu.Options.OptionsSubScreen.Support.EmailOwl)Field(support, "emailOwl");
         run.Tap(emailowl.vLocation + new Vector2(emailowl.DrawRect.Width, emailowl.DrawRect.Height) * emailowl.scale / 2);
 
         Android.Content.Intent chooser = MainActivity.Instance.StartedIntent;

@@ -36,9 +36,13 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.SelvanexSignIn
                     if (VikingFacebookHandler.facebookstatus == FaceBookStatus.WaitingForSginInResponse && !player.socialmanager.SigningInTofacebook_TempVariable)
                     {
                         if (player.socialmanager.signinstate == BrasaVel.SocialSignInStateAndeErrors.SignInSuccess)
+                        {
                             VikingFacebookHandler.AfterSignInGetDertails(player);
+                        }
                         else
+                        {
                             VikingFacebookHandler.CancelOrFailSignInToFaceBook();
+                        }
                     }
                     if (VikingFacebookHandler.facebookstatus == FaceBookStatus.CancelledOrFailedToSignIn || VikingFacebookHandler.facebookstatus == FaceBookStatus.FailedToGetDetailsFromFacebook)
                     {
