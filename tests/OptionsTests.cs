@@ -169,9 +169,15 @@ public class OptionsTests
     public void TheAchievementGridHasAnIconForEachOfThePlayersAchievements()
     {
         ToOptions();
+        // Ten days checked in earn the first check-in badge when the screen opens.
+        run.Player.checkInSystem.TotalUniqueDaysCheckedIn = 10;
         TapOwl(OwlButtonType.Achievements);
         object grid = Path(SubScreen, "achievementdisplaymanager", "achievementgrid");
-        Assert.Equal(run.Player.achievements.achievemnts_Statuses.Length, ((System.Collections.ICollection)Field(grid, "achievementicons")).Count);
+        System.Collections.IList icons = (System.Collections.IList)Field(grid, "achievementicons");
+        Assert.Equal(run.Player.achievements.achievemnts_Statuses.Length, icons.Count);
+        Assert.True(run.Player.achievements.achievemnts_Statuses[6].HasBeenEarned);
+        for (int i = 0; i < icons.Count; i++)
+            Assert.Equal(!run.Player.achievements.achievemnts_Statuses[i].HasBeenEarned, (bool)Field(icons[i], "IsLocked"));
         run.RunUntil(() => false, 80);
         run.Tap(new Vector2(150, 675));
         AssertReturns();
