@@ -1,5 +1,7 @@
 using System;
+using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
 using PixelCharacter;
 using FendeMex;
 using FendeMex.Boats;
@@ -9,6 +11,8 @@ using FendeMex.Game.GameBoat;
 using FendeMex.Game.GameBoat.BoatArmy;
 using FendeMex.Game.NewWave;
 using FendeMex.Game.PlayerProjectileSystem.Criticals;
+using FendeMex.Game.RowBar;
+using FendeMex.Game.RowBar.Balancing;
 using FendeMex.TownMenu.World;
 using FendeMex.Game.World.Data;
 using Xunit;
@@ -16,10 +20,148 @@ using Xunit;
 [Collection("The game")]
 public class SeaBattleTests
 {
+    readonly GameRun run;
+    public SeaBattleTests(GameRun run) { this.run = run; }
+
+    static object Field(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            if (f != null) return f.GetValue(o);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) }, null);
+    static void Touch(TouchLocationState state, Vector2 at)
+    {
+        AddEvent.Invoke(null, new object[] { 2, state, at / SEngine.Sengine.ReferenceScreenRes * SEngine.Game1.ScreenResolution });
+    }
+
+    /// <summary>The vikings jump into the boat at the pier and the town sets out (MenuManager.GoToGame) for the sea.</summary>
+    GameManager SetOut()
+    {
+        run.ToTownMenu();
+        Assert.True(run.RunUntil(() => !Game1.screenfade.FadeActive));
+        Player player = run.Player;
+        // the map view's first town and wave
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.SetIndexForTown(0);
+        WaveWrapManager.SetWave(0);
+        player.playerarmy.GoToWar(Math.Min(player.GetMostRecentlySelectedBoatData().SeatsBuilt, player.playerarmy.getCurrentTotalUnitsInBaseCamp()), player, null);
+        object states = Field(run, "game").GetType().BaseType.GetField("gamestatemanager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field(run, "game"));
+        object menu = Field(states, "menumanager");
+        menu.GetType().GetMethod("GoToGame", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { player, false });
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Game && !Game1.screenfade.FadeActive));
+        return (GameManager)Field(states, "gamemanager");
+    }
+
+    /// <summary>Holds the row button until the sweep pointer is over a row zone, then lets go.</summary>
+    void Row(GameManager game)
+    {
+        RowBarManager rowbar = (RowBarManager)Field(game, "rowbarmanager");
+        object pointer = Field(rowbar, "sweepbarmanager");
+        Assert.True(run.RunUntil(() => rowbar.barbackground.CanFillBar && rowbar.rowbaroffsetcontreoller.OffsetForBar.Y == 0, 200));
+        Touch(TouchLocationState.Pressed, new Vector2(800, 600));
+        run.RunUntil(() =>
+        {
+            TargetZone zone = rowbar.barbackground.CompleteRow((float)Field(pointer, "CurrentXOffset"), out _, run.Player);
+            return zone != TargetZone.Miss && zone != TargetZone.Arrows;
+        }, 80);
+        Touch(TouchLocationState.Released, new Vector2(800, 600));
+        run.RunUntil(() => false, 2);
+    }
+
+    /// <summary>A player past the sea tutorials.</summary>
+    void PastTheTutorials()
+    {
+        run.ToTownMenu();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 3);
+        run.Player.stats.SetNewTutorialsShown(NEWTUTORIALS.SeaBattle_ShownHowToUseAmmoAmmo);
+    }
+
+    [Fact]
+    public void ARaidSetOutFromTheTownRowsOnTheRowBar()
+    {
+        PastTheTutorials();
+        long raids = run.Player.stats.TotalRaidsAttempted;
+        GameManager game = SetOut();
+        Assert.Equal(raids + 1, run.Player.stats.TotalRaidsAttempted);
+        float start = inGameBoatPositionController.CurrentBoatPosition;
+
+        for (int i = 0; i < 3; i++)
+            Row(game);
+        Assert.Equal(3, ((RowBarManager)Field(game, "rowbarmanager")).progressrecord.TotalStrokes);
+        Assert.True(inGameBoatPositionController.CurrentBoatPosition > start + 100);
+    }
+
+    [Fact]
+    public void TheFireButtonThrowsTheVikingsWeapons()
+    {
+        PastTheTutorials();
+        GameManager game = SetOut();
+        object projectiles = Field(game, "Playerprojectilemanager");
+        run.RunUntil(() => false, 80);
+        run.Tap(new Vector2(100, 550));
+        Assert.True((int)Field(projectiles, "m_CurrentIndex") > 0);
+    }
+
+    [Fact]
+    public void ThePauseButtonStopsTheSeaUntilTheUpperHalfIsTapped()
+    {
+        PastTheTutorials();
+        GameManager game = SetOut();
+        Row(game);
+        run.Tap(new Vector2(1000, 40));
+        float at = inGameBoatPositionController.CurrentBoatPosition;
+        run.RunUntil(() => false, 20);
+        Assert.Equal(at, inGameBoatPositionController.CurrentBoatPosition);
+
+        run.Tap(new Vector2(512, 100));
+        run.RunUntil(() => false, 5);
+        Assert.True(inGameBoatPositionController.CurrentBoatPosition > at);
+        Assert.Equal(GameState.Game, Game1.gamestate);
+    }
+
+    [Fact]
+    public void RowingPastTheWaveEndMovesTheRaidIntoTheNextWave()
+    {
+        PastTheTutorials();
+        GameManager game = SetOut();
+        int wave = WaveWrapManager.CurrentWave;
+        inGameBoatPositionController.CurrentBoatPosition = WorldLayoutData.EnglandEnd * WaveWrapManager.DistanceMultiplierBetweenWaves + 1;
+
+        Assert.True(run.RunUntil(() => WaveWrapManager.CurrentWave == wave + 1, 400));
+        Assert.True(inGameBoatPositionController.CurrentBoatPosition < WorldLayoutData.EnglandEnd);
+        Assert.Equal(GameState.Game, Game1.gamestate);
+    }
+
+    [Fact]
+    public void EnemiesThrowTheRowersOutUntilTheRaidIsLostAndTheGameMovesOn()
+    {
+        PastTheTutorials();
+        // past the first towns no phoenix comes to save the last rower
+        run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[6].Thisrelicstatus = RELICSTATUS.HELDBYPLAYER;
+        int lost = run.Player.stats.SinglePlayerGamesLost;
+        GameManager game = SetOut();
+        run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[6].Thisrelicstatus = RELICSTATUS.NOTHELD;
+
+        Assert.True(run.RunUntil(() => (bool)Field(Field(game, "gameovermanager"), "GameOver"), 3000));
+        Assert.Equal(0, RaidCharacterManager.ArmyUnitsAlive);
+        Assert.Equal(lost + 1, run.Player.stats.SinglePlayerGamesLost);
+        // the lost relic's screen, Valhalla, comes after the game over message
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Vallhalla_GameOver, 400));
+    }
+
     [Fact]
     public void HitsGoThroughTheCriticalRollUntilTheProjectileBreaks()
     {
         Player player = new Player(0);
+        // the vikings jumped into the boat at the pier
+        // the map view's first town and wave
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.SetIndexForTown(0);
+        WaveWrapManager.SetWave(0);
+        player.playerarmy.GoToWar(1, player, null);
         GameManager.criticalmanager = new CriticalManager();
         GameManager.criticalmanager.SetUp(player);
         DamageHandler damage = new DamageHandler();

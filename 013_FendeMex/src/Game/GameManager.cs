@@ -128,6 +128,7 @@ namespace FendeMex.Game
 
             this.Playerprojectilemanager.PopulateWeaponList(player.inventory.weaponsInventory.CurrelyEquippedWeaponIndexes);
             Tutorial.GameTutorialChecker.CheckGameTutorial(player);
+            player.stats.TotalRaidsAttempted++;
          
             gametutorialmanager = new Tutorial.GameTutorialManager();
             this.newwavedisplaymessage = new NewWave.NewWaveTransitionManager();

@@ -57,9 +57,10 @@ namespace FendeMex.Game.GameBoat
         /// </summary>
         public void DoAction(TargetZone targetzone, BarGameplayProgressRecord progressrecord, bool FireOffCombo, bool newbuttontouch)
         {
-            if (!newbuttontouch || ingameboatpositioncontroller.boat.boatsinkingmanager.isSinking)
+            if (targetzone == TargetZone.None || ingameboatpositioncontroller.boat.boatsinkingmanager.isSinking)
                 return;
 
+            progressrecord.DoAction(targetzone, FireOffCombo);
             ingameboatpositioncontroller.Row(targetzone, FireOffCombo);
         }
 
