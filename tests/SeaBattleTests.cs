@@ -56,13 +56,15 @@ public class SeaBattleTests
         return (GameManager)Field(states, "gamemanager");
     }
 
-    /// <summary>Holds the row button until the sweep pointer is over a row zone, then lets go.</summary>
-    void Row(GameManager game)
+    /// <summary>Holds the row button until the sweep pointer is over a row zone, then lets go; false if the bar never comes.</summary>
+    bool Row(GameManager game)
     {
         RowBarManager rowbar = (RowBarManager)Field(game, "rowbarmanager");
         object pointer = Field(rowbar, "sweepbarmanager");
-        Assert.True(run.RunUntil(() => rowbar.barbackground.CanFillBar && rowbar.rowbaroffsetcontreoller.OffsetForBar.Y == 0, 200));
+        if (!run.RunUntil(() => rowbar.barbackground.CanFillBar && rowbar.rowbaroffsetcontreoller.OffsetForBar.Y == 0, 100))
+            return false;
         Touch(TouchLocationState.Pressed, new Vector2(800, 600));
+        run.RunUntil(() => false, 1);
         run.RunUntil(() =>
         {
             TargetZone zone = rowbar.barbackground.CompleteRow((float)Field(pointer, "CurrentXOffset"), out _, run.Player);
@@ -70,14 +72,17 @@ public class SeaBattleTests
         }, 80);
         Touch(TouchLocationState.Released, new Vector2(800, 600));
         run.RunUntil(() => false, 2);
+        return true;
     }
 
     /// <summary>A player past the sea tutorials.</summary>
     void PastTheTutorials()
     {
         run.ToTownMenu();
-        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 3);
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 2);
         run.Player.stats.SetNewTutorialsShown(NEWTUTORIALS.SeaBattle_ShownHowToUseAmmoAmmo);
+        TrophyCollection firstwave = run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0];
+        firstwave.FurthestPortReached = Math.Max(firstwave.FurthestPortReached, 1);
     }
 
     [Fact]
@@ -90,7 +95,7 @@ public class SeaBattleTests
         float start = inGameBoatPositionController.CurrentBoatPosition;
 
         for (int i = 0; i < 3; i++)
-            Row(game);
+            Assert.True(Row(game));
         Assert.Equal(3, ((RowBarManager)Field(game, "rowbarmanager")).progressrecord.TotalStrokes);
         Assert.True(inGameBoatPositionController.CurrentBoatPosition > start + 100);
     }
@@ -111,7 +116,7 @@ public class SeaBattleTests
     {
         PastTheTutorials();
         GameManager game = SetOut();
-        Row(game);
+        Assert.True(Row(game));
         run.Tap(new Vector2(1000, 40));
         float at = inGameBoatPositionController.CurrentBoatPosition;
         run.RunUntil(() => false, 20);
@@ -151,6 +156,26 @@ public class SeaBattleTests
         Assert.Equal(lost + 1, run.Player.stats.SinglePlayerGamesLost);
         // the lost relic's screen, Valhalla, comes after the game over message
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Vallhalla_GameOver, 400));
+    }
+
+    [Fact]
+    public void TappingATownOnTheWaySendsTheVikingsLeftToItsBeach()
+    {
+        PastTheTutorials();
+        GameManager game = SetOut();
+        var icons = (System.Collections.Generic.List<FendeMex.Game.TownAttackIcon.TownAttackIcon_O>)Field(Field(game, "townattackiconmanger"), "townattackicons");
+        for (int i = 0; i < 25 && !icons.Exists(icon => icon.bActive && icon.whiteline.bActive); i++)
+        {
+            // a tap reads on through the phoenix that saves the last rower
+            if (!Row(game))
+                run.Tap(new Vector2(512, 384));
+        }
+        var town = icons.Find(icon => icon.bActive && icon.whiteline.bActive);
+        Assert.True(town != null, "DBG pos " + inGameBoatPositionController.CurrentBoatPosition + " cam " + SEngine.Sengine.WorldOriginandScale + " icons " + string.Join(",", icons.ConvertAll(icon => icon.bActive + "/" + icon.whiteline.bActive + "/" + icon.vLocation)));
+
+        run.Tap(town.vLocation + (Vector2)Field(town, "Height"));
+        Assert.Equal(GameState.BattleSetUp, Game1.nextgamestate);
+        Assert.Equal(RaidCharacterManager.ArmyUnitsAlive, run.Player.playerarmy.armyinBoat.NumberOfStandardTroopsInArmy);
     }
 
     [Fact]
