@@ -44,6 +44,12 @@ public class SeaBattleTests
     {
         run.ToTownMenu();
         Assert.True(run.RunUntil(() => !Game1.screenfade.FadeActive));
+        // the player reads through the town's messages first
+        for (int i = 0; i < 30 && FendeMex.TownMenu.MessageDisplay.DuringMenuMessageDisplayManager.MessagePopUpIsActive; i++)
+        {
+            run.Tap(new Vector2(512, 600));
+            run.RunUntil(() => false, 10);
+        }
         Player player = run.Player;
         // the map view's first town and wave
         FendeMex.TownMenu.RoutePicker.RouteSelectionManager.SetIndexForTown(0);
@@ -154,24 +160,35 @@ public class SeaBattleTests
         Assert.True(run.RunUntil(() => (bool)Field(Field(game, "gameovermanager"), "GameOver"), 3000));
         Assert.Equal(0, RaidCharacterManager.ArmyUnitsAlive);
         Assert.Equal(lost + 1, run.Player.stats.SinglePlayerGamesLost);
-        // the lost relic's screen, Valhalla, comes after the game over message
+        // the lost relic's screen, Valhalla, comes after the game over message, then the town, which saves
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Vallhalla_GameOver, 400));
+        for (int i = 0; i < 20 && Game1.gamestate != GameState.Menu; i++)
+        {
+            run.Tap(new Vector2(512, 384));
+            run.RunUntil(() => Game1.gamestate == GameState.Menu, 20);
+        }
+        Assert.Equal(GameState.Menu, Game1.gamestate);
+        Player saved = new Player(0);
+        Assert.True(saved.LoadThisPlayer(false));
+        Assert.Equal(lost + 1, saved.stats.SinglePlayerGamesLost);
     }
 
     [Fact]
-    public void TappingATownOnTheWaySendsTheVikingsLeftToItsBeach()
+    public void TheFirstRaidTeachesRowingThenShowsTheFirstPortWhoseTapSendsTheVikingsToItsBeach()
     {
-        PastTheTutorials();
+        run.ToTownMenu();
+        run.Player.stats.TotalRaidsAttempted = 0;
         GameManager game = SetOut();
+        Assert.Equal(FendeMex.Game.Tutorial.GameTutorialState.TeachRowing, FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState);
         var icons = (System.Collections.Generic.List<FendeMex.Game.TownAttackIcon.TownAttackIcon_O>)Field(Field(game, "townattackiconmanger"), "townattackicons");
-        for (int i = 0; i < 25 && !icons.Exists(icon => icon.bActive && icon.whiteline.bActive); i++)
+        for (int i = 0; i < 20 && !icons.Exists(icon => icon.bActive && icon.whiteline.bActive); i++)
         {
-            // a tap reads on through the phoenix that saves the last rower
+            // a tap reads on through the tutorial's words
             if (!Row(game))
                 run.Tap(new Vector2(512, 384));
         }
+        Assert.Equal(FendeMex.Game.Tutorial.GameTutorialState.SelectFirstPortToBattle, FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState);
         var town = icons.Find(icon => icon.bActive && icon.whiteline.bActive);
-        Assert.True(town != null, "DBG pos " + inGameBoatPositionController.CurrentBoatPosition + " cam " + SEngine.Sengine.WorldOriginandScale + " icons " + string.Join(",", icons.ConvertAll(icon => icon.bActive + "/" + icon.whiteline.bActive + "/" + icon.vLocation)));
 
         run.Tap(town.vLocation + (Vector2)Field(town, "Height"));
         Assert.Equal(GameState.BattleSetUp, Game1.nextgamestate);
