@@ -35,6 +35,8 @@ public class GameRun : IDisposable
         public void Step(float DeltaTime)
         {
             GameTime gametime = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(DeltaTime));
+            // What Game.Tick does first: frees the sound effects that have finished.
+            FrameworkDispatcher.Update();
             Update(gametime);
             Draw(gametime);
         }
