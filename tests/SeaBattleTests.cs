@@ -132,6 +132,28 @@ public class SeaBattleTests
         run.RunUntil(() => false, 5);
         Assert.True(inGameBoatPositionController.CurrentBoatPosition > at);
         Assert.Equal(GameState.Game, Game1.gamestate);
+
+        // paused again, the lower half leaves the raid for the town
+        run.Tap(new Vector2(1000, 40));
+        run.Tap(new Vector2(512, 600));
+        Assert.Equal(GameState.MenuSetUp, Game1.nextgamestate);
+    }
+
+    [Fact]
+    public void AMissedRowCountsAStrokeButGivesTheBoatNoPush()
+    {
+        run.ToTownMenu();
+        run.Player.playerarmy.GoToWar(1, run.Player, null);
+        ingame_BoatManager boat = new ingame_BoatManager(run.Player);
+        BarGameplayProgressRecord record = new BarGameplayProgressRecord(BoatType.BasicStartingBoat);
+
+        boat.DoAction(TargetZone.None, record, false, true);
+        boat.DoAction(TargetZone.Miss, record, false, false);
+        Assert.Equal(1, record.TotalStrokes);
+        Assert.Equal(0, boat.ingameboatpositioncontroller.velocity);
+        boat.DoAction(TargetZone.PerfectRow, record, false, false);
+        Assert.Equal(2, record.TotalStrokes);
+        Assert.True(boat.ingameboatpositioncontroller.velocity > 0);
     }
 
     [Fact]
