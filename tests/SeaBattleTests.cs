@@ -140,6 +140,20 @@ public class SeaBattleTests
     }
 
     [Fact]
+    public void TheTeleportZoneOfAHeroHoldsTheSeaASecondThenSailsToTheNextTownsBeach()
+    {
+        PastTheTutorials();
+        GameManager game = SetOut();
+        // as the row bar does when the hero's teleport zone is rowed
+        FendeMex.Game.HeroSpecials.HeroSpecialsManager.WaitingToTeleportToNextTown = true;
+        run.RunUntil(() => false, 2);
+        Assert.True(((FendeMex.Game.HeroSpecials.HeroSpecialsManager)Field(game, "herospecialsmanager")).BlockGame);
+
+        Assert.True(run.RunUntil(() => Game1.nextgamestate == GameState.BattleSetUp, 40));
+        Assert.False(FendeMex.Game.HeroSpecials.HeroSpecialsManager.TeleportToNextTownNow);
+    }
+
+    [Fact]
     public void AMissedRowCountsAStrokeButGivesTheBoatNoPush()
     {
         run.ToTownMenu();
