@@ -64,7 +64,7 @@ namespace SEngine
             fAlpha = fAlpha < Target ? System.Math.Min(Target, fAlpha + DeltaTime * FadeSpeed) : System.Math.Max(Target, fAlpha - DeltaTime * FadeSpeed);
             if (fAlpha == Target)
             {
-                FadeActive = false;
+                FadeActive = bActive = false;
                 FadeToBlackComplete = fTargetAlpha == 1;
                 FadeFromBlackComplete = fTargetAlpha == 0;
             }
