@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using FendeMex;
 using FendeMex.LootUsage;
 using FendeMex.PremiumCurrency;
@@ -10,9 +11,22 @@ using Xunit;
 [Collection("The game")]
 public class ScreensTests
 {
-    readonly GameRun run; readonly Xunit.Abstractions.ITestOutputHelper o;
-    public ScreensTests(GameRun run, Xunit.Abstractions.ITestOutputHelper o) { this.run = run; this.o = o; }
-    void P(params string[] paths) { foreach (string p in paths) o.WriteLine(p + " = " + Dbg.F(run, "game.gamestatemanager." + p)); o.WriteLine("state " + Game1.gamestate + " next " + Game1.nextgamestate + " fade " + Game1.screenfade.FadeActive); }
+    readonly GameRun run;
+    public ScreensTests(GameRun run) { this.run = run; }
+
+    /// <summary>A field of the running game or of a screen, along a dotted path of (private) field names.</summary>
+    static object F(object o, string path)
+    {
+        foreach (string name in path.Split('.'))
+        {
+            FieldInfo field = null;
+            for (Type t = o.GetType(); field == null; t = t.BaseType)
+                field = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            if ((o = field.GetValue(o)) == null)
+                return null;
+        }
+        return o;
+    }
 
     /// <summary>What the game's handlers do to leave for a screen.</summary>
     static void FadeTo(GameState next)
@@ -24,9 +38,7 @@ public class ScreensTests
     /// <summary>Runs until the screen is up (faded in), then taps at a point until the game leaves it for another.</summary>
     void TapUntilLeft(GameState screen, Vector2 at, GameState to)
     {
-        bool up = run.RunUntil(() => Game1.gamestate == screen && !Game1.screenfade.FadeActive, 400);
-        P(Dump);
-        Assert.True(up);
+        Assert.True(run.RunUntil(() => Game1.gamestate == screen && !Game1.screenfade.FadeActive, 400));
         for (int i = 0; i < 100 && !Game1.screenfade.FadeActive; i++)
         {
             run.Tap(at);
@@ -36,7 +48,6 @@ public class ScreensTests
         Assert.True(run.RunUntil(() => Game1.gamestate == to, 400));
     }
 
-    string[] Dump = new string[0];
     [Fact]
     public void LevelUpSpendsTheGoldAndLevelsTheHeroUp()
     {
@@ -49,7 +60,6 @@ public class ScreensTests
         player.herostatusinfo.herostatuses[0].SubAssencion_XPLevel = 100;
 
         PremiumCurrencyResult.SpendGold(IAPType.HeroLevelUp, 100, player);
-        Dump = new[] { "levelupviewmanager.levelupmanager.env_pillarmanager.pillarstate", "levelupviewmanager.levelupmanager.env_pillarmanager.pillarthing.vLocation", "levelupviewmanager.levelupmanager.env_pillarmanager.pillarthing.ReadyToSink", "levelupviewmanager.levelupmanager.effectsmanager.LightningIsComplete" };
         TapUntilLeft(GameState.LevelUpHeroView, new Vector2(512, 384), GameState.Menu);
         Assert.Equal(gold - 100, player.inventory.GetItemCount(LootType.Gold));
         Assert.Equal(level + 1, player.herostatusinfo.herostatuses[0].GetAsscensionLevel());
@@ -103,7 +113,7 @@ public class ScreensTests
         try
         {
             Assert.True(run.RunUntil(() => Game1.gamestate == GameState.MessageDisplaySystem && !Game1.screenfade.FadeActive, 400));
-            Assert.Equal(FendeMex.MessageDisplaySystem.MessageMode.VersionNumberError, ((FendeMex.MessageDisplaySystem.MessageButtonAndEventManager)Dbg.F(run, "game.gamestatemanager.messagedisplaymanager.messgebuttonevents")).messageMode);
+            Assert.Equal(FendeMex.MessageDisplaySystem.MessageMode.VersionNumberError, ((FendeMex.MessageDisplaySystem.MessageButtonAndEventManager)F(run, "game.gamestatemanager.messagedisplaymanager.messgebuttonevents")).messageMode);
             // there is no way on but updating the game
             run.Tap(new Vector2(150, 675));
             Assert.False(run.RunUntil(() => Game1.gamestate != GameState.MessageDisplaySystem, 100));
@@ -124,13 +134,13 @@ public class ScreensTests
         FendeMex.Game.GaneOverHandler.PlayerLostSinglePlayerGame = false;
         player.livestats.LeaderboardFriendsJustBeaten = new System.Collections.Generic.List<FendeMex.Network.Leaderboard.LeaderBoardEntry>
             { new FendeMex.Network.Leaderboard.LeaderBoardEntry(10, "Friend", "friend-uid", Spring.Comms.SocialType.Facebook) };
-        int smashes = player.stats.SmashesToFriends;
+        int smashes = player.stats.SmashesToFriends, mercies = player.stats.MercyShownToFriends;
         // what the sea battle's game-over handler does on the single player route
         FadeTo(GameState.Vallhalla_GameOverSetUp);
 
         TapUntilLeft(GameState.Vallhalla_GameOver, new Vector2(512, 384), GameState.RelicSmash);
         TapUntilLeft(GameState.RelicSmash, new Vector2(874, 675), GameState.Menu);
-        o.WriteLine(player.stats.SmashesToFriends + " " + player.stats.MercyShownToFriends + " " + smashes);
+        Assert.Equal(smashes + 1, player.stats.SmashesToFriends + player.stats.MercyShownToFriends - mercies);
     }
 
     [Fact]
@@ -150,5 +160,78 @@ public class ScreensTests
         TapUntilLeft(GameState.Advertising, new Vector2(150, 675), GameState.Menu);
         Assert.Equal(FendeMex.TownMenu.MenuState.Options, FendeMex.TownMenu.menuStateManager.menustate);
         Assert.Equal(silver, player.inventory.Gipc(false));
+    }
+
+    [Fact]
+    public void TheBoatYardShowsTheNewSeatThenGoesBackToTheTown()
+    {
+        run.ToTownMenu();
+        Player player = run.Player;
+        var boat = player.boatdatamanager.GetMostRecentlySelectedBoatData();
+        int seats = boat.SeatsBuilt;
+        LootList cost = FendeMex.Economy.EconomyData.GetCostForBoatSeat(boat.ThisBoatType);
+        foreach (LootType type in Enum.GetValues(typeof(LootType)))
+            player.inventory.GiveLootToPlayer(type, cost.GetItemCount(type), player.pvp_ticketsystem, FendeMex.Annalytics.gpgs.PCSource.CompletingWave);
+
+        // what the boat yard's buy button does for a seat
+        Assert.True(FendeMex.TownMenu.BoatYard.TryToBuySeat.TryToBuySeatNow(player, boat.ThisBoatType));
+        FendeMex.TownMenu.NewBoatReveal.NewBoatRevealManager.BoatSeatWasPurchased = true;
+        FendeMex.TownMenu.NewBoatReveal.NewBoatRevealManager.newBoatWasPurchased = false;
+        FadeTo(GameState.BoatRevalSetUp);
+        TapUntilLeft(GameState.BoatReveal, new Vector2(512, 384), GameState.Menu);
+        Assert.Equal(seats + 1, boat.SeatsBuilt);
+    }
+
+    [Fact]
+    public void TheWorldBossRouteOpensTheEventScreenAndBackGoesToTheRoutes()
+    {
+        run.ToTownMenu();
+        FendeMex.Network.Events.EventInfo info = (FendeMex.Network.Events.EventInfo)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(FendeMex.Network.Events.EventInfo));
+        info.Event_ID = 7;
+        info.EventStartTime = DateTime.Now.AddDays(-1);
+        info.EventEndTime = DateTime.Now.AddDays(1);
+        info.EventDisplayName = "Event";
+        info.EventRewardData = "";
+        info.EventInfoPayloadString = "";
+        FendeMex.Events.CurrentEvent.CurrentEventStaticHolder.AddreshlyRetrievedEventInfo(info);
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.WorldBoss;
+        // what the town's go-to-game does on the world boss route
+        FadeTo(GameState.RaceModeSetUp);
+        TapUntilLeft(GameState.RaceMode, new Vector2(150, 675), GameState.Menu);
+        Assert.Equal(7, run.Player.livestats.LastTriedEID);
+        Assert.True(FendeMex.TownMenu.MenuManager.ForceBackToRouteSelect);
+    }
+
+    [Fact]
+    public void TheGhostShipsChestTakesItsCostAndGivesWhatItsDrawSays()
+    {
+        run.ToTownMenu();
+        Player player = run.Player;
+        player.inventory.Gipc(1000, FendeMex.Annalytics.gpgs.PCSource.Advertising);
+        int silver = player.inventory.Gipc(false);
+        // what the route picker does for the mercenaries route
+        FendeMex.TownMenu.menuStateManager.menustate = FendeMex.TownMenu.MenuState.MercenariesSetUp;
+        Func<object> balls = () => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.vomitballs");
+        Func<bool> landed = () => balls() != null && (bool)F(balls(), "Active") && !((FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls.VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0]).vomitballlerper.IsActive;
+        // the captain's talk goes on by taps
+        for (int i = 0; i < 100 && !run.RunUntil(landed, 20); i++)
+        {
+            run.Tap(new Vector2(512, 200));
+        }
+        Assert.True(landed());
+        var ball = (FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls.VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0];
+        var draw = ball.gacha;
+        int had = player.inventory.GetItemCount(draw.loottype);
+
+        // the chest's price tag, under the frame over the chest
+        Vector2 at = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(ball.vLocation) + ((SEngine.GameObject)F(ball, "vomitballbttonmanager.vomitballframe")).vLocation + new Vector2(0, 67 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
+        for (int i = 0; i < 40 && player.inventory.Gipc(false) == silver; i++)
+        {
+            run.Tap(at);
+            run.RunUntil(() => false, 5);
+        }
+        Assert.Equal(silver - ball.GetHackSIlverCost(), player.inventory.Gipc(false));
+        Assert.True(run.RunUntil(() => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.gachareveal") != null, 400));
+        Assert.Equal(had + draw.CountOrIndex, player.inventory.GetItemCount(draw.loottype));
     }
 }
