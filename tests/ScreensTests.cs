@@ -5,6 +5,7 @@ using FendeMex.LootUsage;
 using FendeMex.PremiumCurrency;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroButtons;
 using Microsoft.Xna.Framework;
+using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls;
 using Xunit;
 
 /// <summary>The screens of GameStateManager, each reached the way the game leads there.</summary>
@@ -202,6 +203,21 @@ public class ScreensTests
         Assert.True(FendeMex.TownMenu.MenuManager.ForceBackToRouteSelect);
     }
 
+    /// <summary>Opens the ghost ship from the town as the route picker does, and waits for the first chest to land.</summary>
+    VomitBall FirstChestOnTheWater(out Vector2 pricetag)
+    {
+        FendeMex.TownMenu.menuStateManager.menustate = FendeMex.TownMenu.MenuState.MercenariesSetUp;
+        Func<object> balls = () => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.vomitballs");
+        Func<bool> landed = () => balls() != null && (bool)F(balls(), "Active") && !((VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0]).vomitballlerper.IsActive;
+        // a tap hurries the captain's talk and the throw
+        for (int i = 0; i < 100 && !run.RunUntil(landed, 20); i++)
+            run.Tap(new Vector2(512, 200));
+        Assert.True(landed());
+        VomitBall ball = (VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0];
+        pricetag = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(ball.vLocation) + ((SEngine.GameObject)F(ball, "vomitballbttonmanager.vomitballframe")).vLocation + new Vector2(0, 67 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
+        return ball;
+    }
+
     [Fact]
     public void TheGhostShipsChestTakesItsCostAndGivesWhatItsDrawSays()
     {
@@ -209,29 +225,62 @@ public class ScreensTests
         Player player = run.Player;
         player.inventory.Gipc(1000, FendeMex.Annalytics.gpgs.PCSource.Advertising);
         int silver = player.inventory.Gipc(false);
-        // what the route picker does for the mercenaries route
-        FendeMex.TownMenu.menuStateManager.menustate = FendeMex.TownMenu.MenuState.MercenariesSetUp;
-        Func<object> balls = () => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.vomitballs");
-        Func<bool> landed = () => balls() != null && (bool)F(balls(), "Active") && !((FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls.VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0]).vomitballlerper.IsActive;
-        // the captain's talk goes on by taps
-        for (int i = 0; i < 100 && !run.RunUntil(landed, 20); i++)
-        {
-            run.Tap(new Vector2(512, 200));
-        }
-        Assert.True(landed());
-        var ball = (FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls.VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0];
+        Vector2 pricetag;
+        VomitBall ball = FirstChestOnTheWater(out pricetag);
         var draw = ball.gacha;
         int had = player.inventory.GetItemCount(draw.loottype);
 
-        // the chest's price tag, under the frame over the chest
-        Vector2 at = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(ball.vLocation) + ((SEngine.GameObject)F(ball, "vomitballbttonmanager.vomitballframe")).vLocation + new Vector2(0, 67 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
         for (int i = 0; i < 40 && player.inventory.Gipc(false) == silver; i++)
         {
-            run.Tap(at);
+            run.Tap(pricetag);
             run.RunUntil(() => false, 5);
         }
         Assert.Equal(silver - ball.GetHackSIlverCost(), player.inventory.Gipc(false));
         Assert.True(run.RunUntil(() => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.gachareveal") != null, 400));
         Assert.Equal(had + draw.CountOrIndex, player.inventory.GetItemCount(draw.loottype));
+    }
+
+    [Fact]
+    public void AChestThePlayerCannotAffordOpensTheHackSilverShopInstead()
+    {
+        run.ToTownMenu();
+        Player player = run.Player;
+        player.inventory.Spc(player.inventory.Gipc(false), (FendeMex.PcLoc)0);
+        Vector2 pricetag;
+        VomitBall ball = FirstChestOnTheWater(out pricetag);
+        Assert.True(ball.GetHackSIlverCost() > 0);
+
+        run.Tap(pricetag);
+        run.RunUntil(() => false, 20);
+        Assert.Equal(IAPType.IAPOnly, PremiumCurrencyManager.iaptype);
+        Assert.True(PremiumCurrencyManager.PremiumOverlayactive);
+        Assert.Null(F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.gachareveal"));
+        PremiumCurrencyManager.InstantDisable();
+    }
+
+    [Fact]
+    public void WithNoVideoAdTheMapsStaminaAdvertPlaysTheGamesOwnAdvertWhichGrantsNoStamina()
+    {
+        run.ToTownMenu();
+        Player player = run.Player;
+        player.stam.UseStamina(player.stam.GetCurrentStamina(false));
+        int stamina = player.stam.GetCurrentStamina(true);
+        Assert.True(stamina < 10);
+        // what the map's advert button does
+        FendeMex.Adverrtising.TunnelOfTimeManager.CameFromMapScreen = true;
+        FendeMex.Adverrtising.TunnelOfTimeManager.location = FendeMex.Annalytics.gpgs.ADVERTLOCATION.Stamina;
+        Game1.screenfade.BeginFade(false);
+        Game1.gamestate = Game1.nextgamestate = GameState.AdvertisingSetUp;
+
+        // with no video to show, the game's own advert is offered after three seconds online
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Advertising, 10));
+        Assert.True(run.RunUntil(() => { System.Threading.Thread.Sleep(10); return Spring.Comms.SpringCommManager.Singleton.IsSessionConnected; }, 1000));
+        run.RunUntil(() => false, 80);
+        run.Tap(new Vector2(768, 675));
+        TapUntilLeft(GameState.CustomAdverts, new Vector2(874, 675), GameState.Advertising);
+        run.RunUntil(() => false, 20);
+        Assert.Equal(stamina, player.stam.GetCurrentStamina(true));
+        // back would lead to the map screen this test did not open
+        FendeMex.Adverrtising.TunnelOfTimeManager.CameFromMapScreen = false;
     }
 }
