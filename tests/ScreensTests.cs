@@ -203,18 +203,23 @@ public class ScreensTests
         Assert.True(FendeMex.TownMenu.MenuManager.ForceBackToRouteSelect);
     }
 
-    /// <summary>Opens the ghost ship from the town as the route picker does, and waits for the first chest to land.</summary>
+    /// <summary>Opens the ghost ship from the town as the route picker does, and waits for the first chest to land and the camera to settle.</summary>
     VomitBall FirstChestOnTheWater(out Vector2 pricetag)
     {
         FendeMex.TownMenu.menuStateManager.menustate = FendeMex.TownMenu.MenuState.MercenariesSetUp;
+        run.RunUntil(() => false, 1);
         Func<object> balls = () => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.vomitballs");
-        Func<bool> landed = () => balls() != null && (bool)F(balls(), "Active") && !((VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0]).vomitballlerper.IsActive;
-        // a tap hurries the captain's talk and the throw
+        Func<bool> landed = () => balls() != null && (bool)F(balls(), "Active") && !((VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0]).vomitballlerper.IsActive
+            && Vector3.Distance(SEngine.Sengine.WorldOriginandScale, SEngine.Sengine.TargetWorldOriginandScale) < 1;
+        // The captain's talk goes on by taps. Every touch is a drag to SEngine's TouchInput, and the town
+        // would take the tap's release for a drag to the campfire page: hold the town's drag as its other
+        // overlays do, until the test ends.
+        FendeMex.TownMenu.MenuPositionHandler.BlockMenuDrag = true;
         for (int i = 0; i < 100 && !run.RunUntil(landed, 20); i++)
             run.Tap(new Vector2(512, 200));
         Assert.True(landed());
         VomitBall ball = (VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0];
-        pricetag = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(ball.vLocation) + ((SEngine.GameObject)F(ball, "vomitballbttonmanager.vomitballframe")).vLocation + new Vector2(0, 67 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
+        pricetag = SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(ball.vLocation) + (Vector2)F(ball, "vomitballbttonmanager.vomitballframe.vLocation") + new Vector2(0, 67 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
         return ball;
     }
 
@@ -228,6 +233,7 @@ public class ScreensTests
         Vector2 pricetag;
         VomitBall ball = FirstChestOnTheWater(out pricetag);
         var draw = ball.gacha;
+        var next = player.checkInSystem.bpred_Res[1].Gac;
         int had = player.inventory.GetItemCount(draw.loottype);
 
         for (int i = 0; i < 40 && player.inventory.Gipc(false) == silver; i++)
@@ -236,8 +242,39 @@ public class ScreensTests
             run.RunUntil(() => false, 5);
         }
         Assert.Equal(silver - ball.GetHackSIlverCost(), player.inventory.Gipc(false));
-        Assert.True(run.RunUntil(() => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.gachareveal") != null, 400));
+        Assert.Same(next, player.checkInSystem.bpred_Res[0].Gac);
+        string blackhand = "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand";
+        Assert.True(run.RunUntil(() => F(run, blackhand + ".gachareveal") != null, 400));
         Assert.Equal(had + draw.CountOrIndex, player.inventory.GetItemCount(draw.loottype));
+
+        // the reveal is tapped through, the ship throws a new round, and back leaves for the town
+        for (int i = 0; i < 100 && (bool)F(run, blackhand + ".ShowingGacha"); i++)
+        {
+            run.Tap(new Vector2(512, 384));
+            run.RunUntil(() => false, 10);
+        }
+        Assert.False((bool)F(run, blackhand + ".ShowingGacha"));
+        for (int i = 0; i < 100 && !Game1.screenfade.FadeActive; i++)
+        {
+            run.Tap(new Vector2(80, 675));
+            run.RunUntil(() => false, 10);
+        }
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu && FendeMex.TownMenu.menuStateManager.menustate != FendeMex.TownMenu.MenuState.Mercenaries, 400));
+        FendeMex.TownMenu.MenuPositionHandler.BlockMenuDrag = false;
+    }
+
+    [Fact]
+    public void TheShipsOffersAreTheFirstOfThreeDrawsEachAndGoldGoesByRarity()
+    {
+        run.ToTownMenu();
+        Player player = new Player(0);
+        var gacha = new FendeMex.Gashapon.BlackHandGachaGenerator.BlackHandGacha();
+        gacha.SetUpANewGacha(player);
+        Assert.Equal(3, player.checkInSystem.bpred_Gold.Count);
+        Assert.Same(player.checkInSystem.bpred_Gold[0].Gac, gacha.gachapairs[1]);
+        var gold = gacha.gachapairs[1];
+        Assert.Equal(gold.rarity_droptype == FendeMex.Gashapon.BlackHandGachaGenerator.RarityDropType.Rare ? 4000 : gold.rarity_droptype == FendeMex.Gashapon.BlackHandGachaGenerator.RarityDropType.VeryRare ? 4500 : 5000, gold.CountOrIndex);
+        Assert.All(gacha.gachapairs, pair => Assert.True(pair.HackSilverCost >= 29));
     }
 
     [Fact]
@@ -256,6 +293,7 @@ public class ScreensTests
         Assert.True(PremiumCurrencyManager.PremiumOverlayactive);
         Assert.Null(F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.gachareveal"));
         PremiumCurrencyManager.InstantDisable();
+        FendeMex.TownMenu.MenuPositionHandler.BlockMenuDrag = false;
     }
 
     [Fact]
