@@ -140,6 +140,8 @@ public class ScreensTests
         FadeTo(GameState.Vallhalla_GameOverSetUp);
 
         TapUntilLeft(GameState.Vallhalla_GameOver, new Vector2(512, 384), GameState.RelicSmash);
+        // Odin keeps the hero that sailed
+        Assert.Equal(HeroCollectedState.FoundAndDead, player.herostatusinfo.herostatuses[player.herostatusinfo.PrimarySelectedHeroID].Getherocollectedstatus());
         TapUntilLeft(GameState.RelicSmash, new Vector2(874, 675), GameState.Menu);
         Assert.Equal(smashes + 1, player.stats.SmashesToFriends + player.stats.MercyShownToFriends - mercies);
     }
