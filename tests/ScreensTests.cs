@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using FendeMex;
 using FendeMex.LootUsage;
@@ -72,11 +73,17 @@ public class ScreensTests
         run.ToTownMenu();
         Player player = run.Player;
         player.inventory.GiveHeroSouls(50);
-        FendeMex.LevelUpView.LevelUpViewManager.HeroIDForEvolve = 0;
-        // what the evolve overlay's SENDHSOUL result does
-        Assert.True(player.inventory.SpendHeroSouls(50));
-        FadeTo(GameState.EvolutionSetUp);
-        Assert.True(player.herostatusinfo.TryToEvolve(0, player));
+        int souls = player.inventory.GetHeroSouls(false);
+        FendeMex.LevelUpView.LevelUpViewManager.HeroIDForEvolve = HeroSelectButtonManager.SelectedJeroForLevellingUp = 0;
+        FendeMex.LevelUpView.LevelUpViewManager.CostInHSForEvolve = 50;
+        // what the hero screen's evolve button does; then yes on the overlay
+        PremiumCurrencyManager.ActivatePremiumCurrencyManager(IAPType.HeroEvolve);
+        Func<object> layout = () => ((System.Collections.IDictionary)F(run, "game.gamestatemanager.premiumcurrencymanager.overlayframe.layoutFSM.layouts")).Values.Cast<object>().FirstOrDefault(l => l.GetType().Name == "HeroEvolveLayout");
+        Assert.True(run.RunUntil(() => layout() != null, 100));
+        run.RunUntil(() => false, 60);
+        for (int i = 0; i < 20 && Game1.nextgamestate != GameState.EvolutionSetUp; i++)
+            run.Tap((Vector2)F(layout(), "yesButton.vLocation"));
+        Assert.Equal(souls - 50, player.inventory.GetHeroSouls(false));
 
         TapUntilLeft(GameState.Evolution, new Vector2(874, 675), GameState.Menu);
         Assert.Equal(1, player.herostatusinfo.herostatuses[0].GetEvolutionLevel());
