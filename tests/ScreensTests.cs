@@ -5,8 +5,8 @@ using FendeMex;
 using FendeMex.LootUsage;
 using FendeMex.PremiumCurrency;
 using FendeMex.TownMenu.Recruitment.Heroes.HeroButtons;
-using Microsoft.Xna.Framework;
 using FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls;
+using Microsoft.Xna.Framework;
 using Xunit;
 
 /// <summary>The screens of GameStateManager, each reached the way the game leads there.</summary>
@@ -45,7 +45,6 @@ public class ScreensTests
         {
             run.Tap(at);
             run.RunUntil(() => false, 10);
-
         }
         Assert.True(run.RunUntil(() => Game1.gamestate == to, 400));
     }
