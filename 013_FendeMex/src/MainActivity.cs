@@ -25,6 +25,8 @@ namespace FendeMex
             base.OnCreate(savedInstanceState);
             Instance = this;
 
+            // Crashes go to App Center, events and screen views to Firebase.
+            AnalyticsWrapper.GameFlags.SetUpAnalyticsWrapper(AnalyticsWrapper.ServiceType.AppCenter, AnalyticsWrapper.ServiceType.FireBase);
             AnalyticsWrapper.AnalyticsInit.InitializeAnalyticsWrapper(this, this, true);
             SEngine.Utils.ConnectivityChecker.Init(this);
             new GooglePlayServices.GooglePlayServicesManager(this);

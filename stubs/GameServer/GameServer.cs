@@ -348,7 +348,7 @@ namespace GameServer
         }
 
         // Ranked best first; Friends lists only the ids asked for and the asker, AllPlayers a window
-        // from START places around the asker, the rest from START places below the top; NOENT 0 means all.
+        // from START places above the asker, the rest from START places below the top; NOENT 0 means all.
         object Board(string board, JObject j, Sess sess)
         {
             Dictionary<string, Entry> entries;
@@ -362,7 +362,7 @@ namespace GameServer
                 return ranked.Where(e => e.ID == me || ids.Contains(e.ID)).ToList();
             }
             if (type == 1)
-                start += Math.Max(0, ranked.FindIndex(e => e.ID == me));
+                start = ranked.FindIndex(e => e.ID == me) - start;
             var page = ranked.Skip(Math.Max(0, start));
             return (count > 0 ? page.Take(count) : page).ToList();
         }

@@ -38,6 +38,8 @@ namespace FendeMex.Network
         }
         public void UpdatePersistentNetworkManager(Player player,ref EventHolder eventholder)
         {
+            // The server's replies wait in the comms pump until the game's thread runs them here.
+            Spring.Comms.SpringCommManager.Singleton.PumpAndDump();
             // A forced save stays pending until the player has a Selvanex ID, and it is cleared
             // only after the save is started.
             if (CloudSaveNetworkManager.ForceCloudSave == true)
@@ -51,6 +53,7 @@ namespace FendeMex.Network
             messagemanager.UpdateMessageManager(player);
             eventrequestmanager.UpdateEventRequestManager(player,ref eventholder);
             socialrequestmanager.UpdateSocialRequestManager(player); 
+            player.leaderboardevents.UpdateLeaderBoardEvents(player);
             if (networkpvpManager != null)
             {
                 networkpvpManager.UpdateNetworkPVPManager(player);

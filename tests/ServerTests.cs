@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using FendeMex;
+using FendeMex.Network;
+using FendeMex.Network.CloudSave;
+using FendeMex.Network.Leaderboard;
+using FendeMex.Network.Message_Manager;
+using FendeMex.Network.Messages.MessageTypes;
+using FendeMex.Network.PVP_Manager;
+using FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling;
+using FendeMex.PVPRaid.Oponent;
+using FendeMex.Server;
+using FendeMex.TownMenu.MessageDisplay;
+using FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay;
+using Newtonsoft.Json;
+using Spring.Comms;
+using Spring.Comms.Interface;
+using Spring.Comms.Request;
+using Xunit;
+
+// The game's own server requests, from its start, against the stand-in server on 127.0.0.1:11000.
+[Collection("The game")]
+public class ServerTests
+{
+    readonly GameRun run;
+    public ServerTests(GameRun run) { this.run = run; }
+
+    class Logins : SpringLoginInteface
+    {
+        public LoginResponse Last;
+        public void LoginSucceded(LoginResponse inResponse) { Last = inResponse; }
+        public void LoginFailed(Spring.Comms.ErrorDataPacket inErrorDataPacket) { }
+    }
+    static Logins logins;
+
+    // The running game's network manager, which the splash made.
+    static PersistentNetworkManager Network
+    {
+        get
+        {
+            object game = typeof(Microsoft.Xna.Framework.Game).GetProperty("Instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return (PersistentNetworkManager)typeof(Game1).GetField("persistentnetworkmanager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+        }
+    }
+
+    string MyID { get { bool has; return SocialTypes.PrependReturn(SocialType.Vikings_UID, run.Player.socialData.GetThisUID(SocialType.Vikings_UID, out has)); } }
+
+    // To the town menu, logged in by the game's LogInManager with the token it was given.
+    void LoggedIn()
+    {
+        run.ToTownMenu();
+        Assert.True(run.RunUntil(() => SpringCommManager.Singleton.ConnectedToServer && !string.IsNullOrEmpty(run.Player.socialData.AccessToken), 20000));
+        if (logins == null)
+            SpringCommManager.Singleton.AddClientSpringComLoginInterface(logins = new Logins());
+    }
+
+    // The session acts for another account (as a second device would) and hands back its login.
+    LoginResponse ActAs(string token, string id)
+    {
+        logins.Last = null;
+        SpringCommManager.Singleton.LoginWithGameAccount(token, id, SocialType.Vikings_UID);
+        Assert.True(run.RunUntil(() => logins.Last != null && SpringCommManager.Singleton.ConnectedToServer, 2000));
+        return logins.Last;
+    }
+
+    T Ask<T>(Func<RequestProcessed, bool> send) where T : class
+    {
+        object reply = null;
+        Assert.True(send(r => reply = r ?? "no reply"));
+        Assert.True(run.RunUntil(() => reply != null, 2000));
+        return Assert.IsType<T>(reply);
+    }
+
+    [Fact]
+    public void TheGameLogsInAtStartAndKeepsItsToken()
+    {
+        LoggedIn();
+        Assert.True(new Player(0).LoadThisPlayer(false));
+        Assert.True(run.RunUntil(() => { var saved = new Player(0); saved.LoadThisPlayer(false); return saved.socialData.AccessToken == run.Player.socialData.AccessToken; }, 200));
+    }
+
+    [Fact]
+    public void AMessageFromAnotherAccountShowsInTheMessageDisplayAndTheReplyReachesIt()
+    {
+        LoggedIn();
+        string me = MyID, token = run.Player.socialData.AccessToken, other = "LVK|" + Guid.NewGuid().ToString("N");
+
+        ActAs("", other);
+        var hello = new MessageBase_GeneralAnnouncement(new List<string>() { "HELLO" }, "FROM THE OTHER");
+        var package = new PixPackage() { SID = other, PT = "LVK_MSG", PLOH = hello.GetType().Name, PLO = JsonConvert.SerializeObject(hello) };
+        Assert.Empty(Ask<SendPixBoxPackageResponse>(done => SpringCommManager.Singleton.SendServerProcessedPackage(new List<string>() { me }, package, done)).REFAIL);
+        ActAs(token, me);
+
+        // The inbox poll comes due; the message display shows the announcement.
+        MessageManager.MinutesBetweenPollingInbox = 0;
+        try
+        {
+            Assert.True(run.RunUntil(() => DuringMenuMessageDisplayManager.MessagePopUpIsActive, 2000));
+        }
+        finally { MessageManager.MinutesBetweenPollingInbox = 2; }
+        Assert.DoesNotContain(FendeMex.MessageDisplaySystem.PendingMessages.pendingmessages, m => m is MessageBase_GeneralAnnouncement);
+        // Taps page through it, then its OK button closes it.
+        for (int tap = 0; tap < 10 && DuringMenuMessageDisplayManager.MessagePopUpIsActive; tap++)
+        {
+            run.Tap(new Microsoft.Xna.Framework.Vector2(512, 300));
+            run.RunUntil(() => false, 40);
+            run.Tap(new Microsoft.Xna.Framework.Vector2(794, 562 + 80 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y));
+            run.RunUntil(() => !DuringMenuMessageDisplayManager.MessagePopUpIsActive, 100);
+        }
+        Assert.False(DuringMenuMessageDisplayManager.MessagePopUpIsActive);
+
+        run.Player.playermessagemanager.AddNewMessageToSend(new MessageBase_GeneralAnnouncement(new List<string>() { "HI" }, "REPLY"), SocialTypes.StripPrepend(other), SocialType.Vikings_UID);
+        Assert.True(run.RunUntil(() => run.Player.playermessagemanager.messagesToSend.Count == 0, 2000));
+        var inbox = Ask<GetInboxResponse>(done => SpringCommManager.Singleton.DoRequest<GetInboxResponse>(new GetInbox() { PID = other }, done));
+        var got = Assert.Single(inbox.PMSG);
+        Assert.Equal("MessageBase_GeneralAnnouncement", got.PLOH);
+        Assert.Equal("REPLY", JsonConvert.DeserializeObject<MessageBase_GeneralAnnouncement>(got.PLO).Heading);
+    }
+
+    [Fact]
+    public void TheGameSavesToTheServersCloudAndLoadsItBack()
+    {
+        LoggedIn();
+        var network = Network;
+        int lost = run.Player.stats.SinglePlayerGamesLost;
+        Assert.True(network.SaveToTheCloud(run.Player));
+        Assert.True(run.RunUntil(() => !CloudSaveNetworkManager.IsWaitingForServer_ForSomethingToDoWthCloudSave, 2000));
+        Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, CloudSaveNetworkManager.errorFromCloudSave);
+
+        CloudSaveNetworkManager.CloudSaveString = null;
+        Assert.True(network.loadfromthecloud(run.Player));
+        Assert.True(run.RunUntil(() => !CloudSaveNetworkManager.IsWaitingToCompleteLoadFromCloud, 2000));
+        Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, CloudSaveNetworkManager.errorFromCloudSave);
+        var loaded = new Player(0);
+        loaded.LoadThisPlayerFromCloudSave(CloudSaveNetworkManager.CloudSaveString);
+        Assert.Equal(lost, loaded.stats.SinglePlayerGamesLost);
+    }
+
+    [Fact]
+    public void TheGameUploadsItsArmyAndFetchesAnotherPlayersArmy()
+    {
+        LoggedIn();
+        var player = run.Player;
+        string me = MyID, token = player.socialData.AccessToken, other = "LVK|" + Guid.NewGuid().ToString("N");
+        Assert.True(run.RunUntil(() => Network.networkpvpManager != null, 100));
+        var pvp = Network.networkpvpManager;
+        // Armies go up only for a Selvanex account: the sign-in's part (SelvanexLogInManager.SetPlayer) is the test's, with the server's account.
+        var socials = player.socialData.socials.ToList();
+        player.socialData.SignInWithNewOrExistingID("", SocialType.Selvanex, ActAs(token, me).PIXID);
+        try
+        {
+            // Another player uploads its army.
+            ActAs("", other);
+            PlayerPVP_LocalPlayerStatusUpdateResponse uploaded = null;
+            new DoUploadArmy(player, new PlayerPVP_LocalPlayerStatusUpdate() { UpdateArmy = true, PlayerArmyData = PVP_SeralizationHandler.SetArmyString(player), UpdateDB = true, PlayerIventory = PVP_SeralizationHandler.ConvertPlayerIventory(player) }, r => uploaded = r);
+            Assert.True(run.RunUntil(() => uploaded != null, 2000));
+            Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, uploaded.errortype);
+            ActAs(token, me);
+
+            pvp.UploadMyArmy(player, true, true);
+            Assert.True(run.RunUntil(() => !pvp.WaitingToCompleteUploadOfPlayersLocalArmyData, 2000));
+            Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, pvp.ArmyUploadResponse.errortype);
+
+            pvp.GetSpecificOpponentFromServer(SocialTypes.StripPrepend(other));
+            Assert.True(run.RunUntil(() => !pvp.WaitingForOpponentArmyData, 2000));
+            Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, pvp.playerPVPResponse.errortype);
+            Assert.Equal(SocialTypes.StripPrepend(other), OponentManager.currentoponent.Viking_UID);
+        }
+        finally
+        {
+            player.socialData.socials = socials;
+            player.socialData.HasSelvanexID = false;
+        }
+    }
+
+    [Fact]
+    public void APostedScoreIsListedInTheLeaderboardView()
+    {
+        LoggedIn();
+        var player = run.Player;
+        int score = new Random().Next(100000, 200000);
+        SubmitToLeaderBoardResponse posted = null;
+        var pair = player.socialData.GetBestSocialID();
+        new DoAddUpdateToLeaderBoard((r, p) => posted = r, new SubmitToLeaderBoardRequest(pair.Social_UID, pair.socialsignintype, score, player.stats.GetCS(), -1), player);
+        Assert.True(run.RunUntil(() => posted != null, 2000));
+        Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, posted.errortype);
+
+        // The leaderboard view opens on friends, then switches to all players and waits for them.
+        var view = new TableDisplayHandler(player, LEADERBOARDTYPE.Friends);
+        view.Switch(LEADERBOARDTYPE.AllPlayers, player);
+        Assert.True(run.RunUntil(() => { view.UpdateTableDisplayHandler(0.05f, LEADERBOARDTYPE.AllPlayers, player); return !view.WAITING_ForleaderboardsToDownload; }, 2000));
+        Assert.Contains(player.livestats.GloballeaderboardentriesAroundMe, e => e.Score == score && e.UserID == SocialTypes.StripPrepend(MyID));
+        var rows = (System.Collections.IList)typeof(TableDisplayHandler).GetField("tableentries", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+        Assert.Equal(player.livestats.GloballeaderboardentriesAroundMe.Count, rows.Count);
+    }
+
+    [Fact]
+    public void AScreenChangeAndABattleEndReachTheAnalyticsStandIn()
+    {
+        run.ToTownMenu();
+        // MainActivity's analytics set-up.
+        AnalyticsWrapper.GameFlags.SetUpAnalyticsWrapper(AnalyticsWrapper.ServiceType.AppCenter, AnalyticsWrapper.ServiceType.FireBase);
+        AnalyticsWrapper.AnalyticsInit.InitializeAnalyticsWrapper(null, null, false);
+        var log = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(log);
+        try
+        {
+            Game1.screenfade.BeginFade(true);
+            Game1.nextgamestate = GameState.MenuSetUp;
+            run.RunUntil(() => log.ToString().Contains("[Firebase] screen "), 400);
+            FendeMex.Annalytics.gpgs.Gpgs_Battle.LostASeaBattle(run.Player);
+        }
+        finally { Console.SetOut(console); }
+        Assert.Contains("[Firebase] screen ", log.ToString());
+        Assert.Contains("[Firebase] event LostASeaBattle", log.ToString());
+    }
+}
