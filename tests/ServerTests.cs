@@ -140,6 +140,37 @@ public class ServerTests
     }
 
     [Fact]
+    public void ACloudLoadWithNoSaveOnTheServerIsReportedAsNoneFound()
+    {
+        LoggedIn();
+        Assert.True(Network.loadfromthecloud(new Player(0)));
+        try
+        {
+            Assert.True(run.RunUntil(() => !CloudSaveNetworkManager.IsWaitingToCompleteLoadFromCloud, 2000));
+            Assert.Equal(ServerRequestErrorType.NoCloudSaveWasFoundToDownload, CloudSaveNetworkManager.errorFromCloudSave);
+            Assert.True(LiveStats.CloudSaveFailedDidNotExist);
+        }
+        finally { LiveStats.CloudSaveFailedDidNotExist = false; }
+    }
+
+    [Fact]
+    public void AMessageToAnAccountTheServerDoesNotKnowStaysQueuedToBeSentAgain()
+    {
+        LoggedIn();
+        var queue = run.Player.playermessagemanager.messagesToSend;
+        run.Player.playermessagemanager.AddNewMessageToSend(new MessageBase_GeneralAnnouncement(new List<string>() { "HI" }, "LOST"), Guid.NewGuid().ToString("N"), SocialType.Vikings_UID);
+        var message = queue.Last();
+        try
+        {
+            Assert.True(run.RunUntil(() => message.IsSending, 200));
+            DateTime first = message.TimeSent;
+            Assert.True(run.RunUntil(() => message.TimeSent != first, 200));
+            Assert.Contains(message, queue);
+        }
+        finally { queue.Remove(message); }
+    }
+
+    [Fact]
     public void TheGameUploadsItsArmyAndFetchesAnotherPlayersArmy()
     {
         LoggedIn();
