@@ -208,6 +208,39 @@ public class ServerTests
     }
 
     [Fact]
+    public void TheGameGetsItsFriendCodeAndAddsAFriendByTheirs()
+    {
+        LoggedIn();
+        var player = run.Player;
+        string me = MyID, token = player.socialData.AccessToken, other = "LVK|" + Guid.NewGuid().ToString("N");
+        string code = null;
+        ActAs("", other);
+        new DoGetFCodeRequest(new FendeMex.Network.SignInContainer.GetMyFriendCodeRequest(), (r, p) => code = r.FriendCode, player);
+        Assert.True(run.RunUntil(() => code != null, 2000));
+        var socials = player.socialData.socials.ToList();
+        // A Selvanex sign-in (the test's part, with the server's account) makes the game ask for its own code.
+        player.socialData.SignInWithNewOrExistingID("", SocialType.Selvanex, ActAs(token, me).PIXID);
+        try
+        {
+            bool has = false;
+            Assert.True(run.RunUntil(() => { player.socialData.GetThisUID(SocialType.FriendCode, out has); return has; }, 2000));
+            Assert.NotEqual(code, player.socialData.GetThisUID(SocialType.FriendCode, out has));
+
+            // The friend code screen's look-up.
+            player.livestats.FriendCodeToFind = code;
+            player.livestats.FindMyFriendWithACode = true;
+            Assert.True(run.RunUntil(() => FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait.WaitFriend.WaitComplete, 2000));
+            Assert.True(FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait.WaitFriend.FriendAddedOK);
+            Assert.Contains(SocialTypes.StripPrepend(other), player.friendslist.GetAllFreindsVikingUIDS());
+        }
+        finally
+        {
+            player.socialData.socials = socials;
+            player.socialData.HasSelvanexID = false;
+        }
+    }
+
+    [Fact]
     public void APostedScoreIsListedInTheLeaderboardView()
     {
         LoggedIn();

@@ -62,7 +62,7 @@ namespace Spring.Comms
         // The same kinds under the names the game's files use: its own account is the Vikings one.
         VIKING_ACCOUNT = Vikings_UID, Viking = Vikings_UID, Vikings = Vikings_UID, TinyVikings = Vikings_UID, DISK = Vikings_UID,
         FendeMex = Vikings_UID, LocalGUID = Vikings_UID, SPRING_CENTER_ANDROID = Vikings_UID, Android = Vikings_UID,
-        VIKINGS_DEV_SOCIAL_SYSTEM_REPLACEMENT = Vikings_UID, UNKNOWNKLOGGED = Vikings_UID,
+        VIKINGS_DEV_SOCIAL_SYSTEM_REPLACEMENT = Vikings_UID, UNKNOWNKLOGGED = None,
         FACEBOOK = Facebook, FaceBook = Facebook, UIDFacebook = Facebook, SELVANEX_ID = Selvanex, SELVANEX = Selvanex,
         GooglePlay = Google, GOOGLE = Google, GOOGLE_PLAY = Google, APPLE = IOS, GAME_CENTER = IOS,
         PHONE_NUMBER = PhoneNumber, EMAIL = EmailAddress, GHOST_ID_LINKING_FRIEND_CODE = FriendCode, NONE_SET_UP = None, Undefined = None,
