@@ -74,6 +74,19 @@ public class ServerTests
         return Assert.IsType<T>(reply);
     }
 
+    // Taps page through the message pop-up, then its OK button closes it.
+    void ClosePopUp()
+    {
+        for (int tap = 0; tap < 10 && DuringMenuMessageDisplayManager.MessagePopUpIsActive; tap++)
+        {
+            run.Tap(new Microsoft.Xna.Framework.Vector2(512, 300));
+            run.RunUntil(() => false, 40);
+            run.Tap(new Microsoft.Xna.Framework.Vector2(794, 562 + 80 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y));
+            run.RunUntil(() => !DuringMenuMessageDisplayManager.MessagePopUpIsActive, 100);
+        }
+        Assert.False(DuringMenuMessageDisplayManager.MessagePopUpIsActive);
+    }
+
     [Fact]
     public void TheGameLogsInAtStartAndKeepsItsToken()
     {
@@ -94,23 +107,21 @@ public class ServerTests
         Assert.Empty(Ask<SendPixBoxPackageResponse>(done => SpringCommManager.Singleton.SendServerProcessedPackage(new List<string>() { me }, package, done)).REFAIL);
         ActAs(token, me);
 
-        // The inbox poll comes due; the message display shows the announcement.
+        // The inbox poll comes due; the message display shows the announcement (after any other pending message).
         MessageManager.MinutesBetweenPollingInbox = 0;
+        bool shown = false;
         try
         {
-            Assert.True(run.RunUntil(() => DuringMenuMessageDisplayManager.MessagePopUpIsActive, 2000));
+            for (int popup = 0; popup < 5 && !shown; popup++)
+            {
+                Assert.True(run.RunUntil(() => DuringMenuMessageDisplayManager.MessagePopUpIsActive, 2000));
+                shown = !FendeMex.MessageDisplaySystem.PendingMessages.pendingmessages.Any(m => (m as MessageBase_GeneralAnnouncement)?.Heading == hello.Heading);
+                ClosePopUp();
+            }
         }
         finally { MessageManager.MinutesBetweenPollingInbox = 2; }
-        Assert.DoesNotContain(FendeMex.MessageDisplaySystem.PendingMessages.pendingmessages, m => m is MessageBase_GeneralAnnouncement);
-        // Taps page through it, then its OK button closes it.
-        for (int tap = 0; tap < 10 && DuringMenuMessageDisplayManager.MessagePopUpIsActive; tap++)
-        {
-            run.Tap(new Microsoft.Xna.Framework.Vector2(512, 300));
-            run.RunUntil(() => false, 40);
-            run.Tap(new Microsoft.Xna.Framework.Vector2(794, 562 + 80 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y));
-            run.RunUntil(() => !DuringMenuMessageDisplayManager.MessagePopUpIsActive, 100);
-        }
-        Assert.False(DuringMenuMessageDisplayManager.MessagePopUpIsActive);
+        Assert.True(shown);
+        Assert.Empty(Ask<GetInboxResponse>(done => SpringCommManager.Singleton.DoRequest<GetInboxResponse>(new GetInbox() { PID = me }, done)).PMSG);
 
         run.Player.playermessagemanager.AddNewMessageToSend(new MessageBase_GeneralAnnouncement(new List<string>() { "HI" }, "REPLY"), SocialTypes.StripPrepend(other), SocialType.Vikings_UID);
         Assert.True(run.RunUntil(() => run.Player.playermessagemanager.messagesToSend.Count == 0, 2000));
