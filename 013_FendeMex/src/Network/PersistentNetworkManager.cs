@@ -54,6 +54,7 @@ namespace FendeMex.Network
             eventrequestmanager.UpdateEventRequestManager(player,ref eventholder);
             socialrequestmanager.UpdateSocialRequestManager(player); 
             player.leaderboardevents.UpdateLeaderBoardEvents(player);
+            player.livestats.UpdateLiveStats(player);
             if (networkpvpManager != null)
             {
                 networkpvpManager.UpdateNetworkPVPManager(player);
