@@ -11,6 +11,7 @@ namespace SEngine
         public float TargetValue;
 
         float Acceleration, Velocity, Delay;
+        bool Landed;
 
         /// <summary>
         /// With SetToStart the value jumps to Start first, else it falls from where it is.
@@ -23,10 +24,11 @@ namespace SEngine
             this.Acceleration = Acceleration;
             this.Delay = Delay;
             Velocity = 0;
+            Landed = false;
         }
 
         /// <summary>
-        /// Returns true once the value has landed on the target.
+        /// Returns true on the one update in which the value lands on the target.
         /// </summary>
         public bool UpdateCrashLerper(float DeltaTime)
         {
@@ -35,15 +37,15 @@ namespace SEngine
                 Delay -= DeltaTime;
                 return false;
             }
-            if (CurrentValue == TargetValue)
-                return true;
+            if (Landed)
+                return false;
             Velocity += Acceleration * DeltaTime;
             float step = Velocity * DeltaTime;
             if (Math.Abs(TargetValue - CurrentValue) <= step)
                 CurrentValue = TargetValue;
             else
                 CurrentValue += Math.Sign(TargetValue - CurrentValue) * step;
-            return CurrentValue == TargetValue;
+            return Landed = CurrentValue == TargetValue;
         }
     }
 }
