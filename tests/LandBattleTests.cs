@@ -12,6 +12,9 @@ using FendeMex.LandBattles;
 using FendeMex.LandBattles.ArmyAndHud;
 using FendeMex.LandBattles.SiegeTower;
 using FendeMex.LandBattles.LandBattleCombat;
+using FendeMex.LandBattles.LevlledButtons;
+using FendeMex.LootUsage;
+using FendeMex.Annalytics.gpgs;
 using FendeMex.LandBattles.LandBattleEnvironmentData;
 using FendeMex.LandBattles.LandBattleTutorials;
 using FendeMex.LandBattles.RevisedBattleController;
@@ -257,5 +260,28 @@ public class LandBattleRunTests
         Assert.True(TapUntil(back.vLocation, () => !(bool)F(upgrades, "ShowingUpgradeView"), 200));
         Assert.False(SiegeTowerManager.BlockLandBattleRaidButton);
         Assert.True(Drive(() => F(Wave, "battlestate").Equals(LANDBATTLESTATE.Battle), 400));
+    }
+
+    [Fact]
+    public void ASiegeTowerRecruitUpgradeIsBoughtOnlyWithItsLootAndAddsATroopOnceItsLevelsFill()
+    {
+        Player player = new Player(0);
+        LootList cost = SiegeTowerCosts.GetNextSiegeTowerCost(LevellButtonType.SiegeTower_MoreRecruits, player);
+        foreach (LootEntry entry in cost.lootentries)
+            player.inventory.GiveLootToPlayer(entry.loottype, entry.GetPieceCount(), player.pvp_ticketsystem, PCSource.t05_hard);
+        while (player.inventory.CanPlayerAffordThs(cost))
+            Assert.True(player.inventory.TryToBuySiegeTowerUpgrade(player, LevellButtonType.SiegeTower_MoreRecruits, false));
+        int[] held = cost.lootentries.Select(e => player.inventory.GetItemCount(e.loottype)).ToArray();
+        Assert.False(player.inventory.TryToBuySiegeTowerUpgrade(player, LevellButtonType.SiegeTower_MoreRecruits, false));
+        Assert.Equal(held, cost.lootentries.Select(e => player.inventory.GetItemCount(e.loottype)).ToArray());
+
+        int troops = player.siegetowerstatus.GetNumberOfTroopsThatCanBeDeployed();
+        int levels = SiegeTowerCosts.GetNumberOfLevelsForThisPurchase(LevellButtonType.SiegeTower_MoreRecruits, player);
+        for (int i = 0; i < levels; i++)
+        {
+            Assert.Equal(troops, player.siegetowerstatus.GetNumberOfTroopsThatCanBeDeployed());
+            player.siegetowerstatus.GiveRecruitTroopCapacityUpgrade(player);
+        }
+        Assert.Equal(troops + 1, player.siegetowerstatus.GetNumberOfTroopsThatCanBeDeployed());
     }
 }
