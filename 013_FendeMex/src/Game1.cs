@@ -119,6 +119,7 @@ namespace FendeMex
             }
 
             gamestatemanager.UpdateGameStateManager(DeltaTime, ref players, Content, ref persistentnetworkmanager, ref eventholder, ref offlineeventscheduler);
+            SEngine.CameraManager.UpdateCameraManager(DeltaTime);
 
             base.Update(gameTime);
         }
