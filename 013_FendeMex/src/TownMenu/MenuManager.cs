@@ -103,6 +103,7 @@ namespace FendeMex.TownMenu
             player.checkInSystem.CheckForNewDay(player);
 
             messagedisplaypopup = new DuringMenuMessageDisplayManager();
+            DuringMenuMessageDisplayManager.MessagePopUpIsActive = false;
             villagepeoplemanager = new VillagePeopleManager();
             towntutorialmanager = new TownTutorialManager();
             MenuCameraManager.SetZoomOriginForMenu();
