@@ -68,7 +68,7 @@ public class PremiumEventsTests
     }
 
     [Fact]
-    public void ANewPlayersTutorialsLeadThroughTheTownIntoTheFirstBattle()
+    public void ANewPlayersTutorialsLeadThroughTheTownAndTheFirstRaidsRowing()
     {
         InTown();
         run.Player.stats.TutorialProgress = 0;
@@ -104,8 +104,29 @@ public class PremiumEventsTests
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Game, 600), State(run));
         Assert.True(FendeMex.Game.Tutorial.GameTutorialChecker.TutorialIsActive);
         Assert.Equal(FendeMex.Game.Tutorial.GameTutorialState.TeachRowing, FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState);
-        Assert.False(DuringMenuMessageDisplayManager.MessagePopUpIsActive, string.Join(",", System.Linq.Enumerable.Select(FendeMex.MessageDisplaySystem.PendingMessages.pendingmessages ?? new System.Collections.Generic.List<FendeMex.Network.MessageBase>(), m => m.GetType().Name)));
+
+        // Holding the row button and letting go on a target zone ends the lesson; the first port is picked next.
+        object bar = Field(run, "game", "gamestatemanager", "gamemanager", "rowbarmanager");
+        var background = (FendeMex.Game.RowBar.DrawableBar.BarBackground)Field(bar, "barbackground");
+        Func<bool> onzone = () =>
+        {
+            int power;
+            return background.CompleteRow((float)Field(bar, "sweepbarmanager", "CurrentXOffset"), out power, run.Player) != FendeMex.Game.RowBar.Balancing.TargetZone.Miss;
+        };
+        Vector2 button = new Vector2(800, 600) / SEngine.Sengine.ReferenceScreenRes * SEngine.Game1.ScreenResolution;
+        for (int row = 0; row < 5 && FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState == FendeMex.Game.Tutorial.GameTutorialState.TeachRowing; row++)
+        {
+            run.RunUntil(() => background.CanFillBar, 400);
+            Press.Invoke(null, new object[] { 1, Microsoft.Xna.Framework.Input.Touch.TouchLocationState.Pressed, button });
+            run.RunUntil(() => false, 2);
+            run.RunUntil(onzone, 400);
+            Press.Invoke(null, new object[] { 1, Microsoft.Xna.Framework.Input.Touch.TouchLocationState.Released, button });
+            run.RunUntil(() => FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState != FendeMex.Game.Tutorial.GameTutorialState.TeachRowing, 200);
+        }
+        Assert.Equal(FendeMex.Game.Tutorial.GameTutorialState.SelectFirstPortToBattle, FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState);
     }
+
+    static readonly MethodInfo Press = typeof(Microsoft.Xna.Framework.Input.Touch.TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(Microsoft.Xna.Framework.Input.Touch.TouchLocationState), typeof(Vector2) }, null);
 
     /// <summary>The premium currency overlay's layout on screen (after its slide-in).</summary>
     object Layout(FendeMex.PremiumCurrency.FSM.LAYOUT_TYPE type)
