@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using FendeMex;
-using FendeMex.GenericUI.AlchemistTopUp;
-using FendeMex.GenericUI.AlchemistTopUp.AlchemistInfo;
 using FendeMex.LootUsage;
 using FendeMex.Annalytics.gpgs;
 using FendeMex.PremiumCurrency;
@@ -35,7 +33,7 @@ public class PremiumEventsTests
         throw new MissingFieldException(o.GetType().Name, name);
     }
 
-    /// <summary>The town menu past its title screen (a tap there goes on to the camp fire).</summary>
+    /// <summary>A tap puts a town message pop-up away.</summary>
     void PutMessagesAway()
     {
         for (int i = 0; i < 20 && DuringMenuMessageDisplayManager.MessagePopUpIsActive; i++)
@@ -45,6 +43,7 @@ public class PremiumEventsTests
         }
     }
 
+    /// <summary>The town menu past its title screen (a tap there goes on to the camp fire).</summary>
     void InTown()
     {
         run.ToTownMenu();
