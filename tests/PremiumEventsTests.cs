@@ -10,6 +10,7 @@ using Microsoft.Xna.Framework;
 using Xunit;
 
 [Collection("The game")]
+[TestCaseOrderer("InDeclaredOrder", "Tests")]
 public class PremiumEventsTests
 {
     readonly GameRun run;
@@ -64,6 +65,30 @@ public class PremiumEventsTests
     static string State(GameRun run)
     {
         return Game1.gamestate + " " + menuStateManager.menustate + " " + SEngine.Sengine.WorldOriginandScale + " " + SEngine.Sengine.TargetWorldOriginandScale + " " + FendeMex.TutorialSystem.TownMenuTutorial.TownTutorialManager.activetowntutorial + " " + GameFlags.GetBlockDialogueButtons() + " " + TownShortcut_OverrideManager.ForceOpenThisSubMenu + " " + FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState + " " + run.Player.stats.TutorialProgress;
+    }
+
+    [Fact]
+    public void HacksilverBuysAFullStaminaBar()
+    {
+        InTown();
+        run.Player.inventory.Gipc(30, PCSource.None);
+        int hacksilver = run.Player.inventory.Gipc(true);
+        run.Player.stam.UseStamina(run.Player.stam.GetCurrentStamina());
+        PremiumCurrencyManager.ActivatePremiumCurrencyManager(IAPType.ReclaimStaminaForHackSilver);
+        var yes = (FendeMex.GenericUI.UIButton)Field(Layout(FendeMex.PremiumCurrency.FSM.LAYOUT_TYPE.RECLAIMSTAMINAFORHACKSILVER), "yesButton");
+        run.Tap(yes.vLocation);
+        Assert.True(run.RunUntil(() => !PremiumCurrencyManager.PremiumOverlayactive, 400));
+        Assert.Equal(hacksilver - 20, run.Player.inventory.Gipc(true));
+        Assert.Equal(System.Math.Max(run.Player.stam.GetStamcap(), 20), run.Player.stam.GetCurrentStamina());
+    }
+
+    /// <summary>Opens the daily check-in from its shortcut, as the town's shortcut icon does, and lets its reward show.</summary>
+    void OpenTheDailyCheckIn()
+    {
+        InTown();
+        TownShortcut_OverrideManager.ShortCutWasTapped(FendeMex.TownMenu.ShortCuts.SHORTCUT.DailyCheckIn, run.Player);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Dailies, 600), State(run));
+        run.RunUntil(() => false, 100);
     }
 
     [Fact]
@@ -157,30 +182,6 @@ public class PremiumEventsTests
             FendeMex.MessageDisplaySystem.PendingMessages.CheckPendingMessagesForAnythingToShow();
         }
 
-    }
-
-    [Fact]
-    public void HacksilverBuysAFullStaminaBar()
-    {
-        InTown();
-        run.Player.inventory.Gipc(30, PCSource.None);
-        int hacksilver = run.Player.inventory.Gipc(true);
-        run.Player.stam.UseStamina(run.Player.stam.GetCurrentStamina());
-        PremiumCurrencyManager.ActivatePremiumCurrencyManager(IAPType.ReclaimStaminaForHackSilver);
-        var yes = (FendeMex.GenericUI.UIButton)Field(Layout(FendeMex.PremiumCurrency.FSM.LAYOUT_TYPE.RECLAIMSTAMINAFORHACKSILVER), "yesButton");
-        run.Tap(yes.vLocation);
-        Assert.True(run.RunUntil(() => !PremiumCurrencyManager.PremiumOverlayactive, 400), yes.vLocation + " " + run.Player.inventory.Gipc(true) + " " + hacksilver + " " + run.Player.stam.GetCurrentStamina() + " " + Field(Field(Field(Field(Field(run, "game"), "gamestatemanager"), "premiumcurrencymanager"), "overlayframe"), "layoutFSM").GetType().GetField("currState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field(Field(Field(Field(Field(run, "game"), "gamestatemanager"), "premiumcurrencymanager"), "overlayframe"), "layoutFSM")));
-        Assert.Equal(hacksilver - 20, run.Player.inventory.Gipc(true));
-        Assert.Equal(System.Math.Max(run.Player.stam.GetStamcap(), 20), run.Player.stam.GetCurrentStamina());
-    }
-
-    /// <summary>Opens the daily check-in from its shortcut, as the town's shortcut icon does, and lets its reward show.</summary>
-    void OpenTheDailyCheckIn()
-    {
-        InTown();
-        TownShortcut_OverrideManager.ShortCutWasTapped(FendeMex.TownMenu.ShortCuts.SHORTCUT.DailyCheckIn, run.Player);
-        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Dailies, 600), State(run));
-        run.RunUntil(() => false, 100);
     }
 
     [Fact]
