@@ -73,7 +73,7 @@ public class GameRun : IDisposable
         Assert.True(RunUntil(() => Game1.gamestate == GameState.Menu && !Game1.screenfade.FadeToBlackComplete));
     }
 
-    static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static);
+    static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) });
 
     /// <summary>A finger down and up at a point of the reference screen, a frame each.</summary>
     public void Tap(Vector2 at)

@@ -26,7 +26,7 @@ namespace SEngine
         }
 
         /// <summary>
-        /// Returns true once the value has landed on the target.
+        /// Returns true on the frame the value lands on the target.
         /// </summary>
         public bool UpdateCrashLerper(float DeltaTime)
         {
@@ -36,7 +36,7 @@ namespace SEngine
                 return false;
             }
             if (CurrentValue == TargetValue)
-                return true;
+                return false;
             Velocity += Acceleration * DeltaTime;
             float step = Velocity * DeltaTime;
             if (Math.Abs(TargetValue - CurrentValue) <= step)

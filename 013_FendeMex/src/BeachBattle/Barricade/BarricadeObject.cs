@@ -134,8 +134,6 @@ namespace FendeMex.BeachBattle.Barricade
 
             if (GateIsClosing)
             {
-                // The gate-closed shake and sound fire on every update for which the lerper
-                // returns true.
                 bool Gone = crashlerper.UpdateCrashLerper(DeltaTIme);
 
                 if (Gone)

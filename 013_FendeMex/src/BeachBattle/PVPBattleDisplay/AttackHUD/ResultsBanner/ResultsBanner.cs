@@ -52,8 +52,6 @@ namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.ResultsBanner
         {
             bool ContinueGeneratingRewards = false;
             bool LerpHasCompleted = crashlerper.UpdateCrashLerper(DeltaTime);
-            // LerpingOn is cleared here, so the camera shake fires once even though the lerper
-            // keeps reporting completion.
             if (LerpingOn && LerpHasCompleted)
             {
                 LerpingOn = false;
