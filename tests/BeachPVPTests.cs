@@ -2,7 +2,6 @@ using System.Collections;
 using FendeMex;
 using FendeMex.BeachBattle;
 using FendeMex.Boats;
-using FendeMex.Game.GameBoat.BoatArmy;
 using FendeMex.Game.World.Data;
 using Microsoft.Xna.Framework;
 using Xunit;
@@ -49,5 +48,132 @@ public class BeachPVPTests
         Player saved = new Player(0);
         Assert.True(saved.LoadThisPlayer(false));
         Assert.Equal(town.BarricadeHealthRemaining, saved.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[(int)TownName.England3].BarricadeHealthRemaining);
+    }
+
+    class Logins : Spring.Comms.Interface.SpringSessionInteface, Spring.Comms.Interface.SpringLoginInteface
+    {
+        public volatile int Done;
+        public volatile string PIXID;
+        public void SessionConnected() { }
+        public void SessionDisconnected() { }
+        public void LoginSucceded(Spring.Comms.Request.LoginResponse inResponse) { if (inResponse.NEW) PIXID = inResponse.PIXID; Done++; }
+        public void LoginFailed(Spring.Comms.ErrorDataPacket inErrorDataPacket) { Done++; }
+    }
+
+    /// <summary>
+    /// Another account saves an army on the server the way its game does (a fresh player's) on a
+    /// new session, once the game's own login on it is over; then the session's player is a new
+    /// account of ours, as the game's saved token is not kept between runs.
+    /// </summary>
+    void ARivalSavesAnArmy()
+    {
+        var comms = Spring.Comms.SpringCommManager.Singleton;
+        var logins = new Logins();
+        comms.AddClientSpringComSessionInterface(logins);
+        comms.AddClientSpringComLoginInterface(logins);
+        comms.StartSession();
+        NetworkTests.WaitFor(() => logins.Done >= 1);
+        for (int i = 0; i < 30; i++) { comms.PumpAndDump(); System.Threading.Thread.Sleep(50); }
+        // a stray login of the game's own, failing on its unsaved token, may still cut in: try again
+        object uploaded = null;
+        for (int i = 0; i < 5 && !FendeMex.Network.ServerRequestErrorType.NoError_EverythingIsGreat.Equals(uploaded); i++)
+        {
+            logins.PIXID = null;
+            comms.LoginWithGameAccount("", NetworkTests.NewID(), Spring.Comms.SocialType.Vikings_UID);
+            NetworkTests.WaitFor(() => logins.PIXID != null);
+            Player rival = new Player(0);
+            rival.socialData.SignInWithNewOrExistingID("Rival", Spring.Comms.SocialType.Selvanex, logins.PIXID);
+            var upload = new FendeMex.Network.PVP_Manager.PlayerPVP_LocalPlayerStatusUpdate { UpdateArmy = true, PlayerArmyData = FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling.PVP_SeralizationHandler.SetArmyString(rival) };
+            uploaded = null;
+            new FendeMex.Server.DoUploadArmy(rival, upload, r => uploaded = r.errortype);
+            NetworkTests.WaitFor(() => uploaded != null);
+        }
+        Assert.Equal(FendeMex.Network.ServerRequestErrorType.NoError_EverythingIsGreat, uploaded);
+        string first = logins.PIXID;
+        comms.LoginWithGameAccount("", NetworkTests.NewID(), Spring.Comms.SocialType.Vikings_UID);
+        NetworkTests.WaitFor(() => logins.PIXID != first);
+    }
+
+    [Fact]
+    public void APVPRaidPicksAnOpponentFromTheServerFightsAndReportsTheResult()
+    {
+        run.ToTownMenu();
+        int battles = run.Player.stats.PVPBattlesTotal;
+        // the town's raid with the multiplayer route picked
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.MultiPlayer;
+        Game1.screenfade.BeginFade(true);
+        Game1.nextgamestate = GameState.PVPRaidSetUp;
+        // a hero from the gacha on the boat, as the army assignment's grid does
+        run.Player.herostatusinfo.GiveHeroFromPreliumGacha(0, run.Player, 0);
+        run.Player.herostatusinfo.TryToAssignThisPVPHero(0, 5, out bool had, true);
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.PVPRaid, 400));
+        run.RunUntil(() => false, 100);
+        run.Tap((Vector2)Probe.Get(Probe.Gsm(run), "pvpraidmanager.pvpbarmyassignmentmanager.pvpbuttonmanager.PlayButton.vLocation"));
+        ARivalSavesAnArmy();
+        Assert.True(run.RunUntil(() => Probe.Get(Probe.Gsm(run), "pvpraidmanager.opponentpickermanager") != null, 100));
+        object picker = Probe.Get(Probe.Gsm(run), "pvpraidmanager.opponentpickermanager");
+        for (int i = 0; i < 10 && !(bool)Probe.Get(picker, "WaitingForAnotherPLayersArmy"); i++)
+        {
+            run.RunUntil(() => false, 30);
+            run.Tap((Vector2)Probe.Get(picker, "opponentpickerframe.RandomOpponentpanelbuttons.vLocation") + (Vector2)Probe.Get(picker, "opponentpickerframe.Offset"));
+        }
+
+        // the server's answer names an account that saved an army there
+        object pvp = Probe.Get(run, "game.persistentnetworkmanager.networkpvpManager");
+        Assert.True(run.RunUntil(() => { System.Threading.Thread.Sleep(10); return Probe.Get(pvp, "playerPVPResponse") != null; }, 1000));
+        Assert.Equal(FendeMex.Network.ServerRequestErrorType.NoError_EverythingIsGreat, Probe.Get(pvp, "playerPVPResponse.errortype"));
+        string foe = FendeMex.PVPRaid.Oponent.OponentManager.currentoponent.Viking_UID;
+        Assert.False(string.IsNullOrEmpty(foe));
+        for (int i = 0; i < 30 && Game1.gamestate == GameState.PVPRaid; i++)
+        {
+            run.Tap(new Vector2(512, 600));
+            run.RunUntil(() => false, 50);
+        }
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu, 600));
+
+        // the battle is counted and its result kept against that opponent
+        Assert.Equal(battles + 1, run.Player.stats.PVPBattlesTotal);
+        Assert.Contains(run.Player.playerpvpinfo.battlerecords, r => r.V_UIDOfOpponent == foe && r.Local_ViewedVictories + r.Local_ViewedLosses + r.Local_ViewedDraws == 1);
+    }
+}
+
+public class BattleSimulatorTests
+{
+    static FendeMex.BeachBattle.BattleSimulator.Army Side(float evade, float damage, float critical, int troops)
+    {
+        var army = new FendeMex.BeachBattle.BattleSimulator.Army();
+        army.PVP_PrimaryUnit = new FendeMex.BeachBattle.BattleSimulator.GenericAttackUnit { Evade = evade, AttackDmg = damage, Critical = critical };
+        army.NumberOfStandardTroopsInArmy = troops;
+        return army;
+    }
+
+    [Fact]
+    public void TheSideWhoseEvadeTimesTroopsBestOutlastsTheOthersDamageWinsAndKeepsTheSurvivors()
+    {
+        var simulator = new FendeMex.BeachBattle.BattleSimulator.BattleSimulatorManager();
+        bool draw; int mine, theirs; float myPart, theirPart;
+        // 2*10-1 against 1*5-1: the player wins; 10 - 10*(3/4) of the troops live on, rounded to even
+        Assert.True(simulator.DoBattle(TownName.None, Side(2, 1, 1, 10), out draw, out mine, out theirs, Side(1, 1, 1, 5), out myPart, out theirPart));
+        Assert.False(draw);
+        Assert.Equal(2, mine);
+        Assert.Equal(0, theirs);
+        Assert.Equal(0.25f, myPart, 3);
+        // the other way round the player keeps nobody and the enemy at least a tenth
+        Assert.False(simulator.DoBattle(TownName.None, Side(1, 1, 1, 5), out draw, out mine, out theirs, Side(2, 1, 1, 10), out myPart, out theirPart));
+        Assert.Equal(0, mine);
+        Assert.Equal(2, theirs);
+        Assert.Equal(-1f / 3, myPart, 3);
+        Assert.Equal(0.25f, theirPart, 3);
+    }
+
+    [Fact]
+    public void EqualScoresAreADrawThatLeavesOneOnEachSide()
+    {
+        bool draw; int mine, theirs; float myPart, theirPart;
+        Assert.False(new FendeMex.BeachBattle.BattleSimulator.BattleSimulatorManager().DoBattle(TownName.None, Side(1, 2, 4, 6), out draw, out mine, out theirs, Side(2, 2, 4, 3), out myPart, out theirPart));
+        Assert.True(draw);
+        Assert.Equal(1, mine);
+        Assert.Equal(1, theirs);
+        Assert.True(FendeMex.BeachBattle.BattleSimulator.BattleSimulatorManager.PlayerDraw_StaticCop);
     }
 }

@@ -113,6 +113,8 @@ namespace FendeMex
             {
                 offlineeventscheduler.SetUpOffLineEvents(ref eventholder);
             }
+            // The server's answers reach their requests' callbacks here, on the game's thread.
+            Spring.Comms.SpringCommManager.Singleton.PumpAndDump();
             if (persistentnetworkmanager != null)
             {
                 persistentnetworkmanager.UpdatePersistentNetworkManager(players[0], ref eventholder);
