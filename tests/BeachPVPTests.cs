@@ -31,8 +31,7 @@ public class BeachPVPTests
         run.Player.playerarmy.GoToWar(boat.boatseats.Length, run.Player, boat.GetSeatPositions());
         new FendeMex.Game.GameBoat.ingame_BoatManager(run.Player);
         BeachBattleManager.townnameUnderAttack = TownName.England3;
-        RelicStatus town = run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[(int)TownName.England3];
-        int health = town.BarricadeHealthRemaining;
+        int health = run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[(int)TownName.England3].BarricadeHealthRemaining;
         Game1.screenfade.BeginFade(true);
         Game1.nextgamestate = GameState.BattleSetUp;
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Battle, 400));
@@ -44,6 +43,7 @@ public class BeachPVPTests
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu, 600));
 
         // the crew's axes broke some of the barricade; the raid is saved on the way back to town
+        RelicStatus town = run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[(int)TownName.England3];
         Assert.InRange(town.BarricadeHealthRemaining, 0, health - 1);
         Player saved = new Player(0);
         Assert.True(saved.LoadThisPlayer(false));
@@ -52,9 +52,9 @@ public class BeachPVPTests
 
     class Logins : Spring.Comms.Interface.SpringSessionInteface, Spring.Comms.Interface.SpringLoginInteface
     {
-        public volatile int Done;
+        public volatile int Sessions, Done;
         public volatile string PIXID;
-        public void SessionConnected() { }
+        public void SessionConnected() { Sessions++; }
         public void SessionDisconnected() { }
         public void LoginSucceded(Spring.Comms.Request.LoginResponse inResponse) { if (inResponse.NEW) PIXID = inResponse.PIXID; Done++; }
         public void LoginFailed(Spring.Comms.ErrorDataPacket inErrorDataPacket) { Done++; }
@@ -62,8 +62,8 @@ public class BeachPVPTests
 
     /// <summary>
     /// Another account saves an army on the server the way its game does (a fresh player's) on a
-    /// new session, once the game's own login on it is over; then the session's player is a new
-    /// account of ours, as the game's saved token is not kept between runs.
+    /// new session, after the game's own login on it (2 s); then the session's player is a new
+    /// account of ours, as the game's own login fails on its unsaved token in a full run.
     /// </summary>
     void ARivalSavesAnArmy()
     {
@@ -72,8 +72,8 @@ public class BeachPVPTests
         comms.AddClientSpringComSessionInterface(logins);
         comms.AddClientSpringComLoginInterface(logins);
         comms.StartSession();
-        NetworkTests.WaitFor(() => logins.Done >= 1);
-        for (int i = 0; i < 30; i++) { comms.PumpAndDump(); System.Threading.Thread.Sleep(50); }
+        NetworkTests.WaitFor(() => logins.Sessions >= 1);
+        for (int i = 0; i < 40; i++) { comms.PumpAndDump(); System.Threading.Thread.Sleep(50); }
         // a stray login of the game's own, failing on its unsaved token, may still cut in: try again
         object uploaded = null;
         for (int i = 0; i < 5 && !FendeMex.Network.ServerRequestErrorType.NoError_EverythingIsGreat.Equals(uploaded); i++)
