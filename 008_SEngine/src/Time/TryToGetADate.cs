@@ -6,7 +6,7 @@ namespace SEngine
     /// <summary>
     /// Asks the online date service for the current date and hands the answer to the callback,
     /// after the constructor has returned. No date service address is held in this code base, so
-    /// every request answers with an error and the game keeps to the device clock.
+    /// the machine's clock answers in its place.
     /// </summary>
     public class TryToGetADate
     {
@@ -18,7 +18,7 @@ namespace SEngine
         {
             Task.Run(() =>
             {
-                LastRawOutput = "no date service";
+                LastRawOutput = "";
                 OnRetrieved(LastRawOutput, UseUTC ? DateTime.UtcNow : DateTime.Now);
             });
         }
