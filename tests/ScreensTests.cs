@@ -219,10 +219,7 @@ public class ScreensTests
         Func<object> balls = () => F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.vomitballs");
         Func<bool> landed = () => balls() != null && (bool)F(balls(), "Active") && !((VomitBall)((System.Collections.IList)F(balls(), "vomitballs"))[0]).vomitballlerper.IsActive
             && Vector3.Distance(SEngine.Sengine.WorldOriginandScale, SEngine.Sengine.TargetWorldOriginandScale) < 1;
-        // The captain's talk goes on by taps. Every touch is a drag to SEngine's TouchInput, and the town
-        // would take the tap's release for a drag to the campfire page: hold the town's drag as its other
-        // overlays do, until the test ends.
-        FendeMex.TownMenu.MenuPositionHandler.BlockMenuDrag = true;
+        // The captain's talk goes on by taps.
         for (int i = 0; i < 100 && !run.RunUntil(landed, 20); i++)
             run.Tap(new Vector2(512, 200));
         Assert.True(landed());
@@ -268,7 +265,6 @@ public class ScreensTests
             run.RunUntil(() => false, 10);
         }
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu && FendeMex.TownMenu.menuStateManager.menustate != FendeMex.TownMenu.MenuState.Mercenaries, 400));
-        FendeMex.TownMenu.MenuPositionHandler.BlockMenuDrag = false;
     }
 
     [Fact]
@@ -301,7 +297,6 @@ public class ScreensTests
         Assert.True(PremiumCurrencyManager.PremiumOverlayactive);
         Assert.Null(F(run, "game.gamestatemanager.menumanager.mercenaryviewmanager.revisedblackhand.gachareveal"));
         PremiumCurrencyManager.InstantDisable();
-        FendeMex.TownMenu.MenuPositionHandler.BlockMenuDrag = false;
     }
 
     [Fact]

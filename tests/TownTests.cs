@@ -233,19 +233,20 @@ public class TownTests
     }
 
     [Fact]
-    public void TheDailyCheckInWithoutServerTimeShowsTheOfflineMessageAndGoesBack()
+    public void TheDailiesRouteShowsTheCalendarAndGoesBack()
     {
         ToTown();
         run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
         GoTo(MenuState.Pier);
-        // The check-in shortcut sails to the route picker, which opens the dailies.
-        TownShortcut_OverrideManager.ForceOpenThisSubMenu = SHOPTYPE.DailyCheckIn;
-        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Dailies, 600));
-        // No date service answers here, so the calendar is not shown and nothing is claimed.
+        SailOut();
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.DailyCI);
+        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.Dailies, 300));
+        // With the server time the calendar is shown and today's check-in is taken (its payout: PremiumEventsTests).
         object dailies = F(Menu, "dailiesmanager");
-        Assert.False((bool)F(dailies, "HasServerTime"));
-        Assert.NotNull(F(dailies, "nointernet"));
-        Assert.False(run.Player.checkInSystem.HasClaimedDailyToday);
+        Assert.True((bool)F(dailies, "HasServerTime"));
+        Assert.NotNull(F(dailies, "calendarmanager"));
+        Assert.Null(F(dailies, "nointernet"));
+        Assert.True(run.Player.checkInSystem.HasClaimedDailyToday);
         Assert.True(TapUntil(() => menuStateManager.menustate == MenuState.RoutePicker, (Vector2)F(dailies, "backbutton", "vLocation") - new Vector2(50, 0)));
     }
 
@@ -299,21 +300,30 @@ public class TownTests
     }
 
     [Fact]
-    public void TheMerchantsMonsterBoxStaysShutWithoutServerTime()
+    public void TheMerchantsMonsterBoxSellsAHeroRollForItsCostAndGivesTheHero()
     {
         ToTown();
         run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
         run.Player.inventory.Gipc(10000, FendeMex.Annalytics.gpgs.PCSource.StartOfGame);
         int silver = run.Player.inventory.Gipc(false);
-        // The town's monster box shortcut leads to the campfire and taps the merchant, who has a box to show.
+        // The town's monster box shortcut leads to the campfire and taps the merchant, whose shop opens on the box.
         TownShortcut_OverrideManager.ShortCutWasTapped(FendeMex.TownMenu.ShortCuts.SHORTCUT.Nomad_MonsterBox, run.Player);
-        Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.CampFire && !TownShortcut_OverrideManager.ForceOpenNomad, 600));
-        run.RunUntil(() => false, 20);
-        Assert.True(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.CanRevealSomething);
-        // No date service answers here, so the tap is refused and nothing is sold.
-        Assert.True(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.CanNotRevealAnythingDueToInternet);
-        Assert.False(FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.IsActive);
-        Assert.Equal(silver, run.Player.inventory.Gipc(false));
+        object gacha = null;
+        Assert.True(run.RunUntil(() => FendeMex.TownMenu.MainMenu.MainMenuManager.merchantreveal != null && (gacha = F(FendeMex.TownMenu.MainMenu.MainMenuManager.merchantreveal, "herogachamanager")) != null, 600));
+        run.RunUntil(() => false, 60);
+        var box = FendeMex.VikingCharacters.VillagePeople.TravellingMerchent.TravellingMerchantGuy.scheduler.mbox;
+        var drop = box.mbps[run.Player.checkInSystem.GetNextDrop(true)];
+        int souls = run.Player.inventory.GetHeroSouls(false);
+        // The buy button takes the box's cost and rolls the dice, whose stop shows the hero drawn.
+        run.Tap((Vector2)F(gacha, "heroviewmanager", "buttons", "spendsomehacksilver", "vLocation"));
+        Assert.Equal(silver - box.Cost, run.Player.inventory.Gipc(false));
+        Assert.True((bool)F(gacha, "ShowingDiceRoller"));
+        Assert.True(TapUntil(() => (bool)F(gacha, "dicerollmanager", "IsSHowingReval"), (Vector2)F(gacha, "dicerollmanager", "rollingdice", "vLocation")));
+        // The hero drawn is given, or its souls while it is not yet recruited.
+        Assert.True(run.Player.herostatusinfo.herostatuses[drop.Index].Getherocollectedstatus() == FendeMex.HeroCollectedState.Found_And_Alive || run.Player.inventory.GetHeroSouls(false) > souls);
+        // The reveal is tapped away, and the box's back button closes the merchant.
+        Assert.True(TapUntil(() => !(bool)F(gacha, "ShowingDiceRoller"), new Vector2(512, 400)));
+        Assert.True(TapUntil(() => !FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.IsActive, (Vector2)F(gacha, "heroviewmanager", "buttons", "backbutton", "vLocation")));
     }
 
     [Fact]

@@ -70,7 +70,7 @@ namespace SEngine.Input
                     continue;
 
                 touching = true;
-                if (touches[i].State == TouchLocationState.Pressed || !DragActive)
+                if (touches[i].State == TouchLocationState.Pressed || TouchLocation == NoTouch)
                 {
                     TouchStartLocation = pos;
                     TouchLocation = pos;
@@ -79,7 +79,8 @@ namespace SEngine.Input
                 DragVectorThisFrame = pos - TouchLocation;
                 TouchLocation = pos;
                 DragVector = TouchLocation - TouchStartLocation;
-                DragActive = true;
+                // A touch becomes a drag once it has moved; a plain tap stays a tap.
+                DragActive |= DragVector != Vector2.Zero;
                 if (!RegisterSwipesOnReleaseOnly)
                     SetSwipe();
             }
