@@ -75,6 +75,28 @@ public class GameRun : IDisposable
         Assert.True(RunUntil(() => Game1.gamestate == GameState.Menu && !Game1.screenfade.FadeToBlackComplete));
     }
 
+    /// <summary>
+    /// Follows a path of fields (private ones too) or properties, from an object or, where it is a
+    /// type, its statics: where the game keeps no handle on a screen. Null once one is null or missing.
+    /// </summary>
+    internal static object Field(object o, params string[] path)
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        foreach (string name in path)
+        {
+            if (o == null)
+                return null;
+            Type t = o as Type ?? o.GetType();
+            object from = o is Type ? null : o;
+            FieldInfo f = null;
+            for (Type b = t; b != null && f == null; b = b.BaseType)
+                f = b.GetField(name, Any);
+            PropertyInfo p = f == null ? t.GetProperty(name, Any) : null;
+            o = f != null ? f.GetValue(from) : p?.GetValue(from);
+        }
+        return o;
+    }
+
     static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) }, null);
 
     /// <summary>A finger down and up at a point of the reference screen, a frame each.</summary>

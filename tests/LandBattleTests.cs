@@ -133,16 +133,7 @@ public class LandBattleRunTests
     readonly GameRun run;
     public LandBattleRunTests(GameRun run) { this.run = run; }
 
-    static object F(object obj, params string[] path)
-    {
-        foreach (string p in path)
-        {
-            Type t = obj?.GetType();
-            while (t != null && t.GetField(p, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null) t = t.BaseType;
-            obj = t?.GetField(p, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obj);
-        }
-        return obj;
-    }
+    static object F(object obj, params string[] path) { return GameRun.Field(obj, path); }
 
     object Wave { get { return F(run, "game", "gamestatemanager", "landbattlemanager", "landbattlewavemanager"); } }
     object Combat { get { return F(Wave, "combatmanager"); } }

@@ -18,23 +18,10 @@ public class OptionsTests
     readonly GameRun run;
     public OptionsTests(GameRun run) { this.run = run; }
 
-    static object Field(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (f != null) return f.GetValue(o);
-        }
-        throw new MissingFieldException(name);
-    }
+    static object Field(object o, string name) { return GameRun.Field(o, name); }
 
     /// <summary>Follows the named fields; null where one is not set.</summary>
-    static object Path(object o, params string[] names)
-    {
-        foreach (string name in names)
-            o = o == null ? null : Field(o, name);
-        return o;
-    }
+    static object Path(object o, params string[] names) { return GameRun.Field(o, names); }
 
     OptionsManager Options { get { return (OptionsManager)Path(run, "game", "gamestatemanager", "menumanager", "optionsmanager"); } }
     SubScreenManager SubScreen { get { return (SubScreenManager)Field(Options, "subscreenmanager"); } }

@@ -16,23 +16,7 @@ public class PremiumEventsTests
     readonly GameRun run;
     public PremiumEventsTests(GameRun run) { this.run = run; }
 
-    static object Field(object o, params string[] path)
-    {
-        foreach (string name in path)
-            o = Field(o, name);
-        return o;
-    }
-
-    static object Field(object o, string name)
-    {
-        if (o is Type) return ((Type)o).GetField(name, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
-        for (System.Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
-            if (f != null) return f.GetValue(o);
-        }
-        throw new MissingFieldException(o.GetType().Name, name);
-    }
+    static object Field(object o, params string[] path) { return GameRun.Field(o, path); }
 
     /// <summary>A tap puts a town message pop-up away.</summary>
     void PutMessagesAway()

@@ -17,18 +17,7 @@ public class ScreensTests
     public ScreensTests(GameRun run) { this.run = run; }
 
     /// <summary>A field of the running game or of a screen, along a dotted path of (private) field names.</summary>
-    static object F(object o, string path)
-    {
-        foreach (string name in path.Split('.'))
-        {
-            FieldInfo field = null;
-            for (Type t = o.GetType(); field == null; t = t.BaseType)
-                field = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            if ((o = field.GetValue(o)) == null)
-                return null;
-        }
-        return o;
-    }
+    static object F(object o, string path) { return GameRun.Field(o, path.Split('.')); }
 
     /// <summary>What the game's handlers do to leave for a screen.</summary>
     static void FadeTo(GameState next)

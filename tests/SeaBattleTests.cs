@@ -23,15 +23,7 @@ public class SeaBattleTests
     readonly GameRun run;
     public SeaBattleTests(GameRun run) { this.run = run; }
 
-    static object Field(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            if (f != null) return f.GetValue(o);
-        }
-        throw new MissingFieldException(name);
-    }
+    static object Field(object o, string name) { return GameRun.Field(o, name); }
 
     static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) }, null);
     static void Touch(TouchLocationState state, Vector2 at)

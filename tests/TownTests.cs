@@ -15,18 +15,7 @@ public class TownTests
     public TownTests(GameRun run, ITestOutputHelper output) { this.run = run; this.output = output; }
 
     /// <summary>A field down a path of private fields, from an object or (first name a type) a static.</summary>
-    static object F(object o, params string[] path)
-    {
-        foreach (string name in path)
-        {
-            Type t = o as Type ?? o.GetType();
-            FieldInfo f = null;
-            for (; f == null && t != null; t = t.BaseType)
-                f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
-            o = f != null ? f.GetValue(o is Type ? null : o) : (o as Type ?? o.GetType()).GetProperty(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o is Type ? null : o);
-        }
-        return o;
-    }
+    static object F(object o, params string[] path) { return GameRun.Field(o, path); }
 
     object Menu { get { return F(F(run, "game"), "gamestatemanager", "menumanager"); } }
 
