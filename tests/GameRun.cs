@@ -8,9 +8,9 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Xunit;
 using Xunit.Abstractions;
 
-// One test at a time; the collections by name, so the network tests log in before the game does
+// One test at a time, all on one thread (the game's GL context is its thread's); the collections by name, so the network tests log in before the game does
 // ("GameServer" < "Test collection for ..." < "The game").
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = 1)]
 [assembly: TestCollectionOrderer("CollectionsByName", "Tests")]
 
 public class CollectionsByName : ITestCollectionOrderer
