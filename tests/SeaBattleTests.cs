@@ -54,23 +54,34 @@ public class SeaBattleTests
         return (GameManager)Field(states, "gamemanager");
     }
 
-    /// <summary>Holds the row button until the sweep pointer is over a row zone, then lets go; false if the bar never comes.</summary>
+    /// <summary>Holds the row button until the sweep pointer is over a row zone, then lets go; false if no stroke counts.
+    /// In the early game the boat's first hit brings the phoenix, who holds the game while he speaks: the player taps him through.</summary>
     bool Row(GameManager game)
     {
         RowBarManager rowbar = (RowBarManager)Field(game, "rowbarmanager");
         object pointer = Field(rowbar, "sweepbarmanager");
-        if (!run.RunUntil(() => rowbar.barbackground.CanFillBar && rowbar.rowbaroffsetcontreoller.OffsetForBar.Y == 0, 100))
-            return false;
-        Touch(TouchLocationState.Pressed, new Vector2(800, 600));
-        run.RunUntil(() => false, 1);
-        run.RunUntil(() =>
+        object phoenix = Field(game, "phoenixspecialscreen");
+        int strokes = rowbar.progressrecord.TotalStrokes;
+        for (int attempt = 0; attempt < 5 && rowbar.progressrecord.TotalStrokes == strokes; attempt++)
         {
-            TargetZone zone = rowbar.barbackground.CompleteRow((float)Field(pointer, "CurrentXOffset"), out _, run.Player);
-            return zone != TargetZone.Miss && zone != TargetZone.Arrows;
-        }, 80);
-        Touch(TouchLocationState.Released, new Vector2(800, 600));
-        run.RunUntil(() => false, 2);
-        return true;
+            for (int i = 0; i < 40 && (bool)Field(phoenix, "PhoenixRevealIsActive"); i++)
+            {
+                run.Tap(new Vector2(512, 300));
+                run.RunUntil(() => false, 5);
+            }
+            if (!run.RunUntil(() => rowbar.barbackground.CanFillBar && rowbar.rowbaroffsetcontreoller.OffsetForBar.Y == 0, 100))
+                continue;
+            Touch(TouchLocationState.Pressed, new Vector2(800, 600));
+            run.RunUntil(() => false, 1);
+            run.RunUntil(() =>
+            {
+                TargetZone zone = rowbar.barbackground.CompleteRow((float)Field(pointer, "CurrentXOffset"), out _, run.Player);
+                return zone != TargetZone.Miss && zone != TargetZone.Arrows;
+            }, 80);
+            Touch(TouchLocationState.Released, new Vector2(800, 600));
+            run.RunUntil(() => false, 2);
+        }
+        return rowbar.progressrecord.TotalStrokes > strokes;
     }
 
     /// <summary>A player past the sea tutorials.</summary>
