@@ -53,10 +53,10 @@ public class BeachPVPTests
     class Logins : Spring.Comms.Interface.SpringSessionInteface, Spring.Comms.Interface.SpringLoginInteface
     {
         public volatile int Sessions, Done;
-        public volatile string PIXID;
+        public volatile string PIXID, ATOK;
         public void SessionConnected() { Sessions++; }
         public void SessionDisconnected() { }
-        public void LoginSucceded(Spring.Comms.Request.LoginResponse inResponse) { if (inResponse.NEW) PIXID = inResponse.PIXID; Done++; }
+        public void LoginSucceded(Spring.Comms.Request.LoginResponse inResponse) { if (inResponse.NEW) { ATOK = inResponse.ATOK; PIXID = inResponse.PIXID; } Done++; }
         public void LoginFailed(Spring.Comms.ErrorDataPacket inErrorDataPacket) { Done++; }
     }
 
@@ -65,10 +65,11 @@ public class BeachPVPTests
     /// new session, after the game's own login on it (2 s); then the session's player is a new
     /// account of ours, as the game's own login fails on its unsaved token in a full run.
     /// </summary>
-    void ARivalSavesAnArmy()
+    readonly Logins rivallogins = new Logins();
+    (string id, string token) ARivalSavesAnArmy()
     {
         var comms = Spring.Comms.SpringCommManager.Singleton;
-        var logins = new Logins();
+        var logins = rivallogins;
         comms.AddClientSpringComSessionInterface(logins);
         comms.AddClientSpringComLoginInterface(logins);
         comms.StartSession();
@@ -76,10 +77,12 @@ public class BeachPVPTests
         for (int i = 0; i < 40; i++) { comms.PumpAndDump(); System.Threading.Thread.Sleep(50); }
         // a stray login of the game's own, failing on its unsaved token, may still cut in: try again
         object uploaded = null;
+        string rivalid = null;
         for (int i = 0; i < 5 && !FendeMex.Network.ServerRequestErrorType.NoError_EverythingIsGreat.Equals(uploaded); i++)
         {
             logins.PIXID = null;
-            comms.LoginWithGameAccount("", NetworkTests.NewID(), Spring.Comms.SocialType.Vikings_UID);
+            rivalid = NetworkTests.NewID();
+            comms.LoginWithGameAccount("", rivalid, Spring.Comms.SocialType.Vikings_UID);
             NetworkTests.WaitFor(() => logins.PIXID != null);
             Player rival = new Player(0);
             rival.socialData.SignInWithNewOrExistingID("Rival", Spring.Comms.SocialType.Selvanex, logins.PIXID);
@@ -89,9 +92,10 @@ public class BeachPVPTests
             NetworkTests.WaitFor(() => uploaded != null);
         }
         Assert.Equal(FendeMex.Network.ServerRequestErrorType.NoError_EverythingIsGreat, uploaded);
-        string first = logins.PIXID;
+        string first = logins.PIXID, token = logins.ATOK;
         comms.LoginWithGameAccount("", NetworkTests.NewID(), Spring.Comms.SocialType.Vikings_UID);
         NetworkTests.WaitFor(() => logins.PIXID != first);
+        return (rivalid, token);
     }
 
     [Fact]
@@ -109,7 +113,7 @@ public class BeachPVPTests
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.PVPRaid, 400));
         run.RunUntil(() => false, 100);
         run.Tap((Vector2)Probe.Get(Probe.Gsm(run), "pvpraidmanager.pvpbarmyassignmentmanager.pvpbuttonmanager.PlayButton.vLocation"));
-        ARivalSavesAnArmy();
+        var rival = ARivalSavesAnArmy();
         Assert.True(run.RunUntil(() => Probe.Get(Probe.Gsm(run), "pvpraidmanager.opponentpickermanager") != null, 100));
         object picker = Probe.Get(Probe.Gsm(run), "pvpraidmanager.opponentpickermanager");
         for (int i = 0; i < 10 && !(bool)Probe.Get(picker, "WaitingForAnotherPLayersArmy"); i++)
@@ -122,8 +126,9 @@ public class BeachPVPTests
         object pvp = Probe.Get(run, "game.persistentnetworkmanager.networkpvpManager");
         Assert.True(run.RunUntil(() => { System.Threading.Thread.Sleep(10); return Probe.Get(pvp, "playerPVPResponse") != null; }, 1000));
         Assert.Equal(FendeMex.Network.ServerRequestErrorType.NoError_EverythingIsGreat, Probe.Get(pvp, "playerPVPResponse.errortype"));
+        // on the test's own fresh server the rival's is the one army saved by another account
         string foe = FendeMex.PVPRaid.Oponent.OponentManager.currentoponent.Viking_UID;
-        Assert.False(string.IsNullOrEmpty(foe));
+        Assert.Equal(rival.id, Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Vikings_UID, foe));
         for (int i = 0; i < 30 && Game1.gamestate == GameState.PVPRaid; i++)
         {
             run.Tap(new Vector2(512, 600));
@@ -134,6 +139,16 @@ public class BeachPVPTests
         // the battle is counted and its result kept against that opponent
         Assert.Equal(battles + 1, run.Player.stats.PVPBattlesTotal);
         Assert.Contains(run.Player.playerpvpinfo.battlerecords, r => r.V_UIDOfOpponent == foe && r.Local_ViewedVictories + r.Local_ViewedLosses + r.Local_ViewedDraws == 1);
+
+        // the result reaches the server: the rival, beaten, reads the smash of its won drop there on its next login
+        var comms = Spring.Comms.SpringCommManager.Singleton;
+        int done = rivallogins.Done;
+        comms.LoginWithGameAccount(rival.token, rival.id, Spring.Comms.SocialType.Vikings_UID);
+        NetworkTests.WaitFor(() => rivallogins.Done > done);
+        FendeMex.Server.GetBattleResultResponse results = null;
+        Assert.True(comms.DoRequest<FendeMex.Server.GetBattleResultResponse>(new FendeMex.Server.GetBattleResult(), r => results = (FendeMex.Server.GetBattleResultResponse)r, true));
+        NetworkTests.WaitFor(() => results != null);
+        Assert.Equal(run.Player.playerpvpinfo.battlerecords.Find(r => r.V_UIDOfOpponent == foe).Local_ViewedVictories, System.Linq.Enumerable.Sum(results.INVOR.Values));
     }
 }
 
