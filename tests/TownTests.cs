@@ -107,7 +107,7 @@ public class TownTests
     }
 
     /// <summary>Opens the boat yard's shop, taps its buy button, goes through the reveal and closes the shop.</summary>
-    void BuyAtTheBoatYard(Action bought)
+    void BuyAtTheBoatYard(Action bought, Action topup = null)
     {
         GoTo(MenuState.BoatYard);
         TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.BoatyardHouse.BoatHouseLocation.X, SceneData.FloorHeight - 100));
@@ -115,6 +115,7 @@ public class TownTests
         Assert.True(run.RunUntil(() => (overlay = F(Menu, "boatyardmanager", "boatyardoverlay")) != null && ((Vector2)F(overlay, "positioncontroller", "Offset")).X == 0, 200));
         int wood = run.Player.inventory.GetItemCount(LootType.Wood);
         run.Tap((Vector2)F(overlay, "boatyardframe", "revisedpanel", "costlayout", "alchemisttopupbutton", "vLocation"));
+        topup?.Invoke();
         bought();
         Assert.True(run.Player.inventory.GetItemCount(LootType.Wood) < wood);
         // The purchase is shown on the boat reveal, which then returns to the town.
@@ -131,6 +132,30 @@ public class TownTests
         FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
         int seats = boat.SeatsBuilt;
         BuyAtTheBoatYard(() => Assert.Equal(seats + 1, boat.SeatsBuilt));
+    }
+
+    [Fact]
+    public void TheAlchemistSellsWhatASeatLacksForHacksilverAndTheSeatIsBought()
+    {
+        ToTown();
+        // the seat's wood and the rest are there, its gold is not
+        GiveLoot(100);
+        run.Player.inventory.SpendLoot(LootType.Gold, run.Player.inventory.GetItemCount(LootType.Gold) - 1, run.Player.pvp_ticketsystem, FendeMex.Annalytics.gpgs.LocationOfSpend.BoatSeat);
+        run.Player.inventory.Gipc(100000, FendeMex.Annalytics.gpgs.PCSource.None);
+        int hacksilver = run.Player.inventory.Gipc(true);
+        FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
+        // a seat still to build; the shop's view is made anew for it, as after a purchase
+        boat.SeatsBuilt = 1;
+        FendeMex.GenericUI.AlchemistTopUp.AlchemistTopUpButton.ForceResetViewNow = true;
+        BuyAtTheBoatYard(() => Assert.Equal(2, boat.SeatsBuilt), () =>
+        {
+            // the alchemist's offer slides in over the shop; its buy button pays in hacksilver
+            object panel = null;
+            Assert.True(run.RunUntil(() => (panel = F(F(run, "game"), "gamestatemanager", "premiumcurrencymanager", "overlayframe", "layoutFSM", "alchemistinfo", "buypanelmanager")) != null && ((Vector2)F(panel, "Offset")).X == 0, 200));
+            run.Tap((Vector2)F(panel, "Offset") + (Vector2)F(panel, "FranePos") + (Vector2)F(panel, "alchemistbuttons", "button", "vLocation"));
+            Assert.True(run.Player.inventory.Gipc(true) < hacksilver);
+            Assert.True(run.RunUntil(() => !FendeMex.PremiumCurrency.PremiumCurrencyManager.PremiumOverlayactive, 400));
+        });
     }
 
     [Fact]

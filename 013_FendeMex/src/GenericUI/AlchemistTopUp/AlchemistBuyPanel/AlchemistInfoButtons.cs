@@ -47,7 +47,8 @@ namespace FendeMex.GenericUI.AlchemistTopUp.AlchemistBuyPanel
         public bool UpdateAlchemistInfoButtons(Player player, float DeltaTime, Vector2 Offset)
         {
             // Offset must already include the frame position, since the hit test uses it directly.
-            bool WasClicked = button.IsClicked(player.player.touchinput, Offset,20f,50f);
+            // On the touch-down, as the alchemist screen's exit on any tap reads it in the same frame.
+            bool WasClicked = button.IsClickedTapArray(player.player.touchinput, Offset,20f,50f);
             return WasClicked;
         }
 
