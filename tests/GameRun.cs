@@ -99,13 +99,18 @@ public class GameRun : IDisposable
 
     static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) }, null);
 
+    /// <summary>A finger's touch event at a point of the reference screen.</summary>
+    internal static void Touch(int finger, TouchLocationState state, Vector2 at)
+    {
+        AddEvent.Invoke(null, new object[] { finger, state, at / SEngine.Sengine.ReferenceScreenRes * SEngine.Game1.ScreenResolution });
+    }
+
     /// <summary>A finger down and up at a point of the reference screen, a frame each.</summary>
     public void Tap(Vector2 at)
     {
-        Vector2 pixels = at / SEngine.Sengine.ReferenceScreenRes * SEngine.Game1.ScreenResolution;
-        AddEvent.Invoke(null, new object[] { 1, TouchLocationState.Pressed, pixels });
+        Touch(1, TouchLocationState.Pressed, at);
         RunUntil(() => false, 1);
-        AddEvent.Invoke(null, new object[] { 1, TouchLocationState.Released, pixels });
+        Touch(1, TouchLocationState.Released, at);
         RunUntil(() => false, 1);
     }
 

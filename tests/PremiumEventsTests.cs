@@ -121,20 +121,18 @@ public class PremiumEventsTests
             int power;
             return background.CompleteRow((float)Field(bar, "sweepbarmanager", "CurrentXOffset"), out power, run.Player) != FendeMex.Game.RowBar.Balancing.TargetZone.Miss;
         };
-        Vector2 button = new Vector2(800, 600) / SEngine.Sengine.ReferenceScreenRes * SEngine.Game1.ScreenResolution;
+        Vector2 button = new Vector2(800, 600);
         for (int row = 0; row < 5 && FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState == FendeMex.Game.Tutorial.GameTutorialState.TeachRowing; row++)
         {
             run.RunUntil(() => background.CanFillBar, 400);
-            Press.Invoke(null, new object[] { 1, Microsoft.Xna.Framework.Input.Touch.TouchLocationState.Pressed, button });
+            GameRun.Touch(1, Microsoft.Xna.Framework.Input.Touch.TouchLocationState.Pressed, button);
             run.RunUntil(() => false, 2);
             run.RunUntil(onzone, 400);
-            Press.Invoke(null, new object[] { 1, Microsoft.Xna.Framework.Input.Touch.TouchLocationState.Released, button });
+            GameRun.Touch(1, Microsoft.Xna.Framework.Input.Touch.TouchLocationState.Released, button);
             run.RunUntil(() => FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState != FendeMex.Game.Tutorial.GameTutorialState.TeachRowing, 200);
         }
         Assert.Equal(FendeMex.Game.Tutorial.GameTutorialState.SelectFirstPortToBattle, FendeMex.Game.Tutorial.GameTutorialChecker.GameTutorialState);
     }
-
-    static readonly MethodInfo Press = typeof(Microsoft.Xna.Framework.Input.Touch.TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(Microsoft.Xna.Framework.Input.Touch.TouchLocationState), typeof(Vector2) }, null);
 
     /// <summary>The premium currency overlay's layout on screen (after its slide-in).</summary>
     object Layout(FendeMex.PremiumCurrency.FSM.LAYOUT_TYPE type)

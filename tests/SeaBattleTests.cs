@@ -25,11 +25,7 @@ public class SeaBattleTests
 
     static object Field(object o, string name) { return GameRun.Field(o, name); }
 
-    static readonly MethodInfo AddEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) }, null);
-    static void Touch(TouchLocationState state, Vector2 at)
-    {
-        AddEvent.Invoke(null, new object[] { 2, state, at / SEngine.Sengine.ReferenceScreenRes * SEngine.Game1.ScreenResolution });
-    }
+    static void Touch(TouchLocationState state, Vector2 at) { GameRun.Touch(2, state, at); }
 
     /// <summary>The vikings jump into the boat at the pier and the town sets out (MenuManager.GoToGame) for the sea.</summary>
     GameManager SetOut()
@@ -47,7 +43,7 @@ public class SeaBattleTests
         FendeMex.TownMenu.RoutePicker.RouteSelectionManager.SetIndexForTown(0);
         WaveWrapManager.SetWave(0);
         player.playerarmy.GoToWar(Math.Min(player.GetMostRecentlySelectedBoatData().SeatsBuilt, player.playerarmy.getCurrentTotalUnitsInBaseCamp()), player, null);
-        object states = Field(run, "game").GetType().BaseType.GetField("gamestatemanager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field(run, "game"));
+        object states = GameRun.Field(run, "game", "gamestatemanager");
         object menu = Field(states, "menumanager");
         menu.GetType().GetMethod("GoToGame", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { player, false });
         Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Game && !Game1.screenfade.FadeActive));
