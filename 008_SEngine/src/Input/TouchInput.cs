@@ -33,8 +33,6 @@ namespace SEngine.Input
 
         public TouchInput()
         {
-            // The desktop build has no touch screen: the mouse stands in for one finger.
-            TouchPanel.EnableMouseTouchPoint = true;
             EmptyTouchInput(true);
         }
 
@@ -46,6 +44,11 @@ namespace SEngine.Input
             DragVectorThisFrame = Vector2.Zero;
 
             TouchCollection touches = TouchPanel.GetState();
+            // With no finger on the panel, the left mouse button is the first finger.
+            TouchLocationState mouse = MouseStatus.LMouseClicked ? TouchLocationState.Pressed : MouseStatus.LMouseHeld ? TouchLocationState.Moved
+                : MouseStatus.LMouseReleased ? TouchLocationState.Released : TouchLocationState.Invalid;
+            if (touches.Count == 0 && mouse != TouchLocationState.Invalid)
+                touches = new TouchCollection(new[] { new TouchLocation(0, mouse, new Vector2(MouseStatus.mousestatus.X, MouseStatus.mousestatus.Y)) });
             bool touching = false;
             for (int i = 0; i < touches.Count && i < MaxTouches; i++)
             {

@@ -49,6 +49,7 @@ namespace SEngine.Player
             // static reference.
             if (PlayerIndex == 0)
             {
+                MouseStatus.SetMouse(Microsoft.Xna.Framework.Input.Mouse.GetState());
                 touchinput.SetTouchInput(DeltaTime);
                 TouchInputRef = touchinput;
             }
