@@ -1,6 +1,8 @@
-// Stands in for Xamarin.Facebook (the Facebook Android SDK binding). Never signed in: opening a session fails, dialogs and requests report an error.
+// Stands in for Xamarin.Facebook (the Facebook Android SDK binding). Signs in one local user, the one FACEBOOK_USER names (else this machine's user); no friends, nothing posted.
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -30,11 +32,12 @@ namespace Xamarin.Facebook
 		public static Session ActiveSession { get; set; }
 		public SessionState State { get; private set; }
 		public bool IsOpened { get { return State == SessionState.Opened || State == SessionState.OpenedTokenUpdated; } }
-		public string AccessToken { get { return null; } }
+		public string AccessToken { get; private set; }
 
+		// Opening signs the local user in, with a token made for this sign-in.
 		public static Session OpenActiveSession(Activity activity, bool allowLoginUI, IList<string> permissions, IStatusCallback callback)
 		{
-			var session = new Session { State = SessionState.ClosedLoginFailed };
+			var session = new Session { State = SessionState.Opened, AccessToken = Guid.NewGuid().ToString("N") };
 			ActiveSession = session;
 			if (callback != null) callback.Call(session, session.State, null);
 			return session;
@@ -57,8 +60,22 @@ namespace Xamarin.Facebook
 
 		public static void ExecuteMeRequestAsync(Session session, IGraphUserCallback callback)
 		{
-			callback.OnCompleted(null, new Response { Error = new FacebookRequestError() });
+			callback.OnCompleted(new LocalUser(), new Response());
 		}
+	}
+
+	// The signed-in user: named by FACEBOOK_USER or else this machine's user name, with an id made from the name.
+	class LocalUser : Java.Lang.Object, IGraphUser
+	{
+		static readonly string User = Environment.GetEnvironmentVariable("FACEBOOK_USER");
+		public string Name { get { return string.IsNullOrEmpty(User) ? Environment.UserName : User; } }
+		public string Id { get { return BitConverter.ToUInt64(SHA256.HashData(Encoding.UTF8.GetBytes(Name)), 0).ToString(); } }
+		public string FirstName { get { return null; } }
+		public string MiddleName { get { return null; } }
+		public string LastName { get { return null; } }
+		public string Username { get { return null; } }
+		public IDictionary<string, Java.Lang.Object> AsMap() { return null; }
+		public Java.Lang.Object GetProperty(string propertyName) { return null; }
 	}
 
 	public interface ICallbackManager : Android.Runtime.IJavaObject { }
@@ -99,9 +116,10 @@ namespace Xamarin.Facebook.Widget
 
 		public IOnCompleteListener OnCompleteListener { get; set; }
 
+		// The dialog completes, posting nothing.
 		public void Show()
 		{
-			if (OnCompleteListener != null) OnCompleteListener.OnComplete(null, new FacebookException("Attempted to use a session that was not open."));
+			if (OnCompleteListener != null) OnCompleteListener.OnComplete(new Bundle(), null);
 		}
 
 		public class FeedDialogBuilder : Java.Lang.Object
@@ -139,11 +157,8 @@ namespace Xamarin.Facebook.Widget
 		public IOnDoneButtonClickedListener OnDoneButtonClickedListener { get; set; }
 		public bool MultiSelect { get; set; }
 
-		// No friends can be loaded without a session: the error listener hears of it.
-		public void LoadData(bool forceReload)
-		{
-			if (OnErrorListener != null) OnErrorListener.OnError(this, new FacebookException("Session is not open"));
-		}
+		// The local user has no friends to load.
+		public void LoadData(bool forceReload) { }
 	}
 
 	public class FriendPickerFragment : PickerFragment

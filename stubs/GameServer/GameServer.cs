@@ -367,31 +367,37 @@ namespace GameServer
             return (count > 0 ? page.Take(count) : page).ToList();
         }
 
-        // Makes or finds the account for the given Selvanex id and sub account id, and checks its token.
+        // Makes or finds the account for the given Selvanex id and sub account id (sent as "id:display name"), and checks its token.
+        // A Facebook token is Facebook's, which nothing here can check; a Facebook id's first sign-in ties it to the session's account.
         object Login(Sess sess, Sub_Login login, bool primary)
         {
-            if (string.IsNullOrEmpty(login.PIXID) && string.IsNullOrEmpty(login.SubAccID))
+            string sub = login.SubAccID?.Split(':')[0];
+            bool facebook = login.SType == SocialType.Facebook;
+            if (string.IsNullOrEmpty(login.PIXID) && string.IsNullOrEmpty(sub))
                 Fail(LoginError.GAME_PIX_ID_NOT_THERE);
             var byPix = Find(login.PIXID);
-            var bySub = Find(login.SubAccID);
+            var bySub = Find(sub);
             if (!string.IsNullOrEmpty(login.PIXID) && byPix == null)
                 Fail(LoginError.PIX_NO_SUB_ACCOUNT);
             if (byPix != null && bySub != null && byPix != bySub)
                 Fail(ErrorFor(login.SType, LoginError.FACEBOOK_PIX_ID_CONFLICT, LoginError.GOOGLE_PIX_ID_CONFLICT, LoginError.GAME_PIX_ID_CONFLICT));
-            var acc = byPix ?? bySub;
+            var acc = byPix ?? bySub ?? (facebook ? sess.Acc : null);
             bool isNew = acc == null;
             if (isNew)
             {
                 acc = new Account() { PIXID = SocialTypes.PrependReturn(SocialType.Selvanex, Guid.NewGuid().ToString("N")), ATOK = string.IsNullOrEmpty(login.ATokenID) ? Guid.NewGuid().ToString("N") : login.ATokenID };
                 Link(acc, acc.PIXID);
             }
-            else if (acc.ATOK != login.ATokenID)
+            else if (!facebook && acc.ATOK != login.ATokenID)
                 Fail(LoginError.PIX_ACCES_TOKEN_WRONG);
-            if (!string.IsNullOrEmpty(login.SubAccID))
-                Link(acc, login.SubAccID);
+            if (!string.IsNullOrEmpty(sub))
+                Link(acc, sub);
             sess.Acc = acc;
             if (primary)
                 return new LoginResponse() { NEW = isNew, PIXID = acc.PIXID, ATOK = acc.ATOK, SType = login.SType };
+            // A Facebook sign-in hands back the account's game id and token after its own, which the game takes for its own.
+            if (facebook)
+                return new Sub_LoginResponse() { NEW = isNew, PIXID = acc.PIXID + ":" + acc.GameID, ATOK = acc.ATOK + ":" + acc.ATOK, SType = login.SType };
             return new Sub_LoginResponse() { NEW = isNew, PIXID = acc.PIXID, ATOK = acc.ATOK, SType = login.SType };
         }
 
