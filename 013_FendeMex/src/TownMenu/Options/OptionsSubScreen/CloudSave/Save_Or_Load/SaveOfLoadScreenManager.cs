@@ -21,11 +21,11 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.Save_Or_Load
         public bool UpdateSaveOfLoadScreenManager(Player player, float DeltaTime)
         {
             bool TouchedbackorHome;
-            bool test;
+            bool test, testload;
 
-            // Which button was touched does not matter here; both out values share one throwaway
-            // variable, and the next state is set inside the buttons.
-            TouchedbackorHome = savebuttons.UpdateSaveOrLoadButton(out test,out test, player, DeltaTime, ref ExitNow);
+            // Which button was touched does not matter here; the next state is set inside the
+            // buttons, which read both out values back, so each has its own variable.
+            TouchedbackorHome = savebuttons.UpdateSaveOrLoadButton(out test,out testload, player, DeltaTime, ref ExitNow);
             return TouchedbackorHome;
         }
         public void DrawSaveOfLoadScreenManager(Microsoft.Xna.Framework.Graphics.SpriteBatch pointspritebatch)
