@@ -26,7 +26,7 @@ public class TheGame : ICollectionFixture<GameRun> { }
 
 /// <summary>
 /// The game as the host runs it (needs xvfb-run and ALSOFT_DRIVERS=null), one for the whole run and
-/// stepped by the tests: MainActivity's Play services, then Game1 from the splash on, with the save in its own file.
+/// stepped by the tests: MainActivity's Play services and Facebook, then Game1 from the splash on, with the save in its own file.
 /// </summary>
 public class GameRun : IDisposable
 {
@@ -49,7 +49,9 @@ public class GameRun : IDisposable
     {
         Player.FileNameForSave = "GameRun.dat";
         SEngine.Reader.DeleteFile(Player.FileNameForSave);
-        new GooglePlayServices.GooglePlayServicesManager(new MainActivity());
+        MainActivity activity = new MainActivity();
+        new GooglePlayServices.GooglePlayServicesManager(activity);
+        BrasaVel.SocialManager.InitializeFacebookSDK(activity);
         game = new SteppedGame();
         game.RunOneFrame();
     }

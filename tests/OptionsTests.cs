@@ -6,13 +6,16 @@ using FendeMex.TownMenu;
 using FendeMex.TownMenu.Options;
 using FendeMex.TownMenu.Options.owls;
 using FendeMex.TownMenu.Options.OptionsSubScreen;
+using FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen;
 using FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.SubScreenIcons;
-using FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex.StateMachine_SignInFlow.FaceBookSignin;
 using Microsoft.Xna.Framework;
+using Spring.Comms;
+using Spring.Comms.Request;
 using Xunit;
 
 [Collection("The game")]
+[TestCaseOrderer("InDeclaredOrder", "Tests")]
 public class OptionsTests
 {
     readonly GameRun run;
@@ -89,36 +92,6 @@ public class OptionsTests
     }
 
     [Fact]
-    public void AFacebookSignInFromTheSignInScreenIsReportedAsFailedAndTheScreenReturns()
-    {
-        ToOptions();
-        Assert.True(run.RunUntil(() => Spring.Comms.SpringCommManager.Singleton.ConnectedToServer));
-        TapOwl(OwlButtonType.Selvanex);
-        object signin = Field(SubScreen, "signinscreen");
-        run.RunUntil(() => false, 60);
-        SocialButton facebook = ((List<SocialButton>)Path(signin, "subscreeniconbuttns", "buttons"))[0];
-        run.Tap(facebook.vLocation);
-        run.RunUntil(() => false, 60);
-        run.Tap(new Vector2(874, 675));
-
-        FaceBookSingInDisplay display = null;
-        Assert.True(run.RunUntil(() => (display = (FaceBookSingInDisplay)Path(signin, "facebookmanager", "signinfirsttime", "signinanager", "facebooksignindisplay")) != null
-            && (FBSignInState)Field(display, "signinstate") == FBSignInState.ErrorMessageDisaplay, 300));
-        Assert.False(display.SignInWasSuccess);
-        bool signedin;
-        run.Player.socialData.GetThisUID(Spring.Comms.SocialType.FaceBook, out signedin);
-        Assert.False(signedin);
-
-        // The error's OK, then the sign-in screen's back button.
-        run.RunUntil(() => false, 60);
-        run.Tap(new Vector2(512, 500));
-        Assert.True(run.RunUntil(() => (SignInSCreenState)Field(signin, "signinscreenstate") == SignInSCreenState.None, 200));
-        run.RunUntil(() => false, 20);
-        run.Tap(new Vector2(150, 675));
-        AssertReturns();
-    }
-
-    [Fact]
     public void TheSupportOwlHandsTheSupportEmailToTheActivity()
     {
         MainActivity.Instance = MainActivity.Instance ?? new MainActivity();
@@ -181,15 +154,86 @@ public class OptionsTests
         AssertReturns();
     }
 
-    [Fact]
-    public void CloudSaveIsRefusedWhileNoSignInServiceHasSignedThePlayerIn()
+    /// <summary>
+    /// The sign-in owl, its Facebook button and sign-in button: Facebook signs its user in, the game
+    /// server's sign-in gives the player a Selvanex id, the friend picker's message (no friends) is
+    /// OK'd, and the Facebook screen shows the player signed in; back, and back.
+    /// </summary>
+    internal void SignInThroughFacebook()
     {
         ToOptions();
-        Assert.True(run.RunUntil(() => Spring.Comms.SpringCommManager.Singleton.ConnectedToServer));
-        Assert.False(run.Player.socialData.HasSelvanexID);
+        Assert.True(run.RunUntil(() => SpringCommManager.Singleton.ConnectedToServer));
+        TapOwl(OwlButtonType.Selvanex);
+        object signin = Field(SubScreen, "signinscreen");
+        run.RunUntil(() => false, 60);
+        SocialButton facebook = ((List<SocialButton>)Path(signin, "subscreeniconbuttns", "buttons"))[0];
+        run.Tap(facebook.vLocation);
+        run.RunUntil(() => false, 60);
+        run.Tap(new Vector2(874, 675));
+        Assert.True(run.RunUntil(() => run.Player.socialData.HasSelvanexID, 2000));
+        for (int tap = 0; tap < 10 && !(bool)Path(signin, "facebookmanager", "IsSignedInToFaceBook"); tap++)
+        {
+            run.RunUntil(() => false, 20);
+            run.Tap(new Vector2(794, 562 + 80 * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y));
+        }
+        Assert.True((bool)Path(signin, "facebookmanager", "IsSignedInToFaceBook"));
+        run.RunUntil(() => false, 60);
+        run.Tap(new Vector2(150, 675));
+        Assert.True(run.RunUntil(() => (SignInSCreenState)Field(signin, "signinscreenstate") == SignInSCreenState.None, 200));
+        run.RunUntil(() => false, 20);
+        run.Tap(new Vector2(150, 675));
+        AssertReturns();
+    }
+
+    [Fact]
+    public void AFacebookSignInFromTheSignInScreenGivesThePlayerTheSelvanexAccountKeptForTheFacebookUser()
+    {
+        SignInThroughFacebook();
+        bool has;
+        GetPixIDResponse account = null;
+        Assert.True(SpringCommManager.Singleton.DoRequest<GetPixIDResponse>(new GetPixID() { PID = SocialTypes.PrependReturn(SocialType.Facebook, run.Player.socialData.GetThisUID(SocialType.Facebook, out has)) }, r => account = r as GetPixIDResponse));
+        Assert.True(run.RunUntil(() => account != null, 200));
+        Assert.Equal(SocialTypes.PrependReturn(SocialType.Selvanex, run.Player.socialData.GetThisUID(SocialType.Selvanex, out has)), account.PIXID);
+    }
+
+    /// <summary>
+    /// Steps until the cloud save screen reaches the state and its buttons have come in, then taps; each step
+    /// lets real time pass for the server's reply (the waiting screen gives up after 6 s of game time).
+    /// </summary>
+    void TapAt(CloudSaveState state, Vector2 at)
+    {
+        Assert.True(run.RunUntil(() => { System.Threading.Thread.Sleep(10); return (CloudSaveState)Path(SubScreen, "cloudsavemanager", "cloudsavestate") == state; }, 400));
+        run.RunUntil(() => false, 60);
+        run.Tap(at);
+    }
+
+    [Fact]
+    public void TheCloudSaveScreenSavesToTheServerAndLoadsItBack()
+    {
+        // Cloud save is open to a player with a Selvanex account.
+        if (!run.Player.socialData.HasSelvanexID)
+            SignInThroughFacebook();
+        ToOptions();
+        int lost = run.Player.stats.SinglePlayerGamesLost;
+        // Save, confirm, and the done screen's OK closes it.
         TapOwl(OwlButtonType.CloudSave);
-        Assert.Null(SubScreen);
-        OwlButton owl = ((List<OwlButton>)Path(Options, "owlmanager", "owlbuttons")).Find(o => o.owlbuttontype == OwlButtonType.CloudSave);
-        Assert.Equal(0.5f, owl.fAlpha);
+        TapAt(CloudSaveState.SelectSaveOrLoad, new Vector2(512, 320));
+        TapAt(CloudSaveState.ConfirmSave, new Vector2(512, 430));
+        TapAt(CloudSaveState.SaveComplete, new Vector2(874, 675));
+        AssertReturns();
+        run.RunUntil(() => false, 60);
+
+        // Load, confirm, OK; the comparison shows the cloud save, and using it reloads the game with it.
+        run.Player.stats.SinglePlayerGamesLost = lost + 1;
+        TapOwl(OwlButtonType.CloudSave);
+        TapAt(CloudSaveState.SelectSaveOrLoad, new Vector2(512, 430));
+        TapAt(CloudSaveState.ConfirmLoad, new Vector2(512, 430));
+        TapAt(CloudSaveState.CompareLoad, new Vector2(874, 675));
+        TapAt(CloudSaveState.ConfirmLoad_WithComparison, new Vector2(768, 600));
+        Assert.Equal(lost, (int)Path(SubScreen, "cloudsavemanager", "savecomparemanager", "ThisTempPlayer", "stats", "SinglePlayerGamesLost"));
+        TapAt(CloudSaveState.LoadFromCloudFinalScreen, new Vector2(874, 675));
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.SplashScreen, 400));
+        Assert.True(run.RunUntil(() => Game1.gamestate == GameState.Menu && !Game1.screenfade.FadeToBlackComplete));
+        Assert.Equal(lost, run.Player.stats.SinglePlayerGamesLost);
     }
 }

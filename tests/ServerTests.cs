@@ -57,6 +57,13 @@ public class ServerTests
             SpringCommManager.Singleton.AddClientSpringComLoginInterface(logins = new Logins());
     }
 
+    // Signed in through Facebook from the options screen, as the player does, once per game.
+    void SignedIn()
+    {
+        if (!run.Player.socialData.HasSelvanexID)
+            new OptionsTests(run).SignInThroughFacebook();
+    }
+
     // The session acts for another account (as a second device would) and hands back its login.
     LoginResponse ActAs(string token, string id)
     {
@@ -185,70 +192,53 @@ public class ServerTests
     public void TheGameUploadsItsArmyAndFetchesAnotherPlayersArmy()
     {
         LoggedIn();
+        // Armies go up only for a Selvanex account.
+        SignedIn();
         var player = run.Player;
         string me = MyID, token = player.socialData.AccessToken, other = "LVK|" + Guid.NewGuid().ToString("N");
         Assert.True(run.RunUntil(() => Network.networkpvpManager != null, 100));
         var pvp = Network.networkpvpManager;
-        // Armies go up only for a Selvanex account: the sign-in's part (SelvanexLogInManager.SetPlayer) is the test's, with the server's account.
-        var socials = player.socialData.socials.ToList();
-        player.socialData.SignInWithNewOrExistingID("", SocialType.Selvanex, ActAs(token, me).PIXID);
-        try
-        {
-            // Another player uploads its army.
-            ActAs("", other);
-            PlayerPVP_LocalPlayerStatusUpdateResponse uploaded = null;
-            new DoUploadArmy(player, new PlayerPVP_LocalPlayerStatusUpdate() { UpdateArmy = true, PlayerArmyData = PVP_SeralizationHandler.SetArmyString(player), UpdateDB = true, PlayerIventory = PVP_SeralizationHandler.ConvertPlayerIventory(player) }, r => uploaded = r);
-            Assert.True(run.RunUntil(() => uploaded != null, 2000));
-            Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, uploaded.errortype);
-            ActAs(token, me);
+        // Another player uploads its army.
+        ActAs("", other);
+        PlayerPVP_LocalPlayerStatusUpdateResponse uploaded = null;
+        new DoUploadArmy(player, new PlayerPVP_LocalPlayerStatusUpdate() { UpdateArmy = true, PlayerArmyData = PVP_SeralizationHandler.SetArmyString(player), UpdateDB = true, PlayerIventory = PVP_SeralizationHandler.ConvertPlayerIventory(player) }, r => uploaded = r);
+        Assert.True(run.RunUntil(() => uploaded != null, 2000));
+        Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, uploaded.errortype);
+        ActAs(token, me);
 
-            pvp.UploadMyArmy(player, true, true);
-            Assert.True(run.RunUntil(() => !pvp.WaitingToCompleteUploadOfPlayersLocalArmyData, 2000));
-            Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, pvp.ArmyUploadResponse.errortype);
+        pvp.UploadMyArmy(player, true, true);
+        Assert.True(run.RunUntil(() => !pvp.WaitingToCompleteUploadOfPlayersLocalArmyData, 2000));
+        Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, pvp.ArmyUploadResponse.errortype);
 
-            pvp.GetSpecificOpponentFromServer(SocialTypes.StripPrepend(other));
-            Assert.True(run.RunUntil(() => !pvp.WaitingForOpponentArmyData, 2000));
-            Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, pvp.playerPVPResponse.errortype);
-            Assert.Equal(SocialTypes.StripPrepend(other), OponentManager.currentoponent.Viking_UID);
-        }
-        finally
-        {
-            player.socialData.socials = socials;
-            player.socialData.HasSelvanexID = false;
-        }
+        pvp.GetSpecificOpponentFromServer(SocialTypes.StripPrepend(other));
+        Assert.True(run.RunUntil(() => !pvp.WaitingForOpponentArmyData, 2000));
+        Assert.Equal(ServerRequestErrorType.NoError_EverythingIsGreat, pvp.playerPVPResponse.errortype);
+        Assert.Equal(SocialTypes.StripPrepend(other), OponentManager.currentoponent.Viking_UID);
     }
 
     [Fact]
     public void TheGameGetsItsFriendCodeAndAddsAFriendByTheirs()
     {
         LoggedIn();
+        // A Selvanex sign-in makes the game ask for its own code.
+        SignedIn();
         var player = run.Player;
+        bool has = false;
+        Assert.True(run.RunUntil(() => { player.socialData.GetThisUID(SocialType.FriendCode, out has); return has; }, 2000));
         string me = MyID, token = player.socialData.AccessToken, other = "LVK|" + Guid.NewGuid().ToString("N");
         string code = null;
         ActAs("", other);
         new DoGetFCodeRequest(new FendeMex.Network.SignInContainer.GetMyFriendCodeRequest(), (r, p) => code = r.FriendCode, player);
         Assert.True(run.RunUntil(() => code != null, 2000));
-        var socials = player.socialData.socials.ToList();
-        // A Selvanex sign-in (the test's part, with the server's account) makes the game ask for its own code.
-        player.socialData.SignInWithNewOrExistingID("", SocialType.Selvanex, ActAs(token, me).PIXID);
-        try
-        {
-            bool has = false;
-            Assert.True(run.RunUntil(() => { player.socialData.GetThisUID(SocialType.FriendCode, out has); return has; }, 2000));
-            Assert.NotEqual(code, player.socialData.GetThisUID(SocialType.FriendCode, out has));
+        ActAs(token, me);
+        Assert.NotEqual(code, player.socialData.GetThisUID(SocialType.FriendCode, out has));
 
-            // The friend code screen's look-up.
-            player.livestats.FriendCodeToFind = code;
-            player.livestats.FindMyFriendWithACode = true;
-            Assert.True(run.RunUntil(() => FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait.WaitFriend.WaitComplete, 2000));
-            Assert.True(FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait.WaitFriend.FriendAddedOK);
-            Assert.Contains(SocialTypes.StripPrepend(other), player.friendslist.GetAllFreindsVikingUIDS());
-        }
-        finally
-        {
-            player.socialData.socials = socials;
-            player.socialData.HasSelvanexID = false;
-        }
+        // The friend code screen's look-up.
+        player.livestats.FriendCodeToFind = code;
+        player.livestats.FindMyFriendWithACode = true;
+        Assert.True(run.RunUntil(() => FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait.WaitFriend.WaitComplete, 2000));
+        Assert.True(FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait.WaitFriend.FriendAddedOK);
+        Assert.Contains(SocialTypes.StripPrepend(other), player.friendslist.GetAllFreindsVikingUIDS());
     }
 
     [Fact]
