@@ -317,6 +317,17 @@ public class TownTests
     public void TheMerchantsMonsterBoxSellsAHeroRollForItsCostAndGivesTheHero()
     {
         ToTown();
+        // The merchant brings the box from Thursday to Sunday: from Monday to Wednesday the game's clock (its offset from
+        // the machine's) is put on to Thursday, and the town, which plans the merchant's visit, is set up again.
+        FieldInfo offset = typeof(FendeMex.TimeManager.DateTimeManager).GetField("DIfferenceBetweenServerDateTimeAndLocalDateTimeAtTimeOfGet", BindingFlags.NonPublic | BindingFlags.Instance);
+        long before = (long)offset.GetValue(Game1.timemanager);
+        int day = (int)Game1.timemanager.GetDateTimeNow(out _).DayOfWeek;
+        if (day >= 1 && day <= 3)
+        {
+            offset.SetValue(Game1.timemanager, before + (4 - day) * TimeSpan.TicksPerDay);
+            Game1.gamestate = Game1.nextgamestate = GameState.MenuSetUp;
+            ToTown();
+        }
         run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
         run.Player.inventory.Gipc(10000, FendeMex.Annalytics.gpgs.PCSource.StartOfGame);
         int silver = run.Player.inventory.Gipc(false);
@@ -338,6 +349,7 @@ public class TownTests
         // The reveal is tapped away, and the box's back button closes the merchant.
         Assert.True(TapUntil(() => !(bool)F(gacha, "ShowingDiceRoller"), new Vector2(512, 400)));
         Assert.True(TapUntil(() => !FendeMex.TownMenu.CampFire.TravellingMerchantRevealManager.IsActive, (Vector2)F(gacha, "heroviewmanager", "buttons", "backbutton", "vLocation")));
+        offset.SetValue(Game1.timemanager, before);
     }
 
     [Fact]
