@@ -185,6 +185,13 @@ public class OptionsTests
         AssertReturns();
     }
 
+    // Signed in through Facebook from the options screen, as the player does, once per game.
+    internal void SignedIn()
+    {
+        if (!run.Player.socialData.HasSelvanexID)
+            SignInThroughFacebook();
+    }
+
     [Fact]
     public void AFacebookSignInFromTheSignInScreenGivesThePlayerTheSelvanexAccountKeptForTheFacebookUser()
     {
@@ -211,8 +218,7 @@ public class OptionsTests
     public void TheCloudSaveScreenSavesToTheServerAndLoadsItBack()
     {
         // Cloud save is open to a player with a Selvanex account.
-        if (!run.Player.socialData.HasSelvanexID)
-            SignInThroughFacebook();
+        SignedIn();
         ToOptions();
         int lost = run.Player.stats.SinglePlayerGamesLost;
         // Save, confirm, and the done screen's OK closes it.

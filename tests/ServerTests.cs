@@ -57,13 +57,6 @@ public class ServerTests
             SpringCommManager.Singleton.AddClientSpringComLoginInterface(logins = new Logins());
     }
 
-    // Signed in through Facebook from the options screen, as the player does, once per game.
-    void SignedIn()
-    {
-        if (!run.Player.socialData.HasSelvanexID)
-            new OptionsTests(run).SignInThroughFacebook();
-    }
-
     // The session acts for another account (as a second device would) and hands back its login.
     LoginResponse ActAs(string token, string id)
     {
@@ -193,7 +186,7 @@ public class ServerTests
     {
         LoggedIn();
         // Armies go up only for a Selvanex account.
-        SignedIn();
+        new OptionsTests(run).SignedIn();
         var player = run.Player;
         string me = MyID, token = player.socialData.AccessToken, other = "LVK|" + Guid.NewGuid().ToString("N");
         Assert.True(run.RunUntil(() => Network.networkpvpManager != null, 100));
@@ -221,7 +214,7 @@ public class ServerTests
     {
         LoggedIn();
         // A Selvanex sign-in makes the game ask for its own code.
-        SignedIn();
+        new OptionsTests(run).SignedIn();
         var player = run.Player;
         bool has = false;
         Assert.True(run.RunUntil(() => { player.socialData.GetThisUID(SocialType.FriendCode, out has); return has; }, 2000));
