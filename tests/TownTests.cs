@@ -369,4 +369,30 @@ public class TownTests
         Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.CampFire, 100));
         Game1.Previousnextgamestate = before;
     }
+
+    [Fact]
+    public void TheBackKeyOpensTheQuitPanelWhoseCancelGoesOnAndWhoseOKQuits()
+    {
+        ToTown();
+        GoTo(MenuState.CampFire);
+        var panel = (FendeMex.TownMenu.ConfirmQuitPanel.ConfirmQuitPanelManager)F(typeof(MenuManager), "quitegamemanager");
+        // MonoGame's SDL keyboard reports the keys in this list, which the window's key events fill.
+        var keys = (System.Collections.Generic.List<Microsoft.Xna.Framework.Input.Keys>)F(typeof(Microsoft.Xna.Framework.Input.Keyboard), "_keys");
+        void Back() { keys.Add(Microsoft.Xna.Framework.Input.Keys.Escape); run.RunUntil(() => false, 1); keys.Clear(); run.RunUntil(() => false, 1); }
+        bool Open() { return run.RunUntil(() => panel.IsActive && (float)F(panel, "lerper", "Value") == 0, 200); }
+        Back();
+        Assert.True(Open());
+        run.Tap((Vector2)F(panel, "Cancel", "vLocation"));
+        Assert.True(run.RunUntil(() => !panel.IsActive, 200));
+        Assert.False(Game1.ForceGameQuit);
+        Assert.Equal(MenuState.CampFire, menuStateManager.menustate);
+        Back();
+        Assert.True(Open());
+        run.Tap((Vector2)F(panel, "OK", "vLocation"));
+        Assert.True(Game1.ForceGameQuit);
+        // The tests' game goes on: the flag is put back, and back closes the panel as Cancel does.
+        Game1.ForceGameQuit = false;
+        Back();
+        Assert.True(run.RunUntil(() => !panel.IsActive, 200));
+    }
 }
