@@ -161,14 +161,8 @@ public class OptionsTests
     /// </summary>
     internal void SignInThroughFacebook()
     {
-        ToOptions();
         Assert.True(run.RunUntil(() => SpringCommManager.Singleton.ConnectedToServer));
-        TapOwl(OwlButtonType.Selvanex);
-        object signin = Field(SubScreen, "signinscreen");
-        run.RunUntil(() => false, 60);
-        SocialButton facebook = ((List<SocialButton>)Path(signin, "subscreeniconbuttns", "buttons"))[0];
-        run.Tap(facebook.vLocation);
-        run.RunUntil(() => false, 60);
+        object signin = ToSignInSubScreen(SignInSCreenState.FaceBook);
         run.Tap(new Vector2(874, 675));
         Assert.True(run.RunUntil(() => run.Player.socialData.HasSelvanexID, 2000));
         for (int tap = 0; tap < 10 && !(bool)Path(signin, "facebookmanager", "IsSignedInToFaceBook"); tap++)
@@ -178,11 +172,7 @@ public class OptionsTests
         }
         Assert.True((bool)Path(signin, "facebookmanager", "IsSignedInToFaceBook"));
         run.RunUntil(() => false, 60);
-        run.Tap(new Vector2(150, 675));
-        Assert.True(run.RunUntil(() => (SignInSCreenState)Field(signin, "signinscreenstate") == SignInSCreenState.None, 200));
-        run.RunUntil(() => false, 20);
-        run.Tap(new Vector2(150, 675));
-        AssertReturns();
+        BackToOptions(signin);
     }
 
     // Signed in through Facebook from the options screen, as the player does, once per game.
@@ -201,6 +191,70 @@ public class OptionsTests
         Assert.True(SpringCommManager.Singleton.DoRequest<GetPixIDResponse>(new GetPixID() { PID = SocialTypes.PrependReturn(SocialType.Facebook, run.Player.socialData.GetThisUID(SocialType.Facebook, out has)) }, r => account = r as GetPixIDResponse));
         Assert.True(run.RunUntil(() => account != null, 200));
         Assert.Equal(SocialTypes.PrependReturn(SocialType.Selvanex, run.Player.socialData.GetThisUID(SocialType.Selvanex, out has)), account.PIXID);
+    }
+
+    /// <summary>The sign-in owl, then the sign-in screen's button for the sub-screen, which slides in; gives the sign-in screen.</summary>
+    object ToSignInSubScreen(SignInSCreenState state)
+    {
+        ToOptions();
+        TapOwl(OwlButtonType.Selvanex);
+        object signin = Field(SubScreen, "signinscreen");
+        run.RunUntil(() => false, 60);
+        run.Tap(((List<SocialButton>)Path(signin, "subscreeniconbuttns", "buttons")).Find(b => b.SignInSCreenType == state).vLocation);
+        Assert.Equal(state, (SignInSCreenState)Field(signin, "signinscreenstate"));
+        run.RunUntil(() => false, 60);
+        return signin;
+    }
+
+    /// <summary>Back from the sub-screen to the sign-in screen, and back to the options screen.</summary>
+    void BackToOptions(object signin)
+    {
+        run.Tap(new Vector2(150, 675));
+        Assert.True(run.RunUntil(() => (SignInSCreenState)Field(signin, "signinscreenstate") == SignInSCreenState.None, 200));
+        run.RunUntil(() => false, 20);
+        run.Tap(new Vector2(150, 675));
+        AssertReturns();
+    }
+
+    [Fact]
+    public void AChangedNameIsThePlayersAndTheServerKeepsItForTheAccount()
+    {
+        SignedIn();
+        bool has = false;
+        Assert.True(run.RunUntil(() => { run.Player.socialData.GetThisUID(SocialType.FriendCode, out has); return has; }, 2000));
+        object signin = ToSignInSubScreen(SignInSCreenState.EditName);
+        // A listed name other than the shown one (the first row is the heading), then the button to use it.
+        var rows = (List<FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.DisplayName.NameButton>)Path(signin, "displaynamemanager", "newnametable", "namebuttons");
+        var row = rows[rows.FindIndex(1, r => r.entry.Text != run.Player.socialData.GetMainDisplayName())];
+        string picked = row.entry.Text;
+        run.Tap(row.entry.vLocation);
+        run.RunUntil(() => false, 60);
+        run.Tap(new Vector2(874, 675));
+        Assert.Equal(picked, run.Player.socialData.GetMainDisplayName());
+        // The game sends the name to the server and hears back before the screen is left.
+        Assert.True(run.RunUntil(() => !run.Player.socialData.NeedToRegisterNewDisplayNameWithServer, 2000));
+        BackToOptions(signin);
+
+        // The look-up of the player's own friend code answers with the account's display name.
+        FendeMex.Network.SignInContainer.GetFriendWithCodeResponse found = null;
+        new FendeMex.Server.DoGetVikingsIDFromFriendCodeServer(new FendeMex.Network.SignInContainer.GetFriendWithFriendCodeRequest() { FriendCode = run.Player.socialData.GetThisUID(SocialType.FriendCode, out has) }, run.Player, (r, p) => found = r);
+        Assert.True(run.RunUntil(() => found != null, 2000));
+        Assert.Equal(picked, found.DisplayName);
+    }
+
+    [Fact]
+    public void ManageDataDeletesThePlayersEventDataOnceConfirmed()
+    {
+        SignedIn();
+        run.Player.worldbossstatus.AddNewScore(9301, 500, run.Player, 1, 0);
+        object signin = ToSignInSubScreen(SignInSCreenState.ManageData);
+        // Delete; the confirmation page slides in, its button confirms.
+        run.Tap(new Vector2(512, 400));
+        run.RunUntil(() => false, 60);
+        Assert.True(run.Player.worldbossstatus.HasPlayerPlayedThisEvent(9301));
+        run.Tap(new Vector2(512, 400));
+        Assert.Empty(run.Player.worldbossstatus.worldeventhistory);
+        BackToOptions(signin);
     }
 
     /// <summary>
