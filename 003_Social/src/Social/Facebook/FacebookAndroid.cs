@@ -473,18 +473,19 @@ namespace Social.Facebook
 			// callback, so whichever runs first is the only one that invokes
 			// onRetrievePlayerInfoCallback.
 			object timeoutLock = new object();
+			bool retrievalPending = true;
 
 			// The callback to run if the timeout occurs. Note that it will also fire if the normal callback returns successfully
-			// so we lock with a non null object and an if statement with currentlyretrievingplayerinfo to ensure that we only hit once
+			// so we lock with a non null object and an if statement with retrievalPending to ensure that we only hit once
 			timeoutTask.ContinueWith((Task continuationAction) =>
 			{
 				lock (timeoutLock)
 				{
 					// Checking and clearing the flag inside the lock is what makes the callback
 					// fire at most once per call, whichever side wins.
-					if (currentlyRetrievingPlayerInformation)
+					if (retrievalPending)
 					{
-						currentlyRetrievingPlayerInformation = false;	// Flag that we've done this calculation
+						retrievalPending = false;	// Flag that we've done this calculation
 						// Null here means "timed out"; a null from the handler path means no user
 						// came back. Callers cannot tell the two apart.
 						onRetrievePlayerInfoCallback(null);				// Call the callback with a null value, saying that we timed out
@@ -492,9 +493,8 @@ namespace Social.Facebook
 				}
 			});
 
-			// Set before the timeout task starts so the continuation can never see false and skip
-			// a real timeout. The flag is an instance field, so overlapping calls share it and one
-			// call's completion clears it for the others.
+			// Set before the timeout task starts. The per-call retrievalPending flag decides which
+			// side invokes the callback, so overlapping calls do not affect each other.
 			currentlyRetrievingPlayerInformation = true;
 			timeoutTask.Start();
 			// Check if we're initialised, if so, then call the handler.
@@ -505,9 +505,9 @@ namespace Social.Facebook
 					lock (timeoutLock)
 					{
 						// If we havent already retrieved the information... (cannot skip this step, we must await the lock or who knows when how when and where we hit it twice)
-						if (currentlyRetrievingPlayerInformation)
+						if (retrievalPending)
 						{
-							currentlyRetrievingPlayerInformation = false;	// Flag that we're now done (this also telss the timeout task to quit)
+							retrievalPending = false;	// Flag that we're now done (this also telss the timeout task to quit)
 							// We havent called the callback yet so call it now with what this anonymous delegate function passes through
 							onRetrievePlayerInfoCallback(userInfo);
 						}
