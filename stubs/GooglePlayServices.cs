@@ -159,6 +159,7 @@ namespace Android.Gms.Games
 			public IPendingResult Open(IGoogleApiClient apiClient, string fileName, bool createIfNotFound) { throw NotConnected(); }
 			public IPendingResult Open(IGoogleApiClient apiClient, string fileName, bool createIfNotFound, int conflictPolicy) { throw NotConnected(); }
 			public IPendingResult CommitAndClose(IGoogleApiClient apiClient, ISnapshot snapshot, SnapshotMetadataChange metadataChange) { throw NotConnected(); }
+			public void DiscardAndClose(IGoogleApiClient apiClient, ISnapshot snapshot) { throw NotConnected(); }
 		}
 	}
 }

@@ -366,9 +366,9 @@ namespace GooglePlayServices
                                 }
                                 else
                                 {
-                                    // Thrown inside the result callback, outside the surrounding
-                                    // try, so the catch below does not handle it.
-                                    throw new MyException("COMMIT SNAPSHOT FAILED");
+                                    // Logged inside the result callback, since it runs outside
+                                    // the surrounding try.
+                                    _Debug.WriteLine("COMMIT SNAPSHOT FAILED");
                                 }
                             });
 
@@ -408,13 +408,14 @@ namespace GooglePlayServices
                             // ReadFully returns the whole contents; decode them with
                             // GetMostRecentlyLoadedSnapshotDataAsString.
                             mostRecentlyLoadedSnapshotData = _openSnapshotRes.Snapshot.SnapshotContents.ReadFully();
+                            GamesClass.Snapshots.DiscardAndClose(gPlayClient, _openSnapshotRes.Snapshot);
                             hasLoadedSnapshotSuccessfully = true;
                         }
                         else
                         {
-                            // Like the commit failure in SaveSnapshot, this is thrown in the
-                            // callback and is not caught by the block below.
-                            throw new MyException("LOAD SNAPSHOT FAILED");
+                            // Like the commit failure in SaveSnapshot, this is logged in the
+                            // callback, since the block below does not cover it.
+                            _Debug.WriteLine("LOAD SNAPSHOT FAILED");
                         }
 
                     });
