@@ -208,10 +208,9 @@ namespace SEngine
 
                     if (PingPong)
                     {
-                        // Frame may briefly equal MaxFrames here and is drawn, which is one past
-                        // the last frame of a 0-based sheet; stepping back 2 from MaxFrames + 1
-                        // keeps the turn from repeating the end frame.
-                        if (Frame > MaxFrames)
+                        // On reaching MaxFrames, one past the last frame of a 0-based sheet,
+                        // stepping back 2 keeps the turn from repeating the end frame.
+                        if (Frame >= MaxFrames)
                         {
                           
                             Frame -= 2;
@@ -220,11 +219,13 @@ namespace SEngine
                         else
                         if (Frame < 0)
                         {
-                            // Ping-pong with PlayOnlyOnce stops at frame 0 but never sets
-                            // AnimationFinished or reports a completed loop.
+                            // Returning to frame 0 completes a loop; with PlayOnlyOnce it stops
+                            // there and is finished.
+                            LoopCompleted = true;
                             if(PlayOnlyOnce)
                             {
                                 Frame = 0;
+                                AnimationFinished = true;
                             }
                             else
                             {
@@ -235,9 +236,9 @@ namespace SEngine
                     }
                     else
                     {
-                        // A backward run ends on going below 0; a forward run ends on reaching
-                        // MaxFrames.
-                        if (Frame >= MaxFrames || (FrameIncrementor < 0 && Frame < 0))
+                        // A backward run ends on going below 0 or on stepping from the parked
+                        // end; a forward run ends on reaching MaxFrames.
+                        if (Frame >= MaxFrames || (FrameIncrementor < 0 && (Frame < 0 || (PlayOnlyOnce && Frame - FrameIncrementor >= MaxFrames))))
                         {
 
                           
