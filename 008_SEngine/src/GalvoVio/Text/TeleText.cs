@@ -279,8 +279,8 @@ namespace GalvoVio.Text {
 		/// <summary>
 		/// This returns true only if the paragraph was already complete before the call. A call
 		/// that completes the text returns false, so one press finishes the text and a second press
-		/// moves on. Without a microScroller every line is filled at once, but ParagraphComplete is
-		/// left unset here.
+		/// moves on. Without a microScroller every line is filled at once, and ParagraphComplete is
+		/// set here.
 		/// </summary>
 		public bool TryToAutoCompleteThisPage() {
 
@@ -299,6 +299,7 @@ namespace GalvoVio.Text {
 							teletext[i].SetLineComplete();
 							ActiveLine = teletext.Count - 1;
 						}
+						ParagraphComplete = true;
 					}
 				}
 			}
