@@ -34,6 +34,16 @@ public class SEngineTests
     }
 
     [Fact]
+    public void AnObjectGivenNoDepthMovesWithTheWorld()
+    {
+        Microsoft.Xna.Framework.Vector3 camera = Sengine.WorldOriginandScale;
+        Sengine.WorldOriginandScale = new Microsoft.Xna.Framework.Vector3(0, 0, 1);
+        GameObject sprite = new GameObject() { vLocation = new Microsoft.Xna.Framework.Vector2(100, 50) };
+        Assert.Equal(RenderMath.TranslateWorldSpaceToScreenSpace(sprite.vLocation), RenderMath.TranslateWorldOffsetDistanceToScreenSpace(sprite));
+        Sengine.WorldOriginandScale = camera;
+    }
+
+    [Fact]
     public void LerpReachesItsTargetAndHoldsIt()
     {
         LerpHandler_Float lerper = new LerpHandler_Float();

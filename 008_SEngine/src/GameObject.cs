@@ -59,9 +59,8 @@ namespace SEngine
             this.SetAlpha(false, 1, 1, 1);
             this.SetColours(false, 1, 1, 1, 1, 1, 1, 1);
             scale = 1;
-            // ZDepth is set to 0 directly, so ZDepth_Inverted keeps its default 0 rather than 1
-            // until Z_Depth or SetZDepth is used.
-            ZDepth = 0;
+            // ZDepth starts at 0 through SetZDepth, so ZDepth_Inverted starts at 1.
+            SetZDepth(0);
             FlipRender = false;
         }
 
@@ -1323,11 +1322,10 @@ namespace SEngine
                 // this loop never ends.
                 while (NewLocation.Y > 0)
                 {
-                    // vLocation is moved by the zoomed tile height while NewLocation is moved by
-                    // the unzoomed height, so the two only stay in step when
-                    // Sengine.WorldOriginandScale.Z is 1.
-                    vLocation.Y -= RealTileHeight;
-                    NewLocation.Y -= DrawRect.Height * scale;
+                    // vLocation is moved by the unzoomed world tile height while NewLocation is
+                    // moved by the zoomed screen height, so the two stay in step.
+                    vLocation.Y -= DrawRect.Height * scale;
+                    NewLocation.Y -= RealTileHeight;
                 }
             }
             else
@@ -1338,8 +1336,8 @@ namespace SEngine
                 // this loop.
                 while (NewLocation.Y < -RealTileHeight)
                 {
-                    vLocation.Y += RealTileHeight;
-                    NewLocation.Y += DrawRect.Height * scale;
+                    vLocation.Y += DrawRect.Height * scale;
+                    NewLocation.Y += RealTileHeight;
                 }
             }
 
@@ -1351,9 +1349,8 @@ namespace SEngine
             // row may hang below the bottom edge.
             while (NewLocation.Y < Sengine.ReferenceScreenRes.Y)
             {
-                // Each row is drawn with default arguments, so DistanceDraw, XOnly and YOnly given
-                // to this method are not passed on.
-                WorldOffsetTileDrawObject(spritebatch, SpriteToDraw);
+                // Each row is drawn with the DistanceDraw, XOnly and YOnly given to this method.
+                WorldOffsetTileDrawObject(spritebatch, SpriteToDraw, DistanceDraw, XOnly, YOnly);
                 vLocation.Y += DrawRect.Height * scale;
                 NewLocation.Y += RealTileHeight;
             }
@@ -1544,6 +1541,12 @@ namespace SEngine
             // when ScaleVector is set.
             if (FlipRender)
             {
+                if (!ScaleVector)
+                {
+                    ThreadVectorScale.X = fScale;
+                    ThreadVectorScale.Y = fScale;
+                    ScaleVector = true;
+                }
                 ThreadVectorScale.X = -ThreadVectorScale.X;
             }
 
