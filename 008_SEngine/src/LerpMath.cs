@@ -53,7 +53,7 @@ namespace SEngine
         public static void LinearLerpVector(float DeltaTime, ref float LerpTimer, float TimeLerpShouldTake, ref Vector2 location, Vector2 TargetLocation)
         {
             float PercentageToMove = TimeLerpShouldTake - LerpTimer;
-            PercentageToMove = DeltaTime / PercentageToMove;
+            PercentageToMove = PercentageToMove > 0 ? DeltaTime / PercentageToMove : 1;
             // Once the time left is at or below DeltaTime the fraction caps at 1 and the location
             // lands exactly on the target.
             PercentageToMove = Math.Min(PercentageToMove, 1);
