@@ -175,9 +175,9 @@ namespace SEngine
                         // straight right (0) or left (pi).
                         if (Position.Y >= 0 && Position.Y <= 768f) // vertical ok here now so now determines if above or below
                         {
-                            // ScreenEdge.X above 10 means the right edge, because the left edge
-                            // clamps to 0 or to the buffer.
-                            if (ScreenEdge.X > 10) //10 is just buffer (especially function dependent based on buffer of screen space off)
+                            // ScreenEdge.X past the screen middle means the right edge, because the
+                            // left edge clamps to 0 or to the buffer.
+                            if (ScreenEdge.X > 1024f * 0.5f) //middle of the reference width, independent of the buffer
                             {
                                 //right edge
                                 Rotation = 0;
@@ -190,7 +190,7 @@ namespace SEngine
                         }
                         else if (Position.Y < 10) //on top edge 
                         {
-                            if (ScreenEdge.X > 10) //10 is just buffer
+                            if (ScreenEdge.X > 1024f * 0.5f) //middle of the reference width, independent of the buffer
                             {
                                 //right top
                                 Rotation = GetVectorToRadians(new Vector2(Position.X - 1024f, Position.Y)) - MathHelper.PiOver2;
@@ -203,7 +203,7 @@ namespace SEngine
                         }
                         else //on bot edge 
                         {
-                            if (ScreenEdge.X > 10) //10 is just buffer
+                            if (ScreenEdge.X > 1024f * 0.5f) //middle of the reference width, independent of the buffer
                             {
                                 //right bot
 
