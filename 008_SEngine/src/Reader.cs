@@ -129,7 +129,8 @@ namespace SEngine
 			// The copy is a new map pointing at the same ReadWriteData objects, so reads on either
 			// Reader consume values the other would see.
 			this.m_data = _rhs.GetCopyOfAllData();
-			// rwd_forcedkey is not copied, so forced-key reads on the copy find no block.
+			// rwd_forcedkey is shared the same way, so forced-key reads on the copy use the same block.
+			this.rwd_forcedkey = _rhs.rwd_forcedkey;
 			this.m_originalFileName = _rhs.m_originalFileName;
 			this.m_isEncryptionDecryptionEnabled = _rhs.m_isEncryptionDecryptionEnabled;
 		}
