@@ -342,7 +342,7 @@ namespace SEngine
 
 
 
-			Vector2 holder = TranslateScreenSpaceToWorldOffsetDistanceSpace(gameobjectToCheck.vLocation, gameobjectToCheck.GetZDepth());
+			Vector2 holder = TranslateWorldOffsetDistanceToScreenSpace(gameobjectToCheck);
 
 			if (CheckX)
 			{
@@ -422,7 +422,7 @@ namespace SEngine
 			// Treating 1 as 0 avoids division by zero, so the factor becomes 1.
 			if (ZDepth == 1)
 				ZDepth = 0;
-			holder *= (1 / (1 - ZDepth)) * Sengine.WorldOriginandScale.Z;
+			holder *= (1 / (1 - ZDepth)) / Sengine.WorldOriginandScale.Z;
 			holder.X += Sengine.WorldOriginandScale.X;
 			holder.Y += Sengine.WorldOriginandScale.Y;
 
