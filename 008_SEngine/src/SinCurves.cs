@@ -79,11 +79,11 @@ namespace SEngine
             float Return = 0;
 
 
-            // Past the halfway point, 1 is taken off, so for example 0.75 becomes -0.25.
+            // Past the halfway point, the input is mirrored, so for example 0.75 becomes 0.25.
             if (DistanceThroughZeroToOne > 0.5)
             {
                 DistanceThroughZeroToOne -= 0.5f;
-                DistanceThroughZeroToOne -= 0.5f;
+                DistanceThroughZeroToOne = 0.5f - DistanceThroughZeroToOne;
             }
 
             
