@@ -31,7 +31,7 @@ namespace SEngine.Utils
                 {
                     networkInfo = connectivityManager.GetNetworkInfo(mNetwork);
 
-                    if (networkInfo.GetState().Equals(NetworkInfo.State.Connected))
+                    if (networkInfo != null && networkInfo.GetState().Equals(NetworkInfo.State.Connected))
                     {
                         return true;
                     }
