@@ -89,14 +89,22 @@ namespace SEngine
 		}
 
 		/// <summary>
-		/// Takes over the reader's data, file name and encryption setting. rwd_forcedkey is set
-		/// only by the two file-name constructors.
+		/// Takes over the reader's data, file name and encryption setting. In forced-key mode
+		/// rwd_forcedkey points at the forced-key entry, which is created if missing.
 		/// </summary>
 		public Writer(Reader _reader)
 		{
 			m_data = _reader.GetCopyOfAllData();
 			m_originalFileName = _reader.OriginalFileName;
 			m_isEncryptionDecryptionEnabled = _reader.IsEncryptionDecryptionEnabled;
+			if (FlagSettings.IgnoreKeysForSave)
+			{
+				if (!m_data.ContainsKey(FlagSettings.ForcedKey))
+				{
+					m_data.Add(FlagSettings.ForcedKey, new ReadWriteData(true, 2048));
+				}
+				rwd_forcedkey = m_data[FlagSettings.ForcedKey];
+			}
 		}
 
 		public Writer(Writer _rhs)
@@ -106,6 +114,14 @@ namespace SEngine
 			m_data = new SortedDictionary<string, ReadWriteData>(_rhs.m_data);
 			m_originalFileName = _rhs.m_originalFileName;
 			m_isEncryptionDecryptionEnabled = _rhs.m_isEncryptionDecryptionEnabled;
+			if (FlagSettings.IgnoreKeysForSave)
+			{
+				if (!m_data.ContainsKey(FlagSettings.ForcedKey))
+				{
+					m_data.Add(FlagSettings.ForcedKey, new ReadWriteData(true, 2048));
+				}
+				rwd_forcedkey = m_data[FlagSettings.ForcedKey];
+			}
 		}
 
 		private void ReplaceNullWithEmpty(ref string _replaceableStr)
@@ -774,7 +790,7 @@ namespace SEngine
 			ReplaceNullWithEmpty(ref _key);
 			if (FlagSettings.IgnoreKeysForSave)
 			{
-				rwd_forcedkey.SqueueOfFloats.Append(_x);
+				rwd_forcedkey.SqueueOfFloats.Append(_x.ToString(CultureInfo.InvariantCulture));
 				rwd_forcedkey.SqueueOfFloats.Append(Delimiters.g_saveLoadPerQueueDelim);
 				rwd_forcedkey.FloatCount++;
 			}
@@ -793,7 +809,7 @@ namespace SEngine
 			ReplaceNullWithEmpty(ref _key);
 			if (FlagSettings.IgnoreKeysForSave)
 			{
-				rwd_forcedkey.SqueueOfFloats.Append(_x);
+				rwd_forcedkey.SqueueOfFloats.Append(_x.ToString(CultureInfo.InvariantCulture));
 				rwd_forcedkey.SqueueOfFloats.Append(Delimiters.g_saveLoadPerQueueDelim);
 				rwd_forcedkey.FloatCount++;
 				return;
@@ -1059,7 +1075,7 @@ namespace SEngine
 			ReplaceNullWithEmpty(ref _key);
 			if (FlagSettings.IgnoreKeysForSave)
 			{
-				rwd_forcedkey.SqueueOfDecimals.Append(_x);
+				rwd_forcedkey.SqueueOfDecimals.Append(_x.ToString(CultureInfo.InvariantCulture));
 				rwd_forcedkey.SqueueOfDecimals.Append(Delimiters.g_saveLoadPerQueueDelim);
 				rwd_forcedkey.DecimalsCount++;
 			}
@@ -1078,7 +1094,7 @@ namespace SEngine
 			ReplaceNullWithEmpty(ref _key);
 			if (FlagSettings.IgnoreKeysForSave)
 			{
-				rwd_forcedkey.SqueueOfDecimals.Append(_x);
+				rwd_forcedkey.SqueueOfDecimals.Append(_x.ToString(CultureInfo.InvariantCulture));
 				rwd_forcedkey.SqueueOfDecimals.Append(Delimiters.g_saveLoadPerQueueDelim);
 				rwd_forcedkey.DecimalsCount++;
 				return;
@@ -1099,7 +1115,7 @@ namespace SEngine
 			ReplaceNullWithEmpty(ref _key);
 			if (FlagSettings.IgnoreKeysForSave)
 			{
-				rwd_forcedkey.SqueueOfDoubles.Append(_x);
+				rwd_forcedkey.SqueueOfDoubles.Append(_x.ToString(CultureInfo.InvariantCulture));
 				rwd_forcedkey.SqueueOfDoubles.Append(Delimiters.g_saveLoadPerQueueDelim);
 				rwd_forcedkey.DoublesCount++;
 			}
@@ -1118,7 +1134,7 @@ namespace SEngine
 			ReplaceNullWithEmpty(ref _key);
 			if (FlagSettings.IgnoreKeysForSave)
 			{
-				rwd_forcedkey.SqueueOfDoubles.Append(_x);
+				rwd_forcedkey.SqueueOfDoubles.Append(_x.ToString(CultureInfo.InvariantCulture));
 				rwd_forcedkey.SqueueOfDoubles.Append(Delimiters.g_saveLoadPerQueueDelim);
 				rwd_forcedkey.DoublesCount++;
 				return;
