@@ -1,13 +1,13 @@
 namespace Spring.Comms
 {
     /// <summary>
-    /// Message payload. SID, PT and PPID can be set but not read from outside the class.
+    /// Message payload.
     /// </summary>
     public class PixPackage
     {
-        public string SID { set; private get; }
-        public string PT { set; private get; }
-        public string PPID { set; private get; }
+        public string SID { set; get; }
+        public string PT { set; get; }
+        public string PPID { set; get; }
         public string PLO { get; set; }
         public string PLOH { get; set; }
     }
