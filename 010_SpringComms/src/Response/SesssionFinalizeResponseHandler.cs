@@ -12,7 +12,10 @@ namespace Spring.Comms.Response
             System.Console.WriteLine(inResponse.SUCCED);
             foreach(Interface.SpringSessionInteface q in Interface.SessionIntefaceManager.Singleton.SessionsList)
             {
-                q.SessionConnected();
+                if (inResponse.SUCCED)
+                    q.SessionConnected();
+                else
+                    q.SessionDisconnected();
             }
         }
 
