@@ -115,6 +115,7 @@ namespace Spring.Comms.TCP
 
         void InitRecieveAndSend()
         {
+            HandleNewData();
             AltRecieve(tcpClient);
             SendingDataLoop(tcpClient);
         }
@@ -390,9 +391,9 @@ namespace Spring.Comms.TCP
             bool foundTerminator = false;
             bool isMoreData = false;
 
-            // A match at index 0 is treated as not found, so a chunk that begins with the
-            // terminator is taken as body.
-            if (pakSearchLocation > 0)
+            // A match at index 0 means the chunk begins with the terminator, so the body ends
+            // there.
+            if (pakSearchLocation >= 0)
             {
                 foundTerminator = true;
                 bytesToRead -= TCPHelper.TERMINATELENGTH; // if we didnt copy the terminator in array, remove it from copie size
