@@ -51,7 +51,10 @@ namespace Spring.Comms.TCP
 
             packetList.AddRange(lengthOfMSG);
             packetList.AddRange(packetIDofMSG);
-            packetList.AddRange(buffer);
+            for (int i = offset; i < offset + size; i++)
+            {
+                packetList.Add(buffer[i]);
+            }
             packetList.AddRange(TCPHelper.CharacterTerminate);
 
             //alter size
@@ -60,15 +63,18 @@ namespace Spring.Comms.TCP
             size += TCPHelper.TERMINATELENGTH;
 
             byte[] sendBuffer = packetList.ToArray();
+            bool sendStarted = false;
+            while (!sendStarted)
+            {
             try
             {
-                // Size now covers the whole frame and matches sendBuffer when the body is the
-                // whole buffer; a nonzero offset is not applied.
+                // Size now covers the whole frame and matches sendBuffer.
                 socket.BeginSend(sendBuffer, 0, size, SocketFlags.None, SendCallback, socket);
+                sendStarted = true;
             }
             catch (SocketException e)
             {
-                // On a full buffer the code sleeps but does not retry, and still returns true.
+                // On a full buffer the code sleeps and then retries the send.
                 if (e.SocketErrorCode == SocketError.WouldBlock || e.SocketErrorCode == SocketError.IOPending || e.SocketErrorCode == SocketError.NoBufferSpaceAvailable)
                 {
                     // socket buffer is probably full, wait and try again
@@ -78,6 +84,7 @@ namespace Spring.Comms.TCP
                 {
                     return false;
                 }
+            }
             }
 
 
