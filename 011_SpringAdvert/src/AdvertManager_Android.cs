@@ -271,6 +271,8 @@ namespace SpringAdvert
                 draveviaMediationAgent.InitRewardedVideo(mainActivity, applicationKey, strGoogleAdvertisingID);
                 draveviaMediationAgent.ShouldTrackNetworkState(true);
             }
+            else
+                isInitializingManager = false;
 		}
         private static void DraveviaInitExceptionHandler(Task task)
         {
@@ -356,6 +358,8 @@ namespace SpringAdvert
                     vDraveviaInitTask.ContinueWith(DraveviaInitExceptionHandler, TaskContinuationOptions.OnlyOnFaulted);
                     vDraveviaInitTask.Start();
                 }
+                else
+                    isInitializingManager = false;
             }
 		}
 
