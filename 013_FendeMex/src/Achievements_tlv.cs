@@ -111,9 +111,9 @@ namespace FendeMex
         /// </summary>
         public void ScrubAllAchievements(Player player)
         {
-            // Starts at 1, so boat achievement 0 is always granted even when no boat has seats
-            // built. The loop keeps the last index with seats, which is the highest one.
-            int highestBoatIndex = 1;
+            // Starts at 0, so no boat achievement is granted when no boat has seats built. The
+            // loop keeps the last index with seats, which is the highest one.
+            int highestBoatIndex = 0;
             for (int i = 0; i < player.boatdatamanager.playerboatdata.Length; i++)
             {
                 if (player.boatdatamanager.playerboatdata[i].SeatsBuilt > 0)
