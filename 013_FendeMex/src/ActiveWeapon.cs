@@ -95,7 +95,7 @@ namespace FendeMex
         public void AssignThisWeaponToAWeaponSlot()
         {
             // A broken weapon only gets fresh durability when a spare is in stock.
-            if (this.BattlesRemainingUntilDestroyed == 0 && this.NumberHeldInReserve > 0)
+            if (this.BattlesRemainingUntilDestroyed <= 0 && this.NumberHeldInReserve > 0)
             {
                 this.BattlesRemainingUntilDestroyed = FendeMex.Weapons.WeaponData.GetNumberOfBattlesThisWeaponSurvivesFor(this.weapon);
             }
