@@ -85,7 +85,7 @@ namespace FendeMex.Annalytics.MetricsPairsPC
         /// </summary>
         public MetricsPair(string _TableID,long _LongValue)
         {
-            ValueUsed = ValuePairKeyValue.INT;
+            ValueUsed = ValuePairKeyValue.LONG;
             TableID = _TableID;
             LongValue = _LongValue;
         }
