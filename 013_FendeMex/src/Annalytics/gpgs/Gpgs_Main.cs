@@ -195,13 +195,12 @@ namespace FendeMex.Annalytics.gpgs
                                      localplayer.Tracking.GetLandBattlesCompleted(false),
                                      localplayer.playerbehaviour.GetTotalUniqueDaysAppLaunchedOn(),
                                      localplayer.playerbehaviour.GetTimePlayedAsString()});
-            // Both reports pass true to GetPVPBattlesStarted, so a friend battle makes that call
-            // twice.
+            // The friend report only reads GetPVPBattlesStarted and counts the friend battle.
             if (WasFriend == true)
             {
                 AnalyticsEventLog.TrackAnaylticsEvent("PVP_FriendBattleStarted",
-                                     new string[][] { localplayer.Tracking.GetPVPBattlesStarted(true),
-                                    localplayer.Tracking.GetPVPFriendBattlesStarted(false),
+                                     new string[][] { localplayer.Tracking.GetPVPBattlesStarted(false),
+                                    localplayer.Tracking.GetPVPFriendBattlesStarted(true),
                                     localplayer.playerbehaviour.GetTotalUniqueDaysAppLaunchedOn(),
                                     localplayer.playerbehaviour.GetTimePlayedAsString()});
             }
