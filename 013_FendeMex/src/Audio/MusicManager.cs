@@ -262,6 +262,7 @@ namespace FendeMex.Audio
 		}
 		internal static void SetVolumeForOptions(float MusicVol)
 		{
+			MusicManager.MusicVol = MusicVol;
 			if (!CustomSoundtrack) {
 				// The volume is not applied during a fade, so the fade is not interrupted; the
 				// fade restores MusicVol when the next song starts.
@@ -338,6 +339,7 @@ namespace FendeMex.Audio
 						// Resetting to None makes the next playsong treat any title as a new song.
 						CurrentlyPlayingSong=SongTitle.None;//force resetting music here
 						MediaPlayer.Stop ();
+						MediaPlayer.Volume=MusicVol;
 						if(SongToPlayNextAfterFade!=SongTitle.None)
 						{
 							MediaPlayer.Volume=MusicVol;
