@@ -168,6 +168,9 @@ namespace FendeMex.BeachBattle.Barricade
             }
 
 
+            if (VikingsLeftToFire.Count == 0)
+                return;
+
             // Next returns an index from 0 up to Count minus 1.
             int RandomFromList = Game1.Rnd.Next(0, VikingsLeftToFire.Count);
 
