@@ -193,7 +193,6 @@ namespace FendeMex.BeachBattle.Barricade
 						barricadelifcounter.UpdateNumerOfLivesLeftOnBarricade(DeltaTime);
 					}
 
-					barricadehealthbar.UpdateBarricadeHealthBar(DeltaTime);
 					barricadeStatusMessage.UpdateBarricadeStatusMessageHandler(DeltaTime,player);
 				}
 				bool fadeOutObject=false;
