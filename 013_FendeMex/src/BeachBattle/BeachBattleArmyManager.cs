@@ -107,9 +107,9 @@ namespace FendeMex.BeachBattle
 
 
                 }
-                // From here on this is the living count, not the controller count, so loops that
-                // use it can run past the controller list when there are more vikings than seats.
-                numberOfControllersToMake = RaidCharacterManager.LivingGuys_IndexFromArray.Count;
+                // From here on this is the controller count, so loops that use it stay within the
+                // controller list and the seat positions.
+                numberOfControllersToMake = runAndJumpControllers.Count;
 
 
             }
