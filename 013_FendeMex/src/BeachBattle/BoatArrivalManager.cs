@@ -115,15 +115,15 @@ namespace FendeMex.BeachBattle
                 //Hurry the boat up? Only in pvp battles though an nemesis battles it stays still
                 if (IsPVPBattle == true)
                 {
-                    // Each frame adds a fixed 8% of the target, not of the remaining gap. It stops
-                    // once within 1 of the target, so from 10 towards 200 it adds 16 per frame and
-                    // can end up as much as 16 past 200.
+                    // Each frame moves a fixed 8% of the target towards it, not of the remaining gap,
+                    // and never steps past it, so from 10 towards 200 it adds 16 per frame and stops
+                    // at 200.
                     if (Speed != TargetSpeed)
                     {
                         float distance = TargetSpeed - Speed;
                         if (Math.Abs(distance) > 1)
                         {
-                            Speed += TargetSpeed * 0.08f;
+                            Speed += Math.Sign(distance) * Math.Min(Math.Abs(distance), Math.Abs(TargetSpeed) * 0.08f);
                         }
                     }
                 }
