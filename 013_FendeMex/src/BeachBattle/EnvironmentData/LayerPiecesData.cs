@@ -40,7 +40,7 @@ namespace FendeMex.BeachBattle.EnvironmentData
 				DrawOrigin.Y = 4;//readjust offset
 				break;
             case BattleFieldTopEdgeType.DullGrass:
-                returnrect = new Rectangle(724, 282, 366, 9);
+                returnrect = new Rectangle(724, 282, 235, 9);
                 DrawOrigin.Y = 4;
                 // Only DullGrass switches sheets here; every other edge keeps whatever texture the
                 // caller passed in.
