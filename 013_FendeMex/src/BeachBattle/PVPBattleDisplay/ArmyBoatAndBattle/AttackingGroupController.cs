@@ -213,6 +213,19 @@ internal class AttackingGroupController
 		return null;
 	}
 
+	private Character GetUntakenFallbackGuy(List<FallFromBoatController> fallfromboatcontrollers, List<Character> alreadyChosen)
+	{
+		for (int i = 0; i < Ref_OpponentsList.Count; i++)
+		{
+			Character candidate = Ref_OpponentsList[i];
+			if (candidate.bActive && !alreadyChosen.Contains(candidate) && !fallfromboatcontrollers.Exists((FallFromBoatController f) => f.characterRef == candidate))
+			{
+				return candidate;
+			}
+		}
+		return null;
+	}
+
 	private int GetRandomOpponentIndex(bool IsForKill)
 	{
 		// Picks the pick-th untagged opponent, so every untagged one is equally likely;
@@ -410,7 +423,7 @@ internal class AttackingGroupController
 				deathTargets.Add(guyToHit2);
 				continue;
 			}
-			guyToHit2 = getguytohit_IfAllaretaken(fallfromboatcontrollers);
+			guyToHit2 = GetUntakenFallbackGuy(fallfromboatcontrollers, deathTargets);
 			if (guyToHit2 != null)
 			{
 				deathTargets.Add(guyToHit2);
