@@ -117,9 +117,9 @@ internal class PVPBattleBoatArmyManager
 			{
 				enemy = GetViking.GetRandomViking(SceneData.PixelScale, useWorldOffsetDraw: true);
 			}
-			// Only the first (player PVP heroes + opponent's remaining normal vikings) seats get
+			// Only the first (opponent heroes + opponent's remaining normal vikings) seats get
 			// an enemy on the beach; other enemies built here are discarded.
-			if (j < player.herostatusinfo.HeroesForPVP.Count + OponentManager.currentoponent.TotalNormalVikingsLeft)
+			if (j < OponentManager.currentoponent.HerosAndLevels.Count + OponentManager.currentoponent.TotalNormalVikingsLeft)
 			{
 				enemy.vLocation = (enemy.TargetLocation = new Vector2(ENEMY_GATHERPOSX.X + (float)Game1.Rnd.NextDouble() * (ENEMY_GATHERPOSX.Y - ENEMY_GATHERPOSX.X), 0f));
 				// Starts one unit off its target and runs a single update, so the character has
