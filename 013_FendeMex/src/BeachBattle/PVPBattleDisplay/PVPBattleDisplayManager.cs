@@ -30,9 +30,9 @@ namespace FendeMex.BeachBattle.PVPBattleDisplay
                 if (ExitingBackToTown == false)
                 {
                     ExitingBackToTown = true;
-                    ExitBattle = true;
+                    return true;
                 }
-                return ExitBattle;
+                return false;
             }
 
             return false;
