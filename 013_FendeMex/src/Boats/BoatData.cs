@@ -362,7 +362,7 @@ namespace FendeMex.Boats
                         OffsetWhenSailIsPuffedOut = new Vector2(13f, 0f);
                         break;
                     case BoatType.TenthBoat:
-                        result = new Rectangle(556, 938, 47, 57);
+                        result = new Rectangle(356, 938, 47, 57);
                         result.X -= CurrentDrawRect.X;
                         result.Y -= CurrentDrawRect.Y;
                         OffsetWhenSailIsPuffedOut = new Vector2(13f, 0f);
