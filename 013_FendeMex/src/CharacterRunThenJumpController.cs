@@ -165,10 +165,10 @@ namespace FendeMex
 
             if (jumpHeightVariance != 0)
                 CalculateActualJumpHeight();
-            // Direction is decided from the current position against the landing point. Equal X
+            // Direction is decided from the take-off point against the landing point. Equal X
             // counts as left.
             _isTargetToLeft = _isTargetToRight = false;
-            if (_landPoint.X > _charcter_ref.vLocation.X)
+            if (_landPoint.X > _takeOffPoint.X)
 
                 _isTargetToRight = true;
             else
@@ -209,6 +209,7 @@ namespace FendeMex
                 _isTargetToLeft = true;
 
             _OnJumpThenRunCompleteCallback = onReachedEndTargetCallback;
+            _hasReachedTarget = false;
             // Only the jump-then-run path clears xCheck. UpdateJumpBeforeRun does not read it and
             // does its own landing test.
             xCheck = false;
@@ -307,7 +308,7 @@ namespace FendeMex
         void UpdateJumpBeforeRun()
         {
             // Check if landed once hits peak (current position = target position)
-            if (_hasHitPeak && (_charcter_ref.vLocation.Y >= _landPoint.Y || _charcter_ref.vLocation.X >= _landPoint.X))
+            if (_hasHitPeak && (_charcter_ref.vLocation.Y >= _landPoint.Y || (_isTargetToRight && _charcter_ref.vLocation.X >= _landPoint.X) || (_isTargetToLeft && _charcter_ref.vLocation.X <= _landPoint.X)))
             {
                 _charcter_ref.vLocation.Y = _charcter_ref.TargetLocation.Y = _landPoint.Y;
                 _charcter_ref.TargetLocation.X = _targetRunPoint.X;
@@ -366,8 +367,8 @@ namespace FendeMex
             }
             else
             {
-                // _hasReachedTarget is never reset, so the jump-then-run callback fires only once
-                // per controller instance.
+                // _hasReachedTarget is reset by DoJumpThenRun, so the jump-then-run callback fires
+                // once per sequence.
                 if (!_hasReachedTarget && _state == RunAndJumpState.RUNNING && _charcter_ref.vLocation == _charcter_ref.TargetLocation)
                 {
                     _hasReachedTarget = true;
