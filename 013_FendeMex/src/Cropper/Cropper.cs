@@ -294,6 +294,17 @@ namespace FendeMex.Cropper
                 }
             }
 
+            if (bottom <= top)
+            {
+                _gameObjectOutDrawRect = Rectangle.Empty;
+                return CROP_RESULT_KIND.CROP_TOO_VERTICALLY_THIN;
+            }
+            if (right <= left)
+            {
+                _gameObjectOutDrawRect = Rectangle.Empty;
+                return CROP_RESULT_KIND.CROP_TOO_HORIZONTALLY_THIN;
+            }
+
             // The new rectangle is offset from the original source position, not from zero, so
             // sprite-sheet atlases keep working.
             _gameObjectOutDrawRect = new Rectangle(_fullRect.X + left, _fullRect.Y + top, right - left, bottom - top);
