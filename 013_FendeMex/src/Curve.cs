@@ -32,9 +32,9 @@ namespace FendeMex
             {
                 CurveEntry entry = new CurveEntry();
                 entry.ThisCurveValue = storedvalue;
-                // The cast truncates; once the value exceeds the range of ulong the result is
-                // unspecified.
-                entry.ThisCurveRoundedValue = (ulong)storedvalue;
+                // The cast truncates; values beyond the range of ulong are held at
+                // ulong.MaxValue.
+                entry.ThisCurveRoundedValue = storedvalue >= ulong.MaxValue ? ulong.MaxValue : (ulong)storedvalue;
 
                 storedvalue *= multiplicand;
 
