@@ -82,7 +82,7 @@ namespace FendeMex
                     {
                         // Above a multiplier of 1000 the fractional part is dropped, so the cost
                         // is BaseCost times a whole number.
-                        return BaseCost * curves[IndexOfCurve].GetValueAsuLong(location);
+                        return checked(BaseCost * curves[IndexOfCurve].GetValueAsuLong(location));
                     }
                 }
                 else
@@ -92,7 +92,7 @@ namespace FendeMex
                     ulong number = (ulong)(BaseCost * curves[IndexOfCurve].GetValue(MaxBuildingsInCurve - 1, out CostIsQuiteLarge));
 
                     if (CostIsQuiteLarge)
-                        return (BaseCost * curves[IndexOfCurve].GetValueAsuLong(MaxBuildingsInCurve - 1));
+                        return checked(BaseCost * curves[IndexOfCurve].GetValueAsuLong(MaxBuildingsInCurve - 1));
                     else
                     {
                         // A zero result on the clamped path is returned as ulong.MaxValue, so it
