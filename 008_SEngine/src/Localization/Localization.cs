@@ -213,7 +213,7 @@ namespace SEngine.Localization
         
 		/// <summary>
 		/// The table grows to maxSize when smaller and never shrinks. Every slot is copied from
-		/// words by position, so words must hold at least as many entries as the table.
+		/// words by position; slots beyond the end of words are set to an empty string.
 		/// </summary>
 		static private void RegisterWords(List<string> words, int maxSize, ref string[] table)
         {
@@ -224,7 +224,7 @@ namespace SEngine.Localization
 
 			for(int i = 0; i < table.Count(); i++)
 			{
-				table[ i ] = words[ i ];
+				table[ i ] = i < words.Count ? words[ i ] : "";
 			}
         }
 	}
