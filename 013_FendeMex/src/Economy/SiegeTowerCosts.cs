@@ -89,7 +89,7 @@ namespace FendeMex.Economy
                     }
                     else
                     {
-                        BarSPeedMultiplier += 30;
+                        BarSPeedMultiplier += 20;
                         if (Value < 51)
                         {
                             BarSPeedMultiplier = BarSPeedMultiplier + ((Value - 20) * 2);
