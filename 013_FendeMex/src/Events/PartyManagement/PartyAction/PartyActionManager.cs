@@ -124,7 +124,7 @@ namespace FendeMex.Events.PartyManagement.PartyAction
                 DisplayNameOfSelectedPlayer = player.party.partymembers[IndexTapped - 1].DisplayName;
 
 
-                if (player.party.partymembers[IndexTapped - 1].IsPartyLeader)
+                if (player.party.PlayerIsPartyLeader)
                 {
                     modifystate = PartyModifyState.SelectedOtherPlayer_LocalPlayerIsPartyLeader;
                 }
