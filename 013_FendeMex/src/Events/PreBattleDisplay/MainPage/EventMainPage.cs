@@ -85,6 +85,7 @@ namespace FendeMex.Events.PreBattleDisplay.MainPage
 			if (CurrentPage == -2 & ForceReset)
 			{
 				noeventpagemanager = new NoEventPage.NoEventPageManager();
+				ShoingNoEvent = true;
 			}
 
 			if (ForceReset)
@@ -95,6 +96,7 @@ namespace FendeMex.Events.PreBattleDisplay.MainPage
 				if (CurrentPage > -2)
 				{
 					mainpagecollection = new HeadingCollection(CurrentPage, player, eventholder, false, true, false);	
+					ShoingNoEvent = false;
 				}
 				
 				// A reset also asks the network layer to fetch event data again.
@@ -103,6 +105,7 @@ namespace FendeMex.Events.PreBattleDisplay.MainPage
 			if (ShoingNoEvent)
 			{
 				noeventpagemanager.UpdateBoEventPage(DeltaTime);
+				PressedBack = backbutton.IsClicked(player.player.touchinput, SidewaysOffset, 0, 0, false) || player.inputmap.BackTapped;
 			}
 			else
 			{
