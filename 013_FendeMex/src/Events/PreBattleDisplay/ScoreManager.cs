@@ -63,6 +63,7 @@ namespace FendeMex.Events.PreBattleDisplay
         {
             NewScoreRecorded = true;
             OldBoardScore = -1;
+            PreviousLeaderboardIDPolled = -1;
             TryingToGetOldBoard = false;
         }
         /// <summary>
