@@ -43,6 +43,7 @@ namespace FendeMex.Events.PreBattleDisplay.Status
             CurrentRank = -1;
             WaitingForServer_UseThisFlagToSetWaitingText = true;
             CurrentyPageEventID = GetCurrentIDForThisPage(Page);
+            ResetPageStuff();
         }
 
         /// <summary>
