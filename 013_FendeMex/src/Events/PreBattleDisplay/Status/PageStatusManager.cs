@@ -117,6 +117,13 @@ namespace FendeMex.Events.PreBattleDisplay.Status
                 }
                 else
                 {
+                    for (int i = 0; i < eventpagemanager.Length; i++)
+                    {
+                        if (eventpagemanager[i].UpdateEventDisplayPage(DeltaTime, Page, player) == true)
+                        {
+                            ForceReset = true;
+                        }
+                    }
                     NewPage = GetStartPage();
                 }
                 UpdateAutoRePoll(DeltaTime);
