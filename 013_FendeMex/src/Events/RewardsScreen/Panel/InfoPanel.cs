@@ -69,6 +69,7 @@ namespace FendeMex.Events.RewardsScreen.Panel
                 {
                     Boolean successful;
                     Rank = player.worldbossstatus.GetFinalRank(CurrentEventStaticHolder.QuickGet_CURRENTLYACTIVE_CheckFirst(true).Event_ID, out successful);
+                    Score = player.worldbossstatus.getScore(CurrentEventStaticHolder.QuickGet_CURRENTLYACTIVE_CheckFirst(true).Event_ID);
                 }
             }
             wavetokens = new WaveTokens(player, EventID, Tkn);
@@ -187,9 +188,8 @@ namespace FendeMex.Events.RewardsScreen.Panel
             }
             else if (Page == 0)
             {
-                // This branch checks HasEventInTheFuture but reads the currently active event, so
-                // the title depends on both.
-                if (CurrentEventStaticHolder.HasEventInTheFuture)
+                // This branch checks HasCurrentlyActiveEvent and reads the currently active event.
+                if (CurrentEventStaticHolder.HasCurrentlyActiveEvent)
                 {
                     TitleText = CurrentEventStaticHolder.QuickGet_CURRENTLYACTIVE_CheckFirst(true).EventDisplayName;
                 }
