@@ -186,6 +186,7 @@ namespace FendeMex.Events.RewardsScreen
                                 }
                                 else
                                 {
+                                    Verifying = false;
                                     SetCheckVerify = true;
                                 }
                             }
