@@ -226,7 +226,8 @@ public class ServerTests
         ActAs(token, me);
         Assert.NotEqual(code, player.socialData.GetThisUID(SocialType.FriendCode, out has));
 
-        // The friend code screen's look-up.
+        // The friend code screen's look-up; the found friend is sorted in beside one whose name never came.
+        player.friendslist.friends.Insert(0, new Friend_tlv());
         player.livestats.FriendCodeToFind = code;
         player.livestats.FindMyFriendWithACode = true;
         Assert.True(run.RunUntil(() => FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.FriendCode.Wait.WaitFriend.WaitComplete, 2000));

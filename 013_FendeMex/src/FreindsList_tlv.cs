@@ -44,10 +44,13 @@ namespace FendeMex
                             {
                                 friends[ToReplaceIndex].CurrentDisplayName = " ";
                             }
+                            if (string.IsNullOrEmpty(friends[ToReplaceIndex - 1].CurrentDisplayName))
+                            {
+                                friends[ToReplaceIndex - 1].CurrentDisplayName = " ";
+                            }
 
-                            // Only the entry being moved is blanked above, so this reads [0] of
-                            // the previous entry, which must already be non-empty from an earlier
-                            // pass.
+                            // Both the moved entry and the previous entry are blanked above, so
+                            // reading [0] of either is safe.
                             if (friends[ToReplaceIndex].CurrentDisplayName[0] < friends[ToReplaceIndex - 1].CurrentDisplayName[0])
                             {
                                 Friend_tlv originalfriend = friends[ToReplaceIndex - 1];
@@ -538,12 +541,17 @@ namespace FendeMex
             }
 
 
+            for (int k = 0; k < friends[primarilyWithUpdatedData].socials.Count; k++)
+            {
+                friends[secondaryMergeToPrimary].AddNewOrExistingID(friends[secondaryMergeToPrimary].CurrentDisplayName, friends[primarilyWithUpdatedData].socials[k].socialsignintype, friends[primarilyWithUpdatedData].socials[k].Social_UID);
+            }
+
             friends.RemoveAt(primarilyWithUpdatedData);
             IndexOfVikingUID = secondaryMergeToPrimary;
             IndexOfSelvanexID = secondaryMergeToPrimary;
 
-            // Only social slots the kept entry already has are overwritten; IDs that existed only
-            // on the removed entry are dropped.
+            // The removed entry's IDs were copied to the kept entry above; its Selvanex and Viking
+            // slots are then set to the retrieved UIDs.
             for (int k = 0; k < friends[secondaryMergeToPrimary].socials.Count; k++)
             {
                 if (friends[secondaryMergeToPrimary].socials[k].socialsignintype == SocialType.Selvanex)
