@@ -161,9 +161,8 @@ namespace FendeMex.Game.AttackButton
                     CurrentMaxSize += HeroActiveSpecialsData.MoreAmmoCapacity;
                 }
                 // Clamps the gain to free space. Example: cap 10 plus 2 bonus is 12, holding 11
-                // and collecting 5 adds only 1. If already above the cap this goes negative and
-                // removes ammo.
-                NewAmmoGot = Math.Min(CurrentMaxSize - numberlerp.CurrentTargetValue_DoNotDraw, NewAmmoGot);
+                // and collecting 5 adds only 1. If already above the cap the gain is zero.
+                NewAmmoGot = Math.Max(0, Math.Min(CurrentMaxSize - numberlerp.CurrentTargetValue_DoNotDraw, NewAmmoGot));
                 
 
 
