@@ -194,7 +194,7 @@ namespace FendeMex.Game.Colossus
 				}
 
 
-				if (IsDefeatedMonster == false)
+				if (IsDefeatedMonster == false && ShowTextNow == true)
 				{
 
 
