@@ -373,7 +373,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
             vDirection.Normalize();
             float fSpeed = Game1.Rnd.Next(500, 600);
             _EnemyProjectile.IsGoingUpwards = false;
-            _Component.Initialize(_EnemyProjectile, vUnitVector, vDirection, fSpeed, _EnemyProjectile.Rotation, EnemyProjectileType.Pumpkin, _BoatManager, ref _ArrayIndexForTargetGuy);
+            _Component.Initialize(_EnemyProjectile, vUnitVector, vDirection, fSpeed, _EnemyProjectile.Rotation, EnemyProjectileType.Barrel, _BoatManager, ref _ArrayIndexForTargetGuy);
         }
         /********************************************************************************************
         * Function Name		:	Load_AimProjectileDownComponent_Fireball
