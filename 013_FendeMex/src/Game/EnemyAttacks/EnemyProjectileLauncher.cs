@@ -36,11 +36,12 @@ namespace FendeMex.Game.EnemyAttacks
         public static int CurrentArrayIndex;
 
         /// <summary>
-        /// Frees every entry but keeps the list for reuse; CurrentArrayIndex is left unchanged.
+        /// Frees every entry but keeps the list for reuse; CurrentArrayIndex is set to -1.
         /// </summary>
         internal static void ResetLauncher()
         {
             NumberOfProjectilesWaitingToLaunched = 0;
+            CurrentArrayIndex = -1;
 
             if (projectiledatapairs != null)
             {
