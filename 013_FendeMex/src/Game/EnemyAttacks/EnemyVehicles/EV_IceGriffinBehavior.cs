@@ -177,7 +177,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
                 m_ParentReference.FlipTargetable(false);
                 SetDying();
             }
-            else
+            else if (m_CurrentState != (int)ICEGRIFFIN_STATE.DYING && m_CurrentState != (int)ICEGRIFFIN_STATE.DEAD)
             {
                 // Update the Dual Sin Oscillator.
                 m_DualSinOscillator.UpdateDualSinOscillator(_DeltaTime);

@@ -171,7 +171,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
                 m_ParentReference.FlipTargetable(false);
                 SetDying();
             }
-            else
+            else if (m_CurrentState != (int)GRIFFIN_STATE.DYING && m_CurrentState != (int)GRIFFIN_STATE.DEAD)
             {
                 m_DualSinOscillator.UpdateDualSinOscillator(_DeltaTime);
                 m_ParentReference.m_Offset = m_DualSinOscillator.CurrentOffset;
