@@ -396,7 +396,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
 
                     // A hidden tentacle is untargetable and invisible until it resurfaces.
                     m_ParentReference.FlipTargetable(false);
-                    m_CurrentState  = (int)TENTACLE_STATE.APPEAR_DELAY;
+                    m_CurrentState  = ( m_AttackCount == 0 ) ? (int)TENTACLE_STATE.DEAD : (int)TENTACLE_STATE.APPEAR_DELAY;
                     m_ParentReference.fAlpha = m_ParentReference.fTargetAlpha = 0.0f;
                 }
                 else
