@@ -156,14 +156,14 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
             }
             else
             {
-                m_ParentReference.FlipTargetable(_ParentVehicle.m_CanBeTargeted);
+                m_ParentReference.FlipTargetable(_ParentVehicle.m_CanBeTargeted && m_CurrentState != (int)RIDER_STATE.DEAD && m_CurrentState != (int)RIDER_STATE.DYING);
 
                 m_ParentReference.m_PreDraw = _ParentVehicle.m_PreDraw;
             }
 
             // The attack timer only counts down, and throws only happen, while the carrier can be
             // targeted. Off screen the timer is paused.
-            if (_ParentVehicle.m_CanBeTargeted)
+            if (_ParentVehicle.m_CanBeTargeted && m_CurrentState != (int)RIDER_STATE.DEAD && m_CurrentState != (int)RIDER_STATE.DYING)
             {
                 if (m_RiderCharacter.scale != FendeMex.TownMenu.SceneData.PixelScale)
                 {
