@@ -184,7 +184,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
 
                 m_ParticleSystemController.m_ParticleSystem.origin += particleSystemDisplacement;
                 m_ParticleSystemController.UpdateController(_DeltaTime);
-                if (m_CurrentState != (int)UNICORN_STATE.FLY_BY)
+                if (m_CurrentState != (int)UNICORN_STATE.FLY_BY && m_CurrentState != (int)UNICORN_STATE.DYING)
                 {
                     // Targeting is only checked after the opening fly-by, and it depends on
                     // whether the unicorn is inside the screen.
