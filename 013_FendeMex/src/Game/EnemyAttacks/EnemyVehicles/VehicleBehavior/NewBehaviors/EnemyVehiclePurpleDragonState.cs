@@ -74,6 +74,8 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             {
                 m_ParentReference.m_CanBeTargeted = false;
                 m_HoverAttackState.m_HoverAttackComponent.HaltBehaviorCompletely();
+                if (m_HoverAttackState.m_TwoHeads)
+                    m_HoverAttackState.m_HoverAttackComponent2.HaltBehaviorCompletely();
                 SetDying(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_DRAGON_DEATH, 0.6f, true);
                 m_CanDie = false;
             }
