@@ -172,6 +172,9 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 
 			TimeTillNextThresholdGrab = 5f;
 
+			// No threshold until the first grab, so the first lunge can be knocked back.
+			ThresholdPosition = new Vector2(float.MaxValue, 0);
+
 			m_ParentReference.HighestObject = true;
 
 			CanDie = true;
@@ -345,10 +348,8 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
 
 			}
 
-			// ThresholdPosition is fed back into itself and converted again every frame, so the
-			// value it holds is not a fixed world offset.
-			ThresholdPosition = RenderMath.TranslateWorldSpaceToScreenSpace(_BoatManager.ingameboatpositioncontroller.boat.BoatPosition + ThresholdPosition);
-
+			// ThresholdPosition is relative to the boat, like vLocation, so the two are compared
+			// directly.
 			if (TimeTillNextThresholdGrab > 0) TimeTillNextThresholdGrab -= 1f * deltaTime;
 			else
 			{
