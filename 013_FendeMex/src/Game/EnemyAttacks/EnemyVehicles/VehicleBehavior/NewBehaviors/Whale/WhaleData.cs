@@ -115,6 +115,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.
                 WhaleAttackMouthRectsFinish.Add(Rectangle.Empty);
                 WhaleAttackMouthRectsFinish.Add(Rectangle.Empty);
                 WhaleAttackMouthRectsFinish.Add(Rectangle.Empty);
+                WhaleAttackMouthRectsFinish.Add(Rectangle.Empty);
             }
 
             if(WhaleAttackMouthDrawOrgFinish == null)
