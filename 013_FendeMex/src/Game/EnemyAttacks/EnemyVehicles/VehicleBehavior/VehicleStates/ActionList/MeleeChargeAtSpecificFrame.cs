@@ -33,6 +33,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
         float m_VelocityOfCharge;
         float m_DelayTimer;
         float LerpTimerSave;
+        float m_LerpTimeSave;
 
         Vector2 TargetPos;
 
@@ -157,9 +158,8 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
 
         public override void StateOnEnd(EnemyVehicle parent)
         {
-            // The lerp time is reset from LerpTimerSave, which holds the delay value rather than
-            // the time given to UseLerpForMelee.
-            m_LerpTime = LerpTimerSave;
+            // The lerp time is reset to the time given to UseLerpForMelee.
+            m_LerpTime = m_LerpTimeSave;
           
         }
 
@@ -173,6 +173,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_LerpSpeedOut = LerpSpeedOut;
             m_LerpSpeedIn = LerpSpeedIn;
             m_LerpTime = LerpTime;
+            m_LerpTimeSave = LerpTime;
         }
 
 
