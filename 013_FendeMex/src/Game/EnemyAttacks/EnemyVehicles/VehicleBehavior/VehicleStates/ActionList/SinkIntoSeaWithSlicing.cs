@@ -86,7 +86,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
                 {
                     // Past three quarters of the draw height the body and every cosmetic piece are
                     // hidden at once.
-                    if (m_ParentReference.vLocation.Y > m_ParentReference.DrawRect.Height * 0.75)
+                    if (m_ParentReference.vLocation.Y - startingY > m_ParentReference.DrawRect.Height * 0.75)
                     {
                         m_ParentReference.DrawRect = Rectangle.Empty;
                         m_ParentReference.fAlpha = m_ParentReference.fTargetAlpha = 0;
