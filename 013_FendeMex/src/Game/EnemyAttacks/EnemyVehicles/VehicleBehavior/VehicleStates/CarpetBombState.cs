@@ -44,10 +44,9 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_ParentReference = parent;
 
 
-            // These multiply the stored fields in place, so each new start scales them by the
-            // vehicle scale yet again, unlike DropBombState.
-            m_CarpetBombFireOffset *= m_ParentReference.scale;
-            m_CarpetBombOffset *= m_ParentReference.scale;
+            // Scaled copies are used, so the stored fields keep their unscaled values across starts.
+            Vector2 scaledFireOffset = m_CarpetBombFireOffset * m_ParentReference.scale;
+            Vector2 scaledBombOffset = m_CarpetBombOffset * m_ParentReference.scale;
 
             ObjectData tempAttackData = null;
             tempAttackData = EnemyVehicleData_Getter.GetEnemyVehicleData(m_EnemyAttackAnimation);
@@ -58,12 +57,12 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
                 m_ParentReference.LoadVehicle(tempAttackData, false);
             }
 
-            m_FireBallDropDisplacement = m_CarpetBombOffset;
+            m_FireBallDropDisplacement = scaledBombOffset;
             m_CarpetBombComponent.Initialize(m_ParentReference, m_CarpetBombTimes, m_ParentReference.m_EnemyVehicleType, m_BoatManager.ingameboatpositioncontroller.boat.GetBoatPositionWithOscillatorOffset());
             m_CarpetBombComponent.SetDisplacement(m_FireBallDropDisplacement);
             // Clears earlier fire offsets so only this state's muzzle point remains.
             m_ParentReference.ClearFireDisplacement();
-            m_ParentReference.AddFireDisplacement(m_CarpetBombFireOffset);
+            m_ParentReference.AddFireDisplacement(scaledFireOffset);
         }
 
         public override void StateOnUpdate(float deltaTime, ingame_BoatManager _BoatManager)
