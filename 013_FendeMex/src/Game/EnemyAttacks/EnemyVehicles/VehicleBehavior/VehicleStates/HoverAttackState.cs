@@ -26,6 +26,10 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
         Vector2 m_HoverFireOffset;
         Vector2 m_HoverOffset2;
         Vector2 m_HoverFireOffset2;
+        Vector2 m_BaseHoverOffset;
+        Vector2 m_BaseHoverFireOffset;
+        Vector2 m_BaseHoverOffset2;
+        Vector2 m_BaseHoverFireOffset2;
 
 
         public HoverAttackState(ingame_BoatManager _BoatManager, EnemyVehicleBehaviorBase _BaseVehicle, ENEMY_VEHICLE_BODY_TYPE _AttackAnimation, bool TwoHeads, Vector2 HoverOffset, Vector2 HoverOffset2, Vector2 HoverFireOffset,Vector2 HoverFireOffset2) {
@@ -43,19 +47,22 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             m_HoverOffset2 = HoverOffset2;
             m_HoverFireOffset = HoverFireOffset;
             m_HoverFireOffset2 = HoverFireOffset2;
+            m_BaseHoverOffset = HoverOffset;
+            m_BaseHoverOffset2 = HoverOffset2;
+            m_BaseHoverFireOffset = HoverFireOffset;
+            m_BaseHoverFireOffset2 = HoverFireOffset2;
         }
 
         public override void StateOnStart(EnemyVehicle parent, ingame_BoatManager _BoatManager)
         {
             m_Finished = false;
             m_ParentReference = parent;
-            // The offsets are multiplied in place, so each fresh start multiplies them again. With
-            // a scale of 3, a stored offset of (10,0) becomes (30,0) and then (90,0) on a second
-            // start.
-            m_HoverOffset *= m_ParentReference.scale;
-            m_HoverOffset2 *= m_ParentReference.scale;
-            m_HoverFireOffset *= m_ParentReference.scale;
-            m_HoverFireOffset2 *= m_ParentReference.scale;
+            // The offsets are scaled from the values given at construction, so each fresh start
+            // gives the same result. With a scale of 3, a stored offset of (10,0) becomes (30,0).
+            m_HoverOffset = m_BaseHoverOffset * m_ParentReference.scale;
+            m_HoverOffset2 = m_BaseHoverOffset2 * m_ParentReference.scale;
+            m_HoverFireOffset = m_BaseHoverFireOffset * m_ParentReference.scale;
+            m_HoverFireOffset2 = m_BaseHoverFireOffset2 * m_ParentReference.scale;
             m_TargetIndex = -1;
             ObjectData vehicleAnimation = null;
             vehicleAnimation = EnemyVehicleData_Getter.GetEnemyVehicleData(m_EnemyAttackAnimation);
@@ -80,9 +87,10 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
 
         public override void StateOnUpdate(float deltaTime, ingame_BoatManager _BoatManager)
         {
-            // Only the first component is updated, but the second head's attack flag is still read
+            // The second component is updated only for two-headed vehicles; its attack flag is read
             // below.
             m_HoverAttackComponent.UpdateHoverAttack(deltaTime);
+            if (m_TwoHeads) m_HoverAttackComponent2.UpdateHoverAttack(deltaTime);
             // The fire displacement is cleared every frame so that offsets do not build up across
             // frames.
             m_ParentReference.ClearFireDisplacement();
