@@ -43,8 +43,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             //----------------------------------------------------------------------
 
             m_TrailParticleComponent = TrailParticleComponentManager.Singleton.CreateTrailParticleComponent();
-            // The trail manager can return null, so every later use of the trail is guarded,
-            // except the deletion flags on hit and destroy.
+            // The trail manager can return null, so every later use of the trail is guarded.
             if (m_TrailParticleComponent != null)
             {
                 m_TrailParticleComponent.Initialize(enemyprojectile,
@@ -144,7 +143,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
                 if (m_AimProjectileDownComponent.HitTarget == true)
                 {
                     enemyprojectile.bActive = false;
-                    m_TrailParticleComponent.FlagForDeletion = true;
+                    if (m_TrailParticleComponent != null) m_TrailParticleComponent.FlagForDeletion = true;
                     m_FireProjectileUpComponent.FlagForDeletion = true;
                     m_AimProjectileDownComponent.FlagForDeletion = true;
                     m_ExplosionParticleComponent.FlagForDeletion = true;
@@ -190,7 +189,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.SetAllColours(1, 0, 0);
 
 
-            m_TrailParticleComponent.FlagForDeletion = true;
+            if (m_TrailParticleComponent != null) m_TrailParticleComponent.FlagForDeletion = true;
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
             m_ExplosionParticleComponent.Explode(enemyprojectile.vLocation, FendeMex.Game.EnemyAttacks.EnemyProjectileComponent.EXPLOSION_PARTICLE_TYPE.EXPLOSION_PARTICLE_BARREL);
