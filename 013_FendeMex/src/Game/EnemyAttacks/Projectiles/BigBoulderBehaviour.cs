@@ -44,7 +44,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
 
             m_TrailParticleComponent = TrailParticleComponentManager.Singleton.CreateTrailParticleComponent();
             // The trail manager can return null, so setup and the trail changes in SetDownShot are
-            // guarded, though the deletion flags are not.
+            // guarded, as are the deletion flags.
             if (m_TrailParticleComponent != null)
             {
                 m_TrailParticleComponent.Initialize(enemyprojectile,
@@ -143,7 +143,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
                 if (m_AimProjectileDownComponent.HitTarget == true)
                 {
                     enemyprojectile.bActive = false;
-                    m_TrailParticleComponent.FlagForDeletion = true;
+                    if (m_TrailParticleComponent != null) m_TrailParticleComponent.FlagForDeletion = true;
                     m_FireProjectileUpComponent.FlagForDeletion = true;
                     m_AimProjectileDownComponent.FlagForDeletion = true;
                     m_ExplosionParticleComponent.FlagForDeletion = true;
@@ -188,7 +188,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.SetAllColours(1, 0, 0);
 
 
-            m_TrailParticleComponent.FlagForDeletion = true;
+            if (m_TrailParticleComponent != null) m_TrailParticleComponent.FlagForDeletion = true;
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
             m_ExplosionParticleComponent.Explode(enemyprojectile.vLocation, FendeMex.Game.EnemyAttacks.EnemyProjectileComponent.EXPLOSION_PARTICLE_TYPE.EXPLOSION_PARTICLE_BIG_BOULDER);
