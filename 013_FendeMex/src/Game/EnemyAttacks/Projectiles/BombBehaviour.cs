@@ -117,7 +117,8 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
                     // Components are only flagged here. Their managers clear them later, so none
                     // of them may be used after this frame.
                     enemyprojectile.bActive = false;
-                    m_TrailParticleComponent.FlagForDeletion = true;
+                    if (m_TrailParticleComponent != null)
+                        m_TrailParticleComponent.FlagForDeletion = true;
 
                     m_FireProjectileUpComponent.FlagForDeletion = true;
                     m_AimProjectileDownComponent.FlagForDeletion = true;
@@ -164,7 +165,8 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.bActive = false;
             enemyprojectile.SetAlpha(true, 0);
             enemyprojectile.SetAllColours(1, 0, 0);
-            m_TrailParticleComponent.FlagForDeletion = true;
+            if (m_TrailParticleComponent != null)
+                m_TrailParticleComponent.FlagForDeletion = true;
 
 
             m_FireProjectileUpComponent.FlagForDeletion = true;
