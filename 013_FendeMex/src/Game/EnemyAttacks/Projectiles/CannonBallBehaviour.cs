@@ -112,7 +112,10 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
                         // The component flags match those in DestroyProjectile, but alpha and
                         // colour are left untouched.
                         enemyprojectile.bActive = false;
-                        m_TrailParticleComponent.FlagForDeletion = true;
+                        if (m_TrailParticleComponent != null)
+                        {
+                            m_TrailParticleComponent.FlagForDeletion = true;
+                        }
 
                         m_FireProjectileUpComponent.FlagForDeletion = true;
                         m_AimProjectileDownComponent.FlagForDeletion = true;
@@ -193,7 +196,10 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.bActive = false;
             enemyprojectile.SetAlpha(true, 0);
             enemyprojectile.SetAllColours(1, 0, 0);
-            m_TrailParticleComponent.FlagForDeletion = true;
+            if (m_TrailParticleComponent != null)
+            {
+                m_TrailParticleComponent.FlagForDeletion = true;
+            }
 
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
