@@ -233,7 +233,10 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.bActive = false;
             enemyprojectile.SetAlpha(true, 0);
             enemyprojectile.SetAllColours(1, 0, 0);
-            m_TrailParticleComponent.FlagForDeletion = true;
+            if (m_TrailParticleComponent != null)
+            {
+                m_TrailParticleComponent.FlagForDeletion = true;
+            }
 
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
