@@ -239,8 +239,11 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.bActive = false;
             enemyprojectile.SetAlpha(true, 0.0f, 1.0f, 0.0f);
             enemyprojectile.SetAllColours(1.0f, 0.0f, 0.0f);
-            // The trail may be null from creation. This line assumes it was created.
-            m_TrailParticleComponent.FlagForDeletion = true;
+            // The trail may be null from creation.
+            if (m_TrailParticleComponent != null)
+            {
+                m_TrailParticleComponent.FlagForDeletion = true;
+            }
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
         }
