@@ -65,7 +65,8 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             // -1 otherwise, and OnDestroy resets them to -1.
             AimProjectileDown_Loader.Load_AimProjectileDownComponent(enemyprojectile, m_AimProjectileDownComponent, EnemyProjectileType.Dragon_Fireball, boatmanager, ref ArrayIndexForTargetGuy,m_DragonIndex, m_FireDisplacementIndex);
             
-            m_ParticleComponent.StartEmission = true;
+            if (m_ParticleComponent != null)
+                m_ParticleComponent.StartEmission = true;
 
             // The smoke sits 20 scaled pixels behind the flight direction, e.g. PixelScale 3
             // moving right gives an offset of (-60, 0).
@@ -132,8 +133,11 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.bActive = false;
             enemyprojectile.SetAlpha(true, 0.2f, 1.0f, 0.0f);
             enemyprojectile.SetAllColours(1.0f, 0.0f, 0.0f);
-            m_ParticleComponent.StartEmission = false;
-            m_ParticleComponent.FlagForDeletion = true;
+            if (m_ParticleComponent != null)
+            {
+                m_ParticleComponent.StartEmission = false;
+                m_ParticleComponent.FlagForDeletion = true;
+            }
             m_FireDisplacementIndex = -1;
             m_DragonIndex = -1;
             m_AimProjectileDownComponent.FlagForDeletion = true;
