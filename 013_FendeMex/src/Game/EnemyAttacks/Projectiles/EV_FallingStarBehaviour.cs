@@ -99,6 +99,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
                         m_ParticleComponent.FlagForDeletion = true;
                         m_ParticleComponent.StartEmission = false;
                         m_StarBurstComponent.StartEmission = false;
+                        m_StarBurstComponent.FlagForDeletion = true;
                     }
                 }
             }
@@ -172,6 +173,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
             m_StarBurstComponent.StartEmission = false;
+            m_StarBurstComponent.FlagForDeletion = true;
         }
     }
 }
