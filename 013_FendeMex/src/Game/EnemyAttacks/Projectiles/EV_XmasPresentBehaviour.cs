@@ -79,6 +79,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles {
                         enemyprojectile.bActive = false;
                         m_FireProjectileUpComponent.FlagForDeletion = true;
                         m_AimProjectileDownComponent.FlagForDeletion = true;
+                        m_XmasBurstComponent.FlagForDeletion = true;
                     }
                 }
             }
@@ -122,7 +123,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles {
         }
 
         /// <summary>
-        /// The burst particle component is never flagged for deletion here or on a hit.
+        /// The burst particle component is flagged for deletion here and on a hit.
         /// </summary>
         private void DestroyProjectile(EnemyProjectile enemyprojectile) {
             enemyprojectile.bActive = false;
@@ -130,6 +131,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles {
             enemyprojectile.SetAllColours(1f, 0f, 0f);
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
+            m_XmasBurstComponent.FlagForDeletion = true;
         }
     }
 }
