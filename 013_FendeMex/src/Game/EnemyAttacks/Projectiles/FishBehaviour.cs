@@ -66,8 +66,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             m_AimProjectileDownComponent = AimProjectileDownComponentManager.Singleton.CreateAimProjectileDownComponent();
 
             m_TrailParticleComponent = TrailParticleComponentManager.Singleton.CreateTrailParticleComponent();
-            // The manager may hand back null, so every trail use below is guarded except the
-            // deletion flags.
+            // The manager may hand back null, so every trail use below is guarded.
             if (m_TrailParticleComponent != null)
             {
                 m_TrailParticleComponent.Initialize(enemyprojectile, 0.05f, 0.2f, TRAIL_PARTICLE_TYPE.DEFAULT);
@@ -134,7 +133,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
                     {
                         enemyprojectile.bActive = false;
 
-                        m_TrailParticleComponent.FlagForDeletion = true;
+                        if (m_TrailParticleComponent != null) m_TrailParticleComponent.FlagForDeletion = true;
 
                         m_FireProjectileUpComponent.FlagForDeletion = true;
 
@@ -244,7 +243,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.SetAlpha(true, 0f, 1f, 0);
             enemyprojectile.SetAllColours(1f, 0, 0);
 
-            m_TrailParticleComponent.FlagForDeletion = true;
+            if (m_TrailParticleComponent != null) m_TrailParticleComponent.FlagForDeletion = true;
 
             m_FireProjectileUpComponent.FlagForDeletion = true;
 
