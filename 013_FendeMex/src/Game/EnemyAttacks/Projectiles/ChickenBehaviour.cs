@@ -296,6 +296,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
             m_FeatherBurstComponent.StartEmission = false;
+            m_FeatherBurstComponent.FlagForDeletion = true;
         }
     }
 }

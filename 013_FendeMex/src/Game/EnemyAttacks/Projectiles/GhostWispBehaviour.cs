@@ -105,6 +105,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
                         m_FireProjectileUpComponent.FlagForDeletion = true;
                         m_AimProjectileDownComponent.FlagForDeletion = true;
                         m_ParticleComponent.FlagForDeletion = true;
+                        m_GhostBurstComponent.FlagForDeletion = true;
 
                         m_ParticleComponent.StartEmission = false;
                         m_GhostBurstComponent.StartEmission = false;
@@ -185,6 +186,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             m_GhostBurstComponent.StartEmission = false;
 
             m_ParticleComponent.FlagForDeletion = true;
+            m_GhostBurstComponent.FlagForDeletion = true;
 
             m_FireProjectileUpComponent.FlagForDeletion = true;
 
