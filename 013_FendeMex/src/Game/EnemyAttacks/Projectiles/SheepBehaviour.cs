@@ -244,7 +244,10 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
             enemyprojectile.bActive = false;
             enemyprojectile.SetAlpha(true, 0.0f, 1.0f, 0.0f);
             enemyprojectile.SetAllColours(1.0f, 0.0f, 0.0f);
-            m_TrailParticleComponent.FlagForDeletion = true;
+            if (m_TrailParticleComponent != null)
+            {
+                m_TrailParticleComponent.FlagForDeletion = true;
+            }
             m_FireProjectileUpComponent.FlagForDeletion = true;
             m_AimProjectileDownComponent.FlagForDeletion = true;
         }
