@@ -111,12 +111,13 @@ namespace FendeMex.Game.EnemyAttacks.WaveController
                     for (int i = 0; i < waveconstructiondata.ProjectileRandomWeight.Length; i++)
                     {
                         // Only the first weight the roll reaches is taken. The caller must pass in
-                        // None for a pick to happen. Example: weights {3, 1, 2} with a roll of 4
-                        // gives 4-3=1, then 1-1=0, which selects index 1.
+                        // None for a pick to happen. Example: weights {3, 1, 2} with a roll of 3
+                        // gives 3-3=0, then 0-1=-1, which selects index 1. A single-type entry
+                        // has weight 0 and a total of 0, so its type is always picked.
                         if (enemyprojectiletype == EnemyProjectileType.None)
                         {
                             randomindex = randomindex - waveconstructiondata.ProjectileRandomWeight[i];
-                            if (randomindex <= 0)
+                            if (randomindex < 0 || TotalCntForRandomProjectile == 0)
                             {
                                 enemyprojectiletype = waveconstructiondata.enemyprojectiletypes[i];
                             }
@@ -139,7 +140,7 @@ namespace FendeMex.Game.EnemyAttacks.WaveController
                         {
                             ProjectileCounter = 0;
                         }
-                        ProjectilesSpwanedCounter = waveconstructiondata.ProjectileRandomWeight[0];
+                        ProjectilesSpwanedCounter = waveconstructiondata.ProjectileRandomWeight[ProjectileCounter];
                     }
                 }
             }
