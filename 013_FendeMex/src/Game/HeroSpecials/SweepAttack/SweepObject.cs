@@ -109,9 +109,9 @@ namespace FendeMex.Game.HeroSpecials.SweepAttack
                 StandardItem.UpdateAnimation(DeltaTime);
                 StandardItem.vLocation = positionInWorldSpace+HeightOffset;
 
-                // The trailing offset uses width times height of the draw rectangle, 73*74 = 5402
-                // units, so the bolt ends well after it leaves view.
-                if (RenderMath.TranslateWorldSpaceToScreenSpace(positionInWorldSpace + new Vector2(-(float)StandardItem.DrawRect.Width * StandardItem.DrawRect.Height, 0)).X > 1024)
+                // The trailing offset uses the draw rectangle width times its scale, so the bolt
+                // ends once it leaves view.
+                if (RenderMath.TranslateWorldSpaceToScreenSpace(positionInWorldSpace + new Vector2(-(float)StandardItem.DrawRect.Width * StandardItem.scale, 0)).X > 1024)
                 {
                     ret = true;
                 }
