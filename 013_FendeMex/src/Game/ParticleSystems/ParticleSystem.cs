@@ -375,6 +375,7 @@ namespace FendeMex.Game.ParticleSystems
         {
             KillAllParticles();
             m_colorRamp.Clear();
+            m_colorRampIndexCache = 0;
             m_drawRectProbabilityRamp.Clear();
             m_DrawOrigin = Vector2.Zero;
 
