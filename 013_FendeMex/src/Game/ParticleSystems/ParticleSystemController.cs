@@ -26,6 +26,8 @@ namespace FendeMex.Game.ParticleSystems
             m_ParticleSystem.Reset();
             this.m_FlagForDeletion = true;
             this.m_BelongsToEnemy = false;
+            this.m_ParentReference = null;
+            this.m_AllowRotation = false;
         }
 
         /// <summary>
