@@ -172,7 +172,7 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
             }
             else
             {
-                CriticalManager.criticaldisplayhandler.AddDamage(DamageLocationInWorldSpace, (int)(newdamage * 10), ThisCritical);
+                CriticalManager.criticaldisplayhandler.AddDamage(DamageLocationInWorldSpace, (int)newdamage, ThisCritical);
             }
 
             
