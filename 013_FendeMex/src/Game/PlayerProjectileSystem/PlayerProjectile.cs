@@ -244,7 +244,11 @@ namespace FendeMex.Game.PlayerProjectileSystem
 
 		public void DetachFromBoat(Vector2 boatLocation)
 		{
+			if (m_ProjectileData.m_AttachToBoat)
+			{
 				vLocation += boatLocation;
+				m_ProjectileData.m_AttachToBoat = false;
+			}
 		}
 
 		public void Delete()
