@@ -51,13 +51,10 @@ namespace FendeMex.Game.RowBar.Balancing
             {
                 ConsecutiveMisses = 0;
                 StrokesSinceLastMiss++;
-                // This uses the current value, not the one before the last hit, so the multiplier
-                // does not accumulate. For example, with a maximum of 2 it goes 1 → 1.05 → 1.0475,
-                // and it always stays near 1.
-                CurrentScrollSpeedMultipler = 1 + ((MaximumSpeedMultiplier - CurrentScrollSpeedMultipler) * 0.05f);
-                // This increment is undone by the decrement below on the same hit, so only a value
-                // that was already positive goes down by one.
-                BlockPrfectsForThisLong++;
+                // This advances from the current value, so the multiplier accumulates and moves
+                // towards the maximum on a long streak.
+                CurrentScrollSpeedMultipler += (MaximumSpeedMultiplier - CurrentScrollSpeedMultipler) * 0.05f;
+                // A positive perfect block goes down by one below on each hit.
             }
             else
             {
