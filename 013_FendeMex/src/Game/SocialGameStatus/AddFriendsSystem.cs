@@ -132,7 +132,7 @@ namespace FendeMex.Game.SocialGameStatus
                             {
                                 
                                 messagehandler = new VikingFriendIDRequestMessageHandler("No New Friends Were Added to your friends list!", "No New Friends Detected");
-                                currentstatus = CurrentFriendsgetterStatus.DisplayingMessage;
+                                currentstatus = CurrentFriendsgetterStatus.WaitingForFriendsToGetVikingUID;
                             }
                             else
                             {
@@ -141,7 +141,7 @@ namespace FendeMex.Game.SocialGameStatus
                                 // The number shown is the list size now minus the size before the
                                 // picker opened.
                                 messagehandler = new VikingFriendIDRequestMessageHandler((friendlist.Count - oldFriends).ToString() + " new friends have been added!!", "New Friends Detected!");
-                                currentstatus = CurrentFriendsgetterStatus.DisplayingMessage;
+                                currentstatus = CurrentFriendsgetterStatus.WaitingForFriendsToGetVikingUID;
                             }
                         }
                     }
@@ -150,7 +150,10 @@ namespace FendeMex.Game.SocialGameStatus
 
             if (currentstatus == CurrentFriendsgetterStatus.WaitingForFriendsToGetVikingUID)
             {
-               Finished = getvikingsIDmanager.UpdateGetVikingIDManager(DeltaTime, player);
+               if (getvikingsIDmanager.UpdateGetVikingIDManager(DeltaTime, player))
+               {
+                   currentstatus = CurrentFriendsgetterStatus.DisplayingMessage;
+               }
             }
 
             if (currentstatus == CurrentFriendsgetterStatus.DisplayingMessage)
