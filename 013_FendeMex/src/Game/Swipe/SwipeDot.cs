@@ -201,7 +201,8 @@ namespace FendeMex.Game.Swipe
             float startGradableTime = fDesiredTime - fInputThreshold;
             float endGradableTime = fDesiredTime + fInputThreshold;
 
-            if (!bGraded && (IsSwipedAcross(touchPosX, touchPosY) || IsOverlapping(touchPosX, touchPosY)))
+            if (!bGraded && (IsSwipedAcross(touchPosX, touchPosY) || IsOverlapping(touchPosX, touchPosY))
+                && fElapsed >= startGradableTime && fElapsed <= endGradableTime)
             {
                
                 swiped = true;
