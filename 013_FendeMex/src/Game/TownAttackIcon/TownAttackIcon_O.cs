@@ -290,13 +290,15 @@ namespace FendeMex.Game.TownAttackIcon
                             PlayerTappedIcon = false;
                         }
 
-                        // Set whenever a tap arrives while the line is open, even a tap that
-                        // misses or is blocked.
-                        BeachBattleManager.townnameUnderAttack = townname;
-
                         if(BlockThisIcon)
                         {
                             PlayerTappedIcon = false;
+                        }
+
+                        // Set only when this marker itself was tapped and is not blocked.
+                        if(PlayerTappedIcon)
+                        {
+                            BeachBattleManager.townnameUnderAttack = townname;
                         }
 
                     }
@@ -662,7 +664,7 @@ namespace FendeMex.Game.TownAttackIcon
                 for (int i = 0; i < townattackicons.Count; i++)
                 {
                     townattackicons[i].DrawTownAttackIcon(pointspritebatch, AlphaCycle.fAlpha);
-                    if (SaviourForceTownSelectNow == true)
+                    if (SaviourForceTownSelectNow == true && townattackicons[i].bActive == true && townattackicons[i].whiteline.bActive == true)
                     {
                         handicon.DrawTutorialHandForAttachIcon(pointspritebatch, townattackicons[i].vLocation);
                     }
@@ -670,7 +672,7 @@ namespace FendeMex.Game.TownAttackIcon
 
 
 
-                if (DrawHand == true || SaviourForceTownSelectNow == true)
+                if (DrawHand == true)
                 {
                     // The tutorial hand always points at the first pooled marker.
                     handicon.DrawTutorialHandForAttachIcon(pointspritebatch, townattackicons[0].vLocation);
