@@ -63,6 +63,7 @@ namespace FendeMex.Game.Tutorial
                 BlockEnemyProjectiles = false;
                 DisablePlayerFireButton = false;
                 GameTutorialState = GameTutorialState.None;
+                TutorialIsActive = false;
                 if (player.stats.TotalRaidsAttempted == 0)
                 {
                     BlockEnemyProjectiles = true;
