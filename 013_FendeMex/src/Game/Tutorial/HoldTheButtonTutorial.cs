@@ -93,7 +93,10 @@ namespace FendeMex.Game.Tutorial
                         HasAllowedFirstBarToSpawn = true;
                     }
                 }
-                flag = true;
+                else
+                {
+                    flag = true;
+                }
             }
             return flag;
         }
@@ -169,7 +172,7 @@ namespace FendeMex.Game.Tutorial
 
         public void FlyIn(string whatshewillsay, PixelCharacter.Speech.SpeechDirection speechdirection, Vector2 Origin, Vector2 TargetPosition)
         {
-            LerpingOff = true;
+            LerpingOff = false;
             lerper.SetLerp(doit: true, Origin, TargetPosition, 1f, halfit: false);
             SetNewText(whatshewillsay, speechdirection);
             valkrietextbox.Activate();
