@@ -38,7 +38,7 @@ namespace FendeMex.Game.World.Ocean
             LayerIndex = _LayerIndex;
 
             BelndingOceanObject = new GameObject();
-            BelndingOceanObject.scale = scale;
+            BelndingOceanObject.scale = SceneData.PixelScale;
             BelndingOceanObject.vLocation.Y = Yposition;
 
             TransitionIsActive = false;
