@@ -27,13 +27,14 @@ namespace FendeMex.Game.World.Weather.Snow
 
 
             Snow = new SEngine.GameObject();
-            // Activation leaves this alpha unchanged, so snow appears at 0.7 immediately.
+            // Activation sets this alpha again, so snow appears at 0.7 immediately.
             Snow.SetAlpha(0.7f);
         }
 
         public void ActivateSnowEffect()
         {
             Deactivating = false;
+            Snow.SetAlpha(0.7f);
             IsActive = true;
         }
 
@@ -41,8 +42,7 @@ namespace FendeMex.Game.World.Weather.Snow
         {
             Deactivating = true;
 
-            // After this fade reaches zero nothing restores the alpha, so reactivation keeps it at
-            // zero.
+            // After this fade reaches zero the alpha stays at zero until reactivation restores it.
             Snow.SetAlpha(true, 1, 0, 0);
         }
 
