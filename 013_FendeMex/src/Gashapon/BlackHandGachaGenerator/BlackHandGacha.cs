@@ -273,6 +273,7 @@ namespace FendeMex.Gashapon.BlackHandGachaGenerator
                 if (hero != HEROTYPE.None)
                 {
                     GP.CountOrIndex = (int)hero;
+                    GP.rarity_droptype = _rarity;
                     GP.SetHeroType(player, hsdata, DropLocation.Daldania);
                     GP.SetGachaType(GACHATYPE.Hero);
                 }
