@@ -72,13 +72,13 @@ namespace FendeMex.Gashapon.GashaponCalculator
 
                 // find town Index diviable by
                 int diviable = (TownIndex % 5);
-                // (TownIndex % 5 + 3) * 5 always gives 15 to 35, so none of the case labels 0 to 4
-                // ever match and SecondDiviable stays 50. Weapon odds are then diviable in 50, for
-                // example town 7: (2+3)*5 = 15, giving 15 in 50.
+                // (TownIndex % 5 + 3) * 5 always gives 15 to 35. The range SecondDiviable is picked
+                // from TownIndex % 5 and the town tier. Weapon odds are then diviable in SecondDiviable,
+                // for example town 7: (2+3)*5 = 25, giving 25 in 140.
                 diviable += 3;
                 diviable *= 5;
                 int SecondDiviable = 50;
-                switch (diviable)
+                switch (TownIndex % 5)
                 {
                     case 0:
 
@@ -103,7 +103,7 @@ namespace FendeMex.Gashapon.GashaponCalculator
                 if (TownIndex > 10)
                 {
 
-                    switch (diviable)
+                    switch (TownIndex % 5)
                     {
                         case 0:
 
@@ -129,7 +129,7 @@ namespace FendeMex.Gashapon.GashaponCalculator
 
                 if (TownIndex > 15)
                 {
-                    switch (diviable)
+                    switch (TownIndex % 5)
                     {
                         case 0:
 
