@@ -80,6 +80,7 @@ namespace FendeMex.Gashapon
         public MiniFrameTextHandler(GashaponCategories gachaponCategory, GashaponCalculator.GachaGen gachagen)
         {
             IsForIAP = false;
+            RevealString = " ";
             // Fallback top label for categories the switch below does not list, such as Gold.
             TopString = Localization.GetText(411);
             switch(gachaponCategory)
