@@ -331,6 +331,8 @@ namespace FendeMex.Gashapon.Spinner
                     }
                     else
                     {
+                        UseInternalTexture = false;
+                        Pet = null;
                         DrawRect = GashaponData.GetDrawRectForGashapon((LootType)PreviousRandomIndex);
                     }
 
