@@ -156,6 +156,7 @@ namespace FendeMex.GenericUI
                         BeginCycle();
                     }
                 }
+                PlayerGold = player.inventory.GetItemCount(LootType.Gold);
             }
             lerper.UpdateLerpHandler(DeltaTime);
 
