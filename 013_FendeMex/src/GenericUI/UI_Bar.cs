@@ -101,13 +101,13 @@ namespace FendeMex.GenericUI
                 BarContentsBottomLowlight.vLocation = new Vector2(BarContentsBottomLowlight.vLocation.Y, -BarContentsBottomLowlight.vLocation.X);
                 BarContentsBottomLowlight.vLocation.X += PixelSize * 0.5f;
                 BarContentsBottomLowlight.vLocation.Y += PixelSize * 0.5f;
-                BarContentsBottomLowlight.DrawOrigin = new Vector2(BarContentsBottomLowlight.DrawOrigin.Y, 1);
+                BarContentsBottomLowlight.DrawOrigin = new Vector2(BarContentsBottomLowlight.DrawOrigin.Y, 1 - BarContentsBottomLowlight.DrawOrigin.X);
 
                 BarContentsTopHighLight.vLocation = new Vector2(BarContentsTopHighLight.vLocation.Y, -BarContentsTopHighLight.vLocation.X);
-                BarContentsTopHighLight.DrawOrigin = new Vector2(BarContentsTopHighLight.DrawOrigin.Y, 1);
+                BarContentsTopHighLight.DrawOrigin = new Vector2(BarContentsTopHighLight.DrawOrigin.Y, 1 - BarContentsTopHighLight.DrawOrigin.X);
 
                 BarContents.vLocation = new Vector2(BarContents.vLocation.Y, -BarContents.vLocation.X);
-                BarContents.DrawOrigin = new Vector2(BarContents.DrawOrigin.Y, 1);
+                BarContents.DrawOrigin = new Vector2(BarContents.DrawOrigin.Y, 1 - BarContents.DrawOrigin.X);
                 
             }
             // Starts empty. This also gives every fill scale a defined value before the first
