@@ -108,6 +108,13 @@ public class LandCombatRuleTests
         Assert.Equal(10, Kills(other, power * 5));
         Assert.Equal(20, Kills(pack.heroSkillPrimaryType, power * 5));
         Assert.Equal(50, Kills(other, power));
+        // The fire wave is a debuff: it also takes its power off the enemy's matching stat.
+        Assert.Equal(0f, ((GenericAttackUnit)enemyUnit.GetValue(holder)).Critical);
+
+        // The winds of Njord add their power to the player's army for good.
+        holder.DoSpecialAttack(new HeroSkillAndLevelPair(HEROSKILL.WindsOfNjord__TRAIL_LB, 0));
+        FieldInfo buff = typeof(LandBattleHistoryContainer_ForSpecials).GetField("BuffToGivePlayer", BindingFlags.NonPublic | BindingFlags.Instance);
+        Assert.True(((GenericAttackUnit)buff.GetValue(holder)).Evade > 0);
     }
 }
 

@@ -55,12 +55,14 @@ namespace FendeMex.HeroInfo.HeroSpecials
             return CostInMana;
         }
         /// <summary>
-        /// Delegates to SetUpBasicPower, so it fills the stand-alone attack unit rather than
-        /// DebuffValues and leaves the debuff flag unset.
+        /// Fills DebuffValues and the debuff flag, then derives the primary type from them.
         /// </summary>
         public void SetUpDebuff(float _Evade, float _Damage, float _Critical, bool IsMultipliedByUnits)
         {
-            SetUpBasicPower(_Evade,_Damage,_Critical, IsMultipliedByUnits);            
+            DebuffValues.SetUp(_Evade, _Damage, _Critical);
+            Debuff_IsMultipliedByEnemyUnits = IsMultipliedByUnits;
+            heroSkillSecondaryType = HeroSkillSecondaryType.Debuff;
+            setHeroSkill(DebuffValues);
         }
 
         /// <summary>
@@ -76,12 +78,14 @@ namespace FendeMex.HeroInfo.HeroSpecials
         }
 
         /// <summary>
-        /// Delegates to SetUpBasicPower, so the permanent-increase unit and its flag are left
-        /// untouched.
+        /// Fills the permanent-increase unit and its flag, then derives the primary type from them.
         /// </summary>
         public void SetUpPermanentValueIncrease(float _Evade, float _Damage, float _Critical, bool IsMultipliedByUnits)
         {
-            SetUpBasicPower(_Evade, _Damage, _Critical, IsMultipliedByUnits);
+            BaseVauesToPermanentlyAddToPlayerArmy.SetUp(_Evade, _Damage, _Critical);
+            BaseVauesToPermanentlyAddToPlayerArmyIsMultipliedByUnits = IsMultipliedByUnits;
+            heroSkillSecondaryType = HeroSkillSecondaryType.PowerUp;
+            setHeroSkill(BaseVauesToPermanentlyAddToPlayerArmy);
         }
 
         /// <summary>
