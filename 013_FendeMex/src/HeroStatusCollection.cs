@@ -390,7 +390,7 @@ namespace FendeMex
             {
                 if (herostatuses[i].Getherocollectedstatus() == HeroCollectedState.Found_And_Alive)
                 {
-                    if (Testval > 0)
+                    if (Testval >= 0)
                     {
                        Testval--;
                         if(Testval <0)
