@@ -30,7 +30,7 @@ namespace FendeMex.HudComponents
                 temp -= interval;
             }
 
-            fMaxDuration = fDuration = duration + temp;
+            fMaxDuration = fDuration = duration;
             fInterval = interval;
             fElapsed = 0;
             endVisiblity = _endVisibility;
