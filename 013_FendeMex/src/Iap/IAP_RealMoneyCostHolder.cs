@@ -43,6 +43,7 @@ namespace FendeMex.Iap
 
             
             Logger.Log("DEV::", _products.Count + "Products");
+            WaitingForCosts = false;
             foreach (string key in _products.Keys)
             {
                 IAPObject obj = _products[key];
