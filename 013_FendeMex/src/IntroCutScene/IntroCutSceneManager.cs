@@ -111,7 +111,7 @@ namespace FendeMex.IntroCutScene
                     // A shot does not react to input while either fade is running, so one tap
                     // cannot start two changes in a row.
                     shotone.UpdateShotOne(player, out StartExit, screenfade.FadeActive || Game1.screenfade.FadeActive, out LoadShotOne, DeltaTime);
-                    if (LoadShotOne)
+                    if (LoadShotOne && !HasLoadedShotOne)
                     {
                         LoadNow = true;
                         HasLoadedShotOne = true;
