@@ -131,6 +131,8 @@ namespace FendeMex.LandBattles.LandBattleTutorials
 
                     LandBattleTutorials.landBattkleTutorialManager.BlockSpecialAttackButton = true;
                     FendeMex.Economy.TutorialForcedItems.SpecialFlagForTutorial_LandBattle_BlockChains = false;
+
+                    player.stats.NEWTUTORIALS_Shown[(int)NEWTUTORIALS.ShownFirstIntroForLandBattleChains] = true;
                 }
 
 
