@@ -22,9 +22,9 @@ namespace FendeMex.LandBattles.LandBattleWorld
             VerticalOriginShiftMax_Copy = _VerticalOriginShiftMax;
             DrawRect = datagetter.GetLayerItem(PieceClass, ref SpriteSheetToDrawWith, ref DrawOrigin, ref MinGap, ref MaxGap, VerticalOriginShiftMin_Copy, VerticalOriginShiftMax_Copy);
             HorizonHeight = _HorizonHeight;
-            // Integer division: a width that does not divide 1024 rounds the stretch down, e.g.
-            // width 300 gives 3 rather than 3.41.
-            VScale = new Vector2(1024 / DrawRect.Width, scale);
+            // Float division: a width that does not divide 1024 still stretches to the full width, e.g.
+            // width 300 gives 3.41.
+            VScale = new Vector2(1024f / DrawRect.Width, scale);
             SetDrawOriginToCentre();
             // Bottom-centre origin lets the sky sit on the horizon line.
             DrawOrigin.Y = DrawRect.Height;
