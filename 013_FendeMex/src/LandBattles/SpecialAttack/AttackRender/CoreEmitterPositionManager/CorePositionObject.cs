@@ -36,8 +36,8 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender.CoreEmitterPositionMan
             IsActive = true;
             UsingOscilator = corePositioninfo.HasOscillator;
 
-            // WillDraw is never reset here, so a reused object keeps drawing its previous particle
-            // even when the new info has none.
+            // WillDraw is reset here, so a reused object only draws when the new info has a particle.
+            WillDraw = false;
             if (corePositioninfo.DrawObject)
             {
                 WillDraw = true;
