@@ -40,7 +40,7 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender.PatternController
             }
             else
             {
-                if ((Acceleration < 0 && Direction < 0) || (Acceleration > 0 && Direction > 0)
+                if ((Acceleration < 0 && Direction > 0) || (Acceleration > 0 && Direction < 0)
                     || (Acceleration == 0 && Direction < 0))
                 {
                     retbool = true;
