@@ -87,7 +87,8 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender.PatternController
             {
                 float CurSpeed = Arcspinaccelerator.UpdatePaternComponent_Accelerator(DeltaTime);
 
-                if (patterndata_ref.angledprojectionmode == AngledProjectionMode.FullSprial)
+                if (patterndata_ref.angledprojectionmode == AngledProjectionMode.FullSprial
+                    || patterndata_ref.angledprojectionmode == AngledProjectionMode.SingleCycle)
                 {
                     // covers all cases, combine spped +- direciton to get +-
                     DirectionVectorInRadians += CurSpeed * DeltaTime;
@@ -212,7 +213,7 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender.PatternController
 				{
                     // In RandomWidening the spread grows as DirectionVectorInRadians grows, since
                     // the spin angle itself is used as the width.
-                    RandomnessForSpread = Game1.Rnd.Next((int)(DirectionVectorInRadians * -50), (int)(DirectionVectorInRadians * 50));
+                    RandomnessForSpread = Game1.Rnd.Next((int)(Math.Abs(DirectionVectorInRadians) * -50), (int)(Math.Abs(DirectionVectorInRadians) * 50));
                 }
 
                 RandomnessForSpread *= 0.01f;
