@@ -102,10 +102,11 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackStats
         /// </summary>
         public void SetUpNewEntry()
         {
-            // Sets the exit lerp back to 0 so a reused entry is drawn in its slot again. Timer and
-            // bActive are not reset here.
+            // Sets the exit lerp back to 0 so a reused entry is drawn in its slot again, and
+            // restarts the timer. bActive is not reset here.
             this.ExitLerper.TargetValue = 0f;
             this.ExitLerper.Value = 0f;
+            Timer = 2.0f;
         }
 
 
