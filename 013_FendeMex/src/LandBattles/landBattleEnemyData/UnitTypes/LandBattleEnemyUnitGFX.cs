@@ -360,6 +360,7 @@ namespace FendeMex.LandBattles.landBattleEnemyData.UnitTypes
                         new Rectangle(0,540,153,102),new Rectangle(154,540,153,102),new Rectangle(308,540,153,102),new Rectangle(462,540,153,102),
                         new Rectangle(616,540,153,102),new Rectangle(771,540,153,102),new Rectangle(0,643,153,102),new Rectangle(154,643,153,102)
                     };
+                    rectarray = sourceRectangles;
                     WasFound = true; 
                     break;
 
