@@ -325,7 +325,7 @@ namespace FendeMex
 
                     // The new distance is stored only when it beats the best reached so far, so
                     // moving backwards never lowers the score.
-                    if ((setCurDist + CurrentDistainceForRun_PreviousWvesAddToCurrent) > UnmodifiedDistanceForRun)
+                    if (setCurDist > UnmodifiedDistanceForRun)
                     {
                         UnmodifiedDistanceForRun = setCurDist;
                         // Example: 5,000 units this wave plus 30 carried points gives a displayed
