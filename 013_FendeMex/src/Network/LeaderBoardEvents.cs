@@ -60,6 +60,11 @@ namespace FendeMex.Network
 
                        DoGetLeaderBoardFromSpecificID SOmething = new Server.DoGetLeaderBoardFromSpecificID(request, player, ServerRespondedToSpecificScoreRequest, Leaderboard.LEADERBOARDTYPE.None);
                     }
+                    else
+                    {
+                        player.livestats.getLocalPlayersScoreFromleaderboard = false;
+                        IsWaitingForServer = false;
+                    }
                     
                 }
                 else if (!player.stats.BestScoreHasBeenSubmittedToLEaderboard && player.socialData.HasSelvanexID && player.stats.GetBestDistance_DisplayInt() > 0 && !player.stats.GetScoreFromServerAndOverwriteLocalOne && SpringCommManager.Singleton.ConnectedToServer)
@@ -134,6 +139,11 @@ namespace FendeMex.Network
                         Leaderboard.GetSpecificScoreByUID_Request request = new Leaderboard.GetSpecificScoreByUID_Request(pair);
 
                         DoGetLeaderBoardFromSpecificID SOmething = new Server.DoGetLeaderBoardFromSpecificID(request, player, ServerRespondedToSpecificScoreRequest, Leaderboard.LEADERBOARDTYPE.None);
+                    }
+                    else
+                    {
+                        player.livestats.IsDownloadingLongestDistanceScore_ToOverwriteLocal = false;
+                        IsWaitingForServer = false;
                     }
                 }
                 else if (player.livestats.WaitingForFriendsLeaderBoards && player.socialData.HasSelvanexID && (DateTime.UtcNow > player.livestats.NextAllowedLeaderBoardRequestForFriends || menuStateManager.menustate == MenuState.Options))
@@ -305,10 +315,10 @@ namespace FendeMex.Network
                 {
                     player.stats.EventScoreSubmitted(CurrentLeaderBoardPollID, CurrentEventScorePolled, player);
 
+                    player.worldbossstatus.SetCoOpScore(CurrentLeaderBoardPollID, response.Score);
+
                     //This is to stop anything from the last Submit to Event hanging around for now
                     CurrentLeaderBoardPollID = -1;
-
-                    player.worldbossstatus.SetCoOpScore(CurrentLeaderBoardPollID, response.Score);
                 }
                 else
                 {
@@ -323,6 +333,7 @@ namespace FendeMex.Network
                 if (CurrentLeaderBoardPollID > 0)
                 {
                     player.stats.RetireEventScoreSubmitted(CurrentLeaderBoardPollID, player);
+                    player.stats.NewEventScoreHasBeenSubmitted = true;
 
                     //This is to stop anything from the last Submit to Event hanging around for now
                     CurrentLeaderBoardPollID = -1;
@@ -333,6 +344,7 @@ namespace FendeMex.Network
                 if (CurrentLeaderBoardPollID > 0)
                 {
                     player.stats.RetireEventScoreSubmitted(CurrentLeaderBoardPollID, player);
+                    player.stats.NewEventScoreHasBeenSubmitted = true;
 
                     //This is to stop anything from the last Submit to Event hanging around for now
                     CurrentLeaderBoardPollID = -1;
@@ -350,8 +362,6 @@ namespace FendeMex.Network
             {
                 ProcessError(response.errortype);
             }
-
-            player.stats.NewEventScoreHasBeenSubmitted = true;
 
             IsWaitingForServer = false;
         }
