@@ -27,6 +27,7 @@ namespace FendeMex.Network.Leaderboard
         public GetLeaderBoardRequest(Social_ID_Pair _socialUIDPair, List<string> FriendsVikingID )
         {
             leaderbaordtypeToGet = LEADERBOARDTYPE.Friends;
+            socialUIDPair = _socialUIDPair;
             FriendVikingIDs = FriendsVikingID;
         }
 
