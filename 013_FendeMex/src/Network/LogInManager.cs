@@ -20,6 +20,7 @@ namespace FendeMex.Network
         private string ServerIP;
         private int ServerPort;
         private bool Connecting = false;
+        private readonly object ConnectLock = new object();
 
         private string LastVikingUserID;
         private string FacebookID;
@@ -72,12 +73,15 @@ namespace FendeMex.Network
 
         void TryConnect()
         {
-            // Connecting stops a second connect loop from starting, but it is cleared after the
-            // first attempt inside the loop, so a callback arriving later can start another loop.
-            if (Connecting)
-                return;
-            
-            Connecting = true;
+            // Connecting stops a second connect loop from starting. It is cleared only once the
+            // loop has connected, so a callback arriving meanwhile cannot start another loop.
+            lock (ConnectLock)
+            {
+                if (Connecting)
+                    return;
+
+                Connecting = true;
+            }
 
             Task task = new Task(() =>
             {
@@ -89,10 +93,11 @@ namespace FendeMex.Network
                 {
                     System.Threading.Thread.Sleep(1000);
                     bool connected = SpringCommManager.Singleton.StartConnection(ServerIP, ServerPort);
-                    Connecting = false;
                     if (connected)
                         break;
                 }
+                lock (ConnectLock)
+                    Connecting = false;
             });
             task.Start();
         }
