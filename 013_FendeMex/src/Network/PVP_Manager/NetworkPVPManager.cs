@@ -154,7 +154,7 @@ namespace FendeMex.Network.PVP_Manager
         }
 
         /// <summary>
-        /// Expects a 10-slot inventory. Slots 4 to 9 are treated as battle counts and reset by
+        /// Expects a 10-slot inventory. Slots 5 to 9 are treated as battle counts and reset by
         /// sending the negation of each non-zero value. For example, a slot holding 3 sends -3.
         /// </summary>
         public void ForceFullReset(Player player)
@@ -165,7 +165,7 @@ namespace FendeMex.Network.PVP_Manager
 			if (PlayerInventory.Length == 10)
             {
                 int NumSmashes = 0;
-                for (int i = 4; i < PlayerInventory.Length; i++)
+                for (int i = 5; i < PlayerInventory.Length; i++)
                 {
                     if (PlayerInventory[i] != 0)
                     {
@@ -177,12 +177,12 @@ namespace FendeMex.Network.PVP_Manager
                     int[] smashes = new int[NumSmashes];
                     PVP_INVENTORYORDER[] inventoryid = new PVP_INVENTORYORDER[NumSmashes];
 				    int count=0;
-				    for (int i = 4; i < PlayerInventory.Length; i++)
+				    for (int i = 5; i < PlayerInventory.Length; i++)
 				    {
 				    	if (PlayerInventory[i] != 0)
 				    	{
 				    		smashes[count] = -PlayerInventory[i];
-				    		inventoryid[count] = (PVP_INVENTORYORDER)PlayerInventory[i];
+				    		inventoryid[count] = (PVP_INVENTORYORDER)i;
 				    		count ++;
 				    	}
 				    }
