@@ -450,11 +450,11 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 						text += OpponentString[j].ToString();
 					}
 				}
-				else if (flag9 && OpponentString[j] == ',')
+				else if (flag9 && (OpponentString[j] == ',' || OpponentString[j] == '!'))
 				{
 					// Evolution levels fill Z on the heroes parsed earlier, matched by position.
-					// Any extra values are ignored. A final level with no ',' after it stays in
-					// text and is never applied.
+					// Any extra values are ignored. A final level with no ',' or '!' after it
+					// stays in text and is never applied.
 					if (num < OponentManager.currentoponent.HerosAndLevels.Count)
 					{
 						OponentManager.currentoponent.HerosAndLevels[num].Z = Convert.ToInt32(text);
