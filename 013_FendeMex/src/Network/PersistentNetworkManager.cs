@@ -46,8 +46,8 @@ namespace FendeMex.Network
             {
                 if (player.socialData.HasSelvanexID==true)
                 {
-                    SaveToTheCloud(player);
-                    CloudSaveNetworkManager.ForceCloudSave = false;
+                    if (SaveToTheCloud(player))
+                        CloudSaveNetworkManager.ForceCloudSave = false;
                 }
             }
             messagemanager.UpdateMessageManager(player);
