@@ -403,10 +403,10 @@ namespace FendeMex.Network
                    
                 if (HasSelvanexUID == true)
                 {
-                    // A server Selvanex ID that differs from the local one, or any existing game
-                    // account on the server side, starts a merge: the conflict is handled and the
-                    // ID move is queued for the next update.
-                    if (registerccountresponse.OriginalSelvanexID != selvanexUID || !string.IsNullOrEmpty(registerccountresponse.OriginalVikingsID))
+                    // A server Selvanex ID that differs from the local one, or a server game
+                    // account that differs from the local one, starts a merge: the conflict is
+                    // handled and the ID move is queued for the next update.
+                    if (registerccountresponse.OriginalSelvanexID != selvanexUID || (!string.IsNullOrEmpty(registerccountresponse.OriginalVikingsID) && registerccountresponse.OriginalVikingsID != vikingsUID))
                     {
                         SignInContainer.DealWithConflict.DealWithNewSelvanexUID(player, registerccountresponse.OriginalSelvanexID, registerccountresponse.OriginalVikingsID, registerccountresponse.OriginalVikingsAccessToken, socialtypeThePlayerWasTryingToRegisterAsASubAccount);
                         OldSelvanexUID = selvanexUID;
