@@ -898,7 +898,7 @@ namespace FendeMex
                     else
                     {
 
-                        if (HardNumStm> -(GetCurrentStamina(true)))
+                        if (HardNumStm >= GetStamcap(true))
                         {
                             bool bp = false;
                             LastStimainaGivenTime = Game1.timemanager.GetDateTimeNow(out bp, false).Ticks;
