@@ -254,7 +254,7 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen
                     player.inputmap.ConsumBackButton();
                 }
 
-                if (this.BlockPlay == false)
+                if (this.BlockPlay == false && IsForBoat == true)
                 {
                     PressedPlay = this.PlayButton.IsClicked(player.player.touchinput, Vector2.Zero, 0f, 0f, false);
                 }
