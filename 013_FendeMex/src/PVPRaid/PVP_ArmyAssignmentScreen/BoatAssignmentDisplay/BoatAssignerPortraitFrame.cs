@@ -48,11 +48,12 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.BoatAssignmentDisplay
 
 
         /// <summary>
-        /// The SeatsBuilt parameter hides the field of the same name. The field keeps its
-        /// constructor value and is what the draw code uses.
+        /// The SeatsBuilt parameter hides the field of the same name. The field is updated
+        /// from it here and is what the draw code uses.
         /// </summary>
         public void ResetIcons(Player player, int MaxSeats, int SeatsBuilt, bool IsForBoat)
         {
+            this.SeatsBuilt = SeatsBuilt;
             heroicons = new List<HeroIcon>();
 
 
