@@ -40,7 +40,7 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.PowerDisplay
             PlayerBoatData pdata = player.GetMostRecentlySelectedBoatData();
             // Validation must run first, because it fills PVParmyMaximumIfAllSeatsBuilt, which is
             // read on the next lines.
-            player.playerarmy.FullyVallidatePVPArmyForPlayer(player, BoatCosts.GetMaximumSeatsForThisBoat(pdata.ThisBoatType), pdata.SeatsBuilt);
+            player.playerarmy.FullyVallidatePVPArmyForPlayer(player, pdata.SeatsBuilt, BoatCosts.GetMaximumSeatsForThisBoat(pdata.ThisBoatType));
 
             float LargestBarLength = Math.Max(player.playerarmy.PVParmyMaximumIfAllSeatsBuilt.PrimaryUnit.AttackDmg, player.playerarmy.PVParmyMaximumIfAllSeatsBuilt.PrimaryUnit.Critical); 
             LargestBarLength = Math.Max(LargestBarLength, player.playerarmy.PVParmyMaximumIfAllSeatsBuilt.PrimaryUnit.Evade);
@@ -74,9 +74,9 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.PowerDisplay
         public ArmyPowerDisplayBars(Player player, int MaxSeats, int BuiltSeats, bool IsForAlly = false, float LongestBarOverride = -1, bool IsForBoat = false)
         {
             uibars = new UI_Bar[3];
-            // The army is validated again below with the two seat arguments the other way round.
-            // This call is the one that takes MaxSeats first.
-            player.playerarmy.FullyVallidatePVPArmyForPlayer(player, MaxSeats, BuiltSeats);
+            // The army is validated again below with the same two seat arguments.
+            // Both calls take BuiltSeats first, as FullyVallidatePVPArmyForPlayer expects.
+            player.playerarmy.FullyVallidatePVPArmyForPlayer(player, BuiltSeats, MaxSeats);
 
             //create bars and apply its values
             float Ypos = 60;
@@ -120,7 +120,7 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.PowerDisplay
             uibars[2].vLocation.Y += (AttackPanelBars.Height * Sengine.ScreenRatioUpwardsMultiplier.Y * 2 + 4) * SceneData.PixelScale;
             uibarsForActualValue[2].vLocation.Y += (AttackPanelBars.Height * Sengine.ScreenRatioUpwardsMultiplier.Y * 2 + 4) * SceneData.PixelScale;
 
-            // MaxSeats and BuiltSeats are passed in the opposite order to the call above. Any
+            // MaxSeats and BuiltSeats are passed in the same order as the call above. Any
             // PVParmy values read later come from this call.
             player.playerarmy.FullyVallidatePVPArmyForPlayer(player, BuiltSeats, MaxSeats);
 
