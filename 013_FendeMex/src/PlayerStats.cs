@@ -470,17 +470,17 @@ namespace FendeMex
 
         /// <summary>
         /// The display value is the raw value times 0.01, truncated. The CS here is taken from the
-        /// raw value.
+        /// display value, the score that is submitted with it.
         /// </summary>
         public void SetBestRunFromDL(int NewScore, Player player)
         {
             RawDistance_int_From_Float = NewScore;
             BestDistance_int_DisplayValue = (int) (RawDistance_int_From_Float*0.01f) ;
-            CS = player.leaderboardevents.GetCS(RawDistance_int_From_Float);
+            CS = player.leaderboardevents.GetCS(BestDistance_int_DisplayValue);
         }
 
         /// <summary>
-        /// Unlike SetBestRunFromDL, the CS here is taken from the display value, not the raw one.
+        /// As in SetBestRunFromDL, the CS here is taken from the display value.
         /// SetRawAlso and DoCS are not read.
         /// </summary>
         public void SetBestDistance_flotPreClalc(bool SetRawAlso,int NewValue, bool DoCS, Player player)
