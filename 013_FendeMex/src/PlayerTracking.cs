@@ -38,7 +38,7 @@ namespace FendeMex
         public string[] GetSeaBattlesLost(bool Increment = true) 
         { if (Increment) SeaBattlesLost++; return new string[2] { "SeaBattlesLost", SeaBattlesLost.ToString() }; }
         public string[] GetSeaBattlesWon() 
-        { SeaBattlesLost++; return new string[2] { "SeaBattlesWon", (SeaBattlesCompleted - SeaBattlesLost).ToString() }; }
+        { return new string[2] { "SeaBattlesWon", (SeaBattlesCompleted - SeaBattlesLost).ToString() }; }
         /// <summary>
         /// The Started getters have no Increment flag, so every call adds one.
         /// </summary>
