@@ -77,19 +77,22 @@ namespace FendeMex.PremiumCurrency.Layout
 
             List<string> descriptionCutIntoLines = new List<string>();
             WeaponDescriptions.GetWeaponDescription((Weapon)WeaponID, ref descriptionCutIntoLines);
-            WeaponDescriptions.AddStatsToDescription((Weapon)WeaponID, ref descriptionCutIntoLines, player);
+            if (WeaponID > -1)
+                WeaponDescriptions.AddStatsToDescription((Weapon)WeaponID, ref descriptionCutIntoLines, player);
 
 
             // Merging needs two copies in reserve, or one in reserve plus the equipped copy, and
             // the item must be below the maximum upgrade level.
             bool VisibleForgeButton = false;
 
-            if ((player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].NumberHeldInReserve > 1) &&
+            if ((WeaponID > -1) &&
+                (player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].NumberHeldInReserve > 1) &&
                 (player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].CurrentUpgradeLevel < WeaponData.MaxNumberOfLevelsForWeaponUpgrades))
             {
                 VisibleForgeButton = true;
             }
-            else if ((player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].NumberHeldInReserve > 0) &&
+            else if ((WeaponID > -1) &&
+                (player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].NumberHeldInReserve > 0) &&
                 (player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].CurrentUpgradeLevel < WeaponData.MaxNumberOfLevelsForWeaponUpgrades) &&
                 (player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].IsCurrentlyInUse))
             {
@@ -106,7 +109,7 @@ namespace FendeMex.PremiumCurrency.Layout
                 buttonLayout = BUTTON_LAYOUT.SINGLE_BACK_BUTTON;
                 // A reserve of -1 marks an item that has never been obtained. Its description is
                 // replaced by a single locked line.
-                if (player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].NumberHeldInReserve == -1)
+                if ((WeaponID > -1) && (player.inventory.weaponsInventory.WeaponInventoryStatus[WeaponID].NumberHeldInReserve == -1))
                 {
                     // Not Obtained.
                     weaponPanel.SetToLocked();
