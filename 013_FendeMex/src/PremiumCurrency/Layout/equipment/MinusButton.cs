@@ -49,8 +49,8 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 						return result;
 					}
 					HoldCounter++;
-					// Keeps stepping down in one frame until the cost fits the player's gold, so a
-					// single press can drop several percent.
+					// Keeps stepping down in one frame until the cost fits the player's gold or the
+					// minimum cost is reached, so a single press can drop several percent.
 					do
 					{
 						SuccessRate--;
@@ -71,7 +71,7 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 							holdElapsed *= 0.5f;
 						}
 					}
-					while (itemCount < goldAmt);
+					while (itemCount < goldAmt && goldAmt > minGoldAmt);
 				}
 				else
 				{
