@@ -81,8 +81,8 @@ namespace FendeMex.Server
         void CallToDelegate(object inResponse)
         {
             GhostAccountResponse response = inResponse as GhostAccountResponse;
-            // Any non-success packet, including a server error, is reported as no internet. The
-            // value of SUCCED is never checked.
+            // Any non-success packet, including a server error, is reported as no internet. A
+            // response with SUCCED false is reported the same way.
             if (response == null)
             {
                 ErrorDataPacket edp = inResponse as ErrorDataPacket;
@@ -94,7 +94,7 @@ namespace FendeMex.Server
             }
 
             CreateGhostAccountResponse mrl = new CreateGhostAccountResponse();
-            mrl.errortype = ServerRequestErrorType.NoError_EverythingIsGreat;
+            mrl.errortype = response.SUCCED ? ServerRequestErrorType.NoError_EverythingIsGreat : ServerRequestErrorType.NoInternet;
             delegateCallback(mrl, Player);
         }
     }
