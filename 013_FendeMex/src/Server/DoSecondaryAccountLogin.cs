@@ -119,8 +119,10 @@ namespace FendeMex.Server
                         delegateCallback(response2, Player, sType);
                         return;
                     }
-                    // Any other error code returns without calling the callback, so the caller
-                    // gets no answer.
+                    // Any other error code is reported to the caller as a server failure.
+                    RegisterAccountResponse otherErrResponse = new RegisterAccountResponse();
+                    otherErrResponse.errortype = ServerRequestErrorType.ServerTimeOut;
+                    delegateCallback(otherErrResponse, Player, sType);
                     return;
                 }
                 
