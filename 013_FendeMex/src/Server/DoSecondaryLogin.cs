@@ -79,8 +79,8 @@ namespace FendeMex.Server
                         return;
                     }
 
-                    // Only the first error header decides the outcome. Other codes end here with
-                    // no response to the manager.
+                    // Only the first error header decides the outcome. Other codes are reported
+                    // to the manager as a server timeout.
                     if (errpack.MsgHeadStacks[0] == CommsError.NO_CONNECTION || errpack.MsgHeadStacks[0] == CommsError.TIMEOUT)
                     {//NO CONNECTION OR TIMEOUT
                         //the server couldn't service the request
@@ -97,6 +97,7 @@ namespace FendeMex.Server
                         PixLogMgr.SelvanexSigninResponse("", "", ServerRequestErrorType.Facebook_RejectAToken);                        
                         return;
                     }
+                    PixLogMgr.SelvanexSigninResponse("","",ServerRequestErrorType.ServerTimeOut);
                     return;
             }
 
