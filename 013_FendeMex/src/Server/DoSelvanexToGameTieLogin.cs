@@ -91,6 +91,10 @@ namespace FendeMex.Server
         {
           PixLogMgr.SelvanexSigninResponse("", "", ServerRequestErrorType.Facebook_RejectAToken);
         }
+        else
+        {
+          PixLogMgr.SelvanexSigninResponse("", "", ServerRequestErrorType.ServerTimeOut);
+        }
 
         return;
       }
