@@ -57,10 +57,9 @@ namespace FendeMex.Server
                 return;
 
             }
-            GetInbox initialrequestdata = new GetInbox() { PID = uidstring };
-            RequestData = initialrequestdata;
+            UpdateRelics initialrequestdata = new UpdateRelics() { PID = uidstring };
             
-            bool outdidrequest = SpringCommManager.Singleton.DoRequest<GetInboxResponse>(RequestData, CallToDelegate, true);
+            bool outdidrequest = SpringCommManager.Singleton.DoRequest<UpdateRelicsResponse>(initialrequestdata, CallToDelegate, true);
 				
             if (!outdidrequest)
             {
@@ -72,7 +71,7 @@ namespace FendeMex.Server
 
         void CallToDelegate(object inResponse)
         {
-            GetInboxResponse CastResponse = inResponse as GetInboxResponse;
+            UpdateRelicsResponse CastResponse = inResponse as UpdateRelicsResponse;
             if (CastResponse == null)
             {
                 Network.PVP.UploadCurrentRelicStatusResponse badresponse = new UploadCurrentRelicStatusResponse(ServerRequestErrorType.NoInternet);
