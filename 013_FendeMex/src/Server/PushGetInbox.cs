@@ -54,9 +54,9 @@ namespace FendeMex.Server
 
         public override void OnHandlePush(object inResponse)
         {
-            // The cast is to GetInboxResponse, not the PushInboxResponse set as DataSerialzeType;
+            // The cast is to PushInboxResponse, the type set as DataSerialzeType;
             // anything that does not cast is reported as NoInternet.
-            GetInboxResponse _ServerResponse = inResponse as GetInboxResponse;
+            PushInboxResponse _ServerResponse = inResponse as PushInboxResponse;
             //
             // got to be the right packet
             //
