@@ -211,9 +211,12 @@ namespace FendeMex.SmashFriendRelic.SmashWorld
                 }
                 else
                 {
-                    // After the delay, DoSmash is called on every frame rather than once.
+                    // After the delay, DoSmash is called once, on the first frame.
+                    if (!IsDrawingExplosion)
+                    {
+                        skullplinthrelic.DoSmash();
+                    }
                     IsDrawingExplosion = true;
-                    skullplinthrelic.DoSmash();
                     // Run at 1.8 times speed.
                     relicexploder.UpdateRelicExploder(DeltaTime *1.8f);
                 }
