@@ -1,3 +1,4 @@
+using System.Linq;
 using Microsoft.Xna.Framework;
 
 namespace FendeMex.SmashFriendRelic.smash
@@ -70,7 +71,7 @@ namespace FendeMex.SmashFriendRelic.smash
       else
       {
         //mulple people beaten!
-        string Opponents = player.livestats.LeaderboardFriendsJustBeaten.Count.ToString()??"";
+        string Opponents = string.Join(", ", player.livestats.LeaderboardFriendsJustBeaten.Select(f => f.PlayerDisplayName))??"";
 
         // Next(0, 7) returns 0 to 6, which every case below covers.
         int rng = Game1.Rnd.Next(0, 7);
