@@ -470,7 +470,7 @@ namespace FendeMex
                 newsocialpair.socialsignintype = socialtype;
                 if (socialtype == SocialType.SELVANEX_ID)
                 {
-                    if (string.IsNullOrEmpty(UserDisplayName))//fort testing
+                    if (!string.IsNullOrEmpty(UserDisplayName))//fort testing
                     {
                         
                         CurrentDisplayName = UserDisplayName;
