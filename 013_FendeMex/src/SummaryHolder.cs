@@ -391,9 +391,9 @@ namespace FendeMex
 
             
 
-                // Draw order is guardian view, then reward view, then land, buttons, sea and
-                // stamina bar. The land side is drawn under the sea side.
-                if (UsingGuardianView)
+                // The reward view, when it exists, is drawn in place of the guardian view or the
+                // land, buttons, sea and stamina bar. The land side is drawn under the sea side.
+                if (UsingGuardianView && notfoundmanager == null)
                 {
                     guardianview.DrawGuardianView(pointspritebatch, frameholder.genericframe.Position);
                 }
