@@ -89,9 +89,6 @@ namespace FendeMex.TownMenu.AnimatedBitsManagement
         public void UpdateAnimatedBit(float DeltaTime)
             {
             this.UpdateColours(DeltaTime);
-            // UpdateAnimation runs a second time just below when no pause is active, so the
-            // animation advances twice per frame.
-            UpdateAnimation(DeltaTime);
             if (Timer <= 0)
                 {
                 bool Looped = UpdateAnimation(DeltaTime);
