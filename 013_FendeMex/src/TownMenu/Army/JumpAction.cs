@@ -105,9 +105,9 @@ namespace FendeMex.TownMenu.Army
                 TimerForSin *= 0.5f;
                 TimerForSin += 0.5f;
 
-                // The character always moves towards positive X, so a leftward jump never gets
-                // nearer its target.
-                JumpingCharacter.vLocation.X += JumpingCharacter.WalkSpeed * DeltaTime;
+                // The character moves towards the landing point, whichever side of the takeoff
+                // point it lies on.
+                JumpingCharacter.vLocation.X += JumpingCharacter.WalkSpeed * DeltaTime * IsJumpingRight;
                 float fstartY = StartLocation.Y;
                 fstartY += (FinalLocation.Y - StartLocation.Y) * ((TimerForSin - 0.5f) * 2);
                 JumpingCharacter.vLocation.Y = (fstartY) + (fValue * -JumpHeight);
