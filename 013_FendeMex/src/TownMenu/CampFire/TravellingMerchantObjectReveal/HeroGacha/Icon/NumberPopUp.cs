@@ -50,8 +50,7 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.Ic
             // Fades the number's colour from green back to its grey brown.
             this.SetColours(false, 0.06f, ColourData.MainGreen.X, ColourData.MainGreen.Y, ColourData.MainGreen.Z, ColourData.GreyBrownTextColour.X, ColourData.GreyBrownTextColour.Y, ColourData.GreyBrownTextColour.Z);
             Highlight.SetAlpha(false, 0.09f, 0.4f, 0);
-            // After the roll stops the highlight holds at 0.4 instead of fading, yet Draw skips it
-            // while RollStopped is true.
+            // After the roll stops the highlight holds at 0.4 instead of fading.
             if (RollStopped)
             {
                 Highlight.SetAlpha(0.4f);
@@ -64,7 +63,7 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.Ic
         }
         public void DrawNumberPopUp(Vector2 IconLocation ,SpriteBatch pointspritebatch)
         {
-            if (Highlight.fAlpha > 0 && !RollStopped)
+            if (Highlight.fAlpha > 0)
                 Highlight.Draw(pointspritebatch, AssetContainer.SpriteSheet, vLocation + IconLocation);
             TextFunctions.DrawJustifiedText(NumberToDraw, scale, vLocation + IconLocation, GetColour(),
                 fAlpha, AssetContainer.RevisedPixelFont, pointspritebatch);
