@@ -284,7 +284,7 @@ namespace FendeMex.TownMenu.LootVault.GhostBank
             Follow();
 
             frame.Draw(_targetSpriteBatch, AssetContainer.UISheet, _offset);
-            bigIcon.Draw(_targetSpriteBatch, AssetContainer.UISheet);
+            bigIcon.Draw(_targetSpriteBatch, AssetContainer.UISheet, _offset);
 
             yourCurrentResourceTextObj.DrawText(AssetContainer.PixelFont, _targetSpriteBatch, _offset, false);
             amountSafeOrRiskyTextObj.DrawText(AssetContainer.PixelFont, _targetSpriteBatch, _offset, false);
