@@ -219,7 +219,7 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
                 }
                 UpdateColours(DeltaTime);
                 if (fAlpha == 0)
-                { IsDestroyed = false; }
+                { IsDestroyed = true; }
            }
             return ReturnValue;
         }
