@@ -45,7 +45,6 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
         void SetupGhostLoot(PlayerInventory invnetorytolayout)
         {
             // Set Ghost Loot
-            if (FlagSettings.LootItemGhostComponentEnabled)
             {
                 int[] numOfEachBoxType = new int[5];
                 // This order is the index order used by numOfEachBoxType and
@@ -66,6 +65,7 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
                     lootitem.Add(LootItemToSpawn);
                 }
 
+                if (FlagSettings.LootItemGhostComponentEnabled)
                 for (int i = 0; i < numOfEachBoxType.Length; i++)
                 {
                     int perisistentInventoryHolder = invnetorytolayout.GetItemCount(lootTypes[i]);
@@ -125,6 +125,8 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
         }
         public void StartSelectiveDetonation(LootType loottype, float PercentOfTotalToDestroy)
         {
+            // Explosion updates run only after this flag is set.
+            PVPDetonationsActive = true;
             float NumOfItemToDestroy = 0;
             foreach (LootItem Item in lootitem)
             {
@@ -133,9 +135,8 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
                     NumOfItemToDestroy++;
                 }
             }
-            // Num is calculated here but never used below; every crate of the type is set to
-            // explode.
-            int Num = (int)((NumOfItemToDestroy) / PercentOfTotalToDestroy);
+            // Num is the count of crates of the type that are set to explode.
+            int Num = (int)((NumOfItemToDestroy) * PercentOfTotalToDestroy);
             if (Num == 0 && NumOfItemToDestroy > 0)
             {
                 Num = 1;
@@ -145,9 +146,10 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
 
             foreach (LootItem Item in lootitem)
             {                
-                if (Item.This_loottype == loottype)
+                if (Item.This_loottype == loottype && Num > 0)
                 {
                         Item.DestroyThisPiece();
+                        Num--;
                 }
             }
         }
