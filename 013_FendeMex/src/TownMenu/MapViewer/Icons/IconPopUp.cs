@@ -62,6 +62,7 @@ namespace FendeMex.TownMenu.MapViewer.Icons
             }
             else if (relicstatus.Thisrelicstatus == RELICSTATUS.HELDBYPLAYER)
             {
+                titleText = "HELD";
                 framebox = new UITiledFramebox(5, 3, SceneData.PixelScale, UITiledFramebox.STYLE.STANDARD);
                 if (CheckPoints.IsThisAcheckPoint(IcomIndex, Wave))
                 {
