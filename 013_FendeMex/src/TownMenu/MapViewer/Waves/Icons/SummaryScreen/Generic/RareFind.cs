@@ -155,7 +155,10 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
             if (ACtive == true)
             {
                 Draw(pointspritebatch, texture, Offset);
-                raritybar.DrawRFRarityBar(Offset + vLocation, pointspritebatch);
+                if (raritybar != null)
+                {
+                    raritybar.DrawRFRarityBar(Offset + vLocation, pointspritebatch);
+                }
             }
         }
     }
