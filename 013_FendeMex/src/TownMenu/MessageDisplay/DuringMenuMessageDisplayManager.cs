@@ -32,6 +32,8 @@ namespace FendeMex.TownMenu.MessageDisplay
         {
             isShowingLootRevealNow = false;
             WillShowSecondaryState = false;
+            lootreveal = null;
+            gfxcontainer = null;
 
             if (ShortCuts.ShortCutmanager.IsInShop == true && ShortCuts.ShortCutmanager.IsInRaidScreen == false || ShortCuts.ShortCutmanager.IsInTutorial == true)
             {
