@@ -63,6 +63,7 @@ namespace FendeMex.TownMenu.MessageDisplay
                     if(ExplosionTimer <=0)
                     {
                         relictosmash.DoSmash();
+                        Timer = 0;
                     }
                 }
                 else
@@ -72,7 +73,7 @@ namespace FendeMex.TownMenu.MessageDisplay
 
             }
             Timer += DeltaTime;
-            if (Timer > 1 || (Timer > 0.1F && (player.player.touchinput.MultiTouchTapArray[0].X > 0 || player.inputmap.BackTapped)))
+            if ((Timer > 1 && ExplosionTimer <= 0) || (Timer > 0.1F && (player.player.touchinput.MultiTouchTapArray[0].X > 0 || player.inputmap.BackTapped)))
             {
                 player.inputmap.ConsumBackButton();
                 IsDone = true;
