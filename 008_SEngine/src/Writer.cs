@@ -97,14 +97,7 @@ namespace SEngine
 			m_data = _reader.GetCopyOfAllData();
 			m_originalFileName = _reader.OriginalFileName;
 			m_isEncryptionDecryptionEnabled = _reader.IsEncryptionDecryptionEnabled;
-			if (FlagSettings.IgnoreKeysForSave)
-			{
-				if (!m_data.ContainsKey(FlagSettings.ForcedKey))
-				{
-					m_data.Add(FlagSettings.ForcedKey, new ReadWriteData(true, 2048));
-				}
-				rwd_forcedkey = m_data[FlagSettings.ForcedKey];
-			}
+			UseForcedKeyEntry();
 		}
 
 		public Writer(Writer _rhs)
@@ -114,6 +107,15 @@ namespace SEngine
 			m_data = new SortedDictionary<string, ReadWriteData>(_rhs.m_data);
 			m_originalFileName = _rhs.m_originalFileName;
 			m_isEncryptionDecryptionEnabled = _rhs.m_isEncryptionDecryptionEnabled;
+			UseForcedKeyEntry();
+		}
+
+		/// <summary>
+		/// In forced-key mode, points rwd_forcedkey at the forced-key entry of the taken-over data,
+		/// creating the entry if it is missing.
+		/// </summary>
+		private void UseForcedKeyEntry()
+		{
 			if (FlagSettings.IgnoreKeysForSave)
 			{
 				if (!m_data.ContainsKey(FlagSettings.ForcedKey))

@@ -35,7 +35,6 @@ namespace FendeMex.Server
     {
 
         Player Player;
-        GetInbox RequestData;
         Network.PVP.RelicStatusManager.DEL_UploadCurrentRelicStatusResponse delegateCallback; 
         
         public DoUpdateRelics(Network.PVP.UploadCurrentRelicStatusRequest inRequest,Network.PVP.RelicStatusManager.DEL_UploadCurrentRelicStatusResponse inDelegate, Player _player)

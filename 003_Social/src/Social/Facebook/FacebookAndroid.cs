@@ -413,8 +413,6 @@ namespace Social.Facebook
 
 		public int getPlayerInfoTimeoutInMilliseconds = 6000;
 
-		bool currentlyRetrievingPlayerInformation = false;
-
 
 		public bool IsInitialized
 		{
@@ -493,9 +491,8 @@ namespace Social.Facebook
 				}
 			});
 
-			// Set before the timeout task starts. The per-call retrievalPending flag decides which
-			// side invokes the callback, so overlapping calls do not affect each other.
-			currentlyRetrievingPlayerInformation = true;
+			// The per-call retrievalPending flag decides which side invokes the callback, so
+			// overlapping calls do not affect each other.
 			timeoutTask.Start();
 			// Check if we're initialised, if so, then call the handler.
 			if (IsInitialized)

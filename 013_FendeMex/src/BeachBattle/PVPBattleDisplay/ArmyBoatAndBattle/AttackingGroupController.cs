@@ -182,10 +182,10 @@ internal class AttackingGroupController
 	}
 
 	/// <summary>
-	/// Fallback when every opponent is claimed: the first active opponent not already tumbling in a
-	/// fall controller, or null.
+	/// Fallback when every opponent is claimed: the first active opponent not already chosen and not
+	/// already tumbling in a fall controller, or null.
 	/// </summary>
-	private Character getguytohit_IfAllaretaken(List<FallFromBoatController> fallfromboatcontrollers)
+	private Character getguytohit_IfAllaretaken(List<FallFromBoatController> fallfromboatcontrollers, List<Character> alreadyChosen)
 	{
 		bool found = false;
 		for (int i = 0; i < Ref_OpponentsList.Count; i++)
@@ -193,7 +193,7 @@ internal class AttackingGroupController
 			if (!found)
 			{
 				bool isFalling = false;
-				if (Ref_OpponentsList[i].bActive)
+				if (Ref_OpponentsList[i].bActive && !alreadyChosen.Contains(Ref_OpponentsList[i]))
 				{
 					for (int j = 0; j < fallfromboatcontrollers.Count; j++)
 					{
@@ -208,19 +208,6 @@ internal class AttackingGroupController
 						return Ref_OpponentsList[i];
 					}
 				}
-			}
-		}
-		return null;
-	}
-
-	private Character GetUntakenFallbackGuy(List<FallFromBoatController> fallfromboatcontrollers, List<Character> alreadyChosen)
-	{
-		for (int i = 0; i < Ref_OpponentsList.Count; i++)
-		{
-			Character candidate = Ref_OpponentsList[i];
-			if (candidate.bActive && !alreadyChosen.Contains(candidate) && !fallfromboatcontrollers.Exists((FallFromBoatController f) => f.characterRef == candidate))
-			{
-				return candidate;
 			}
 		}
 		return null;
@@ -423,7 +410,7 @@ internal class AttackingGroupController
 				deathTargets.Add(guyToHit2);
 				continue;
 			}
-			guyToHit2 = GetUntakenFallbackGuy(fallfromboatcontrollers, deathTargets);
+			guyToHit2 = getguytohit_IfAllaretaken(fallfromboatcontrollers, deathTargets);
 			if (guyToHit2 != null)
 			{
 				deathTargets.Add(guyToHit2);
