@@ -85,9 +85,9 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.AchievementDisplay.Achievem
 
                     if (hasBeenEarned == false)
                     {
-                        // The same text key serves as both prefix and format string here, and the
-                        // taken count goes into its placeholder.
-                        override_copy = Localization.Localization.GetText(1767) + string.Format(Localization.Localization.GetText(1767), player.stats.MariaTreasureTaken);
+                        // The goal text comes first, and the taken count goes into the placeholder
+                        // of the progress text that follows it.
+                        override_copy = Localization.Localization.GetText(1766) + string.Format(Localization.Localization.GetText(1767), player.stats.MariaTreasureTaken);
                     }
                     else
                     {
