@@ -103,8 +103,8 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.SaveComparison
         private void CheckCloudSave(Player player)
         {
             bool test = true;
-            // Fires only when every tracked touch has an X above 0; with no touches the loop never
-            // runs and the email is sent.
+            // Fires only when every one of the four touch slots has an X above 0, so four fingers
+            // are held; a free slot holds X -10000, and fewer touches send nothing.
             for (int i = 0; i < player.player.touchinput.MultiTouchTouchLocations.Length; i++)
             {
                 if (player.player.touchinput.MultiTouchTouchLocations[i].X <= 0)
