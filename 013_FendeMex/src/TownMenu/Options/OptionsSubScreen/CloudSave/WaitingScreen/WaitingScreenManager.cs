@@ -94,10 +94,10 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.WaitingScreen
 				}
 				else
 				{
-					// The save branch also checks the load flag, not the save one, so a save is
-					// done as soon as the server wait clears.
+					// Save is done only when both the server wait and the save completion flags
+					// are clear.
 					if (!CloudSaveNetworkManager.IsWaitingForServer_ForSomethingToDoWthCloudSave
-						&& !CloudSaveNetworkManager.IsWaitingToCompleteLoadFromCloud)
+						&& !CloudSaveNetworkManager.IsWaitingToCompleteSaveToCloud)
 					{
 						exit = true;
 
@@ -116,8 +116,8 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.CloudSave.WaitingScreen
 						else
 						{
 							CloudSaveErrorScreen.CloudSaveErrorManager.errortype = CloudSaveNetworkManager.errorFromCloudSave;
-							// Save errors are recorded with WaitingForLoad as their origin state.
-							CloudSaveErrorScreen.CloudSaveErrorManager.stateerrororiginatedfrom = CloudSaveState.WaitingForLoad;
+							// Save errors are recorded with the save waiting state as their origin state.
+							CloudSaveErrorScreen.CloudSaveErrorManager.stateerrororiginatedfrom = state;
 							CloudSaveManager.nextcloudsavestate = CloudSaveState.ErrorScreen;
 						}
 					}
