@@ -27,9 +27,8 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.FaceBookSignIn
 			StartedExit = false;
 			this.lerper.UpdateLerpHandler(DeltaTime);
 			this.Offset = new Microsoft.Xna.Framework.Vector2(0f, this.lerper.Value);
-			// StartedExit was set false above, so this branch never runs as written and the screen
-			// never reports finished.
-			if (!this.Exiting & StartedExit)
+			// Begin sliding out once; StartedExit is reported on that frame only.
+			if (!this.Exiting)
 			{
 				this.lerper.SetLerp(false, 0f, -1024f, 3f, true);
 				StartedExit = true;
