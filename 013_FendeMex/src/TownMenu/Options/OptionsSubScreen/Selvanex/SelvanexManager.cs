@@ -59,11 +59,12 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.Selvanex
 
             bool FullyExitNow = false;
             bool Doneexit = false;
-            // Only one child is updated; Doneexit stays false on the message path, so the exit
-            // block below runs only for the sign-in flow.
+            // Only one child is updated; on the message path Doneexit follows the message's exit,
+            // so the exit block below runs for both flows.
             if (ShowSpecialLaunchMessage)
             {
                 FullyExitNow = pixonalaunchmessage.UpdateixonaIsNotOutYet_Manager(DeltaTime,player, ref StartedExit);
+                Doneexit = StartedExit || FullyExitNow;
             }
             else
             {
