@@ -51,14 +51,16 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.GPGSGC.Inoread
 				{
 					valkyrie.Exit();
 					Exiting = true;
+					ret = true;
 					oreadybuttons.LerpOff(true);
 				}
 				if (Synch && !Exiting)
                 {
-					// The state moves on even when StartSynchingFriends returned false. The result
-					// only picks the message.
-					waitingstate = GetFriendsFromGCState.WaitingToGatherFriends;
+					// The state moves on only when signed in, so a cached or pending list is still
+					// gathered. The result only picks the message.
 					bool result = GoogleFriends.StartSynchingFriends(player);
+					if (SpringCenterManager.Instance().IsSignedIn())
+						waitingstate = GetFriendsFromGCState.WaitingToGatherFriends;
 					valkyrie.StartSynching(result);
                 }
 				
@@ -97,11 +99,11 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.GPGSGC.Inoread
 							if (GoogleFriends.GCfriends.Length != 0)
 							{
 								waitingstate = GetFriendsFromGCState.WaitingToRegisterFreindsWIthSelvanex;
-								valkyrie.StartGettingFriendsWithSelvanexServer(true, IfthereIsNewFriends, false, false);
+								valkyrie.StartGettingFriendsWithSelvanexServer(true, !IfthereIsNewFriends, false, false);
 							}
 							else
 							{
-								valkyrie.StartGettingFriendsWithSelvanexServer(false, IfthereIsNewFriends, false, false);
+								valkyrie.StartGettingFriendsWithSelvanexServer(false, !IfthereIsNewFriends, false, false);
 							}
 							
 						
