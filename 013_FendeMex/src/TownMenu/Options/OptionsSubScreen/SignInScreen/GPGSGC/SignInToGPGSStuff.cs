@@ -108,6 +108,10 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.GPGSGC
 						{
 							signinbasestate = DoingSystemSPecificSignin.PixaonSignInSetUp;
 						}
+						else
+						{
+							signinbasestate = DoingSystemSPecificSignin.IsCompleteSetUp;
+						}
 					}
 				} else
                 {
@@ -148,7 +152,8 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.GPGSGC
 					}
 					else
 					{
-						errortypeForThisScreen = ErrorForThisScreen.LocalServiceSignInfail_timeout;
+						errortypeForThisScreen = ErrorForThisScreen.NoError;
+						signinbasestate = DoingSystemSPecificSignin.IsCompleteSetUp;
 					}
 
 
