@@ -42,9 +42,8 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			for (int i = 0; i < heroDisplayIndexesForStore.Count; i++)
 			{
 				EVOLUTIONTYPE evotype = this.GetEvoType(player, heroDisplayIndexesForStore[i], hsdata);
-				// The level-up and IsNew checks use loop index i, while the icon uses the
-				// display-order hero id.
-				HeroIcon heroIcon = new HeroIcon((HeroInfo.HEROTYPE)heroDisplayIndexesForStore[i], player, false, this.IsForReveal, player.herostatusinfo.herostatuses[i].CheckIsreadyToLevelUp(i), evotype, false);
+				// The level-up and IsNew checks use the same display-order hero id as the icon.
+				HeroIcon heroIcon = new HeroIcon((HeroInfo.HEROTYPE)heroDisplayIndexesForStore[i], player, false, this.IsForReveal, player.herostatusinfo.herostatuses[heroDisplayIndexesForStore[i]].CheckIsreadyToLevelUp(heroDisplayIndexesForStore[i]), evotype, false);
 				if (IsForLandBattleSiegeTower)
 				{
 					heroIcon.SetUpForSiegeTowerView();
@@ -63,7 +62,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 				{
 					HeightOfFirstUpgrade = heroIcon.vLocation.Y;
 				}
-				if (HeightOfFirstNew == -1f && player.herostatusinfo.herostatuses[i].IsNew)
+				if (HeightOfFirstNew == -1f && player.herostatusinfo.herostatuses[heroDisplayIndexesForStore[i]].IsNew)
 				{
 					HeightOfFirstNew = heroIcon.vLocation.Y;
 				}
@@ -133,13 +132,14 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 		}
 
 		/// <summary>
-		/// Icons are reset by position, so hero type equals list index here.
+		/// Icons are reset in place, each keeping its own hero type.
 		/// </summary>
 		public void ResetHeroIcons(Player player, bool ResetForPVPArmyAssignment = false)
 		{
 			for (int i = 0; i < this.heroicons.Count; i++)
 			{
-				this.heroicons[i].SetUp((HeroInfo.HEROTYPE)i, player, false, this.IsForReveal, player.herostatusinfo.herostatuses[i].CheckIsreadyToLevelUp(i));
+				int heroType = (int)this.heroicons[i].herotype;
+				this.heroicons[i].SetUp((HeroInfo.HEROTYPE)heroType, player, false, this.IsForReveal, player.herostatusinfo.herostatuses[heroType].CheckIsreadyToLevelUp(heroType));
 				if (ResetForPVPArmyAssignment)
 				{
 					this.heroicons[i].AdditionSetUpForPVPArmyAssignmentScreen();
@@ -174,7 +174,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			// frame.
 			if (this.AutoSelectThisHero != -1)
 			{
-				PressedThisHeroType = (HeroInfo.HEROTYPE)this.AutoSelectThisHero;
+				PressedThisHeroType = this.heroicons[this.AutoSelectThisHero].herotype;
 				this.heroicons[this.AutoSelectThisHero].SelectNow();
 				this.AutoSelectThisHero = -1;
 			}
@@ -206,10 +206,12 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 
 		public void CancelNewStatus(int HeroIndex)
 		{
-			// A negative index is not checked here.
-			if (HeroIndex < this.heroicons.Count)
+			foreach (HeroIcon heroIcon in this.heroicons)
 			{
-				this.heroicons[HeroIndex].CancelIsNew();
+				if ((int)heroIcon.herotype == HeroIndex)
+				{
+					heroIcon.CancelIsNew();
+				}
 			}
 		}
 
