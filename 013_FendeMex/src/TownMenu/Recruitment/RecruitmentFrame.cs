@@ -70,6 +70,8 @@ namespace FendeMex.TownMenu.Recruitment
 
         public void DrawRecruitmentFrameBackLayer(SpriteBatch pointsopritebatch, Vector2 Offset)
         {
+            DrawRect = Game1.WHitePixelRect;
+            SetAllColours(0, 0, 0);
             // The frame itself is a scaled white pixel tinted black, stretched to cover the screen
             // as the backdrop.
             Draw(pointsopritebatch, AssetContainer.SpriteSheet, Offset,Sengine.ReferenceScreenRes*
@@ -92,8 +94,7 @@ namespace FendeMex.TownMenu.Recruitment
 
 
             // This changes the frame's own draw rectangle and colour to white after its use as the
-            // backdrop. Any later draw of the backdrop that happens before the constructor runs
-            // again would come out white and full size.
+            // backdrop. The back layer draw restores the backdrop's rectangle and colour.
             DrawRect = new Rectangle(0,0, 1024, 1024);
             SetAllColours(1, 1, 1);
 
