@@ -62,7 +62,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment
             // the same view test, so it stays null in the active grid.
             if (viewtype != ViewType.ActiveWeaponsGrid)
             {
-                reservecounter = new ReserveCounter(playerinventory.weaponsInventory.WeaponInventoryStatus[WeaponIndex].NumberHeldInReserve);
+                reservecounter = new ReserveCounter(WeaponIndex > -1 ? playerinventory.weaponsInventory.WeaponInventoryStatus[WeaponIndex].NumberHeldInReserve : -1);
             }
           
 
@@ -105,7 +105,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment
 
             if (viewtype != ViewType.ActiveWeaponsGrid)
             {
-                reservecounter.SetNewCount(player.inventory.weaponsInventory.WeaponInventoryStatus[weaponimage.WeaponIndex].NumberHeldInReserve);
+                reservecounter.SetNewCount(weaponimage.WeaponIndex > -1 ? player.inventory.weaponsInventory.WeaponInventoryStatus[weaponimage.WeaponIndex].NumberHeldInReserve : -1);
 
                 if (WeaponIndex > -1)
                 {
@@ -305,11 +305,11 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment
 
 
         /// <summary>
-        /// Does nothing for a container built with index -1, because DoDraw is never turned back
-        /// on.
+        /// Index -1 hides the stars; a later real index fills and shows them again.
         /// </summary>
         public void SetCount(PlayerInventory inventory, int WeaponIndex)
         {
+            DoDraw = WeaponIndex > -1;
             if (DoDraw)
             {
                 int i = inventory.weaponsInventory.WeaponInventoryStatus[WeaponIndex].CurrentUpgradeLevel;
