@@ -154,10 +154,9 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWe
                 StartYForFocusedIcon = 0;
                 for (int a = 0; a < player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred.Count; a++)
                 {
-                    // Each entry is an icon index; an entry is only revealed when its value is
-                    // greater than its own position in the list, so an entry equal to or below its
-                    // position is skipped.
-                    if (a < player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a])
+                    // Each entry is an icon index; every entry in the list is considered for a
+                    // reveal, whatever its position in the list.
+                    if (a < player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred.Count)
                     {
                         if (player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a] > -1)
                         {
@@ -165,7 +164,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWe
                             // skipped instead of throwing.
                             if (player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a] < weaponicons.Count)
                             {
-                                weaponicons[player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a]].AddRevealComponent(player, a);
+                                weaponicons[player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a]].AddRevealComponent(player, player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a]);
 
                                 if (StartYForFocusedIcon == 0)
                                 {
