@@ -41,6 +41,7 @@ namespace FendeMex.TownMenu.RoutePicker
         public bool IsDisabled;
 		bool DoNotDraw;
 		bool IsDark;
+		bool DisabledForEventSchedule;
 
 		TapReminder tapreminder;
 		bool UsingTapreminder;
@@ -103,13 +104,14 @@ namespace FendeMex.TownMenu.RoutePicker
 
                 if (!player.checkInSystem.AllowTreasureTracker(player))
                 {
+                    IsDisabled = true;
                     DoNotDraw = true;
                 }
 
 
-				// Only the BlockDailies switch sets IsDisabled here, so a hidden tracker alone
-				// keeps the normal sprite.
-				if(IsDisabled)
+				// Only the BlockDailies switch gets the locked sprite, so a hidden tracker alone
+				// keeps the normal sprite, whose height places the icons below it.
+				if(FlagSettings.BlockDailies)
 				{
 					DrawRect = IconData.LockedPVPRaceRect;
 				}
@@ -170,6 +172,7 @@ namespace FendeMex.TownMenu.RoutePicker
 								SetDarkness();
 
 								IsDisabled = true;
+								DisabledForEventSchedule = true;
 							}
 						}
 					}
@@ -266,10 +269,9 @@ namespace FendeMex.TownMenu.RoutePicker
 
 			if (route == Route.WorldBoss)
 			{
-				if (IsDisabled == true)
+				if (IsDisabled == true && DisabledForEventSchedule && !DoNotDraw)
 				{
-					// Re-enables only icons disabled by an eventless server schedule; it also
-					// clears an unlock-based disable, but the sprite stays locked.
+					// Re-enables only icons disabled by an eventless server schedule.
 					if (!(CurrentEventStaticHolder.IsServerTime && !CurrentEventStaticHolder.HasCurrentlyActiveEvent && !CurrentEventStaticHolder.HasEventInTheFuture && !CurrentEventStaticHolder.HasEventInThePast))
 					{
 						IsDisabled = false;
