@@ -529,9 +529,10 @@ namespace FendeMex.TownMenu.ShortCuts
             {
                 // The target checks stop SetLerp from being called again every frame and
                 // restarting the slide.
-                if ((IsInShop || IsInTutorial || IsInGhostVault) && lerper.TargetValue != -(1024f))
+                if (IsInShop || IsInTutorial || IsInGhostVault)
                 {
-                    lerper.SetLerp(false, 0f, -1024f, 3f, false);
+                    if (lerper.TargetValue != -(1024f))
+                        lerper.SetLerp(false, 0f, -1024f, 3f, false);
 
                 }
                 else if (lerper.TargetValue!=0)
