@@ -55,9 +55,9 @@ namespace FendeMex.TownMenu.World
 
             if (test < Shortest)
             {
-                // Stores a difference of lengths, not the distance that was tested, so later pages
+                // Stores the distance that was tested, so later pages
                 // are compared against that figure.
-                Shortest = Math.Abs(CurrentMenuPosition.Length() - ScreenOriginForThisScreenType.Length());
+                Shortest = test;
 
                 ClosestMenuState = menustatetoCheck;
             }
