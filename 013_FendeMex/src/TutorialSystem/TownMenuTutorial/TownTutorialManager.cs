@@ -64,7 +64,10 @@ namespace FendeMex.TutorialSystem.TownMenuTutorial
 					SetShot();
 
 					BlockInput = true;
-					GameFlags.SetBlockDialogueButtons(true);
+					if(activetowntutorial != ActiveTownTutorial.None)
+					{
+						GameFlags.SetBlockDialogueButtons(true);
+					}
 					extrarenderables = new ExtraRenderableStuff();
 				}
 
