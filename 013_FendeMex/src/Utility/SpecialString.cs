@@ -96,12 +96,12 @@ namespace FendeMex.Utility
 				// height.
 				float height = SpringFontUtil.MeasureString("X", CommonData.FrameTextFont).X * scale;
 				
-				// Icons are counted before splitting because RemoveEmptyEntries loses the empty
-				// pieces next to a leading or doubled "[ICON]".
+				// Icons are counted before splitting; empty pieces are kept so a leading or doubled
+				// "[ICON]" still gets a piece for each icon to follow.
 				int numIcons = UtilityFunction.CountStringOccurrences(msg, "[ICON]");
 				
 				String[] msgArray = msg.Split(
-                    new String[] { "[ICON]" }, StringSplitOptions.RemoveEmptyEntries);
+                    new String[] { "[ICON]" }, StringSplitOptions.None);
 				
 				foreach (String msg2 in msgArray)
 				{
