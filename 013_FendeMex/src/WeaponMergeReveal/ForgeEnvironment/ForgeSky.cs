@@ -20,7 +20,8 @@ namespace FendeMex.WeaponMergeReveal.ForgeEnvironment
 
         public void DrawForgeSky(SpriteBatch pointspritebatch)
         {
-            // Drawn at Vector2.Zero with the computed scale, not at vLocation.
+            // This overload adds the offset to vLocation, so a zero offset draws the strip at
+            // vLocation with the computed scale.
             this.Draw(pointspritebatch, AssetContainer.UISheetTwo, Vector2.Zero, vScale);
         }
     }
