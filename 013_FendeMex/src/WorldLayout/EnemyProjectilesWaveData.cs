@@ -72,10 +72,11 @@ namespace FendeMex.WorldLayout
         /// </summary>
         internal static WaveManagerConstructionData getThisWaveData(TownName townname)
         {
-            // The cache is created on first use, with 25 slots indexed by the town's enum value.
+            // The cache is created on first use, with one slot for every town value up to France25,
+            // indexed by the town's enum value.
             if(waveManagerConstructionData==null)
             {
-                waveManagerConstructionData = new WaveManagerConstructionData[25];
+                waveManagerConstructionData = new WaveManagerConstructionData[(int)TownName.France25 + 1];
             }
             // None is treated as the first town, so a call made before any town is chosen still
             // gets England1 data.
