@@ -100,6 +100,27 @@ public class TownTests
         Assert.True(run.RunUntil(() => run.Player.playerarmy.getCurrentTotalUnitsInBaseCamp() == army + 1, 300));
     }
 
+    [Fact]
+    public void TheHeroGridMarksAndSelectsTheHeroEachIconShows()
+    {
+        run.ToTownMenu();
+        Player player = new Player(0);
+        // Curly Horn Kari found and new while the two heroes listed before her never were: the grid's 61st icon shows her.
+        FendeMex.HeroStatus kari = player.herostatusinfo.herostatuses[(int)FendeMex.HeroInfo.HEROTYPE.PR_CurlyHornKari];
+        kari.Setherocollectedstatus(FendeMex.HeroCollectedState.Found_And_Alive, player, true);
+        kari.IsNew = true;
+        player.herostatusinfo.PrimarySelectedHeroID = (int)FendeMex.HeroInfo.HEROTYPE.PR_CurlyHornKari;
+        FendeMex.HeroInfo.HSData hsdata = null;
+        var grid = new FendeMex.TownMenu.Recruitment.Heroes.HeroIcons.HeroIconManager(player, 3, false, ref hsdata, out float firstnew, out _, false, false);
+        var icon = ((System.Collections.Generic.List<FendeMex.TownMenu.Recruitment.Heroes.HeroIcons.HeroIcon>)F(grid, "heroicons"))[60];
+        Assert.Equal(FendeMex.HeroInfo.HEROTYPE.PR_CurlyHornKari, icon.herotype);
+        Assert.Equal(icon.vLocation.Y, firstnew);
+        // The view opens on the selected hero.
+        grid.AutoSelectActiveHero(player);
+        grid.UpdateHeroIconManager(run.Player.player.touchinput, Vector2.Zero, 0.05f, false, hsdata, out FendeMex.HeroInfo.HEROTYPE pressed, player);
+        Assert.Equal(FendeMex.HeroInfo.HEROTYPE.PR_CurlyHornKari, pressed);
+    }
+
     void GiveLoot(int count)
     {
         foreach (LootType loot in new[] { LootType.Wood, LootType.Nails, LootType.Cloth, LootType.Rope, LootType.Iron, LootType.Gold })
@@ -113,6 +134,8 @@ public class TownTests
         TapWorld(new Vector2(FendeMex.TownMenu.World.MainLayer.BoatyardHouse.BoatHouseLocation.X, SceneData.FloorHeight - 100));
         object overlay = null;
         Assert.True(run.RunUntil(() => (overlay = F(Menu, "boatyardmanager", "boatyardoverlay")) != null && ((Vector2)F(overlay, "positioncontroller", "Offset")).X == 0, 200));
+        // The shortcut bar, where it is shown, slides away while the shop is open.
+        Assert.True(!FendeMex.TownMenu.ShortCuts.ShortCutmanager.ShortCutsActive || ((Vector2)F(typeof(FendeMex.TownMenu.UIComponents.TownUIManager), "shortcuts", "BarOffset")).X == -1024f);
         int wood = run.Player.inventory.GetItemCount(LootType.Wood);
         run.Tap((Vector2)F(overlay, "boatyardframe", "revisedpanel", "costlayout", "alchemisttopupbutton", "vLocation"));
         topup?.Invoke();
@@ -129,6 +152,9 @@ public class TownTests
     {
         ToTown();
         GiveLoot(100000);
+        // Back from a raid that made the seat affordable, the shortcut bar offers it.
+        ReturnFromARaid();
+        Assert.True(run.RunUntil(() => FendeMex.TownMenu.ShortCuts.ShortCutmanager.ShortCutsActive, 60));
         FendeMex.PlayerBoatData boat = run.Player.GetMostRecentlySelectedBoatData();
         int seats = boat.SeatsBuilt;
         BuyAtTheBoatYard(() => Assert.Equal(seats + 1, boat.SeatsBuilt));
@@ -208,18 +234,34 @@ public class TownTests
     {
         ToTown();
         // A sea raid won on the first stage of the first wave, as the battle leaves it.
-        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame;
-        FendeMex.TownMenu.World.WaveWrapManager.SetWave(0);
-        Game1.IsPlayingLandBattle = false;
         FendeMex.RelicStatus relic = run.Player.trophy_andworldprogress.trophiesandprogress_FullWave[0].relicstatuses[0];
         relic.Thisrelicstatus = FendeMex.RELICSTATUS.RELIC_JUST_TAKEN_IN_LAST_RAID_HOLDINGTOSHOWINREWARDSSCREEN;
         FendeMex.TrophyCollection.NewRelicWasTakenThisRound = true;
+        ReturnFromARaid();
+        Assert.Equal(FendeMex.RELICSTATUS.HELDBYPLAYER, relic.Thisrelicstatus);
+    }
+
+    [Fact]
+    public void TheFirstWeaponEarnedInARaidIsRevealedAfterIt()
+    {
+        ToTown();
+        FendeMex.WeaponsInventory weapons = run.Player.inventory.weaponsInventory;
+        weapons.PreGiveWeaponFromGacha(0);
+        var grid = new FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWepaonsGrid.WeaponsInReserveManager(run.Player, 3f, true, out _);
+        weapons.WeaponsEarned_ButNotTransferred.Clear();
+        Assert.True((bool)F(((System.Collections.IList)F(grid, "weaponicons"))[0], "revealcomponentActive"));
+    }
+
+    /// <summary>Goes back to the town as a sea raid on the first stage of the first wave leaves it, through the raid's return to the pier.</summary>
+    void ReturnFromARaid()
+    {
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame;
+        FendeMex.TownMenu.World.WaveWrapManager.SetWave(0);
+        Game1.IsPlayingLandBattle = false;
         Game1.screenfade.BeginFade(true);
         Game1.nextgamestate = GameState.MenuSetUp;
-
         Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.ReturnFromRaid, 300));
         Assert.True(TapUntil(() => menuStateManager.menustate == MenuState.Pier, new Vector2(874, 730)), "" + F(Menu, "returnfromraidmanager", "returnfromraidstate"));
-        Assert.Equal(FendeMex.RELICSTATUS.HELDBYPLAYER, relic.Thisrelicstatus);
     }
 
     [Fact]
@@ -294,6 +336,30 @@ public class TownTests
         Assert.True(run.RunUntil(() => ((Vector2)F(details, "Offset")).X == 0, 200));
         run.Tap((Vector2)F(details, "framebox", "vLocation") + (Vector2)F(details, "missiondetailbuttonmanager", "GoButton", "vLocation"));
         Assert.True(run.RunUntil(() => menuStateManager.menustate == MenuState.RoutePicker, 200));
+    }
+
+    [Fact]
+    public void TheEventRouteStaysShutUntilItIsUnlocked()
+    {
+        ToTown();
+        run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
+        // an event is on, and the event route opens with the first relics and two land battles won
+        FendeMex.Network.Events.EventInfo info = (FendeMex.Network.Events.EventInfo)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(FendeMex.Network.Events.EventInfo));
+        info.Event_ID = 7;
+        info.EventStartTime = DateTime.Now.AddDays(-1);
+        info.EventEndTime = DateTime.Now.AddDays(1);
+        info.EventDisplayName = info.EventRewardData = info.EventInfoPayloadString = "";
+        FendeMex.Events.CurrentEvent.CurrentEventStaticHolder.AddreshlyRetrievedEventInfo(info);
+        int won = run.Player.stats.LandBattlesWon;
+        run.Player.stats.LandBattlesWon = 0;
+        FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame;
+        GoTo(MenuState.Pier);
+        SailOut();
+        TapRoute(FendeMex.TownMenu.RoutePicker.Route.WorldBoss);
+        run.RunUntil(() => false, 30);
+        run.Player.stats.LandBattlesWon = won;
+        Assert.Equal(FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame, FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute);
+        Assert.Equal(MenuState.RoutePicker, menuStateManager.menustate);
     }
 
     [Fact]
