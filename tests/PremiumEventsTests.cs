@@ -226,7 +226,7 @@ public class PremiumEventsTests
         Assert.False(checkin.HasClaimedDailyToday);
     }
 
-    static FendeMex.Network.Events.EventInfo Event(int id, double startdays, double enddays, string rewards = "")
+    internal static FendeMex.Network.Events.EventInfo Event(int id, double startdays, double enddays, string rewards = "")
     {
         var info = (FendeMex.Network.Events.EventInfo)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(FendeMex.Network.Events.EventInfo));
         info.Event_ID = id;

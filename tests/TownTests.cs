@@ -344,12 +344,7 @@ public class TownTests
         ToTown();
         run.Player.stats.TotalRaidsAttempted = Math.Max(run.Player.stats.TotalRaidsAttempted, 5);
         // an event is on, and the event route opens with the first relics and two land battles won
-        FendeMex.Network.Events.EventInfo info = (FendeMex.Network.Events.EventInfo)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(FendeMex.Network.Events.EventInfo));
-        info.Event_ID = 7;
-        info.EventStartTime = DateTime.Now.AddDays(-1);
-        info.EventEndTime = DateTime.Now.AddDays(1);
-        info.EventDisplayName = info.EventRewardData = info.EventInfoPayloadString = "";
-        FendeMex.Events.CurrentEvent.CurrentEventStaticHolder.AddreshlyRetrievedEventInfo(info);
+        FendeMex.Events.CurrentEvent.CurrentEventStaticHolder.AddreshlyRetrievedEventInfo(PremiumEventsTests.Event(7, -1, 1));
         int won = run.Player.stats.LandBattlesWon;
         run.Player.stats.LandBattlesWon = 0;
         FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute = FendeMex.TownMenu.RoutePicker.Route.SinglePlayerGame;

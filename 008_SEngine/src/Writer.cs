@@ -58,11 +58,7 @@ namespace SEngine
 			m_isEncryptionDecryptionEnabled = _isEncryptionDecryptionEnabled;
 			m_originalFileName = _fileName;
 			m_data = new SortedDictionary<string, ReadWriteData>();
-			if (FlagSettings.IgnoreKeysForSave)
-			{
-				m_data.Add(FlagSettings.ForcedKey, new ReadWriteData(true, 2048));
-				rwd_forcedkey = m_data[FlagSettings.ForcedKey];
-			}
+			UseForcedKeyEntry();
 		}
 
 		public Writer(string _fileName, string _backupFileName, bool _isEncryptionDecryptionEnabled)
@@ -71,11 +67,7 @@ namespace SEngine
 			m_originalFileName = _fileName;
 			m_backupFileName = _backupFileName;
 			m_data = new SortedDictionary<string, ReadWriteData>();
-			if (FlagSettings.IgnoreKeysForSave)
-			{
-				m_data.Add(FlagSettings.ForcedKey, new ReadWriteData(true, 2048));
-				rwd_forcedkey = m_data[FlagSettings.ForcedKey];
-			}
+			UseForcedKeyEntry();
 		}
 
 		public static WriterStatus GetWriterStatus()
@@ -111,8 +103,8 @@ namespace SEngine
 		}
 
 		/// <summary>
-		/// In forced-key mode, points rwd_forcedkey at the forced-key entry of the taken-over data,
-		/// creating the entry if it is missing.
+		/// In forced-key mode, points rwd_forcedkey at the forced-key entry of m_data, creating the
+		/// entry if it is missing.
 		/// </summary>
 		private void UseForcedKeyEntry()
 		{

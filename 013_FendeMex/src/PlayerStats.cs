@@ -238,7 +238,8 @@ namespace FendeMex
             return D;
         }
         /// <summary>
-        /// Retires every set with this ID, not only the first match.
+        /// Retires every set with this ID, not only the first match, and flags the event score as
+        /// submitted.
         /// </summary>
         public void RetireEventScoreSubmitted(int EventID, Player player)
         {
@@ -249,6 +250,7 @@ namespace FendeMex
                     eventscores[i].RetireScore(player);
                 }
             }
+            NewEventScoreHasBeenSubmitted = true;
         }
         /// <summary>
         /// Commits only the last uncommitted set with this ID, then recomputes the pending flag

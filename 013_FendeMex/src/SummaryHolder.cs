@@ -393,15 +393,15 @@ namespace FendeMex
 
                 // The reward view, when it exists, is drawn in place of the guardian view or the
                 // land, buttons, sea and stamina bar. The land side is drawn under the sea side.
-                if (UsingGuardianView && notfoundmanager == null)
+                if (notfoundmanager != null)
                 {
-                    guardianview.DrawGuardianView(pointspritebatch, frameholder.genericframe.Position);
+                    notfoundmanager.DrawNotFoundManager(pointspritebatch, frameholder.genericframe.Position);
                 }
                 else
                 {
-                    if (notfoundmanager != null)
+                    if (UsingGuardianView)
                     {
-                        notfoundmanager.DrawNotFoundManager(pointspritebatch, frameholder.genericframe.Position);
+                        guardianview.DrawGuardianView(pointspritebatch, frameholder.genericframe.Position);
                     }
                     else
                     {

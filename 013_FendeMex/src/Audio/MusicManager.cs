@@ -342,7 +342,6 @@ namespace FendeMex.Audio
 						MediaPlayer.Volume=MusicVol;
 						if(SongToPlayNextAfterFade!=SongTitle.None)
 						{
-							MediaPlayer.Volume=MusicVol;
 							playsong(SongToPlayNextAfterFade, ref MusicMngr,true);
 						}
 					}

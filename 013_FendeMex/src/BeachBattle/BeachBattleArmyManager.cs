@@ -107,9 +107,6 @@ namespace FendeMex.BeachBattle
 
 
                 }
-                // From here on this is the controller count, so loops that use it stay within the
-                // controller list and the seat positions.
-                numberOfControllersToMake = runAndJumpControllers.Count;
 
 
             }

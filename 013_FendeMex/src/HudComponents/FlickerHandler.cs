@@ -24,12 +24,6 @@ namespace FendeMex.HudComponents
 
         public void Flicker(float duration, float interval = 0.04f, bool _endVisibility = false)
         {
-            var temp = duration;
-            while(temp > duration)
-            {
-                temp -= interval;
-            }
-
             fMaxDuration = fDuration = duration;
             fInterval = interval;
             fElapsed = 0;

@@ -333,7 +333,6 @@ namespace FendeMex.Network
                 if (CurrentLeaderBoardPollID > 0)
                 {
                     player.stats.RetireEventScoreSubmitted(CurrentLeaderBoardPollID, player);
-                    player.stats.NewEventScoreHasBeenSubmitted = true;
 
                     //This is to stop anything from the last Submit to Event hanging around for now
                     CurrentLeaderBoardPollID = -1;
@@ -344,7 +343,6 @@ namespace FendeMex.Network
                 if (CurrentLeaderBoardPollID > 0)
                 {
                     player.stats.RetireEventScoreSubmitted(CurrentLeaderBoardPollID, player);
-                    player.stats.NewEventScoreHasBeenSubmitted = true;
 
                     //This is to stop anything from the last Submit to Event hanging around for now
                     CurrentLeaderBoardPollID = -1;

@@ -284,25 +284,10 @@ namespace GalvoVio.Text {
 		/// </summary>
 		public bool TryToAutoCompleteThisPage() {
 
-			if (microScroller != null) {
-				if (ParagraphComplete) {
-					return true;
-				} else {
-					microScroller.TryToAutoCompleteThisPage(teletext, ref ActiveLine, ref ParagraphComplete);
-				}
-			} else {
-				if (ParagraphComplete) {
-					return true;
-				} else {
-					if (!ParagraphComplete) {
-						for (int i = 0; i < teletext.Count; i++) {
-							teletext[i].SetLineComplete();
-							ActiveLine = teletext.Count - 1;
-						}
-						ParagraphComplete = true;
-					}
-				}
+			if (ParagraphComplete) {
+				return true;
 			}
+			AutoCompleteLineMaker();
 			return false;
         }
 
@@ -310,8 +295,8 @@ namespace GalvoVio.Text {
 
 
 		/// <summary>
-		/// Unlike TryToAutoCompleteThisPage, this sets ParagraphComplete directly when there is no
-		/// microScroller.
+		/// Completes the paragraph at once: through the microScroller where there is one, else by
+		/// filling every line and setting ParagraphComplete.
 		/// </summary>
 		public void AutoCompleteLineMaker() {
 

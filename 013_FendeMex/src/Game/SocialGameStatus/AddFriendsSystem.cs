@@ -132,7 +132,6 @@ namespace FendeMex.Game.SocialGameStatus
                             {
                                 
                                 messagehandler = new VikingFriendIDRequestMessageHandler("No New Friends Were Added to your friends list!", "No New Friends Detected");
-                                currentstatus = CurrentFriendsgetterStatus.WaitingForFriendsToGetVikingUID;
                             }
                             else
                             {
@@ -141,7 +140,6 @@ namespace FendeMex.Game.SocialGameStatus
                                 // The number shown is the list size now minus the size before the
                                 // picker opened.
                                 messagehandler = new VikingFriendIDRequestMessageHandler((friendlist.Count - oldFriends).ToString() + " new friends have been added!!", "New Friends Detected!");
-                                currentstatus = CurrentFriendsgetterStatus.WaitingForFriendsToGetVikingUID;
                             }
                         }
                     }

@@ -93,10 +93,6 @@ namespace FendeMex.Game.Tutorial
                         HasAllowedFirstBarToSpawn = true;
                     }
                 }
-                else
-                {
-                    flag = true;
-                }
             }
             return flag;
         }

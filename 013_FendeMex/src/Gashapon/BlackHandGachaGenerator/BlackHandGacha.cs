@@ -235,10 +235,6 @@ namespace FendeMex.Gashapon.BlackHandGachaGenerator
                         // counter.
                         if (player.herostatusinfo.herostatuses[(int)hero].Getherocollectedstatus() == HeroCollectedState.NeverBeenFound)
                         {
-                            GP.CountOrIndex = (int)hero;
-                            GP.rarity_droptype = _rarity;
-                            GP.SetHeroType(player, hsdata, DropLocation.Daldania);
-                            GP.SetGachaType( GACHATYPE.Hero);
                             player.stats.PremiumGachas_SinceHeroes = 0;
                             
                                 Broke = true;

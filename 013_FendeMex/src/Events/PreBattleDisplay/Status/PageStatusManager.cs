@@ -91,39 +91,24 @@ namespace FendeMex.Events.PreBattleDisplay.Status
                 UpdateP1_THEFUTURE();
                 UpdateP0_THEPRESENT();
 
-                if (Page > -2)
+                for (int i = 0; i < eventpagemanager.Length; i++)
                 {
-                    for (int i = 0; i < eventpagemanager.Length; i++)
+
+                    bool IsDifferentEvent = eventpagemanager[i].UpdateEventDisplayPage(DeltaTime, Page, player);
+                    if (IsDifferentEvent == true)
                     {
-
-                        bool IsDifferentEvent = eventpagemanager[i].UpdateEventDisplayPage(DeltaTime, Page, player);
-                        if (IsDifferentEvent == true)
+                        ForceReset = true;
+                        // At -2 and below the start page is picked after the loop instead.
+                        if (Page > -2 && eventpagemanager[i].CurrentyPageEventID <= -1)
                         {
-                            ForceReset = true;
-                            if (eventpagemanager[i].CurrentyPageEventID > -1)
-                            {
-                            }
-                            else
-                            {
-                                //This event is finished! Next Page
-                                NewPage = GetNextPage(Page);
-
-
-
-                            }
+                            //This event is finished! Next Page
+                            NewPage = GetNextPage(Page);
                         }
-
                     }
+
                 }
-                else
+                if (Page <= -2)
                 {
-                    for (int i = 0; i < eventpagemanager.Length; i++)
-                    {
-                        if (eventpagemanager[i].UpdateEventDisplayPage(DeltaTime, Page, player) == true)
-                        {
-                            ForceReset = true;
-                        }
-                    }
                     NewPage = GetStartPage();
                 }
                 UpdateAutoRePoll(DeltaTime);

@@ -33,7 +33,6 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.BoatAssignmentDisplay
 
         public BoatAssignerPortraitFrame(Player player, int _SeatsBuilt, int MaxSeats, bool IsForBoat)
         {
-            SeatsBuilt = _SeatsBuilt;
             if (SeatIsNotPurchased == null)
             {
                 SeatIsNotPurchased = new GameObject();
@@ -43,7 +42,7 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.BoatAssignmentDisplay
                 SeatIsNotPurchased.scale = 1;
             }
 
-            ResetIcons(player, MaxSeats, SeatsBuilt, IsForBoat);
+            ResetIcons(player, MaxSeats, _SeatsBuilt, IsForBoat);
         }
 
 

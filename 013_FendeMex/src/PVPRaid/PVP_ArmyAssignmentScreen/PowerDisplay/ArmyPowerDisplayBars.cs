@@ -74,9 +74,6 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.PowerDisplay
         public ArmyPowerDisplayBars(Player player, int MaxSeats, int BuiltSeats, bool IsForAlly = false, float LongestBarOverride = -1, bool IsForBoat = false)
         {
             uibars = new UI_Bar[3];
-            // The army is validated again below with the same two seat arguments.
-            // Both calls take BuiltSeats first, as FullyVallidatePVPArmyForPlayer expects.
-            player.playerarmy.FullyVallidatePVPArmyForPlayer(player, BuiltSeats, MaxSeats);
 
             //create bars and apply its values
             float Ypos = 60;
@@ -120,8 +117,8 @@ namespace FendeMex.PVPRaid.PVP_ArmyAssignmentScreen.PowerDisplay
             uibars[2].vLocation.Y += (AttackPanelBars.Height * Sengine.ScreenRatioUpwardsMultiplier.Y * 2 + 4) * SceneData.PixelScale;
             uibarsForActualValue[2].vLocation.Y += (AttackPanelBars.Height * Sengine.ScreenRatioUpwardsMultiplier.Y * 2 + 4) * SceneData.PixelScale;
 
-            // MaxSeats and BuiltSeats are passed in the same order as the call above. Any
-            // PVParmy values read later come from this call.
+            // BuiltSeats comes first, as FullyVallidatePVPArmyForPlayer expects. Any PVParmy
+            // values read later come from this call.
             player.playerarmy.FullyVallidatePVPArmyForPlayer(player, BuiltSeats, MaxSeats);
 
             if (IsForAlly)

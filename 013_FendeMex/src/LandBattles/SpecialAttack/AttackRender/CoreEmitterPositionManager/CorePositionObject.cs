@@ -36,11 +36,10 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackRender.CoreEmitterPositionMan
             IsActive = true;
             UsingOscilator = corePositioninfo.HasOscillator;
 
-            // WillDraw is reset here, so a reused object only draws when the new info has a particle.
-            WillDraw = false;
+            // WillDraw follows the new info, so a reused object only draws when it has a particle.
+            WillDraw = corePositioninfo.DrawObject;
             if (corePositioninfo.DrawObject)
             {
-                WillDraw = true;
                 attackparticle = corePositioninfo.attackparticle;
             }
 

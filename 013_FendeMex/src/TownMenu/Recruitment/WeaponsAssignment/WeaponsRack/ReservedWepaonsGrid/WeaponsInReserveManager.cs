@@ -156,20 +156,18 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWe
                 {
                     // Each entry is an icon index; every entry in the list is considered for a
                     // reveal, whatever its position in the list.
-                    if (a < player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred.Count)
+                    int earned = player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a];
+                    if (earned > -1)
                     {
-                        if (player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a] > -1)
+                        // Bounds check against the icon list; an entry past the list end is
+                        // skipped instead of throwing.
+                        if (earned < weaponicons.Count)
                         {
-                            // Bounds check against the icon list; an entry past the list end is
-                            // skipped instead of throwing.
-                            if (player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a] < weaponicons.Count)
-                            {
-                                weaponicons[player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a]].AddRevealComponent(player, player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a]);
+                            weaponicons[earned].AddRevealComponent(player, earned);
 
-                                if (StartYForFocusedIcon == 0)
-                                {
-                                    StartYForFocusedIcon = weaponicons[player.inventory.weaponsInventory.WeaponsEarned_ButNotTransferred[a]].vLocation.Y;
-                                }
+                            if (StartYForFocusedIcon == 0)
+                            {
+                                StartYForFocusedIcon = weaponicons[earned].vLocation.Y;
                             }
                         }
                     }
