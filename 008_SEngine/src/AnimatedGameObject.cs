@@ -257,7 +257,7 @@ namespace SEngine
                                     Frame = 0;
                                 }
                                 SetAnimationDrawRectangle();
-                                Frame = (int)MaxFrames;
+                                Frame = MaxFrames;
                                 
                                 LoopCompleted = true;
                                 AnimationFinished = true;

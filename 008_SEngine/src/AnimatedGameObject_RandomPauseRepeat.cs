@@ -53,7 +53,7 @@ namespace SEngine
             // Pause is drawn in hundredths of a second with the maximum excluded: 0.5 to 2.0 gives
             // 0.50 to 1.99. Unlike the loop count, equal bounds are not special-cased, and Next
             // returns the minimum then.
-            TimeUnoitilRestart = Rnd.Next((int)((float)PauseTimeMinimum * 100.0f), (int)((float)PauseTimeMaximum * 100.0f));
+            TimeUnoitilRestart = Rnd.Next((int)(PauseTimeMinimum * 100.0f), (int)(PauseTimeMaximum * 100.0f));
             TimeUnoitilRestart *= 0.01f; 
 
             IsUsingSystem = true;

@@ -117,9 +117,9 @@ namespace SEngine
 
        public void SetColoursToXNAColours(bool TargetColoursOnly, Color cl)
        {
-            fTargetRed = (float)cl.R / 255.0f;
-           fTargetGreen = (float)cl.G / 255.0f;
-          fTargetBlue= (float)cl.B / 255.0f;
+            fTargetRed = cl.R / 255.0f;
+           fTargetGreen = cl.G / 255.0f;
+          fTargetBlue= cl.B / 255.0f;
           
             if(!TargetColoursOnly)
             {
@@ -154,12 +154,12 @@ namespace SEngine
 
         public Color GetColour()
         {
-            return new Color((int)((float)fRed * 255), (int)((float)fGreen * 255), (int)((float)fBlue * 255));
+            return new Color((int)(fRed * 255), (int)(fGreen * 255), (int)(fBlue * 255));
         }
 
         public Color GetModfiedColour(Vector3 ModifyByTheColor_Zero_to_One)
         {
-            return new Color((int)((float)fRed * ModifyByTheColor_Zero_to_One.X * 255), (int)((float)fGreen * ModifyByTheColor_Zero_to_One.Y * 255), (int)((float)fBlue * ModifyByTheColor_Zero_to_One.Z * 255));
+            return new Color((int)(fRed * ModifyByTheColor_Zero_to_One.X * 255), (int)(fGreen * ModifyByTheColor_Zero_to_One.Y * 255), (int)(fBlue * ModifyByTheColor_Zero_to_One.Z * 255));
         }
 
         public virtual void SetTargetColours(float blendTime, Vector3 TargetColour)

@@ -388,7 +388,7 @@ namespace SEngine
             Max *= 1000; //make integer dumbo
 
             // Random.Next throws if Min ends up above Max after truncation.
-            float returnvalue = (float)Rnd.Next((int)Min, (int)Max); //like a hundred percent cropped off so accurate enough
+            float returnvalue = Rnd.Next((int)Min, (int)Max); //like a hundred percent cropped off so accurate enough
 
             returnvalue *= 0.001f;
 
@@ -399,7 +399,7 @@ namespace SEngine
         public static float GetRandomRadian_From360Degrees(Random Rnd)
         {
             // Gives 0 to 6.282 in 0.001 steps, so a full turn of 2*pi is never reached.
-            float returnvalue = (float)Rnd.Next(0, 6283); //6283
+            float returnvalue = Rnd.Next(0, 6283); //6283
 
             returnvalue *= 0.001f;
 
@@ -520,7 +520,7 @@ namespace SEngine
         {
             // Atan2(X, -Y) makes straight up (0, -1) equal 0 and turns clockwise, so (1, 0) gives
             // pi/2 in screen space where Y points down.
-            float RetVal = (float)Math.Atan2((double)DirectionalVector.X, (double)-DirectionalVector.Y);
+            float RetVal = (float)Math.Atan2(DirectionalVector.X, -DirectionalVector.Y);
 
             //USING VECTOR VERSION FROM XCEL FWIW
             //not exact but when is it? https://stackoverflow.com/questions/420441/how-do-i-calculate-whether-an-angle-of-rotation-goes-clockwise-or-counter-clock

@@ -31,7 +31,7 @@ namespace SEngine.Input
             repeater = new ButtonRepeater();
             // Rounds up, so a partly filled last row still counts, e.g. 7 items at 3 per row make
             // 3 rows.
-            TotalRows = (int)Math.Ceiling((float)Total / (float)TotalPerRow);
+            TotalRows = (int)Math.Ceiling(Total / (float)TotalPerRow);
         }
 
         /// <summary>

@@ -359,7 +359,7 @@ namespace Spring.Comms.TCP
                 throw new FormatException("Packet body exceeds declared length");
             if (required <= DataBuffer.Length)
                 return;
-            int newSize = Math.Max(required, (int)Math.Min((long)PacketLength, (long)DataBuffer.Length * 2));
+            int newSize = Math.Max(required, (int)Math.Min(PacketLength, (long)DataBuffer.Length * 2));
             Array.Resize(ref DataBuffer, newSize);
         }
 
