@@ -83,7 +83,7 @@ namespace FendeMex.Game.Colossus
 			//check if to use the colossus in this mode
 
 
-			if ((int)FendeMex.TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute == 0 && FlagSettings.AllowGuardian == true) //meaning we are in those earlier raiding missions - so use the colosus in this region!!!
+			if (TownMenu.RoutePicker.RouteSelectionManager.currentlyselectedRoute == 0 && FlagSettings.AllowGuardian == true) //meaning we are in those earlier raiding missions - so use the colosus in this region!!!
 			{
 				//this is where we allow the colosus to show up.
 				ThieModeIsUsingTheColosus = true;

@@ -266,7 +266,7 @@ namespace FendeMex.Game.Colossus
 					{
 						singkingcontroller.UpdateSinkingController(DeltaTime, ref ShakerOffset);
 						this.DrawRect.Height = (int)singkingcontroller.SinkHeight;
-						this.DrawOrigin.Y = (int)(DrawRect.Height);
+						this.DrawOrigin.Y = DrawRect.Height;
 
 						if (this.DrawRect.Height == 0)
 						{

@@ -89,7 +89,7 @@ namespace FendeMex.Game.Colossus
 
 		public Splash(int Index)
 		{
-			SetAlpha(false, (float)(Game1.Rnd.Next(3, 10)) * 0.1f, 0.0f, 1.0f);
+			SetAlpha(false, Game1.Rnd.Next(3, 10) * 0.1f, 0.0f, 1.0f);
 
 			DrawRect = new Rectangle(129, 822, 25, 21);
 			this.SetUpAnimation(DrawRect, 5, true, 0.03f, 0.09f, Game1.Rnd, false, 0);
@@ -108,7 +108,7 @@ namespace FendeMex.Game.Colossus
 		/// </summary>
 		public void CollosusSinkDone()
 		{
-			SetAlpha(true, (float)(Game1.Rnd.Next(3, 10)) * 0.1f, 0.0f, 0.0f);
+			SetAlpha(true, Game1.Rnd.Next(3, 10) * 0.1f, 0.0f, 0.0f);
 		}
 
 		public void UpdateSplash(float DeltaTime)

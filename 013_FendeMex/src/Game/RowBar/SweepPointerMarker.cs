@@ -23,7 +23,7 @@ namespace FendeMex.Game.RowBar
             DrawRect = new Rectangle(270, 288, 8, 18);
             vScale = new Vector2(SceneData.PixelScale, SceneData.PixelScale);
             base.SetUpAnimation(DrawRect, 6, true, 0.1f, 0.1f, Game1.Rnd, false, 0);
-            DrawOrigin.Y = (float)DrawRect.Height * 0.5f;
+            DrawOrigin.Y = DrawRect.Height * 0.5f;
             vLocation.Y = Ypos + 13f;
             bluebar = new BlueBar();
 

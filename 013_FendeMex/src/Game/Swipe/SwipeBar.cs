@@ -276,7 +276,7 @@ namespace FendeMex.Game.Swipe
             if (SwipingCallback != null && colored > 0)
             {
                
-                SwipingCallback.Invoke((float)colored / (float)total);
+                SwipingCallback.Invoke(colored / (float)total);
             }
             // Iterates a copy because finished trails are dequeued inside the loop. It stops at
             // the first unfinished trail, so trails complete in FIFO order.

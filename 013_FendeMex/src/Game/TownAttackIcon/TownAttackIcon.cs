@@ -132,7 +132,7 @@ namespace FendeMex.Game.TownAttackIcon
                     // that the town under attack is set on any tap, even one that misses the icon.
                     if (touchinput.MultiTouchTapArray[0].X >= 0)
                     {
-                        PlayerTappedIcon = MathStuff.CheckPointCollision(true, vLocation + Height, scale, (float)DrawRect.Width, (DrawRect.Height) * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTapArray[0]);
+                        PlayerTappedIcon = MathStuff.CheckPointCollision(true, vLocation + Height, scale, DrawRect.Width, (DrawRect.Height) * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTapArray[0]);
                         FendeMex.BeachBattle.BeachBattleManager.townnameUnderAttack = townname;
                     }
                     whiteline.UpdateWhiteLine(DeltaTime);

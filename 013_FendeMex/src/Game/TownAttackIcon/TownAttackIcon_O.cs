@@ -557,7 +557,7 @@ namespace FendeMex.Game.TownAttackIcon
                             // in the middle band (450 to 800).
                             if (townattackicons[k].vLocation.X < 800 && townattackicons[k].vLocation.X > 450 && townattackicons[k].fAlpha >= 0.99f)
                             {
-                                if ((int)townattackicons[k].townname == 0 && WaveWrapManager.CurrentWave == 0)
+                                if (townattackicons[k].townname == 0 && WaveWrapManager.CurrentWave == 0)
                                 {
                                     //first level on wave zero cannot be saved
                                 }

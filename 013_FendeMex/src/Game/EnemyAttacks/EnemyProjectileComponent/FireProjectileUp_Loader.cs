@@ -139,103 +139,103 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
         {
             // The world origin X is truncated to an int before the range is built, so a fractional
             // origin such as 10.7 gives X in [10, 409].
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
             // X is drawn from -20 to 19 against a Y of -100. Negative Y is up in screen space, and
             // after normalizing the heading tilts at most about 11 degrees from vertical, e.g.
             // (19, -100) becomes about (0.187, -0.982).
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             // Normalizing keeps the heading at unit length, so Speed alone sets how fast the
             // projectile moves. Because Y is always -100 the vector is never zero, so the division
             // is always defined.
             SpawnDirection.Normalize();
             // Whole numbers from 2400 to 2999. The unit is whatever the component multiplies by
             // the frame time.
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_BigBoulder(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_Pumpkin(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
 
         static void Load_FireProjectileUpComponent_BeeHive(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
 
         static void Load_FireProjectileUpComponent_Barrel(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
 
         static void Load_FireProjectileUpComponent_Bomb(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_Fireball(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_FlamingArrow(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
 
         static void Load_FireProjectileUpComponent_Meteor(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
@@ -246,11 +246,11 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
         /// </summary>
         static void Load_FireProjectileUpComponent_Cow(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             // This is set ahead of Initialize on purpose, so that anything the component derives
             // from scale uses the doubled value.
@@ -260,96 +260,96 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
 
         static void Load_FireProjectileUpComponent_Chicken(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_CannonBall(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_Chakram(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_SpikeBall(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_Sheep(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_Frog(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_Fish(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         } 
         static void Load_FireProjectileUpComponent_Dog(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_Cat(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
@@ -360,33 +360,33 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
         /// </summary>
         static void Load_FireProjectileUpComponent_GhostWisp(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(500, 800);
+            float Speed = Game1.Rnd.Next(500, 800);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_EV_FallingStar(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_EV_CactularTotem(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
@@ -394,22 +394,22 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
 
         static void Load_FireProjectileUpComponent_EV_XmasPresent(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
         }
         static void Load_FireProjectileUpComponent_EV_ClockBomb(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);
@@ -417,11 +417,11 @@ namespace FendeMex.Game.EnemyAttacks.EnemyProjectileComponent
 
         static void Load_FireProjectileUpComponent_EV_WaterBalloon(EnemyProjectile _EnemyProjectile, FireProjectileUpComponent _Component)
         {
-            Vector2 SpawnPosition = new Vector2((float)Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
+            Vector2 SpawnPosition = new Vector2(Game1.Rnd.Next((int)SEngine.Sengine.WorldOriginandScale.X, (int)SEngine.Sengine.WorldOriginandScale.X + 400),
                 _EnemyProjectile.vLocation.Y);
-            Vector2 SpawnDirection = new Vector2((float)Game1.Rnd.Next(-20, 20), -100f);
+            Vector2 SpawnDirection = new Vector2(Game1.Rnd.Next(-20, 20), -100f);
             SpawnDirection.Normalize();
-            float Speed = (float)Game1.Rnd.Next(2400, 3000);
+            float Speed = Game1.Rnd.Next(2400, 3000);
             float Rot = 0f;
             _EnemyProjectile.scale = 2f;
             _Component.Initialize(_EnemyProjectile, SpawnPosition, SpawnDirection, Speed, Rot);

@@ -111,7 +111,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
             Vector2 offscreenLocation = SEngine.RenderMath.TranslateScreenSpaceToWorldSpace(new Vector2(0f, 0f));
             // Starts left of the screen by the scaled sprite width. The boat X is subtracted
             // because vLocation is relative to the boat.
-            offscreenLocation.X -= (_BoatManager.ingameboatpositioncontroller.boat.GetBoatPositionWithOscillatorOffset().X + (Int32)m_ParentReference.DrawRect.Width * m_ParentReference.scale);
+            offscreenLocation.X -= (_BoatManager.ingameboatpositioncontroller.boat.GetBoatPositionWithOscillatorOffset().X + m_ParentReference.DrawRect.Width * m_ParentReference.scale);
 
             m_ParentReference.vLocation.X = offscreenLocation.X;
             // Enters half the reference screen height above the boat.
@@ -124,7 +124,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
             m_BombDropDisplacement = new Vector2(-10, 0) * m_ParentReference.scale;
             // For example, width 40, pixel scale 4 and reference width 1280 give -160 - 640 =
             // -800, before the ratio multiplier.
-            m_EndLocationX = (-(Int32)m_ParentReference.DrawRect.Width) * SceneData.PixelScale + -Sengine.ReferenceScreenRes.X * 0.5f;
+            m_EndLocationX = (-m_ParentReference.DrawRect.Width) * SceneData.PixelScale + -Sengine.ReferenceScreenRes.X * 0.5f;
             m_EndLocationX *= SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y;
 
             m_ParentReference.AddFireDisplacement(new Vector2(-20, 10) * m_ParentReference.scale);
@@ -217,7 +217,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
                     // Once the unicorn is a full sprite width past the left screen edge, a new
                     // pass starts. The carpet bomb is re-aimed at the boat's current position, and
                     // the dropped flag is reset so a new bomb shows.
-                    if (SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(m_ParentReference.vLocation + _BoatManager.ingameboatpositioncontroller.boat.GetBoatPositionWithOscillatorOffset()).X <= (-((Int32)m_ParentReference.DrawRect.Width) * m_ParentReference.scale))
+                    if (SEngine.RenderMath.TranslateWorldSpaceToScreenSpace(m_ParentReference.vLocation + _BoatManager.ingameboatpositioncontroller.boat.GetBoatPositionWithOscillatorOffset()).X <= (-m_ParentReference.DrawRect.Width * m_ParentReference.scale))
                     {
                         Initialize_FlyPast(_BoatManager);
                     }

@@ -72,7 +72,7 @@ namespace FendeMex.Game.EnemyAttacks.Projectiles
 
             // Next(15, 30) yields 15 to 29, so after the 0.2 factor the spin is 3.0 to 5.8 radians
             // per second, with the sign picked at random below.
-            RotationSpeed = ((float)Game1.Rnd.Next(15, 30));
+            RotationSpeed = Game1.Rnd.Next(15, 30);
             RotationSpeed *= 0.2f;
             if (Game1.Rnd.Next(0, 2) == 0)
             {

@@ -24,7 +24,7 @@ namespace FendeMex.Game.HeroSpecials.SweepAttack
                     // Slower fire as level rises is avoided: the interval shrinks 0.1 per level,
                     // e.g. level 2 gives 0.5s, and the hold lasts (Level+1)*2 seconds, e.g. 6s at
                     // level 2.
-                    heroattackdata .SetUpForSweep(1400, 1400, true, 0.7f - 0.1f * Level, -1,(float)(Level+1)*2f);
+                    heroattackdata .SetUpForSweep(1400, 1400, true, 0.7f - 0.1f * Level, -1, (Level + 1) * 2f);
 
 
                     heroattackdata.TimeBetweenHits = 0;

@@ -98,7 +98,7 @@ namespace FendeMex.Game.HeroSpecials.SweepAttack
 
                 // The boat ends only when its trailing end, its length times piece scale behind
                 // the front, passes screen X 1024.
-                if (RenderMath.TranslateWorldSpaceToScreenSpace(positionInWorldSpace+new Vector2(-(float)boat.FullBoatLength*boat.boatpieces[0].scale,0)).X > 1024)
+                if (RenderMath.TranslateWorldSpaceToScreenSpace(positionInWorldSpace+new Vector2(-boat.FullBoatLength * boat.boatpieces[0].scale,0)).X > 1024)
                 {
                     ret = true;
                 }

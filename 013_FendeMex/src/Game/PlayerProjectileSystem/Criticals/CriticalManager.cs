@@ -37,7 +37,7 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
             {
                 // Under the new rounding, Critical is read in tenths and truncated, e.g. 155
                 // becomes 15.
-                CriticalChance = (int)(((float)CriticalChance) * .1f);
+                CriticalChance = (int)(CriticalChance * .1f);
             }
 
             Damage = player.playerarmy.armyinBoat.PrimaryUnit.AttackDmg;

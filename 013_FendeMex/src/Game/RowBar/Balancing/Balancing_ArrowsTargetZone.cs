@@ -19,7 +19,7 @@ namespace FendeMex.Game.RowBar.Balancing
             }
             else if (HeroActiveSpecialsData.BiggerAmmoZone_PercentBigger > 0)
             {
-                ArrowWidth = ArrowWidth + (ArrowWidth * ((float)HeroActiveSpecialsData.BiggerAmmoZone_PercentBigger * 0.01f));
+                ArrowWidth = ArrowWidth + (ArrowWidth * (HeroActiveSpecialsData.BiggerAmmoZone_PercentBigger * 0.01f));
             }
 
             return WillThisHaveArrows;

@@ -41,7 +41,7 @@ namespace FendeMex.Game.RowBar.Balancing
                 {
                     if (HeroActiveSpecialsData.BiggerBoostZone_PercentBigger > 0)
                     {
-                        PerfectWidth = PerfectWidth + (PerfectWidth * ((float)HeroActiveSpecialsData.BiggerBoostZone_PercentBigger * 0.01f));
+                        PerfectWidth = PerfectWidth + (PerfectWidth * (HeroActiveSpecialsData.BiggerBoostZone_PercentBigger * 0.01f));
                     }
                 }
             }

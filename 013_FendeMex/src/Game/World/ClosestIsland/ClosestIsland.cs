@@ -118,7 +118,7 @@ namespace FendeMex.Game.World.ClosestIsland
                 {
                     // A random depth with two decimals; for example a minimum of 0.5 becomes 50,
                     // and a draw of 73 becomes 0.73. The maximum is exclusive.
-                    float randomZDepth = (float)Game1.Rnd.Next((int)(WorldData.ClosestIslandZDepthMin * 100),  
+                    float randomZDepth = Game1.Rnd.Next((int)(WorldData.ClosestIslandZDepthMin * 100),
                         (int)(WorldData.ClosestIslandZDepthMax * 100));
 
                     randomZDepth *= 0.01f;

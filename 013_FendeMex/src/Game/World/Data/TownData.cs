@@ -77,7 +77,7 @@ namespace FendeMex.Game.World.Data
             if (TownIndex < towns.Length && TownIndex > -1)
             {
                 //we can get the town
-                return (int)((float)towns[TownIndex].Location * WaveWrapManager.DistanceMultiplierBetweenWaves);
+                return (int)(towns[TownIndex].Location * WaveWrapManager.DistanceMultiplierBetweenWaves);
             }
             else
             {
@@ -89,7 +89,7 @@ namespace FendeMex.Game.World.Data
                 {
                     TownIndex = towns.Length-1;
                 }
-                return (int)((float)towns[TownIndex].Location * WaveWrapManager.DistanceMultiplierBetweenWaves);
+                return (int)(towns[TownIndex].Location * WaveWrapManager.DistanceMultiplierBetweenWaves);
             }
             
         }
@@ -360,7 +360,7 @@ namespace FendeMex.Game.World.Data
         /// <summary>
         /// Raw position of the England end, the same unscaled units as the Town locations.
         /// </summary>
-        internal static int EnglandEnd = (int)300000;
+        internal static int EnglandEnd = 300000;
 
 
 

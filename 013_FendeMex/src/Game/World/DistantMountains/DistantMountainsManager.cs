@@ -44,7 +44,7 @@ namespace FendeMex.Game.World.DistantMountains
                     // The depth is random and taken in hundredths. For example, a min of 0.2 and a
                     // max of 0.5 give Next(20, 50), which yields 0.20 to 0.49; the max itself is
                     // never chosen.
-                    float ZDepthForNextIFOctave = (float)(Game1.Rnd.Next((int)(WorldData.BigMountainZDepthMin * 100), (int)(WorldData.BigMountainZDepthMax * 100)));
+                    float ZDepthForNextIFOctave = Game1.Rnd.Next((int)(WorldData.BigMountainZDepthMin * 100), (int)(WorldData.BigMountainZDepthMax * 100));
                     ZDepthForNextIFOctave *= 0.01f;
 
                     bool hasspawned = false;

@@ -53,7 +53,7 @@ namespace FendeMex.Game.World.Ocean
             // Depth is interpolated from max at the horizon toward min for nearer layers: Z = Min
             // + (1 - i/T) * (Max - Min). With T = 15, layer 0 gets Max, and layer 14 gets Min +
             // (1/15) of the range, so Min itself is never reached.
-            float TempZValue = 1 - ((float)LayerIndex / (float)TotalLayers);
+            float TempZValue = 1 - (LayerIndex / (float)TotalLayers);
             TempZValue *= (WorldData.OceanMaxZDepth + (-WorldData.OceanMinZDepth_IsNegativeValueOrZero));
             TempZValue += WorldData.OceanMinZDepth_IsNegativeValueOrZero;
 

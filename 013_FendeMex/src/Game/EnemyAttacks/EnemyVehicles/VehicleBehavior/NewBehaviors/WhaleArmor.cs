@@ -46,7 +46,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors
             // rectangle gives an origin of (50, 80), the bottom centre. The sizes are integers, so
             // an odd width is halved with the fraction dropped.
             m_ParentReference.LoadVehicle(temp, true, WhaleData.WhaleArmorRectsStart.ToArray());
-            m_ParentReference.DrawOrigin = new Vector2((float)(m_ParentReference.DrawRect.Width / 2), (float)(m_ParentReference.DrawRect.Height));
+            m_ParentReference.DrawOrigin = new Vector2(m_ParentReference.DrawRect.Width / 2, m_ParentReference.DrawRect.Height);
             m_ParentReference.IsAnimating = false;
             // The rectangle stays empty, so nothing is drawn until Update takes a rectangle from
             // the host.

@@ -26,7 +26,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.
 			// Each instance gets its own two random frequencies, each between 0.20 and 0.49. So
 			// several serpents on screen bob out of step. The amplitude is two scene pixels on
 			// each axis.
-			this.m_DualSinOscillator = new DualSinOscillator((float)Game1.Rnd.Next(20, 50) * 0.01f, (float)Game1.Rnd.Next(20, 50) * 0.01f, (float)SceneData.PixelScale * 2f, (float)SceneData.PixelScale * 2f);
+			this.m_DualSinOscillator = new DualSinOscillator(Game1.Rnd.Next(20, 50) * 0.01f, Game1.Rnd.Next(20, 50) * 0.01f, SceneData.PixelScale * 2f, SceneData.PixelScale * 2f);
 			this.CameraIsOut = false;
 			// States do not start for the first 2 seconds. Until then m_StateMachine stays null.
 			this.BehaviorStartDelayTimer = 2f;
@@ -94,7 +94,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.NewBehaviors.
 			this.m_ParentReference.m_vehicleStates.Add(this.m_ShootFromDistance);
 			// The pivot is the bottom centre of the draw rect. For example, a 370x342 rect gives
 			// (185, 342).
-			this.m_SinkWithSliceInBack = new SinkIntoSeaWithSlicing(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT, 0, this.m_Base, true, new Vector2((float)(this.m_ParentReference.DrawRect.Width / 2), (float)this.m_ParentReference.DrawRect.Height), SerpentData.m_AttackAnimation[0], 2f, false);
+			this.m_SinkWithSliceInBack = new SinkIntoSeaWithSlicing(ENEMY_VEHICLE_BODY_TYPE.ENEMY_VEHICLE_SERPENT, 0, this.m_Base, true, new Vector2(this.m_ParentReference.DrawRect.Width / 2, m_ParentReference.DrawRect.Height), SerpentData.m_AttackAnimation[0], 2f, false);
 			this.m_ParentReference.m_vehicleStates.Add(this.m_SinkWithSliceInBack);
 			this.m_SwimUp = new SwimUpToLocation(new Vector2(-160f, 0f), new Vector2(0f, -15f), _BoatManager, 1, this.m_Base, 0f, false);
 			this.m_ParentReference.m_vehicleStates.Add(this.m_SwimUp);

@@ -52,7 +52,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
             // index by reference.
             Vector2 Location = _BoatManager.GetRandomOccupiedSeatLocation(ref m_BaseVehicle.m_TargetIndex);
 
-            ObjectData vehicleData = EnemyVehicleData_Getter.GetEnemyVehicleData((ENEMY_VEHICLE_BODY_TYPE)m_BodyType);
+            ObjectData vehicleData = EnemyVehicleData_Getter.GetEnemyVehicleData(m_BodyType);
 
             if (m_RiseAnimation == null)
                 m_ParentReference.LoadVehicle(vehicleData, true);

@@ -29,7 +29,7 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.VehicleStates
 
         public override void StateOnStart(EnemyVehicle parent, FendeMex.Game.GameBoat.ingame_BoatManager _BoatManager)
         {
-            ObjectData vehicleData = EnemyVehicleData_Getter.GetEnemyVehicleData((ENEMY_VEHICLE_BODY_TYPE)m_VehicleBodyType);
+            ObjectData vehicleData = EnemyVehicleData_Getter.GetEnemyVehicleData(m_VehicleBodyType);
             m_ParentReference = parent;
             // Reset to frame zero and clear the finished flag before loading, so a finished flag
             // left by the previous animation does not end this state on its first update.
