@@ -93,7 +93,7 @@ namespace FendeMex.BeachBattle
 
             // Count() goes through LINQ here because boatPositions is cast to IEnumerable; it is
             // an emptiness check.
-            if ((boatPositions as IEnumerable<Vector2>).Count() > 0 && numberOfVikingsToMake > 0)
+            if (boatPositions.Count() > 0 && numberOfVikingsToMake > 0)
             {
                 for (int i = 0; i < numberOfControllersToMake; i++)
                 {
@@ -134,7 +134,7 @@ namespace FendeMex.BeachBattle
         /// </summary>
         void StartPillageState()
         {
-            if ((boatPositions as IEnumerable<Vector2>).Count() > 0 && numberOfControllersToMake > 0)
+            if (boatPositions.Count() > 0 && numberOfControllersToMake > 0)
             {
                 for (int i = 0; i < numberOfControllersToMake; i++)
                 {

@@ -260,7 +260,7 @@ namespace FendeMex.PVPRaid
                         {
 
 
-                            Int32 Percentact = (Int32)this.battlescreenmanager.armyboatandbattlemanager.gachagen.PVPDropCount;
+                            Int32 Percentact = battlescreenmanager.armyboatandbattlemanager.gachagen.PVPDropCount;
 
                             if (player.playerpvpinfo.HasAlly == true)
                             {
@@ -283,7 +283,7 @@ namespace FendeMex.PVPRaid
 
                             // The player is paid the drop count after ally tax; without an ally it
                             // is the full drop count.
-                            player.inventory.GiveLootToPlayer(LootTypes.GetPVPDropToLootType(this.battlescreenmanager.armyboatandbattlemanager.gachagen.pvpdrop), (Int32)Percentact, player.pvp_ticketsystem, PCSource.Soft_PVP_Battle);
+                            player.inventory.GiveLootToPlayer(LootTypes.GetPVPDropToLootType(this.battlescreenmanager.armyboatandbattlemanager.gachagen.pvpdrop), Percentact, player.pvp_ticketsystem, PCSource.Soft_PVP_Battle);
 
                         }
 

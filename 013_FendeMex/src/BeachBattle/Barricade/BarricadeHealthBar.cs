@@ -50,7 +50,7 @@ namespace FendeMex.BeachBattle.Barricade
 
             uibar = new UI_Bar(3f, new Vector2(50f, 8f), Game1.WHitePixelRect, Vector2.Zero, false, false);
             // Zero MaxHealth would give a non-finite fill value here.
-            uibar.SetFullness((float)Health / (float)MaxHealth, true);
+            uibar.SetFullness(Health / (float)MaxHealth, true);
             GenericUI.ColourData.SetGreenBar(uibar);
 
             BarricadeLifeRemainingCounter.BarricadeHealth = Health;
@@ -108,7 +108,7 @@ namespace FendeMex.BeachBattle.Barricade
 
             // Updates the shared health copy that BarricadeLifeRemainingCounter exposes.
             BarricadeLifeRemainingCounter.BarricadeHealth = Health;
-            uibar.SetFullness((float)Health / (float)MaxHealth, true);
+            uibar.SetFullness(Health / (float)MaxHealth, true);
 
             TextOBJ.SetColours(false, 0.2f, 1f, 0f, 0, TextOBJ.fTargetRed, TextOBJ.fTargetGreen, TextOBJ.fTargetBlue);
         }

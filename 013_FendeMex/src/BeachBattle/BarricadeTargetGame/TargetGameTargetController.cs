@@ -23,7 +23,7 @@ namespace FendeMex.BeachBattle.BarricadeTargetGame
 
             // Critical is scaled by 1000, so 1000 gives a factor of 1. A factor of 0 or less makes
             // every threshold zero, so only NoCritical can be returned.
-            float crittalvalue = (float)BarricadeTargetGameManager.Critical / 1000f;
+            float crittalvalue = BarricadeTargetGameManager.Critical / 1000f;
 
             if (crittalvalue > 1f)
             {

@@ -49,8 +49,8 @@ namespace FendeMex.BeachBattle.BattleSimulator
 
             // Total evade times troop count is each side's defence, and the score is defence minus
             // enemy damage. Equal scores give a draw.
-            decimal Player_EvadeArmyCountMultiplier = (decimal)playerArmy.PVP_PrimaryUnit.Evade * (decimal)playerArmy.NumberOfStandardTroopsInArmy;
-            decimal Enemy_EvadeArmyCountMultiplier = (decimal)EnemyArmy.PVP_PrimaryUnit.Evade * (decimal)EnemyArmy.NumberOfStandardTroopsInArmy;
+            decimal Player_EvadeArmyCountMultiplier = (decimal)playerArmy.PVP_PrimaryUnit.Evade * playerArmy.NumberOfStandardTroopsInArmy;
+            decimal Enemy_EvadeArmyCountMultiplier = (decimal)EnemyArmy.PVP_PrimaryUnit.Evade * EnemyArmy.NumberOfStandardTroopsInArmy;
 
             float Player_BattleScore = (float)(Player_EvadeArmyCountMultiplier - Enemy_Damnage);
             float Enemy_BattleScore = (float)(Enemy_EvadeArmyCountMultiplier - Player_Damage);
@@ -109,12 +109,12 @@ namespace FendeMex.BeachBattle.BattleSimulator
             // survivor counts below are then overwritten by the outcome rules.
             float EnemyAsPercentOfPlayerForValidation = OponentArmyPowerTotal / PlayerArmyPowerTotal;
             PlayerUnitsThatSurvived = (int)Math.Round((double)(playerArmy.NumberOfStandardTroopsInArmy -
-                ((float)playerArmy.NumberOfStandardTroopsInArmy * EnemyAsPercentOfPlayerForValidation)));
+                (playerArmy.NumberOfStandardTroopsInArmy * EnemyAsPercentOfPlayerForValidation)));
 
 
             float PlayerAsPercentOfEnemeyForValidation = PlayerArmyPowerTotal / OponentArmyPowerTotal;
             EnemyUnitsThatSurvived = (int)Math.Round((double)(EnemyArmy.NumberOfStandardTroopsInArmy -
-                ((float)EnemyArmy.NumberOfStandardTroopsInArmy * PlayerAsPercentOfEnemeyForValidation)));
+                (EnemyArmy.NumberOfStandardTroopsInArmy * PlayerAsPercentOfEnemeyForValidation)));
 
 
             // A draw first sets the player to half the troops, but the draw branch below later

@@ -36,7 +36,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
 
 		public void StartBattle(GenericAttackUnit PlayerAttackUnitAtStartOfBattle, GenericAttackUnit PlayerBaseUnitAfterBattle, float PercentOfEnemyLeft, float RamainingPlayerARmyAsPercent, int EnemiesThatWillDie, int PlayerArmyUnitsThatWillDie, int _TotalPlayerArmySizeAtVeryStartOfEntireBattle, int EnemyArmySize)
 		{
-			TotalPlayerArmySizeAtVeryStartOfEntireBattle = (float)_TotalPlayerArmySizeAtVeryStartOfEntireBattle;
+			TotalPlayerArmySizeAtVeryStartOfEntireBattle = _TotalPlayerArmySizeAtVeryStartOfEntireBattle;
 			// The player bar and its percentages are created only once, so the player's health
 			// carries from one fight to the next.
 			if (this.playerHealthBar == null)
@@ -51,7 +51,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
 			// remaining shows 0.8 and targets 0.4.
 			this.PlayerPercentPersistant_GoesDownAfterBattle = this.PlyerPercentPersistantGoesDOwnOnBattleStart;
 			// A negative remaining fraction is clamped to 0, so the bar never targets below empty.
-			this.PlyerPercentPersistantGoesDOwnOnBattleStart *= (float)Math.Max(RamainingPlayerARmyAsPercent, 0f);
+			this.PlyerPercentPersistantGoesDOwnOnBattleStart *= Math.Max(RamainingPlayerARmyAsPercent, 0f);
 			float total = PlayerAttackUnitAtStartOfBattle.GetTotal();
 			float total2 = PlayerBaseUnitAfterBattle.GetTotal();
 			if (!FlagSettings.BlockNewLandBattleModifierBubbles)
@@ -89,7 +89,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
 		{
 			// Recomputed from the units alive over the army size at the very start. For example,
 			// 30 alive of 40 gives 0.75.
-			this.PlyerPercentPersistantGoesDOwnOnBattleStart = (float)NumberOfUnitsAlive / this.TotalPlayerArmySizeAtVeryStartOfEntireBattle;
+			this.PlyerPercentPersistantGoesDOwnOnBattleStart = NumberOfUnitsAlive / this.TotalPlayerArmySizeAtVeryStartOfEntireBattle;
 			this.PlayerPercentPersistant_GoesDownAfterBattle = this.PlyerPercentPersistantGoesDOwnOnBattleStart;
 			this.revised_BarhandlerForNewDamage.ResetAfterBattle(this.PlayerPercentPersistant_GoesDownAfterBattle);
 		}

@@ -209,7 +209,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
                     if (Modified_CasualtiesFromScratch - Orginal_CasualtiesFromScratch > 0)
                     {   
                         //Reduced casaulites
-                        PercentageImprovement = (float)(Modified_CasualtiesFromScratch - Orginal_CasualtiesFromScratch) / (float)Modified_CasualtiesFromScratch;
+                        PercentageImprovement = (Modified_CasualtiesFromScratch - Orginal_CasualtiesFromScratch) / (float)Modified_CasualtiesFromScratch;
                       
                     }
                     if (PercentageImprovement < 0f)

@@ -24,8 +24,8 @@ namespace FendeMex.LandBattles.ArmyAndHud
 			EnemyHealthBar.SetValue_ForRevisedBattl(1f);
 			// For example, 40 player units gives 0.025 per unit killed. A count of zero divides by
 			// zero.
-			this.percentperplayerkilled = 1f / (float)totalplayerunitsatbattlestaart;
-			this.percentperenemyKilled = 1f / (float)totalenemyunitsatbattlestart;
+			this.percentperplayerkilled = 1f / totalplayerunitsatbattlestaart;
+			this.percentperenemyKilled = 1f / totalenemyunitsatbattlestart;
 		}
 
 		public void ResetAfterBattle(float PlayerPercentPersistant_GoesDownAfterBattle)
@@ -39,7 +39,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
 			// A bar is updated only when that side lost units in this call.
 			if (PlayersKilled > 0)
 			{
-				this.PlayerPercentAtStartOfBatte -= this.percentperplayerkilled * (float)PlayersKilled;
+				this.PlayerPercentAtStartOfBatte -= this.percentperplayerkilled * PlayersKilled;
 				// A dead army is forced to exactly 0, which discards rounding left over from
 				// repeated subtraction.
 				if (PlayerArmyIsDead)
@@ -50,7 +50,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
 			}
 			if (EnemiesKilled > 0)
 			{
-				this.EnemyPecentAtStartOfBattle -= this.percentperenemyKilled * (float)EnemiesKilled;
+				this.EnemyPecentAtStartOfBattle -= this.percentperenemyKilled * EnemiesKilled;
 				if (EnemyArmyIsDead)
 				{
 					this.EnemyPecentAtStartOfBattle = 0f;

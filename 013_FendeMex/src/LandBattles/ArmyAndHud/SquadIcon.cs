@@ -13,7 +13,7 @@ namespace FendeMex.LandBattles.ArmyAndHud
 			this.scale = 2f;
 			// The icons are right-aligned 35 apart, with the last one at x 865. For 4 icons, index
 			// 0 is at 760.
-			this.vLocation = new Vector2(900f - (float)((TotalToMake - Index) * 35), 734f);
+			this.vLocation = new Vector2(900f - (TotalToMake - Index) * 35, 734f);
 		}
 
 		public void PlayerJustKilledThisSquad()

@@ -93,7 +93,7 @@ HeroesFromLastArmyConstructed = new List<ArmyAndHud.LandBattaleCharacterPair_Her
                 // instead of moving in lockstep.
                 float RunSpeedChange = Game1.Rnd.Next(900, 1100);
                 RunSpeedChange *= 0.001f;
-                returner[i3].WalkSpeed = ((float)LandBattleCombat.WorldScroll.WorldCameraController.ScrollSpeed) * RunSpeedChange;
+                returner[i3].WalkSpeed = WorldScroll.WorldCameraController.ScrollSpeed * RunSpeedChange;
 
 
                 returner[i3].WillWorldOffsetDraw = true;
@@ -118,7 +118,7 @@ HeroesFromLastArmyConstructed = new List<ArmyAndHud.LandBattaleCharacterPair_Her
                         float RunSpeedChange = Game1.Rnd.Next(1100, 1200);
 
                         RunSpeedChange *= 0.001f;
-                        characters[i3].WalkSpeed = ((float)WorldScroll.WorldCameraController.ScrollSpeed) * RunSpeedChange;
+                        characters[i3].WalkSpeed = WorldScroll.WorldCameraController.ScrollSpeed * RunSpeedChange;
                     }
 
 

@@ -26,11 +26,11 @@ namespace FendeMex.LandBattles.LandBattleEnvironmentData
 			// Max.
 			if (VerticalOffsetMin == VerticalOffsetMax)
 			{
-				DrawOrigin.Y += (float)VerticalOffsetMin;
+				DrawOrigin.Y += VerticalOffsetMin;
 			}
 			else
 			{
-				DrawOrigin.Y += (float)Game1.Rnd.Next(VerticalOffsetMin, VerticalOffsetMax + 1);
+				DrawOrigin.Y += Game1.Rnd.Next(VerticalOffsetMin, VerticalOffsetMax + 1);
 			}
 		}
 	}

@@ -275,7 +275,7 @@ namespace FendeMex.LandBattles.LevlledButtons
             {
                 // A negative X means no tap this frame.
                 if  (player.player.touchinput.MultiTouchTapArray[0].X>=0)
-                DidBuyButton = MathStuff.CheckPointCollision(true, vLocation + Position, scale, (float)DrawRect.Width, (float)DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0]);
+                DidBuyButton = MathStuff.CheckPointCollision(true, vLocation + Position, scale, DrawRect.Width, DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0]);
             }
 
             return DidBuyButton;
@@ -439,9 +439,9 @@ namespace FendeMex.LandBattles.LevlledButtons
 
             vLocation.Y = YPos * ((float)17 / Math.Min(TotalNuggets, NumberInAColumn) * Sengine.ScreenRatioUpwardsMultiplier.Y);
 
-            float TheMath = Math.Min((float)TotalNuggets, (float)NumberInAColumn);
+            float TheMath = Math.Min(TotalNuggets, (float)NumberInAColumn);
 
-            vLocation.Y += ((float)17 / TheMath * 0.5f)*Sengine.ScreenRatioUpwardsMultiplier.Y;
+            vLocation.Y += (17 / TheMath * 0.5f)*Sengine.ScreenRatioUpwardsMultiplier.Y;
             vLocation.Y -= (8.5f*Sengine.ScreenRatioUpwardsMultiplier.Y);
         }
 

@@ -411,7 +411,7 @@ namespace FendeMex.PVPRaid.OpponentPicker
             this.facebookpanelbuttons.DrawPanelButton(pointspritebatch, Offset);
 
             // The notice is created only when friend battles are used up.
-            if ((object)noplayerturnsleft != null)
+            if (noplayerturnsleft != null)
 
             {
 

@@ -121,11 +121,11 @@ namespace FendeMex.PVPRaid.OpponentPicker
             // Sent to the overlay so the back button is ignored while the social hint is showing.
             bool socialhinttextisactive = false;
 
-            if ((object)this.friendviewermanager != null)
+            if (friendviewermanager != null)
 
             {
 
-                if ((object)this.friendviewermanager.socialhinttext != null)
+                if (friendviewermanager.socialhinttext != null)
 
                 {
 
@@ -473,7 +473,7 @@ namespace FendeMex.PVPRaid.OpponentPicker
 
                 {
 
-                    if ((int)persistentnetworkmanager.networkpvpManager . playerPVPResponse.errortype != 0)
+                    if (persistentnetworkmanager.networkpvpManager.playerPVPResponse.errortype != 0)
 
                     {
 
@@ -507,7 +507,7 @@ namespace FendeMex.PVPRaid.OpponentPicker
 
                 {
 
-                    if ((int)persistentnetworkmanager.networkpvpManager.playerPVPResponse.errortype != 0)
+                    if (persistentnetworkmanager.networkpvpManager.playerPVPResponse.errortype != 0)
 
                     {
 

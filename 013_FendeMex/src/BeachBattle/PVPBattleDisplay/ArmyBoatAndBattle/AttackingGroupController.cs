@@ -81,7 +81,7 @@ internal class AttackingGroupController
 		aliveOpponents = new List<Character>();
 		for (int j = 0; j < _opponents.Count; j++)
 		{
-			if (((SEngine.GameObject)_opponents[j]).bActive)
+			if (_opponents[j].bActive)
 			{
 				LeftEnemiesNotDeathTagged++;
 				NumberOfTargetsAtStart_incrementedDownwardsOnEachKill++;
@@ -95,11 +95,11 @@ internal class AttackingGroupController
 	{
 		// Prunes inactive characters first, so the count that follows always equals the pruned
 		// list length.
-		aliveCharacters.RemoveAll((Character mychar) => !((SEngine.GameObject)mychar).bActive);
+		aliveCharacters.RemoveAll((Character mychar) => !mychar.bActive);
 		int aliveCount = 0;
 		for (int i = 0; i < aliveCharacters.Count; i++)
 		{
-			if (((SEngine.GameObject)aliveCharacters[i]).bActive)
+			if (aliveCharacters[i].bActive)
 			{
 				aliveCount++;
 			}
@@ -243,12 +243,12 @@ internal class AttackingGroupController
 
 	private void UpdateAliveLists()
 	{
-		aliveCharacters.RemoveAll((Character mychar) => !((SEngine.GameObject)mychar).bActive);
+		aliveCharacters.RemoveAll((Character mychar) => !mychar.bActive);
 		// Walks backwards so RemoveAt does not shift indices still to be visited; the tag list is
 		// trimmed at the same index to stay aligned.
 		for (int i = aliveOpponents.Count - 1; i > -1; i--)
 		{
-			if (!((SEngine.GameObject)aliveOpponents[i]).bActive)
+			if (!aliveOpponents[i].bActive)
 			{
 				aliveOpponents.RemoveAt(i);
 				if (i < opponentsTaggedForDeath.Count)
@@ -261,7 +261,7 @@ internal class AttackingGroupController
 
 	private bool isInactive(Character mychar)
 	{
-		return !((SEngine.GameObject)mychar).bActive;
+		return !mychar.bActive;
 	}
 
 	public void PopulateWeaponList(List<SEngine.Vector2Int> weaponList)
@@ -321,14 +321,14 @@ internal class AttackingGroupController
 				double roll = Game1.Rnd.Next(9, 101) * 0.01f;
 				// A hit also needs the guaranteed-miss counter used up; each hit resets it to the
 				// default, so with a default of 2 at least two misses come between hits.
-				if (roll > (double)CHANCE_TO_MISS && !doneattacking && GuarnteedNumberOfMissesBeforeEachtHit <= 0)
+				if (roll > CHANCE_TO_MISS && !doneattacking && GuarnteedNumberOfMissesBeforeEachtHit <= 0)
 				{
-					projectileManager.FireProjectileToKill(((SEngine.BObject)ownerCharacter).vLocation + offset, weapon, characterToKill);
+					projectileManager.FireProjectileToKill(ownerCharacter.vLocation + offset, weapon, characterToKill);
 					GuarnteedNumberOfMissesBeforeEachtHit = DefauktGuarnteedNumberOfMissesBeforeEachtHit;
 				}
 				else
 				{
-					projectileManager.FireProjectileToMiss(((SEngine.BObject)ownerCharacter).vLocation + offset, weapon, ((SEngine.BObject)characterToKill).vLocation + ATTACK_OFFSET);
+					projectileManager.FireProjectileToMiss(ownerCharacter.vLocation + offset, weapon, characterToKill.vLocation + ATTACK_OFFSET);
 					GuarnteedNumberOfMissesBeforeEachtHit--;
 				}
 				attackInterval = 0f;
@@ -360,9 +360,9 @@ internal class AttackingGroupController
 	{
 		for (int i = 0; i < aliveCharacters.Count; i++)
 		{
-			if (((SEngine.GameObject)aliveCharacters[i]).bActive)
+			if (aliveCharacters[i].bActive)
 			{
-				((SEngine.BObject)aliveCharacters[i]).SetColours(TargetColoursOnly: false, 0.5f, 1f, 0f, 0f, 1f, 1f, 1f);
+				aliveCharacters[i].SetColours(TargetColoursOnly: false, 0.5f, 1f, 0f, 0f, 1f, 1f, 1f);
 			}
 		}
 	}
@@ -385,11 +385,11 @@ internal class AttackingGroupController
 			if (killsLeft > 0)
 			{
 				killsLeft--;
-				projectileManager.FireProjectileToKill(((SEngine.BObject)ownerCharacter).vLocation + offset, weapon, guyToHit);
+				projectileManager.FireProjectileToKill(ownerCharacter.vLocation + offset, weapon, guyToHit);
 			}
 			else
 			{
-				projectileManager.FireProjectileToMiss(((SEngine.BObject)ownerCharacter).vLocation + offset, weapon, ((SEngine.BObject)guyToHit).vLocation + ATTACK_OFFSET);
+				projectileManager.FireProjectileToMiss(ownerCharacter.vLocation + offset, weapon, guyToHit.vLocation + ATTACK_OFFSET);
 			}
 			shotsLeft--;
 		}

@@ -197,7 +197,7 @@ namespace FendeMex.LandBattles.LandBattleEnvironmentData.BackLayer {
             // every backdrop is anchored by its base whatever its size. For example, the 90x86 Sun
             // gets an origin of (90, 86). This line must stay before the vertical offset so the
             // offset is applied on top of it.
-            DrawOrigin = new Xna.Vector2((float)GetRect.Width, (float)GetRect.Height);
+            DrawOrigin = new Xna.Vector2(GetRect.Width, GetRect.Height);
             SetDrawOrigingVertical(ref DrawOrigin, VerticalOffsetMin, VerticalOffsetMax);
             return GetRect;
         }

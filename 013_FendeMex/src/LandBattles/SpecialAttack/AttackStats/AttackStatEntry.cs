@@ -155,7 +155,7 @@ namespace FendeMex.LandBattles.SpecialAttack.AttackStats
 
         float GetVerticalHeight(int Index)
         {
-            return (float)Index * 50.0f;
+            return Index * 50.0f;
         }
 
         public void DrawAttackStatEntry(SpriteBatch pointspritebatch)

@@ -68,8 +68,8 @@ namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.AttackPanel
             {
                 // Stacks the evade and critical rows under the attack row, one bar height plus a
                 // gap apart, scaled by pixel scale and screen ratio.
-                uibars[1].vLocation.Y += ((float)yVal + 2.5f) * SceneData.PixelScale * Sengine.ScreenRatioUpwardsMultiplier.Y * Sengine.UltraWideSreenDownardsMultiplier;
-                uibars[2].vLocation.Y += ((float)yVal * 2f + 4.5f) * SceneData.PixelScale* Sengine.ScreenRatioUpwardsMultiplier.Y * Sengine.UltraWideSreenDownardsMultiplier;
+                uibars[1].vLocation.Y += (yVal + 2.5f) * SceneData.PixelScale * Sengine.ScreenRatioUpwardsMultiplier.Y * Sengine.UltraWideSreenDownardsMultiplier;
+                uibars[2].vLocation.Y += (yVal * 2f + 4.5f) * SceneData.PixelScale* Sengine.ScreenRatioUpwardsMultiplier.Y * Sengine.UltraWideSreenDownardsMultiplier;
             }
             else
             {
@@ -86,9 +86,9 @@ namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.AttackPanel
                 MultiplierForBars = 10f;
             }
 
-            BaseUnituibars[0].SetFullness((float)army.BasicUnit.AttackDmg / ((float)EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
-            BaseUnituibars[1].SetFullness((float)army.BasicUnit.Evade / ((float)EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
-            BaseUnituibars[2].SetFullness((float)army.BasicUnit.Critical / ((float)EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
+            BaseUnituibars[0].SetFullness(army.BasicUnit.AttackDmg / (EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
+            BaseUnituibars[1].SetFullness(army.BasicUnit.Evade / (EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
+            BaseUnituibars[2].SetFullness(army.BasicUnit.Critical / (EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
 
             // Base bars sit under the coloured bars, so they take the Y offsets just applied to
             // rows 1 and 2.
@@ -103,17 +103,17 @@ namespace FendeMex.BeachBattle.PVPBattleDisplay.AttackHUD.AttackPanel
             if (army.PrimaryUnit.AttackDmg > army.BasicUnit.AttackDmg)
             {
                 //weird base offset cos of rounding error
-                uibars[0].SetFullness(EnsurePercentBigger((float)army.BasicUnit.AttackDmg, (float)army.PrimaryUnit.AttackDmg, 2f, (float)EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
+                uibars[0].SetFullness(EnsurePercentBigger(army.BasicUnit.AttackDmg, army.PrimaryUnit.AttackDmg, 2f, EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
                 DrawBonusBar0 = true;
             }
             if (army.PrimaryUnit.Evade > army.BasicUnit.Evade)
             {
-                uibars[1].SetFullness(EnsurePercentBigger((float)army.BasicUnit.Evade, (float)army.PrimaryUnit.Evade, 2f, (float)EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
+                uibars[1].SetFullness(EnsurePercentBigger(army.BasicUnit.Evade, army.PrimaryUnit.Evade, 2f, EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
                 DrawBonusBar1 = true;
             }
             if (army.PrimaryUnit.Critical > army.BasicUnit.Critical)
             {
-                uibars[2].SetFullness(EnsurePercentBigger((float)army.BasicUnit.Critical, (float)army.PrimaryUnit.Critical, 2f, (float)EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
+                uibars[2].SetFullness(EnsurePercentBigger(army.BasicUnit.Critical, army.PrimaryUnit.Critical, 2f, EconomyData.MaximumInAnyArmyBar * MultiplierForBars), true);
                 DrawBonusBar2 = true;
             }
             // The inverse of the bar multiplier: old stats are scaled up by ten for the text, new
