@@ -275,7 +275,7 @@ public class ScreensTests
     {
         run.ToTownMenu();
         Player player = run.Player;
-        player.inventory.Spc(player.inventory.Gipc(false), (FendeMex.PcLoc)0);
+        player.inventory.Spc(player.inventory.Gipc(false), 0);
         Vector2 pricetag;
         VomitBall ball = FirstChestOnTheWater(out pricetag);
         Assert.True(ball.GetHackSIlverCost() > 0);

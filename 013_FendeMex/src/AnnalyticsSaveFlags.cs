@@ -413,7 +413,7 @@ namespace FendeMex
         public void SaveAnnalyticsSaveFlags(Writer writer)
         {
             // The flag count is written first so that loading knows how many bools follow.
-            writer.WriteInt("a", (int)FTUEFlags.Length);
+            writer.WriteInt("a", FTUEFlags.Length);
             for (int i = 0; i < FTUEFlags.Length; i++)
             {
                 writer.WriteBool("a", FTUEFlags[i]);

@@ -341,7 +341,7 @@ namespace FendeMex
                 
                 vLocation.X = XPosition;
 
-                XPosition = XPosition - ( (float)scale * DrawRect.Width);
+                XPosition = XPosition - (scale * DrawRect.Width);
 
                 //Special boat overlap cases
                 if (boattype == BoatType.BlackHand)

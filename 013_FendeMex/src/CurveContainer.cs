@@ -55,7 +55,7 @@ namespace FendeMex
         /// </summary>
         public ulong GetCost(int BuldingsPurcahsedSoFar, int CurveValue, ulong BaseCost)
         {
-            int location = (int)BuldingsPurcahsedSoFar;
+            int location = BuldingsPurcahsedSoFar;
             int IndexOfCurve = 0;
 
             TryToAddCurve(CurveValue, ref IndexOfCurve);
@@ -74,7 +74,7 @@ namespace FendeMex
 
                     if (!CostIsQuiteLarge)
                     {
-                        double number = (double)BaseCost * thismultiplier;
+                        double number = BaseCost * thismultiplier;
 
                         return (ulong)number;
                     }

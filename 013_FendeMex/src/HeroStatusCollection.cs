@@ -424,7 +424,7 @@ namespace FendeMex
             int XPToAdd = player.livestats.CurrentDistainceForRun;
             if (player.stats.IsUsingAutoFire)
             {
-                XPToAdd = (int)((float)XPToAdd * 0.5f);
+                XPToAdd = (int)(XPToAdd * 0.5f);
             }
             while (XPToAdd > 0)
             {

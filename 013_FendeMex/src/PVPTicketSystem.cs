@@ -146,7 +146,7 @@ namespace FendeMex
             }
             else
             {
-                timeOfTicketReset = timeoflastRaid.AddMinutes((double)EconomyData.GetTicketReset(PlayerWonButBotNothing, WasNemesis));
+                timeOfTicketReset = timeoflastRaid.AddMinutes(EconomyData.GetTicketReset(PlayerWonButBotNothing, WasNemesis));
             }
         }
 
@@ -169,7 +169,7 @@ namespace FendeMex
                 {
                     int BMinsSinceDailyTicketReset = EconomyData.GetTicketReset(false, false);
 
-                    timeoflastRaid = now.AddMinutes((double)(-BMinsSinceDailyTicketReset));
+                    timeoflastRaid = now.AddMinutes(-BMinsSinceDailyTicketReset);
 
                     timeOfTicketReset = timeoflastRaid;
                 }

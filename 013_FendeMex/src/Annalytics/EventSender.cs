@@ -122,12 +122,12 @@ namespace FendeMex.Annalytics
         public void SendMajorBattleCompletedGoogle(Player playerinstance, int levelid)
         {
             //lvl_ep
-            MetricsPair LVLEP = new MetricsPair("lvl_ep", (int)levelid);
+            MetricsPair LVLEP = new MetricsPair("lvl_ep", levelid);
             // All three pairs share the same category and action. A receiver can only tell them
             // apart by the key inside each pair.
             SendGoogleEvent("Balance Data - Battles", "Major Level Complete", LVLEP);
             //wave
-            MetricsPair wave = new MetricsPair("wave", (int)player.stats.HighestWaveEverReached);
+            MetricsPair wave = new MetricsPair("wave", player.stats.HighestWaveEverReached);
             SendGoogleEvent("Balance Data - Battles", "Major Level Complete", wave);
             //psp
             MetricsPair psp = new MetricsPair("psp", playerinstance.trophy_andworldprogress.GetMostPopularStartingCheckPoint());
@@ -146,7 +146,7 @@ namespace FendeMex.Annalytics
             //---Various data
             PlayerBoatData boatdata = playerinstance.boatdatamanager.GetMostRecentlySelectedBoatData();
             //wave
-            MetricsPair wave = new MetricsPair("wave", (int)player.stats.HighestWaveEverReached);
+            MetricsPair wave = new MetricsPair("wave", player.stats.HighestWaveEverReached);
             SendGoogleEvent("Balance Data - Battles", "Level Lost On - Land", wave);
             //tlotlb
             for (int e = 0; e < playerinstance.trophy_andworldprogress.trophiesandprogress_FullWave.Count; e++)
@@ -254,7 +254,7 @@ namespace FendeMex.Annalytics
             //---Various data
             PlayerBoatData boatdata = playerinstance.boatdatamanager.GetMostRecentlySelectedBoatData();
             //wave
-            MetricsPair wave = new MetricsPair("wave", (int)player.stats.HighestWaveEverReached);
+            MetricsPair wave = new MetricsPair("wave", player.stats.HighestWaveEverReached);
             SendGoogleEvent("Balance Data - Battles", "Level Lost On - Water", wave);
             //tlotlb
             for (int e = 0; e < playerinstance.trophy_andworldprogress.trophiesandprogress_FullWave.Count; e++)

@@ -35,13 +35,13 @@ namespace FendeMex.Economy
             // stretched by a large gold price.
             if (UseGold)
             {
-                Max = (float)CostInGold;
+                Max = CostInGold;
             }
 
-            Max = (float)Math.Max((float)Max, (float)CostInWood);
-            Max = (float)Math.Max((float)Max, (float)CostInRopes);
-            Max = (float)Math.Max((float)Max, (float)CostInCloth);
-            Max = (float)Math.Max((float)Max, (float)CostInNails);
+            Max = (float)Math.Max((float)Max, CostInWood);
+            Max = (float)Math.Max((float)Max, CostInRopes);
+            Max = (float)Math.Max((float)Max, CostInCloth);
+            Max = (float)Math.Max((float)Max, CostInNails);
 
             // Checks run in rising order and each later match overwrites the earlier one, so the
             // last threshold passed wins.
@@ -86,10 +86,10 @@ namespace FendeMex.Economy
             float Value = 0;
             switch (Index)
             {
-                case 0: Value = (float)((float)CostInWood / Max); break;
-                case 1: Value = (float)((float)CostInCloth / Max); break;
-                case 2: Value = (float)((float)CostInNails / Max); break;
-                case 3: Value = (float)((float)CostInRopes / Max); break;
+                case 0: Value = (float)(CostInWood / Max); break;
+                case 1: Value = (float)(CostInCloth / Max); break;
+                case 2: Value = (float)(CostInNails / Max); break;
+                case 3: Value = (float)(CostInRopes / Max); break;
 
             }
             return Value;
@@ -104,10 +104,10 @@ namespace FendeMex.Economy
             float Value2 = 0;
             switch (Index)
             {
-                case 0: Value2 = (float)((float)inventory.GetItemCount(LootType.Wood) / Max); break;
-                case 1: Value2 = (float)((float)inventory.GetItemCount(LootType.Cloth) / Max); break;
-                case 2: Value2 = (float)((float)inventory.GetItemCount(LootType.Nails) / Max); break;
-                case 3: Value2 = (float)((float)inventory.GetItemCount(LootType.Rope) / Max); break;
+                case 0: Value2 = (float)(inventory.GetItemCount(LootType.Wood) / Max); break;
+                case 1: Value2 = (float)(inventory.GetItemCount(LootType.Cloth) / Max); break;
+                case 2: Value2 = (float)(inventory.GetItemCount(LootType.Nails) / Max); break;
+                case 3: Value2 = (float)(inventory.GetItemCount(LootType.Rope) / Max); break;
 
             }
             // Capped at the cost bar so owning more than needed never draws past the price.

@@ -22,7 +22,7 @@ namespace FendeMex.Economy
             Level++; //some things in buildings are 0 based (most) but some start at 1 (troops, heroes)
             // A type missing from GetMaxUpgradesOfThisType has MaxUpgrades 0, which makes this
             // infinity and then 4 levels.
-            float Divisor = (float)Level / (float)MaxUpgrades;
+            float Divisor = Level / (float)MaxUpgrades;
             int Possible = (int)(Divisor * (Nugget.MaxColumns * Nugget.NumberInAColumn));
 
             if (Possible == 0)

@@ -47,7 +47,7 @@ namespace FendeMex.LootUsage
 			{
 				// Truncates to a whole percent. For example, 7 of 300 pieces gives 2.33, which
 				// becomes 2. Any nonzero material is raised to at least 1 so it can still drop.
-				int percenatage = (int)((decimal)((decimal)masterlootlist.lootentries[i].GetPieceCount() / AllNumberOfPieces) * (decimal)100);
+				int percenatage = (int)(masterlootlist.lootentries[i].GetPieceCount() / AllNumberOfPieces * 100);
 
 				if (masterlootlist.lootentries[i].GetPieceCount() > 0 && percenatage == 0)
 				{

@@ -49,7 +49,7 @@ namespace FendeMex.Vallhalla
             
             Location = heroguy.vLocation;
             // Anchors the star at mid height, since the hero's origin is at its feet.
-            Location.Y -= ((float)heroguy.DrawRect.Height * 0.5f) * heroguy.scale;
+            Location.Y -= (heroguy.DrawRect.Height * 0.5f) * heroguy.scale;
 
             OrigiginalLocation = Location;
             dualsinoscillator = new DualSinOscillator(1, 1.3f, 1, 1);
@@ -65,7 +65,7 @@ namespace FendeMex.Vallhalla
             lerper = new LerpHandler_Vector2();
             // Sky target is a random X from -400 up to 99 and a Y of -600; the lerp only advances
             // once IsLerpingInToSky is set.
-            lerper.SetLerp(true, Location, new Vector2((float)Game1.Rnd.Next(-400, 100), -600), 0.2f, false);
+            lerper.SetLerp(true, Location, new Vector2(Game1.Rnd.Next(-400, 100), -600), 0.2f, false);
 
 
             IsLerpingInToSky = false;

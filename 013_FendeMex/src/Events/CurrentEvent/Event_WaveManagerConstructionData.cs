@@ -103,7 +103,7 @@ namespace FendeMex.Events.CurrentEvent
                 for (int i = 5; i < Level_StartAtZero; i++)
                 {
                     returnhealth += BasicHealth * 3; // then 25 percent higher
-                    returnhealth += (int)((float)returnhealth * 0.25f);
+                    returnhealth += (int)(returnhealth * 0.25f);
                 }
             }
             

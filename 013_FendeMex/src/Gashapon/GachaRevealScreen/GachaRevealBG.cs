@@ -17,14 +17,14 @@ namespace FendeMex.Gashapon.GachaRevealScreen
             // This works out to a 1-pixel-wide, 600-tall strip at x = 1022, which vscale stretches
             // to 1024 wide and to screen height.
             DrawRect = new Rectangle(0 * 512 + 0 * 512 + 512 * 2 - 2, 0 * 300, 1, 600);
-            vscale = new Vector2(1024f, (float)Sengine.ReferenceScreenRes.Y / 600);
+            vscale = new Vector2(1024f, Sengine.ReferenceScreenRes.Y / 600);
 
             SetAllColours(ColourData.GetRarityColour( droptype));
 
             // A black full-screen layer drawn under the rarity-coloured strip.
             blackwall = new GameObject();
             blackwall.DrawRect = Game1.WHitePixelRect;
-            ((BObject)blackwall).SetAllColours(Vector3.Zero);
+            blackwall.SetAllColours(Vector3.Zero);
         }
 
 

@@ -244,13 +244,13 @@ namespace FendeMex.Gashapon.GashaponCalculator
                     if (HeroActiveSpecialsData.GodOfWealthbetterGoldLootDrop_Multiplier > 0f)
                     {
 
-                        MoneyCount += (int)Math.Ceiling((float)HeroActiveSpecialsData.GodOfWealthbetterGoldLootDrop_Multiplier * 0.01f * MoneyCount);
+                        MoneyCount += (int)Math.Ceiling(HeroActiveSpecialsData.GodOfWealthbetterGoldLootDrop_Multiplier * 0.01f * MoneyCount);
 
                     }
 
                     if (HeroActiveSpecialsData.EarnPercentMoreResources > 0)
                     {
-                        LootCount += (int)Math.Ceiling((float)HeroActiveSpecialsData.EarnPercentMoreResources * 0.01f * LootCount);
+                        LootCount += (int)Math.Ceiling(HeroActiveSpecialsData.EarnPercentMoreResources * 0.01f * LootCount);
                     }
 
 
@@ -258,7 +258,7 @@ namespace FendeMex.Gashapon.GashaponCalculator
                     {
                         // The percent bonus is rounded up, so any recruit count of 1 or more grows
                         // by at least one.
-                        RecruitCount += (int)Math.Ceiling((float)HeroActiveSpecialsData.GodOfArmies_AddPercentageToRecruits * 0.01f * RecruitCount);
+                        RecruitCount += (int)Math.Ceiling(HeroActiveSpecialsData.GodOfArmies_AddPercentageToRecruits * 0.01f * RecruitCount);
 
                         // A count of 0 cannot grow by percent, so it is raised to a single
                         // recruit.

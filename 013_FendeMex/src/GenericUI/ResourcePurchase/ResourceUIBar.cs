@@ -20,7 +20,7 @@ namespace FendeMex.GenericUI.ResourcePurchase
             uibar = new UI_Bar(3, new Vector2(30, 7), Game1.WHitePixelRect, Vector2.Zero, false, false);
             // The fill is held over cost, e.g. 15 of 30 gives 0.5. A cost of zero makes the float
             // division give infinity or NaN rather than throw.
-            uibar.SetFullness((float)AvailableResource / (float)Cost, true);
+            uibar.SetFullness(AvailableResource / (float)Cost, true);
             if (AvailableResource < Cost)
                 ColourData.SetOrangeBar(uibar);
             else

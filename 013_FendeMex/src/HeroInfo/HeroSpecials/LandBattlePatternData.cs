@@ -23,7 +23,7 @@ internal class LandBattlePatternData
                 var SquaresPerSecond = 0.15f;
                 // Dividing by level + 1 makes higher levels faster, and level 0 keeps the base
                 // value. For example, 0.15 at level 2 is 0.05.
-                SquaresPerSecond /= (float)(HeroLevel + 1);
+                SquaresPerSecond /= HeroLevel + 1;
                 // Floors the value at 0.01, which is reached from level 14 on. GodOfFire,
                 // MeteeorStorm, Trident_Wave and CanonStrike divide the same way but have no
                 // floor.
@@ -41,7 +41,7 @@ internal class LandBattlePatternData
             case HEROSKILL.GodOfFire_FireSpecialAttack_LB:
             {
                 var SquaresPerSecond = 0.2f;
-                SquaresPerSecond /= (float)(HeroLevel + 1);
+                SquaresPerSecond /= HeroLevel + 1;
                 var Density = 10;
                 Density += HeroLevel * 5;
                 partternDataPack.SetUpPattern_AngledProjection(SquaresPerSecond, SquaresPerSecond, 90f, 0f, LandBattles.SpecialAttack.AttackRender.PatternController.AngledProjectionMode.Random, Density, 10f, 500f, 0f, 0f, true, true, Game1.Rnd, true, 0.02f, 1f, 20f);
@@ -62,7 +62,7 @@ internal class LandBattlePatternData
             case HEROSKILL.MeteeorStorm_LB:
             {
                 var SquaresPerSecond = 0.2f;
-                SquaresPerSecond /= (float)(HeroLevel + 1);
+                SquaresPerSecond /= HeroLevel + 1;
                 var Density = 20;
                 Density += HeroLevel * 10;
                 partternDataPack.SetUpPattern_AngledProjection(SquaresPerSecond, SquaresPerSecond, 130f, 10f, LandBattles.SpecialAttack.AttackRender.PatternController.AngledProjectionMode.Random, Density, 1500f, 0f, 0f, 0f, true, true, Game1.Rnd, true, 0.1f, 1f, 800f);
@@ -74,7 +74,7 @@ internal class LandBattlePatternData
             case HEROSKILL.Trident_Wave_LB:
             {
                 var SquaresPerSecond = 0.2f;
-                SquaresPerSecond /= (float)(HeroLevel + 1);
+                SquaresPerSecond /= HeroLevel + 1;
                 var Density = 20;
                 Density += HeroLevel * 10;
                 partternDataPack.SetUpPattern_AngledProjection(SquaresPerSecond, SquaresPerSecond, 90f, 0f, LandBattles.SpecialAttack.AttackRender.PatternController.AngledProjectionMode.Random, Density, 10f, 500f, 0f, 0f, true, true, Game1.Rnd, true, 0.02f, 1f, 40f);
@@ -93,7 +93,7 @@ internal class LandBattlePatternData
             case HEROSKILL.CanonStrike_LB:
             {
                 var SquaresPerSecond = 0.2f;
-                SquaresPerSecond /= (float)(HeroLevel + 1);
+                SquaresPerSecond /= HeroLevel + 1;
                 var Density = 20;
                 Density += HeroLevel * 10;
                 partternDataPack.SetUpPattern_AngledProjection(SquaresPerSecond, SquaresPerSecond, 180f, 0f, LandBattles.SpecialAttack.AttackRender.PatternController.AngledProjectionMode.Random, Density, 1300f, 0f, 0f, 0f, true, true, Game1.Rnd, true, 0.1f, 1f, 800f);

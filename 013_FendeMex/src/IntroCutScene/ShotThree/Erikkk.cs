@@ -9,7 +9,7 @@ namespace FendeMex.IntroCutScene.ShotThree
 		{
 			this.DrawRect = new Rectangle(513, 0, 481, 108);
 			this.scale = 2f;
-			this.DrawOrigin.Y = (float)this.DrawRect.Height;
+			this.DrawOrigin.Y = DrawRect.Height;
 			this.vLocation.Y = IntroCutSceneManager.CUtSCeneBottom;
 		}
 

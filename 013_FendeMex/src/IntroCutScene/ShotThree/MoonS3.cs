@@ -9,7 +9,7 @@ namespace FendeMex.IntroCutScene.ShotThree
 		{
 			this.DrawRect = new Rectangle(840, 110, 184, 214);
 			this.scale = 2f;
-			base.DrawOrigin.X = (float)this.DrawRect.Width;
+			base.DrawOrigin.X = DrawRect.Width;
 			this.DrawOrigin.Y -= 10f;
 			this.vLocation.Y = IntroCutSceneManager.CutSceneTop;
 			this.vLocation.X = Sengine.ReferenceScreenRes.X;

@@ -8,8 +8,8 @@ namespace FendeMex.IntroCutScene.ShotThree
 		public SeaS3()
 		{
 			this.DrawRect = new Rectangle(0, 231, 750, 138);
-			base.DrawOrigin.X = (float)this.DrawRect.Width;
-			base.DrawOrigin.Y = (float)this.DrawRect.Height;
+			base.DrawOrigin.X = DrawRect.Width;
+			base.DrawOrigin.Y = DrawRect.Height;
 			this.vLocation = new Vector2(1024f, IntroCutSceneManager.CUtSCeneBottom);
 			this.scale = 2f;
 			this.vLocation.X += 300f;

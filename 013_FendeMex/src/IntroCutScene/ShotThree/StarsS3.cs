@@ -9,7 +9,7 @@ namespace FendeMex.IntroCutScene.ShotThree
 		{
 			this.DrawRect = new Rectangle(0, 602, 750, 98);
 			this.scale = 2f;
-			this.DrawOrigin.X = (float)this.DrawRect.Width;
+			this.DrawOrigin.X = DrawRect.Width;
 			this.vLocation.Y = IntroCutSceneManager.CutSceneTop;
 			this.vLocation.X = Sengine.ReferenceScreenRes.X;
 		}

@@ -129,8 +129,8 @@ namespace FendeMex.LevelUpView.Environment
                         {
                             // Random shake strengths of 0.10 to 0.245 and 0.30 to 0.495, repeated
                             // every 0 to 0.09 s.
-                            CameraShake.BeginCameraShake(Game1.Rnd, ((float)Game1.Rnd.Next(20, 50))  * 0.005f, ((float)Game1.Rnd.Next(60, 100)) * 0.005f, true, true, 1f);
-                            RumbleTimer = ((float)(Game1.Rnd.Next(0,10))) * 0.01f;
+                            CameraShake.BeginCameraShake(Game1.Rnd, Game1.Rnd.Next(20, 50) * 0.005f, Game1.Rnd.Next(60, 100) * 0.005f, true, true, 1f);
+                            RumbleTimer = Game1.Rnd.Next(0, 10) * 0.01f;
                         }
                     }
                 }
@@ -145,7 +145,7 @@ namespace FendeMex.LevelUpView.Environment
                     RumbleTimer -= DeltaTime;
                     if(RumbleTimer < 0f)
                     {
-                        RumbleTimer = ((float)(Game1.Rnd.Next(0, 10))) * 0.01f;
+                        RumbleTimer = Game1.Rnd.Next(0, 10) * 0.01f;
                     }
                     vLocation.Y += Speed * DeltaTime;
                     if (vLocation.Y > 0f)

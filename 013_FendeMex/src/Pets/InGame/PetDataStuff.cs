@@ -174,7 +174,7 @@ namespace FendeMex.Pets.InGame ////simply data stuff as it says on the tin
 
 				// The float casts stop integer division from flooring every level below the
 				// maximum to 0.
-				BandwidthScaleForValue *= ((float)Level / (float)PetStatus.MaxPetLevel); //yeah its a cast
+				BandwidthScaleForValue *= (Level / (float)PetStatus.MaxPetLevel); //yeah its a cast
 
 				BandwidthScaleForValue += Min;
 

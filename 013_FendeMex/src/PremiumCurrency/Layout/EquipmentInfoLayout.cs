@@ -215,7 +215,7 @@ namespace FendeMex.PremiumCurrency.Layout
                     // The reward is extras × (2 + 3 × rarity index). For example, 3 extras at
                     // index 2 give 3 × 8 = 24. VeryRare then doubles this and UltraRare triples
                     // it.
-                    newpair.CountOrIndex = (int)(ExtrasToSell * (2 + (int)rarity * 3));
+                    newpair.CountOrIndex = ExtrasToSell * (2 + (int)rarity * 3);
 
                     if (rarity == RarityDropType.VeryRare)
                     {

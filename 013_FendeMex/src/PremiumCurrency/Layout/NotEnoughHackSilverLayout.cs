@@ -26,13 +26,13 @@ internal class NotEnoughHackSilverLayout : BaseLayout
     {
         // Uses a 5 by 3 tile frame, smaller than the 6 by 4 frame of the other dialogs.
         frameBox = new UITiledFramebox(5, 3, SceneData.PixelScale);
-        ((BObject)frameBox).vLocation = CommonData.FrameboxInitialPosTopOfScreen;
+        frameBox.vLocation = CommonData.FrameboxInitialPosTopOfScreen;
         frameBox.title = title;
         buttons = ButtonManager.CreateButtons(BUTTON_LAYOUT.SINGLE_BACK_BUTTON);
         backButton = buttons[0] as UITextButton;
         // Lerper starts at the frame's initial Y, so the panel sits still until a new target is
         // set.
-        yLerper.Value = (yLerper.TargetValue = ((BObject)frameBox).vLocation.Y);
+        yLerper.Value = (yLerper.TargetValue = frameBox.vLocation.Y);
         ProcessSpecialString(description);
         hacksilverButton = new UIIconButton(IconData.GetRectange(IconData.SPRITE.BUY_HACKSILVER), IconData.GetTexture(IconData.SPRITE.BUY_HACKSILVER));
         // Only the width is narrowed to 70%; the height keeps its scale.
@@ -99,8 +99,8 @@ internal class NotEnoughHackSilverLayout : BaseLayout
             // The buy button is placed again on each draw, so it follows the frame as it moves;
             // hit tests use this last drawn spot.
             Vector2 topScreenPos = frameBox.GetTopScreenPos();
-            ((BObject)hacksilverButton).vLocation.X = topScreenPos.X;
-            ((BObject)hacksilverButton).vLocation.Y = topScreenPos.Y + 180f * Sengine.ScreenRatioUpwardsMultiplier.Y;
+            hacksilverButton.vLocation.X = topScreenPos.X;
+            hacksilverButton.vLocation.Y = topScreenPos.Y + 180f * Sengine.ScreenRatioUpwardsMultiplier.Y;
             hacksilverButton.DrawButton(pointspritebatch, Vector2.Zero);
             ButtonManager.Draw(frameBox, pointspritebatch, BUTTON_LAYOUT.SINGLE_BACK_BUTTON, buttons);
         }

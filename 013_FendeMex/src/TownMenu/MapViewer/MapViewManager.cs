@@ -300,7 +300,7 @@ namespace FendeMex.TownMenu.MapViewer
             countdownTextObject.scale = 3f;
 
             countdownTextObject.DrawOrigin = Vector2.Zero;
-            countdownTextObject.SetAllColours((float)Color.PeachPuff.R / 255f, (float)Color.PeachPuff.G / 255f, (float)Color.PeachPuff.B / 255f);
+            countdownTextObject.SetAllColours(Color.PeachPuff.R / 255f, Color.PeachPuff.G / 255f, Color.PeachPuff.B / 255f);
             countdownTextObject.fAlpha = countdownTextObject.fTargetAlpha = 1f;
 
             countdownTextObject.vLocation.X = -mariaIcon.scale * mariaIcon.DrawRect.Width;
@@ -381,9 +381,9 @@ namespace FendeMex.TownMenu.MapViewer
                 {
                     tempCountdownDisplayString = trackerIsAvailableDisplayString;
 
-                    countdownTextObject.fTargetRed = (float)Color.PeachPuff.R / 255f;
-                    countdownTextObject.fTargetGreen = (float)Color.PeachPuff.G / 255f;
-                    countdownTextObject.fTargetBlue = (float)Color.PeachPuff.B / 255f;
+                    countdownTextObject.fTargetRed = Color.PeachPuff.R / 255f;
+                    countdownTextObject.fTargetGreen = Color.PeachPuff.G / 255f;
+                    countdownTextObject.fTargetBlue = Color.PeachPuff.B / 255f;
 
                     if (mariaIcon.fTargetAlpha != 1f)
                     {
@@ -437,7 +437,7 @@ namespace FendeMex.TownMenu.MapViewer
                 var xVector = targetDisplayLengthMultiplier * countdownTextObject.scale + mariaIcon.DrawRect.Width * mariaIcon.scale ;
                 // Turns the wanted pixel width into a horizontal scale of the 64-wide frame
                 // sprite. Example: 128 wide gives scale 2.
-                float countdownFrameNormalisedXScale = xVector / (float)countdownFrame.DrawRect.Width;
+                float countdownFrameNormalisedXScale = xVector / countdownFrame.DrawRect.Width;
 
                 countdownFrame.Draw(_pointSpriteBatch, AssetContainer.UISheet, _offset, new Vector2(countdownFrameNormalisedXScale, 1.1f * Sengine.ScreenRatioUpwardsMultiplier.Y));
 

@@ -36,7 +36,7 @@ namespace FendeMex.TownMenu.MessageDisplay
             {
                
            
-                if (giftpack.lootlist[i].X == (int)-1)
+                if (giftpack.lootlist[i].X == -1)
                 {
                     PetIndex = giftpack.lootlist[i].Y;
                     FoundPetToGive = true;

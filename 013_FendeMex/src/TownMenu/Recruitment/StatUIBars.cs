@@ -130,7 +130,7 @@ namespace FendeMex.TownMenu.Recruitment
             if (Blocked == false)
             {
                 bool showwhite = true;
-                if (inventory.weaponsInventory.WeaponInventoryStatus[(int)weapontype].NumberHeldInReserve == 0)
+                if (inventory.weaponsInventory.WeaponInventoryStatus[weapontype].NumberHeldInReserve == 0)
                 {
                     showwhite = false;
                 }

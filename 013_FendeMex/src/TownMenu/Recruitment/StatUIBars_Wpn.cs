@@ -108,9 +108,9 @@ namespace FendeMex.TownMenu.Recruitment
                     multiplierForDamage = 10;
                 // Fullness is stat times 5 over the weapon maximum, so a stat at one fifth of the
                 // maximum fills the bar; e.g. attack 2 against a maximum of 10 gives 1.0.
-                this.uibars[0].SetFullness((float)weaponStats.AttackDmg * 5f / (WeaponData.MaximumDamageStrengthForWeapon * multiplierForDamage), true);
-                this.uibars[1].SetFullness((float)weaponStats.Evade * 5f / (WeaponData.MaximumShieldStrengthForWeapon * multiplierForDamage), true);
-                this.uibars[2].SetFullness((float)weaponStats.Critical * 5f / (WeaponData.MaximumAccuracyStrengthForWeapon * multiplierForDamage), true);
+                this.uibars[0].SetFullness(weaponStats.AttackDmg * 5f / (WeaponData.MaximumDamageStrengthForWeapon * multiplierForDamage), true);
+                this.uibars[1].SetFullness(weaponStats.Evade * 5f / (WeaponData.MaximumShieldStrengthForWeapon * multiplierForDamage), true);
+                this.uibars[2].SetFullness(weaponStats.Critical * 5f / (WeaponData.MaximumAccuracyStrengthForWeapon * multiplierForDamage), true);
 
                 this.TextStats = new string[3];
                 // Under the old rounding the stats are shown times 10 and truncated, so 1.25

@@ -262,7 +262,7 @@ namespace FendeMex.TownMenu.RoutePicker
                 {
                     if (touchinput.MultiTouchTapArray[0].X >= 0)
                     {
-                        TouchedThisIconNow = MathStuff.CheckPointCollision(true, vLocation, scale, (float)DrawRect.Width, (float)DrawRect.Height, touchinput.MultiTouchTapArray[0]);
+                        TouchedThisIconNow = MathStuff.CheckPointCollision(true, vLocation, scale, DrawRect.Width, DrawRect.Height, touchinput.MultiTouchTapArray[0]);
                     }
                 }
 			}

@@ -153,7 +153,7 @@ namespace FendeMex.TownMenu.RoutePicker
 					if (isSinglePlayer)
 					{
 						mercenaryLocation = this.routeicons[k].vLocation;
-						mercenaryLocation.Y += this.routeicons[k].scale * (float)this.routeicons[k].DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y;
+						mercenaryLocation.Y += this.routeicons[k].scale * routeicons[k].DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y;
 						mercenaryLocation.Y += 2f * SceneData.PixelScale * Sengine.ScreenRatioUpwardsMultiplier.Y;
 					}
 					bool isMercenaries = this.routeicons[k].route == Route.Mercenaries;

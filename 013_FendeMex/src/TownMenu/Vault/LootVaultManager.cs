@@ -123,7 +123,7 @@ namespace FendeMex.TownMenu.Vault
             // Fraction of the player's gold being destroyed. For example, 30 of 120 gives 0.25. If
             // the player holds no gold, this is a division by zero and the result is not a finite
             // fraction.
-            float percent = (float)totalgold/(float)goldcount;
+            float percent = totalgold / (float)goldcount;
 
             this.lootlayoumanager.StartSelectiveDetonation(LootType.Gold, percent);
             

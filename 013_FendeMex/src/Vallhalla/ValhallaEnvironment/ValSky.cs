@@ -18,7 +18,7 @@ namespace FendeMex.Vallhalla.ValhallaEnvironment
             DrawRect = new Rectangle(1023, 0, 1, 512);
 
             // Example: on a 1024 by 768 reference the scale is (1024, 1.5).
-            vScale = new Vector2((float)(Sengine.ReferenceScreenRes.X) / (float)DrawRect.Width, (float)(Sengine.ReferenceScreenRes.Y) / (float)DrawRect.Height);
+            vScale = new Vector2(Sengine.ReferenceScreenRes.X / DrawRect.Width, Sengine.ReferenceScreenRes.Y / DrawRect.Height);
             this.DrawOrigin.X = 0.5f;
             this.vLocation.X = 512;
 

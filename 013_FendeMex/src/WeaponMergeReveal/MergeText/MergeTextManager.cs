@@ -28,7 +28,7 @@ namespace FendeMex.WeaponMergeReveal.MergeText
         {
             // The shared weapon reference is cast to the Weapon enum and also used as the index
             // into the inventory status array.
-            Weapon temp = (Weapon)PremiumCurrency.LayoutSharedData.weaponRef;
+            Weapon temp = PremiumCurrency.LayoutSharedData.weaponRef;
 
             statchangedisplay = new StatChangeDisplay(
                                                       temp,

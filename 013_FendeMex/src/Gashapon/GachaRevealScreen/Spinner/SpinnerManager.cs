@@ -19,8 +19,8 @@ namespace FendeMex.Gashapon.GachaRevealScreen.Spinner
 			for (int i = 0; i < 16; i++)
 			{
 				// Staggers appearance by 0.03 s per ray, so the last ray shows after 0.45 s.
-				SpinnerPiece spinnerPiece = new SpinnerPiece(0.03f * (float)i, StartScale, EndScale, Thin, _ScaleLerpSpeed);
-				spinnerPiece.Rotation = SEngine.MathStuff.GetDegreesToRadians(22.5f * (float)i);
+				SpinnerPiece spinnerPiece = new SpinnerPiece(0.03f * i, StartScale, EndScale, Thin, _ScaleLerpSpeed);
+				spinnerPiece.Rotation = SEngine.MathStuff.GetDegreesToRadians(22.5f * i);
 				this.spinnerpieces.Add(spinnerPiece);
 			}
 			this.Speed = _Speed;

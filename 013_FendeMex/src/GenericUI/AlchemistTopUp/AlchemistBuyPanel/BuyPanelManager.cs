@@ -55,7 +55,7 @@ namespace FendeMex.GenericUI.AlchemistTopUp.AlchemistBuyPanel
             ExtraHeading = new GameObject();
             ExtraHeading.SetAllColours(ColourData.MainRed);
             ExtraHeading.scale = AssetContainer.TextScaleFour;
-            ExtraHeading.vLocation = new Vector2((float) 512, 50);
+            ExtraHeading.vLocation = new Vector2(512, 50);
             ExtraHeadingText = Localization.Localization.GetText(458);
             ExtraTextTwo = Localization.Localization.GetText(459);
         }

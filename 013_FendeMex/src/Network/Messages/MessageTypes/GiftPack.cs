@@ -30,7 +30,7 @@ namespace FendeMex.Network.Messages.MessageTypes
 
                 for (int i = 0; i < lootlist.Count; i++)
                 {
-                    MostRecentCheckSum -= (int)lootlist[i].X;
+                    MostRecentCheckSum -= lootlist[i].X;
                 }
             }
             if (HeroesToUnlock_WithLevel != null)

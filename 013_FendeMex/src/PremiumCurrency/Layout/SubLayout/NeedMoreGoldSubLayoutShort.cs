@@ -26,8 +26,8 @@ internal class NeedMoreGoldSubLayoutShort : BaseSubLayout
         : base(layout, height)
     {
         getMoreButton = new UIIconButton(IconData.GetRectange(IconData.SPRITE.BUY_GOLD), IconData.GetTexture(IconData.SPRITE.BUY_GOLD));
-        ((BObject)getMoreButton).vLocation.X = 0f;
-        ((BObject)getMoreButton).vLocation.Y = 50f * Sengine.ScreenRatioUpwardsMultiplier.Y;
+        getMoreButton.vLocation.X = 0f;
+        getMoreButton.vLocation.Y = 50f * Sengine.ScreenRatioUpwardsMultiplier.Y;
         getMoreButton.scaleVec.X *= 0.7f;
         buttonTopLabel = new ButtonTopLabel(new string[2] { "get more gold", "instantly" }, getMoreButton);
     }

@@ -24,8 +24,8 @@ internal class NeedMoreResourcesSubLayoutShort : BaseSubLayout
         : base(layout, height)
     {
         getMoreButton = new UITextButton("GHOST MERCHANT", 0.5f);
-        ((BObject)getMoreButton).vLocation.X = 0f;
-        ((BObject)getMoreButton).vLocation.Y = 50f * Sengine.ScreenRatioUpwardsMultiplier.Y;
+        getMoreButton.vLocation.X = 0f;
+        getMoreButton.vLocation.Y = 50f * Sengine.ScreenRatioUpwardsMultiplier.Y;
         buttonTopLabel = new ButtonTopLabel(new string[2] { "get more resources", "instantly" }, getMoreButton);
     }
 

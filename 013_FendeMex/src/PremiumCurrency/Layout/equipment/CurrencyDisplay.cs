@@ -43,19 +43,19 @@ internal class CurrencyDisplay : GameObject
         scale = SceneData.PixelScale;
         iconType = _iconType;
         icon = IconData.MakeIcon(iconType);
-        ((BObject)icon).scale = scale;
+        icon.scale = scale;
         layoutRef = _layoutRef;
         background = new GameObject();
         background.DrawRect = Game1.WHitePixelRect;
-        ((BObject)background).DrawOrigin.X = (float)background.DrawRect.Width / 2f;
-        ((BObject)background).DrawOrigin.Y = 0f;
-        ((BObject)background).SetAllColours(50f / 255f, 3f / 17f, 12f / 85f);
+        background.DrawOrigin.X = background.DrawRect.Width / 2f;
+        background.DrawOrigin.Y = 0f;
+        background.SetAllColours(50f / 255f, 3f / 17f, 12f / 85f);
         // Strip width comes from the host frame at construction, so the display needs a layout
         // whose frame box already exists.
         backgroundScale = new Vector2(layoutRef.frameBox.GetTotalWidth() - 98f, 50f * Sengine.ScreenRatioUpwardsMultiplier.Y);
         numberDisplay = new UIIconAndLabel(IconData.SPRITE.NONE);
-        ((BObject)numberDisplay).vLocation.X = 60f;
-        ((BObject)numberDisplay).vLocation.Y = 7f * Sengine.ScreenRatioUpwardsMultiplier.Y;
+        numberDisplay.vLocation.X = 60f;
+        numberDisplay.vLocation.Y = 7f * Sengine.ScreenRatioUpwardsMultiplier.Y;
         // Y offsets are scaled once here, so the screen ratio must be final before this display is
         // built.
         TEXTOFFSET.Y *= Sengine.ScreenRatioUpwardsMultiplier.Y;

@@ -12,7 +12,7 @@ internal class MaxButton : UITextButton
     public MaxButton()
         : base("max", 0.5f)
     {
-        ((SEngine.BObject)buttonFrame).scale = 2f;
+        buttonFrame.scale = 2f;
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ internal class MaxButton : UITextButton
         _ = player.inventory.GetItemCount(LootType.Gold);
         SEngine.Input.TouchInput touchinput = player.player.touchinput;
         // A negative X for the first touch point means there is no touch, so the check is skipped.
-        if (touchinput.MultiTouchTouchLocations[0].X >= 0f && SEngine.MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, (float)DrawRect.Height * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
+        if (touchinput.MultiTouchTouchLocations[0].X >= 0f && SEngine.MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, DrawRect.Height * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
         {
             SuccessRate = WeaponMergePercentages.MergeMaxSuccessRate;
             goldAmt = WeaponMergePercentages.GetCostForThisPercent(SuccessRate);

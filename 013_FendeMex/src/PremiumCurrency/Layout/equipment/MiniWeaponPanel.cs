@@ -33,9 +33,9 @@ internal class MiniWeaponPanel : GameObject
     {
         weaponName = WeaponData.GetWeaponName(weaponIndex);
         weaponImage = new WeaponImage((int)weaponIndex, iconStatus);
-        ((BObject)weaponImage).scale *= 1.2f;
-        ((BObject)weaponImage).vLocation.X = (float)PANEL_RECTANGLE.Width * scale / 2f;
-        ((BObject)weaponImage).vLocation.Y = (float)PANEL_RECTANGLE.Height * scale / 2f * Sengine.ScreenRatioUpwardsMultiplier.Y;
+        weaponImage.scale *= 1.2f;
+        weaponImage.vLocation.X = PANEL_RECTANGLE.Width * scale / 2f;
+        weaponImage.vLocation.Y = PANEL_RECTANGLE.Height * scale / 2f * Sengine.ScreenRatioUpwardsMultiplier.Y;
     }
 
     public void UpdateWeaponPanel(float DeltaTime)

@@ -39,7 +39,7 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 			int itemCount = player.inventory.GetItemCount(LootType.Gold);
 			if (touchinput.MultiTouchTouchLocations[0].X >= 0f)
 			{
-				if (MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, (float)DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
+				if (MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
 				{
 					// Repeat timing: the first step fires at once, the next after 0.2 s, then 0.08
 					// s after two steps, 0.04 s after 16 and 0.02 s after 26.
@@ -58,15 +58,15 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 						result = true;
 						holdElapsed = 0f;
 						holdElapsed = 0.2f;
-						if ((float)HoldCounter > 1f)
+						if (HoldCounter > 1f)
 						{
 							holdElapsed *= 0.4f;
 						}
-						if ((float)HoldCounter > 15f)
+						if (HoldCounter > 15f)
 						{
 							holdElapsed *= 0.5f;
 						}
-						if ((float)HoldCounter > 25f)
+						if (HoldCounter > 25f)
 						{
 							holdElapsed *= 0.5f;
 						}

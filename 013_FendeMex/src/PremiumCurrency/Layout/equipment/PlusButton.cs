@@ -45,7 +45,7 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 			TouchInput touchinput = player.player.touchinput;
 			// Stops stepping at the merge maximum rate; unlike the minus button, it does not check
 			// the cost against the player's gold.
-			if (touchinput.MultiTouchTouchLocations[0].X >= 0f && SuccessRate < WeaponMergePercentages.MergeMaxSuccessRate && MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, (float)DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
+			if (touchinput.MultiTouchTouchLocations[0].X >= 0f && SuccessRate < WeaponMergePercentages.MergeMaxSuccessRate && MathStuff.CheckPointCollision(true, offset + vLocation, scale, DrawRect.Width, DrawRect.Height * Sengine.ScreenRatioUpwardsMultiplier.Y, touchinput.MultiTouchTouchLocations[0]))
 			{
 				holdElapsed -= DeltaTime;
 				if (holdElapsed < 0f)
@@ -58,15 +58,15 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 					holdElapsed = 0.2f;
 					// Same acceleration as the minus button: 0.2 s, then 0.08, 0.04 and 0.02 s as
 					// the hold counter passes 1, 15 and 25.
-					if ((float)HoldCounter > 1f)
+					if (HoldCounter > 1f)
 					{
 						holdElapsed *= 0.4f;
 					}
-					if ((float)HoldCounter > 15f)
+					if (HoldCounter > 15f)
 					{
 						holdElapsed *= 0.5f;
 					}
-					if ((float)HoldCounter > 25f)
+					if (HoldCounter > 25f)
 					{
 						holdElapsed *= 0.5f;
 					}

@@ -46,8 +46,8 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 			// Scales the icon down to 83.3% of the panel scale so it fits inside the 64-pixel
 			// frame.
 			weaponImage.scale *= 0.833f * scale;
-			weaponImage.vLocation.X = (float)PANEL_RECTANGLE.Width * scale / 2f;
-			weaponImage.vLocation.Y = ((float)PANEL_RECTANGLE.Height * scale / 2f + 5f * scale) * Sengine.ScreenRatioUpwardsMultiplier.Y;
+			weaponImage.vLocation.X = PANEL_RECTANGLE.Width * scale / 2f;
+			weaponImage.vLocation.Y = (PANEL_RECTANGLE.Height * scale / 2f + 5f * scale) * Sengine.ScreenRatioUpwardsMultiplier.Y;
 			// The hammer sits on the icon centre, because both are drawn from the panel's own
 			// location.
 			redHammer.vLocation = weaponImage.vLocation;
@@ -73,7 +73,7 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 			Draw(pointspritebatch, AssetContainer.UISheet, offset);
 			weaponImage.DrawWeaponImage(pointspritebatch, vLocation + offset);
 			Vector2 pos = vLocation + offset;
-			pos.X += (float)PANEL_RECTANGLE.Width * scale / 2f;
+			pos.X += PANEL_RECTANGLE.Width * scale / 2f;
 			pos.Y += 8.33f * scale * Sengine.ScreenRatioUpwardsMultiplier.Y;
 			TextFunctions.DrawJustifiedText(isLocked ? "???" : weaponName, scale, pos, CommonData.FrameTextColor, 1f, CommonData.FrameTextFont, pointspritebatch, false, false);
 			if (isBroken)

@@ -72,7 +72,7 @@ namespace FendeMex.TownMenu.LootVault.LootLayout
                     int invisibleInventoryHolder = invnetorytolayout.InvisibleLootlist.GetItemCount(lootTypes[i]);
                     int newTotalValue = perisistentInventoryHolder + invisibleInventoryHolder;
                     /// Check if Nth boxes can be converted to ghost component... Nth type of box filled with corresponding nth type of loot
-                    float ghostPercentage = ((float)invisibleInventoryHolder / (float)newTotalValue) * numOfEachBoxType[i];   
+                    float ghostPercentage = (invisibleInventoryHolder / (float)newTotalValue) * numOfEachBoxType[i];   
                     
                     if (ghostPercentage > 0)
                     {

@@ -50,7 +50,7 @@ namespace FendeMex.TownMenu.MapViewer.SpecialFrame
                 
                 // Adds 512, the fixed X centre that DrawFrameTop forces, to give the edge position
                 // on screen.
-                return this.RightEnd.vLocation.X + ((this.RightEnd.scale * (((float)this.RightEnd.DrawRect.Width * 0.5f)) + 512.0f));
+                return this.RightEnd.vLocation.X + ((this.RightEnd.scale * ((RightEnd.DrawRect.Width * 0.5f)) + 512.0f));
             }
         }
 

@@ -25,7 +25,7 @@ namespace FendeMex.TownMenu.Pier.BoatInfoBox
             if (boatdata.SeatsBuilt > player.playerarmy.getCurrentTotalUnitsInBaseCamp())
             {
                 DoesIt = true;
-                BoatInfoData.NumberOfUnitsShortThePlayerIs = (int)boatdata.SeatsBuilt - (int)player.playerarmy.getCurrentTotalUnitsInBaseCamp();
+                BoatInfoData.NumberOfUnitsShortThePlayerIs = boatdata.SeatsBuilt - player.playerarmy.getCurrentTotalUnitsInBaseCamp();
             }
 
             return DoesIt;

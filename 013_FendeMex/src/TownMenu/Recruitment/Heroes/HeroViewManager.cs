@@ -108,7 +108,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes
 
             // Icon height is passed 350 short so the drag stops before the last row scrolls up to
             // the top of the frame.
-            this.dragcontroller = new HeroWeaponDragController(this.heroviewframe.DrawRect.Height * this.heroviewframe.scale, heroiconmanager.FullheightOfAllIcons -350, this.heroviewframe.vLocation, new Vector2((float)this.heroviewframe.DrawRect.Width,(float) this.heroviewframe.DrawRect.Height) * this.heroviewframe.scale, LevelDif, true);
+            this.dragcontroller = new HeroWeaponDragController(this.heroviewframe.DrawRect.Height * this.heroviewframe.scale, heroiconmanager.FullheightOfAllIcons -350, this.heroviewframe.vLocation, new Vector2(heroviewframe.DrawRect.Width, heroviewframe.DrawRect.Height) * this.heroviewframe.scale, LevelDif, true);
 
             // A first run only resets the swap buttons, and the frame stays parked at 1024 until a
             // lerp is set. Later visits lerp it in from 1024 to 0 right away.

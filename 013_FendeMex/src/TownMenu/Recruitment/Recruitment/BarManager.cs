@@ -42,7 +42,7 @@ namespace FendeMex.TownMenu.Recruitment.Recruitment
                 int NumberOfTroopsPossibleForExpedition = player.siegetowerstatus.GetNumberOfTroopsThatCanBeDeployed();
                 if (NumberOfTroopsPossibleForExpedition > ArmySize)
                 {
-                    ArmySize = (float)NumberOfTroopsPossibleForExpedition;
+                    ArmySize = NumberOfTroopsPossibleForExpedition;
                 }
             }
 

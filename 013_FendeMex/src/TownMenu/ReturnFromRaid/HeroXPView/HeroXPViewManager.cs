@@ -46,7 +46,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.HeroXPView
             bool Complete = false;
 
             lerper.UpdateLerpHandler(DeltaTime);
-            Offset = new Vector2(0, (float)lerper.Value);
+            Offset = new Vector2(0, lerper.Value);
 
             // The state manager runs first so the UI reads this frame's flags.
             xpstatemanager.UpdateXPStateManager(player, Offset, DeltaTime);
@@ -75,7 +75,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.HeroXPView
 
             if (Exiting)
             {
-                if ((float)lerper.Value > 768f)
+                if (lerper.Value > 768f)
                 {                   
                     Complete = true;
                 }

@@ -19,7 +19,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.LB_PowerUnlocked
             // Fills DrawRect with the sprite area of the skill.
             HeroSpecialsLandBattle.GetHeroSkillPrimaryTypeToString(skill, ref DrawRect);
             base.SetDrawOriginToCentre();
-            vLocation = new Vector2((float)512, 150 * Sengine.UltraWideSreenUpwardsMultiplier);
+            vLocation = new Vector2(512, 150 * Sengine.UltraWideSreenUpwardsMultiplier);
             heroskilltext = new ParagraphForNewSkill(skill);
             scale = 7.0f;
         }

@@ -40,7 +40,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.LB_PowerUnlocked
                     }
                     break;               
             }
-            paragraph.SetUpParagraph(new Vector2(0, (float)80), 0.0f, AssetContainer.RevisedPixelFont, AssetContainer.TextScaleFour, text, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXX",false, false, 2f,1,false, -1); ;
+            paragraph.SetUpParagraph(new Vector2(0, 80), 0.0f, AssetContainer.RevisedPixelFont, AssetContainer.TextScaleFour, text, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXX",false, false, 2f,1,false, -1); ;
             // Shows the whole text at once rather than letter by letter.
             paragraph.AutoCompleteParagraph();
             paragraph.linemaker.SetAllColours(ColourData.GoldTextColour);
@@ -49,7 +49,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.LB_PowerUnlocked
         public void DrawParagraphForNewSkill(SpriteBatch pointspritebatch, Vector2 Offset)
         {
             // Centred at x 512 and drawn 200 below the given offset.
-            Offset.X = (float)512;
+            Offset.X = 512;
             Offset.Y += 200;
             paragraph.DrawParagraphTeletext(AssetContainer.RevisedPixelFont, pointspritebatch, Offset, true);
         }

@@ -48,7 +48,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.LB_PowerUnlocked
             lerperForHeroCentering.UpdateLerpHandler(DeltaTime);
 
             lerper.UpdateLerpHandler(DeltaTime);
-            Offset = new Vector2(0, (float)lerper.Value);
+            Offset = new Vector2(0, lerper.Value);
 
             //WavesFrame
             bool a = false;
@@ -70,7 +70,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.LB_PowerUnlocked
 
             if (Exiting)
             {
-                if ((float)lerper.Value > 768f)
+                if (lerper.Value > 768f)
                 {
                     Complete = true;
                 }

@@ -55,7 +55,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.NewHeroFoundView
             //Drag
             lerperForHeroCentering.UpdateLerpHandler(DeltaTime);
             lerper.UpdateLerpHandler(DeltaTime);
-            Offset = new Vector2(0, (float)lerper.Value);
+            Offset = new Vector2(0, lerper.Value);
 
             heroicons.UpdateHeroIconManagerForReveal(DeltaTime);
 
@@ -80,7 +80,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.NewHeroFoundView
             if (Exiting)
             {
                 // Complete at 768, before the 1200 target is reached.
-                if ((float)lerper.Value > 768f)
+                if (lerper.Value > 768f)
                 {
                     Complete = true;
                 }

@@ -116,7 +116,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.NewWeaponView
             if (Exiting_Back)
             {
                 // Done once the slide passes the screen height; the target is 100 further.
-                if ((float)VerticalMasterLerper.Value > Sengine.ReferenceScreenRes.Y)
+                if (VerticalMasterLerper.Value > Sengine.ReferenceScreenRes.Y)
                 {
                     Complete = true;
                 }

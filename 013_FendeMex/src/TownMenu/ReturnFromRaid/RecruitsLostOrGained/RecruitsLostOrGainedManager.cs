@@ -81,7 +81,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.RecruitsLostOrGained
             bool Complete = false;
 
             lerper.UpdateLerpHandler(DeltaTime);
-            Offset = new Vector2(0, (float)lerper.Value);
+            Offset = new Vector2(0, lerper.Value);
 
             mainHeadingmanager.UpdateRecruitsHeading(DeltaTime);
 
@@ -111,7 +111,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.RecruitsLostOrGained
             if (Exiting)
             {
                 // Done once the panel passes 768, before the lerp reaches its 1200 target.
-                if ((float)lerper.Value > 768f)
+                if (lerper.Value > 768f)
                 {
                     Complete = true;
                 }

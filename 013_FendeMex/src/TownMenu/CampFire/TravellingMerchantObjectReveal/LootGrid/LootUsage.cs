@@ -89,7 +89,7 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.LootGrid
             //Now we know how many we have, we need to place it in the centre of the screen but with an offset.
             int numberentriesdividetwo = lootentries.Count - 1;
             int offsetPerEntry = 80;
-            int offset = 512 - ((int)numberentriesdividetwo * offsetPerEntry);
+            int offset = 512 - (numberentriesdividetwo * offsetPerEntry);
             for (int i = 0; i < lootentries.Count; i++)
             {
                 lootentries[i].Location.X = offset + ((offsetPerEntry * i) * 2);

@@ -19,7 +19,7 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons
         /// </summary>
         public QuestionMarkClouds(int Index)
         {
-            oscillator = new DualSinOscillator(((float)Game1.Rnd.Next(5, 30)) * 0.01f, ((float)Game1.Rnd.Next(5, 30)) * 0.01f, 4f, 2f);
+            oscillator = new DualSinOscillator(Game1.Rnd.Next(5, 30) * 0.01f, Game1.Rnd.Next(5, 30) * 0.01f, 4f, 2f);
 
             DrawRect = new Rectangle(288, 249, 44, 19);
             scale = SceneData.PixelScale;

@@ -104,7 +104,7 @@ namespace FendeMex.TownMenu.MercenaryGacha.NewBlackHand.PremiumCurrencyDisplay
                     if (player.player.touchinput.MultiTouchTapArray[0].X >= 0)
                     {
                         if (MathStuff.CheckPointCollision(true, framemanager.vLocation+ExtraOffset,
-                            framemanager.scale, (float)framemanager.DrawRect.Width,
+                            framemanager.scale, framemanager.DrawRect.Width,
                             framemanager.DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0]))
                         {
                             // The tap is moved far off-screen so later handlers in the same frame

@@ -76,7 +76,7 @@ namespace FendeMex.TownMenu.MercenaryGacha.NewBlackHand.VomitBalls
             // Chests are spread 350 units apart starting 130 right of the face: ball 0 lands at
             // X+130, ball 1 at X+480, ball 2 at X+830, all at Y 30.
             vomitballlerper = new VomitBallLerper(ShipFaceInWorldSpace,new Vector2(ShipFaceInWorldSpace.X + ((350*(ThisBall + 1))-220),30));
-            oscilator = new DualSinOscillator( (float)Game1.Rnd.Next(20,50) * 0.01f, (float)Game1.Rnd.Next(20, 50) * 0.01f, SceneData.PixelScale * 1, SceneData.PixelScale * 1);
+            oscilator = new DualSinOscillator(Game1.Rnd.Next(20, 50) * 0.01f, Game1.Rnd.Next(20, 50) * 0.01f, SceneData.PixelScale * 1, SceneData.PixelScale * 1);
 
             vomitballbttonmanager = new VomitBallButtonManager(gacha,player);
             mySplash = new BoatDropSplash();

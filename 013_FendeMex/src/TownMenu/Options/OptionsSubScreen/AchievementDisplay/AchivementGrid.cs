@@ -26,7 +26,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.AchievementDisplay {
 
                 // Rows are computed as count / 4 rounded up while each row holds 8, which leaves
                 // surplus rows; the index check stops extra icons.
-                int yamount = (int)Math.Ceiling((float)numberofachievemnts / 4f);
+                int yamount = (int)Math.Ceiling(numberofachievemnts / 4f);
             for (int y = 0; y < yamount; ++y) {
                 for (int x = 0; x < 8; ++x) {
                     if (index < player.achievements.achievemnts_Statuses.Length) {

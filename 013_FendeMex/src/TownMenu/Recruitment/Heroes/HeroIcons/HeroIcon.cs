@@ -306,7 +306,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			bool result = false;
 			if (TouchIsInFrame && touchinput.ReleaseTapArray[0].X >= 0f)
 			{
-				result = MathStuff.CheckPointCollision(true, Offset + this.vLocation, this.iconframe.scale, (float)this.iconframe.DrawRect.Width, (float)this.iconframe.DrawRect.Height, touchinput.ReleaseTapArray[0]);
+				result = MathStuff.CheckPointCollision(true, Offset + this.vLocation, this.iconframe.scale, iconframe.DrawRect.Width, iconframe.DrawRect.Height, touchinput.ReleaseTapArray[0]);
 			}
 			if (result)
 			{

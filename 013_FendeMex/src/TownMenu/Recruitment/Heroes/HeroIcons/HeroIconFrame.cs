@@ -24,7 +24,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			this.BaseScale = this.scale;
 			// Shared static size read by the star layout; the last frame built sets it for all
 			// stars.
-			HeroIconFrame.FrameSize = (float)this.DrawRect.Width * this.scale;
+			HeroIconFrame.FrameSize = DrawRect.Width * this.scale;
 		}
 
 		public void SetUpForPower()

@@ -52,12 +52,12 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 				// rest of the grid.
 				if (columnWidth < 0f)
 				{
-					columnWidth = TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWepaonsGrid.WeaponsInReserveManager.WidthOfZone * this.ParentScale / (float)iconsPerRow;
+					columnWidth = TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWepaonsGrid.WeaponsInReserveManager.WidthOfZone * this.ParentScale / iconsPerRow;
 					iconHeight = heroIcon.iconframe.DrawRect.Height * heroIcon.iconframe.scale;
 				}
 				// Example: with a column width of 100, column 2 is centred at x = 60 + 50 + 200 =
 				// 310.
-				heroIcon.vLocation = HeroIconManager.TopLeftOffset + new Vector2(columnWidth * 0.5f + (float)column * columnWidth, rowSpacing + iconHeight * 0.5f + (float)row * (rowSpacing + iconHeight) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
+				heroIcon.vLocation = HeroIconManager.TopLeftOffset + new Vector2(columnWidth * 0.5f + column * columnWidth, rowSpacing + iconHeight * 0.5f + row * (rowSpacing + iconHeight) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
 				if (HeightOfFirstUpgrade == -1f && heroIcon.ShowingLevelUp)
 				{
 					HeightOfFirstUpgrade = heroIcon.vLocation.Y;
@@ -80,7 +80,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			}
 			// Total grid height is rows plus two rows of height, which includes the last partly
 			// filled row and bottom margin.
-			this.FullheightOfAllIcons = (float)(row + 2) * (rowSpacing + iconHeight) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y;
+			this.FullheightOfAllIcons = (row + 2) * (rowSpacing + iconHeight) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y;
 		}
 
 		/// <summary>

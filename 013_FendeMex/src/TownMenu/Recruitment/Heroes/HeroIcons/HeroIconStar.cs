@@ -19,15 +19,15 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroIcons
 			float halfFrame = HeroIconFrame.FrameSize * 0.5f;
 			// Stars split the frame width into MaxStars + 1 gaps; at 102 wide with 5 stars the
 			// spacing is 17, so the first star sits 34 left of centre.
-			float starSpacing = HeroIconFrame.FrameSize / (float)(HeroIconStarContainer.MaxStars + 1);
-			this.vLocation = new Microsoft.Xna.Framework.Vector2(-halfFrame + starSpacing + (float)Index * starSpacing, (halfFrame - this.scale) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
+			float starSpacing = HeroIconFrame.FrameSize / (HeroIconStarContainer.MaxStars + 1);
+			this.vLocation = new Microsoft.Xna.Framework.Vector2(-halfFrame + starSpacing + Index * starSpacing, (halfFrame - this.scale) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
 			this.vLocation.Y = this.vLocation.Y - 15f * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y;
 			// The weapons layout uses a fixed 11 spacing and its own vertical shift for ultra-wide
 			// screens.
 			if (IsForWeapons)
 			{
 				starSpacing = 11f;
-				this.vLocation = new Microsoft.Xna.Framework.Vector2(-halfFrame + starSpacing + (float)Index * starSpacing, (halfFrame - this.scale) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
+				this.vLocation = new Microsoft.Xna.Framework.Vector2(-halfFrame + starSpacing + Index * starSpacing, (halfFrame - this.scale) * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y);
 				this.vLocation.Y = this.vLocation.Y - 5f * SEngine.Sengine.ScreenRatioUpwardsMultiplier.Y;
 				this.vLocation.Y = this.vLocation.Y - 30f * SEngine.Sengine.UltraWideSreenUpwardsMultiplier;
 				this.vLocation.Y = this.vLocation.Y + 30f;

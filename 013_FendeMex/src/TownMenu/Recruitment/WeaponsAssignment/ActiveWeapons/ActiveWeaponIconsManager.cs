@@ -165,7 +165,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.ActiveWeapons
                         tapweaponresult = TryToAssignWeaponResult.BringUpWeaponInfo;
                         weapontypetapped = (Weapon)weaponsiconswithstats[i].weaponimage.WeaponIndex;
 
-                        PremiumCurrency.LayoutSharedData.equipmentSlotIndex_ID = (int)weaponsiconswithstats[i].weaponimage.WeaponIndex;
+                        PremiumCurrency.LayoutSharedData.equipmentSlotIndex_ID = weaponsiconswithstats[i].weaponimage.WeaponIndex;
                         // Only one icon stays selected at a time.
                         for (int j = 0; j < weaponsiconswithstats.Count; j++)
                         {

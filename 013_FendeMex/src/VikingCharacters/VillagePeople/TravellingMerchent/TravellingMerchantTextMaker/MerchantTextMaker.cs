@@ -28,7 +28,7 @@ namespace FendeMex.VikingCharacters.VillagePeople.TravellingMerchent.TravellingM
                                 int tsm_e = 0;
                                 if (travellingmerchanttextboxhandler.PremiumCurrency > 0)
                                 {
-                                    float tsm_f = (float)travellingmerchanttextboxhandler.PremiumCurrency / (float)tsm_d;
+                                    float tsm_f = travellingmerchanttextboxhandler.PremiumCurrency / (float)tsm_d;
                                     // This gives the percent above base. For example,
                                     // PremiumCurrency 650 against base 495 gives (650 / 495 * 100)
                                     // - 100 = 31.3, truncated to 31. A value below the base gives

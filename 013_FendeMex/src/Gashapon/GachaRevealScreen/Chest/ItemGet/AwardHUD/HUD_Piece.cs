@@ -86,7 +86,7 @@ namespace FendeMex.Gashapon.GachaRevealScreen.Chest.ItemGet.AwardHUD
         {
             
             WaitingToLerpOff = true;
-            LerpOffTimer = (float)Index * 0.05f;
+            LerpOffTimer = Index * 0.05f;
             if (LerpOffTimer == 0) LerpOffTimer = 0.001f;
         }
 

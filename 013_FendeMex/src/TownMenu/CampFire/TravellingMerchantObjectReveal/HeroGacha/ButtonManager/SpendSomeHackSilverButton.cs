@@ -59,7 +59,7 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.Bu
 			bool result = false;
 			if (player.player.touchinput.MultiTouchTapArray[0].X >= 0f)
 			{
-				result = MathStuff.CheckPointCollision(true, this.vLocation, this.scale, (float)this.DrawRect.Width, (float)this.DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0]);
+				result = MathStuff.CheckPointCollision(true, this.vLocation, this.scale, DrawRect.Width, DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0]);
 			}
 			if (!this.HasServerTime)
 			{

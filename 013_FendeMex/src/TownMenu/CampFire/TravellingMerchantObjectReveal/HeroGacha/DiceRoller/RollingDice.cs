@@ -90,7 +90,7 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.Di
 				}
 			}
 			// The hit box uses slot 0's DrawRect size at this object's location and scale.
-			if (CanStopDice && player.player.touchinput.MultiTouchTapArray[0].X > 0f && MathStuff.CheckPointCollision(true, this.vLocation, this.scale, (float)this.DiceHistory[0].DrawRect.Width, (float)this.DiceHistory[0].DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0]))
+			if (CanStopDice && player.player.touchinput.MultiTouchTapArray[0].X > 0f && MathStuff.CheckPointCollision(true, this.vLocation, this.scale, DiceHistory[0].DrawRect.Width, DiceHistory[0].DrawRect.Height, player.player.touchinput.MultiTouchTapArray[0]))
 			{
 				// Moves the tap off screen so no later check this frame sees it.
 				player.player.touchinput.MultiTouchTapArray[0].X = -10000f;

@@ -30,8 +30,8 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.Ic
             herostarcontainer = new HeroIconStarContainer(Rank);
             heroportrait = new HeroPortrait(herotype, EVOLUTIONTYPE.None);
             // Fits the portrait into a 60 by 60 box by its tighter side, then caps scale at 3.
-            heroportrait.scale = (float)Math.Min(60f / (float)heroportrait.DrawRect.Width, 60f / (float)heroportrait.DrawRect.Height);
-            heroportrait.scale = (float)Math.Min(heroportrait.scale, 3);
+            heroportrait.scale = Math.Min(60f / heroportrait.DrawRect.Width, 60f / heroportrait.DrawRect.Height);
+            heroportrait.scale = Math.Min(heroportrait.scale, 3);
         }
 
         public void UpdateHeroVersion()

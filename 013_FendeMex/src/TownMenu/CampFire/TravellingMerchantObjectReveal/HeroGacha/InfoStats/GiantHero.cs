@@ -30,9 +30,9 @@ namespace FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha.In
             int Size = 200;
             // Takes the smaller ratio so the whole portrait fits; a 50 by 100 source gives min(4,
             // 2) = 2.
-            heroportrait.scale = (float)Math.Min((float)Size / (float)heroportrait.DrawRect.Width, (float)Size / (float)heroportrait.DrawRect.Height);
+            heroportrait.scale = Math.Min(Size / (float)heroportrait.DrawRect.Width, Size / (float)heroportrait.DrawRect.Height);
             // Caps the enlargement at 20 times for very small source rects.
-            heroportrait.scale = (float)Math.Min(heroportrait.scale, 20);
+            heroportrait.scale = Math.Min(heroportrait.scale, 20);
 
             // Placed at (200, 400), both derived from Size, so changing Size moves the portrait as
             // well as resizing it.

@@ -29,7 +29,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoard
 			}
 			// Row i sits (i + 1.5) entry heights down, below the header at 0.5. For example, row 0
 			// sits at 1.5 heights.
-			this.VerticalBaseOffset.Y = (float)(HeightIndex + 1) * FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.EntryBox.HeightOfEntry;
+			this.VerticalBaseOffset.Y = (HeightIndex + 1) * FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.EntryBox.HeightOfEntry;
 			this.VerticalBaseOffset.Y = this.VerticalBaseOffset.Y + FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.EntryBox.HeightOfEntry * 0.5f;
 		}
 

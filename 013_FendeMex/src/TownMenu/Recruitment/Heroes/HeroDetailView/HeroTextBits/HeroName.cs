@@ -56,7 +56,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView.HeroTextBits
 				HeroDescription.linemaker.OverwriteLineSpace (8);
 				// The estimate adds 5 to lines times one scaled line height; GetHeight asks the
 				// paragraph itself instead.
-				Height = (float)HeroDescription.Numberoflines * ScaledVector.Y + 5;
+				Height = HeroDescription.Numberoflines * ScaledVector.Y + 5;
 			}
 		}
 

@@ -59,7 +59,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView.HeroTextBits
 				HeroDescription.linemaker.SetAllColours(GenericUI.ColourData.GreyBrownTextColour*0.5f);
 				HeroDescription.linemaker.OverwriteLineSpace (8);
 				// Height is the number of lines times the scaled height of one line, plus 5.
-				Height = (float)HeroDescription.Numberoflines * ScaledVector.Y + 5;
+				Height = HeroDescription.Numberoflines * ScaledVector.Y + 5;
 			}
 
 		}

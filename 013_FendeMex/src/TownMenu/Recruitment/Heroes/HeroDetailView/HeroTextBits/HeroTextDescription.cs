@@ -47,7 +47,7 @@ namespace FendeMex.TownMenu.Recruitment.Heroes.HeroDetailView.HeroTextBits
 			HeroDescription.linemaker.SetAllColours (GenericUI.ColourData.GreyBrownTextColour.X, GenericUI.ColourData.GreyBrownTextColour.Y, GenericUI.ColourData.GreyBrownTextColour.Z);
 			// Each line counts its scaled height plus 8 for spacing, which matches
 			// OverwriteLineSpace(8) below.
-			Height = (float)HeroDescription.Numberoflines * ((ScaledVector.Y + 8f)) + 5;
+			Height = HeroDescription.Numberoflines * ((ScaledVector.Y + 8f)) + 5;
 			Height += startPointText.Y;
 			HeroDescription.linemaker.OverwriteLineSpace (8);
 		}

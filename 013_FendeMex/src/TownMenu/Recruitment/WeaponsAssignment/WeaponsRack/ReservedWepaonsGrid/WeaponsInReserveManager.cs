@@ -84,7 +84,7 @@ namespace FendeMex.TownMenu.Recruitment.WeaponsAssignment.WeaponsRack.ReservedWe
                 ColWidth =0;
                 // With 5 per row this would give 179 * 4 * 0.5 = 358, but the check below always
                 // replaces it with 8, since post-raid always uses 5 per row.
-                XInset = WidthOfZone * ((float)MaxNumberPerRow - 1f);
+                XInset = WidthOfZone * (MaxNumberPerRow - 1f);
                 XInset *= 0.5f;
 
                 if(MaxNumberPerRow == 5)

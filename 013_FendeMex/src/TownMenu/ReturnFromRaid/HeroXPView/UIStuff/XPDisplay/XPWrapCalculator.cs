@@ -23,7 +23,7 @@ namespace FendeMex.TownMenu.ReturnFromRaid.HeroXPView.UIStuff.XPDisplay
         bool IsAtLevelCap;
         public XPWrapCalculator(Player player,int HeroIndex)
         {
-            StartingXP = (int)player.herostatusinfo.herostatuses[HeroIndex].XP;
+            StartingXP = player.herostatusinfo.herostatuses[HeroIndex].XP;
             TotalXPGivenToPlayer = 0;
 
             NewXPToBeAdded = player.livestats.CurrentDistainceForRun;

@@ -37,7 +37,7 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
                this.DrawRect = new Rectangle(681 , 257, 1, 12);
 
             this.SetDrawOriginToCentre();
-            this.vscale = new Vector2((float)Length,3.0f);
+            this.vscale = new Vector2(Length, 3.0f);
             this.staminafillings = new List<StaminaFilling>();
 
             // The bar holds one filling per point up to whichever is larger of capacity and held,
@@ -96,7 +96,7 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
             float StainaNibblitWidth = 10.0f;
             // The 6 extra pixels leave room for the end caps, so capacity 8 gives a width of 8 *
             // 10 + 6 = 86.
-            float Width = (((float)Capacity) * StainaNibblitWidth) + 6;
+            float Width = (Capacity * StainaNibblitWidth) + 6;
             frame  = new StaminaFrame((int)Width, Capacity,Fullness, StainaNibblitWidth,0);
         }
 
