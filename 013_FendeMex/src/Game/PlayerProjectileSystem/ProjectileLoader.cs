@@ -314,7 +314,7 @@ namespace FendeMex.Game.PlayerProjectileSystem
             playerProjectile.m_ProjectileData.m_Mass = 100.0f;
             // This is 3π rad/s, or one and a half turns per second. It is a fixed value, unlike
             // the random spin of the axes.
-            playerProjectile.m_ProjectileData.m_RotationSpeed = (float)(9.424777960769379f);
+            playerProjectile.m_ProjectileData.m_RotationSpeed = MathHelper.Pi * 3;
             // Launch speed is taken from the range between this minimum and the maximum that
             // follows.
             playerProjectile.m_ProjectileData.m_MinSpeed = 800.0f;

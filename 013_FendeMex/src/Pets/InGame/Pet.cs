@@ -7,7 +7,6 @@ using FendeMex.Game.GameBoat;
 using FendeMex.Game.PlayerProjectileSystem;
 using FendeMex.TownMenu;
 using FendeMex.Weapons;
-using SEngine;
 using FendeMex.Pets.InGame.PetBehaviours;
 using FendeMex.Pets.InGame.PetDataStuff;
 

@@ -10,7 +10,6 @@ using FendeMex.TownMenu.CampFire.TravellingMerchantObjectReveal.HeroGacha;
 using FendeMex.Gashapon.GachaRevealScreen;
 using FendeMex.MerchantShop;
 
-using FendeMex.VikingCharacters.VillagePeople.TravellingMerchent;
 using FendeMex.Gashapon;
 
 namespace FendeMex.TownMenu.CampFire

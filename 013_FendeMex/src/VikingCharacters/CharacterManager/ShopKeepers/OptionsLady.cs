@@ -8,7 +8,6 @@ using FendeMex.TownMenu.World;
 using FendeMex.TownMenu.Options.owls;
 using FendeMex.VikingCharacters.VillagePeople;
 using FendeMex.VikingCharacters.VillagePeople.Options;
-using FendeMex.TownMenu.World;
 
 namespace FendeMex.VikingCharacters.CharacterManager.ShopKeepers
 {
