@@ -342,7 +342,7 @@ namespace SEngine
         public static float ClampRadians_WillLosePrecision(float Radians)
         {
             //converter to blender sorry
-            if (Radians < 0 || Radians > 6.28318530718f)
+            if (Radians < 0 || Radians > MathHelper.TwoPi)
             {
                 int convertedto1000 = (int)(Radians * 10000);
 

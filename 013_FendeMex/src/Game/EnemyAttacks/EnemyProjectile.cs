@@ -211,12 +211,12 @@ namespace FendeMex.Game.EnemyAttacks
                     projectileHighlight.UpdateColours(DeltaTime);
                 }
 
-                // Recomputes the angle after a screen orientation flip; 1.5707964 is π/2, which
+                // Recomputes the angle after a screen orientation flip; taking off PiOver2
                 // turns the sprite by a quarter.
                 if (Orientation.RotationFlippedThisFrame)
                 {
                     this.Rotation = UtilityFunction.GetAngleAccordingToScreenSizeFromVector2(DirectionNormalized);
-                    Rotation -= 1.5707964f;
+                    Rotation -= MathHelper.PiOver2;
                 }
 
                 damagehandler.UpdateDamageHandler(DeltaTime);

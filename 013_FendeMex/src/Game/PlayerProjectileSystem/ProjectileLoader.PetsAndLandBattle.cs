@@ -31,7 +31,7 @@ namespace FendeMex.Game.PlayerProjectileSystem
             particleSystemController.m_ParticleSystem.lifetime = 0.5f;
             particleSystemController.m_ParticleSystem.emissionRate = 3;
             // π radians per second is half a turn each second.
-            particleSystemController.m_ParticleSystem.incrementOfRotationPerSec = 3.1415927f;
+            particleSystemController.m_ParticleSystem.incrementOfRotationPerSec = MathHelper.Pi;
             // Direction components are drawn from -1 to 1 on both axes, so particles scatter every
             // way around the emitter, not just behind it.
             particleSystemController.m_ParticleSystem.emissionDirectionXVariance = System.Tuple.Create<float, float>(-1, 1);
@@ -88,7 +88,7 @@ namespace FendeMex.Game.PlayerProjectileSystem
             particleSystemController.m_ParticleSystem.scale = 2.5f;
             particleSystemController.m_ParticleSystem.lifetime = 0.5f;
             particleSystemController.m_ParticleSystem.emissionRate = 2;
-            particleSystemController.m_ParticleSystem.incrementOfRotationPerSec = 3.1415927f;
+            particleSystemController.m_ParticleSystem.incrementOfRotationPerSec = MathHelper.Pi;
             particleSystemController.m_ParticleSystem.emissionDirectionXVariance = System.Tuple.Create<float, float>(-1, 1);
             particleSystemController.m_ParticleSystem.emissionDirectionYVariance = System.Tuple.Create<float, float>(-1, 1);
             particleSystemController.m_ParticleSystem.emissionForceMagnitudeVariance = System.Tuple.Create<float, float>(-30, 30);
@@ -131,7 +131,7 @@ namespace FendeMex.Game.PlayerProjectileSystem
             particleSystemController.m_ParticleSystem.scale = 2.0f;
             particleSystemController.m_ParticleSystem.lifetime = 0.5f;
             particleSystemController.m_ParticleSystem.emissionRate = 3;
-            particleSystemController.m_ParticleSystem.incrementOfRotationPerSec = 3.1415927f;
+            particleSystemController.m_ParticleSystem.incrementOfRotationPerSec = MathHelper.Pi;
             particleSystemController.m_ParticleSystem.emissionDirectionXVariance = System.Tuple.Create<float, float>(-1, 1);
             particleSystemController.m_ParticleSystem.emissionDirectionYVariance = System.Tuple.Create<float, float>(-1, 1);
             particleSystemController.m_ParticleSystem.emissionForceMagnitudeVariance = System.Tuple.Create<float, float>(-30, 30);
