@@ -18,10 +18,10 @@ namespace FendeMex.Game.PlayerProjectileSystem
 		{
 			player.playerarmy.VallidateArmy(player);
 			// Shared by all shots and taken from the primary unit after the army is validated.
-			ProjectileManager.CurrentProjectileDamage = (float)player.playerarmy.armyinBoat.PrimaryUnit.AttackDmg;
+			ProjectileManager.CurrentProjectileDamage = player.playerarmy.armyinBoat.PrimaryUnit.AttackDmg;
 			this.m_ProjectileList = new List<PlayerProjectile>();
 			this.m_WeaponSelectionList = new List<Vector2Int>();
-			for (int i = 0; i < 256; i++)
+			for (int i = 0; i < ProjectileManager.m_MaxProjectiles; i++)
 			{
 				this.m_ProjectileList.Add(new PlayerProjectile());
 			}
@@ -85,20 +85,20 @@ namespace FendeMex.Game.PlayerProjectileSystem
 		private int FindEnemyProjectileToFireAt(List<EnemyProjectile> enemyproj)
 		{
 			int result = -1;
-			List<int> list = new List<int>();
+			List<int> candidates = new List<int>();
 			// Only active enemy shots that allow a player hit are candidates. One is picked
 			// uniformly at random, and -1 means none qualify.
 			for (int i = 0; i < enemyproj.Count; i++)
 			{
 				if (enemyproj[i].bActive && enemyproj[i].CanBeHitWithPlayerProjectile)
 				{
-					list.Add(i);
+					candidates.Add(i);
 				}
 			}
-			if (list.Count != 0)
+			if (candidates.Count != 0)
 			{
-				int index = Game1.Rnd.Next(0, list.Count);
-				result = list[index];
+				int index = Game1.Rnd.Next(0, candidates.Count);
+				result = candidates[index];
 			}
 			return result;
 		}
@@ -124,34 +124,34 @@ namespace FendeMex.Game.PlayerProjectileSystem
 				}
 			}
 			AttackDefenitionCalculator.GetAttackData();
-			int num = this.FindEnemyProjectileToFireAt(enemyproj);
+			int targetIndex = this.FindEnemyProjectileToFireAt(enemyproj);
 			EnemyProjectile enemyProjectile = null;
-			bool flag = true;
-			if (num != -1)
+			bool noTarget = true;
+			if (targetIndex != -1)
 			{
-				enemyProjectile = enemyproj[num];
-				Vector2 vector = Vector2.Zero;
+				enemyProjectile = enemyproj[targetIndex];
+				Vector2 aimOffset = Vector2.Zero;
 				// A deliberate miss shifts the aim point 75 units up or down, chosen with equal
 				// odds.
 				if (!WillHit)
 				{
-					int num2 = Game1.Rnd.Next(0, 2);
-					vector = new Vector2(0f, 75f);
-					if (num2 == 0)
+					int missDirection = Game1.Rnd.Next(0, 2);
+					aimOffset = new Vector2(0f, 75f);
+					if (missDirection == 0)
 					{
-						vector *= -1f;
+						aimOffset *= -1f;
 					}
 				}
 				PlayerProjectile playerProjectile = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
-				playerProjectile.AimProjectile(enemyProjectile.vLocation + vector, enemyProjectile.DirectionNormalized * enemyProjectile.Speed, num, enemyProjectile, -1, Damage);
-				flag = false;
+				playerProjectile.AimProjectile(enemyProjectile.vLocation + aimOffset, enemyProjectile.DirectionNormalized * enemyProjectile.Speed, targetIndex, enemyProjectile, -1, Damage);
+				noTarget = false;
 			}
 			else if (EnemyVehicleManager.Singleton.ListSize > 0)
 			{
-				num = -1;
+				targetIndex = -1;
 				EnemyVehicleContainer enemyVehicleContainer = null;
 				EnemyVehicle enemyVehicle = null;
-				int num3 = -1;
+				int vehicleIndex = -1;
 				// Stops at the first targetable container. Within it, vehicles are scanned from
 				// the end and the first one that is targetable and not truly dead is taken.
 				for (int i = 0; i < EnemyVehicleManager.Singleton.ListSize; i++)
@@ -159,32 +159,32 @@ namespace FendeMex.Game.PlayerProjectileSystem
 					enemyVehicleContainer = EnemyVehicleManager.Singleton.m_EnemyVehicleContainerList[i];
 					if (enemyVehicleContainer.CanBeTargeted)
 					{
-						num = i;
+						targetIndex = i;
 						for (int j = enemyVehicleContainer.m_EnemyVehicleList.Count - 1; j >= 0; j--)
 						{
 							if (enemyVehicleContainer.m_EnemyVehicleList[j].m_CanBeTargeted && !enemyVehicleContainer.m_EnemyVehicleList[j].m_TrueDeath)
 							{
 								enemyVehicle = enemyVehicleContainer.m_EnemyVehicleList[j];
-								num3 = j;
+								vehicleIndex = j;
 								break;
 							}
 						}
 						break;
 					}
 				}
-				// If that container has no valid vehicle, flag stays true and the shot falls
+				// If that container has no valid vehicle, noTarget stays true and the shot falls
 				// through to random water.
-				if (num != -1 && num3 != -1)
+				if (targetIndex != -1 && vehicleIndex != -1)
 				{
 					PlayerProjectile playerProjectile2 = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
-					playerProjectile2.AimProjectile(enemyVehicle.vLocation + enemyVehicle.GetTargetAtOffset(), enemyVehicle.m_Velocity + enemyVehicle.m_VelocityOffset, num, enemyVehicle, num3, -1f);
+					playerProjectile2.AimProjectile(enemyVehicle.vLocation + enemyVehicle.GetTargetAtOffset(), enemyVehicle.m_Velocity + enemyVehicle.m_VelocityOffset, targetIndex, enemyVehicle, vehicleIndex, -1f);
 					// Flag 16 is set on shots aimed at a vehicle.
 					UtilityFunction.AddFlag(ref playerProjectile2.m_Flag, 16U);
-					flag = false;
+					noTarget = false;
 				}
 			}
 			// Reached when neither an enemy shot nor a vehicle was targeted.
-			if (flag)
+			if (noTarget)
 			{
 				PlayerProjectile playerProjectile3 = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
 				// Aims 150 units ahead of the origin and WaterSlpahHeightOffset vertically, which
@@ -204,39 +204,39 @@ namespace FendeMex.Game.PlayerProjectileSystem
 
 		public void UpdateProjectileManager(float deltaTime, Vector2 boatLocation, List<EnemyProjectile> enemyprojectiles, ExplosionManager explosionmanager, Player player)
 		{
-			int num = 0;
+			int projectileIndex = 0;
 			// The index advances only when the current projectile survives, because a deletion
 			// swaps the last live projectile into this slot and it still needs its update this
 			// frame.
-			while (num < this.m_CurrentIndex)
+			while (projectileIndex < this.m_CurrentIndex)
 			{
 				// A result other than -1 is the index of what was hit: a vehicle container when
 				// TargetAtVehicle is set, otherwise an enemy projectile.
-				int num2 = this.m_ProjectileList[num].UpdatePlayerProjectile(deltaTime, boatLocation, false);
-				if (num2 != -1)
+				int hitIndex = this.m_ProjectileList[projectileIndex].UpdatePlayerProjectile(deltaTime, boatLocation, false);
+				if (hitIndex != -1)
 				{
-					if (this.m_ProjectileList[num].TargetAtVehicle)
+					if (this.m_ProjectileList[projectileIndex].TargetAtVehicle)
 					{
-						float num3 = ProjectileManager.CurrentProjectileDamage;
+						float damage = ProjectileManager.CurrentProjectileDamage;
 						// A per-projectile damage above -1 replaces the shared damage value.
-						if (this.m_ProjectileList[num].OverrideDamgeWithThis > -1f)
+						if (this.m_ProjectileList[projectileIndex].OverrideDamgeWithThis > -1f)
 						{
-							num3 = this.m_ProjectileList[num].OverrideDamgeWithThis;
+							damage = this.m_ProjectileList[projectileIndex].OverrideDamgeWithThis;
 						}
-						EnemyVehicleManager.Singleton.m_EnemyVehicleContainerList[num2].VehicleTakeDamage(this.m_ProjectileList[num].m_ProjectileData.m_TargetSubIndex, num3, boatLocation);
+						EnemyVehicleManager.Singleton.m_EnemyVehicleContainerList[hitIndex].VehicleTakeDamage(this.m_ProjectileList[projectileIndex].m_ProjectileData.m_TargetSubIndex, damage, boatLocation);
 					}
 					else
 					{
-						enemyprojectiles[num2].HitThisProjectile(explosionmanager, enemyprojectiles, boatLocation, player, -1f, 1f, this.m_ProjectileList[num].OverrideDamgeWithThis);
+						enemyprojectiles[hitIndex].HitThisProjectile(explosionmanager, enemyprojectiles, boatLocation, player, -1f, 1f, this.m_ProjectileList[projectileIndex].OverrideDamgeWithThis);
 					}
 				}
-				if (this.m_ProjectileList[num].Get_IsDead())
+				if (this.m_ProjectileList[projectileIndex].Get_IsDead())
 				{
-					this.DeleteProjectile(num);
+					this.DeleteProjectile(projectileIndex);
 				}
 				else
 				{
-					num++;
+					projectileIndex++;
 				}
 			}
 			WaterSplashManagerWorld.Singleton.UpdateWaterSplashManager(deltaTime);

@@ -79,14 +79,14 @@ namespace FendeMex.Game.Tutorial
 
         internal static bool CheckPlayerCanStartNewBar()
         {
-            bool flag = true;
+            bool canStart = true;
             if (GameTutorialChecker.TutorialIsActive)
             {
                 if (GameTutorialChecker.GameTutorialState == GameTutorialState.TeachRowing)
                 {
                     if (HasAllowedFirstBarToSpawn)
                     {
-                        flag = false;
+                        canStart = false;
                     }
                     else
                     {
@@ -94,7 +94,7 @@ namespace FendeMex.Game.Tutorial
                     }
                 }
             }
-            return flag;
+            return canStart;
         }
 
         internal static void CheckCanReleaseButton(ref bool ButtonUntouched, FendeMex.Game.RowBar.DrawableBar.BarBackground barbackground, float SweepBarXOffset, Player player)
@@ -143,7 +143,7 @@ namespace FendeMex.Game.Tutorial
             BlockUpdate = false;
             lerper = new SEngine.LerpHandler_Vector2();
             lerper.SetLerp(doit: true, Origin, TargetPosition, 1f, halfit: false);
-            osci = new SEngine.Objects.DualSinOscillator((float)Game1.Rnd.Next(20, 50) * 0.01f, (float)Game1.Rnd.Next(20, 50) * 0.01f, 1f, 1f);
+            osci = new SEngine.Objects.DualSinOscillator(Game1.Rnd.Next(20, 50) * 0.01f, Game1.Rnd.Next(20, 50) * 0.01f, 1f, 1f);
             flyinglady = new FendeMex.Game.Tutorial.TeachRowing.FlyingLady();
             valkrietextbox = new FendeMex.Game.Tutorial.TeachRowing.ValkyriesTextBox(WhatSheWillSay, speechdirection, _ExtraOffsetForTextBox, LongerText);
         }

@@ -17,24 +17,24 @@ namespace FendeMex.Game.GameBoat.WaterSplash
 		public BackSplash(float scale)
 		{
 			this.waterSprite = new AnimatedGameObjectExt();
-			// Both values are 5. Transitions pass num * 2, which gives 10.
-			int num = 5;
-			int num2 = 5;
+			// Both values are 5. Transitions pass frameRate * 2, which gives 10.
+			int frameRate = 5;
+			int frameCount = 5;
 			
-			this.waterSprite.AddAnimation("constant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.CONSTANT_LOOP_BACK), num2, num, true);
-			this.waterSprite.AddAnimation("constant_to_boost", WaterSplashData.GetRectange(WaterSplashData.SPRITE.CONSTANT_TO_BOOST_BACK), num2, num * 2, false);
-			this.waterSprite.AddAnimation("boost_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.BOOST_LOOP_BACK), num2, num, true);
-			this.waterSprite.AddAnimation("boost_to_constant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.BOOST_TO_CONSTANT_BACK), num2, num * 2, false);
+			this.waterSprite.AddAnimation("constant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.CONSTANT_LOOP_BACK), frameCount, frameRate, true);
+			this.waterSprite.AddAnimation("constant_to_boost", WaterSplashData.GetRectange(WaterSplashData.SPRITE.CONSTANT_TO_BOOST_BACK), frameCount, frameRate * 2, false);
+			this.waterSprite.AddAnimation("boost_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.BOOST_LOOP_BACK), frameCount, frameRate, true);
+			this.waterSprite.AddAnimation("boost_to_constant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.BOOST_TO_CONSTANT_BACK), frameCount, frameRate * 2, false);
 			// This explicit frame list repeats index 4, so the last of the five frames is shown
 			// twice before the non-looping clip completes.
-			this.waterSprite.AddAnimation("constant_to_stagnant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.CONSTANT_TO_STAGNANT_BACK), new int[] { 0, 1, 2, 3, 4, 4 }, num, false);
-			this.waterSprite.AddAnimation("stagnant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.STAGNANT_LOOP_BACK), num2, num, true);
-			this.waterSprite.AddAnimation("night_constant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_CONSTANT_LOOP_BACK), num2, num, true);
-			this.waterSprite.AddAnimation("night_constant_to_boost", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_CONSTANT_TO_BOOST_BACK), num2, num * 2, false);
-			this.waterSprite.AddAnimation("night_boost_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_BOOST_LOOP_BACK), num2, num, true);
-			this.waterSprite.AddAnimation("night_boost_to_constant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_BOOST_TO_CONSTANT_BACK), num2, num * 2, false);
-			this.waterSprite.AddAnimation("night_constant_to_stagnant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_CONSTANT_TO_STAGNANT_BACK), new int[] { 0, 1, 2, 3, 4, 4 }, num, false);
-			this.waterSprite.AddAnimation("night_stagnant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_STAGNANT_LOOP_BACK), num2, num, true);
+			this.waterSprite.AddAnimation("constant_to_stagnant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.CONSTANT_TO_STAGNANT_BACK), new int[] { 0, 1, 2, 3, 4, 4 }, frameRate, false);
+			this.waterSprite.AddAnimation("stagnant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.STAGNANT_LOOP_BACK), frameCount, frameRate, true);
+			this.waterSprite.AddAnimation("night_constant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_CONSTANT_LOOP_BACK), frameCount, frameRate, true);
+			this.waterSprite.AddAnimation("night_constant_to_boost", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_CONSTANT_TO_BOOST_BACK), frameCount, frameRate * 2, false);
+			this.waterSprite.AddAnimation("night_boost_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_BOOST_LOOP_BACK), frameCount, frameRate, true);
+			this.waterSprite.AddAnimation("night_boost_to_constant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_BOOST_TO_CONSTANT_BACK), frameCount, frameRate * 2, false);
+			this.waterSprite.AddAnimation("night_constant_to_stagnant", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_CONSTANT_TO_STAGNANT_BACK), new int[] { 0, 1, 2, 3, 4, 4 }, frameRate, false);
+			this.waterSprite.AddAnimation("night_stagnant_loop", WaterSplashData.GetRectange(WaterSplashData.SPRITE.NIGHT_STAGNANT_LOOP_BACK), frameCount, frameRate, true);
 			
 			// The callback is set before Play, so a completion event from the first animation is
 			// not missed.

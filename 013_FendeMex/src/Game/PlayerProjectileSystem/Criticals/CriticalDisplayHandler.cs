@@ -235,12 +235,12 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 		// Token: 0x06004B84 RID: 19332 RVA: 0x0010B2F0 File Offset: 0x001094F0
 		public void AddDamage(Vector2 Position, int DamageValue, CriticalType criticaltype)
 		{
-			var flag = false;
+			var reusedEntry = false;
 			// Reuses the first inactive entry; a new one is appended only when all are live, so
 			// the list grows to peak concurrent hits and never shrinks.
 			for (var i = 0; i < criticaldisplayentries.Count; i++)
 			{
-				if (flag)
+				if (reusedEntry)
 				{
 					continue;
 				}
@@ -250,12 +250,12 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 					continue;
 				}
 
-				flag = true;
+				reusedEntry = true;
 				criticaldisplayentries[i].Spawn(Position, DamageValue, criticaltype);
 				return;
 			}
 
-			if (!flag)
+			if (!reusedEntry)
 			{
 				var criticalDisplayEntry = new CritcalDisplayEntry();
 				criticalDisplayEntry.Spawn(Position, DamageValue, criticaltype);
