@@ -219,13 +219,13 @@ namespace FendeMex.Adverrtising
 
             // Play is drawn active by the same rules Update uses, so a blocked play button also
             // looks disabled.
-            bool flag = internallinksManager.CanPlayInternalAdvert;
+            bool canPlayAdvert = internallinksManager.CanPlayInternalAdvert;
             if(CameFromMapScreen == true && BlockPlayButtonDueToComingFromMapScreenAndStaminaBeingAtCap == true)
             {
-                flag = false;
+                canPlayAdvert = false;
             }
 
-            tunnelbuttons.DrawTunnelOfTimeButtons(pointspritebatch, flag);
+            tunnelbuttons.DrawTunnelOfTimeButtons(pointspritebatch, canPlayAdvert);
 
 
 

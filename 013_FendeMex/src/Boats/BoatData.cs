@@ -19,7 +19,7 @@ namespace FendeMex.Boats
         {
             // The boat declared right after the current one. Nothing checks that this value is a
             // declared member.
-            BoatType result = (BoatType)((int)(currentboat + 1));
+            BoatType result = currentboat + 1;
             // BlackHand is never handed out as the next unlock. The boat declared just before it
             // unlocks None, which ends the chain.
             if (result == BoatType.BlackHand)
@@ -647,10 +647,10 @@ namespace FendeMex.Boats
                     // equals the height of that boat's seat in GetSeatRect: 14 here for a 14-tall
                     // seat, 17 for FourthBoat, 33 for Griffin. This places the sail base on the
                     // seat.
-                    DrawOrigin.Y = (float)(result.Height + 14);
+                    DrawOrigin.Y = result.Height + 14;
                     // Horizontal centre, truncated to a whole pixel. Example: 65 * 0.5 = 32.5
                     // becomes 32.
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.SecondBoat:
                     if (SailIsPuffedOut)
@@ -661,8 +661,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(584, 693, 65, 104);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 14);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 14;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.ThirdBoat:
                     if (SailIsPuffedOut)
@@ -673,8 +673,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(56, 302, 73, 101);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 14);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 14;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.FourthBoat:
                     if (SailIsPuffedOut)
@@ -685,8 +685,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(0, 815, 65, 104);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 17);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 17;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.FifthBoat:
                     if (SailIsPuffedOut)
@@ -697,8 +697,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(492, 439, 78, 117);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 19);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 19;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.SixthBoat:
                     if (SailIsPuffedOut)
@@ -709,8 +709,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(434, 683, 74, 114);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 25);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 25;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.SeventhBoat:
                     if (SailIsPuffedOut)
@@ -721,8 +721,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(342, 442, 74, 114);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 23);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 23;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.EightBoat:
                     if (SailIsPuffedOut)
@@ -733,10 +733,10 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(342, 364, 130, 74);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 26);
+                    DrawOrigin.Y = result.Height + 26;
                     // The pivot is shifted right by half of 20. Example: (130 + 20) * 0.5 = 75
                     // instead of 65.
-                    DrawOrigin.X = (float)((int)((float)(result.Width + 20) * 0.5f));
+                    DrawOrigin.X = (int)((result.Width + 20) * 0.5f);
                     break;
                 case BoatType.NinthBoat:
                     if (SailIsPuffedOut)
@@ -747,8 +747,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(289, 225, 78, 117);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 19);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 19;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.TenthBoat:
                     if (SailIsPuffedOut)
@@ -759,8 +759,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(352, 907, 78, 117);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 16);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 16;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.EleventhBoat:
                     if (SailIsPuffedOut)
@@ -771,9 +771,9 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(368, 248, 79, 115);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 21);
+                    DrawOrigin.Y = result.Height + 21;
                     // Same widening as EightBoat: (79 + 20) * 0.5 = 49.5, truncated to 49.
-                    DrawOrigin.X = (float)((int)((float)(result.Width + 20) * 0.5f));
+                    DrawOrigin.X = (int)((result.Width + 20) * 0.5f);
                     break;
                 case BoatType.TwelfthBoat:
                     if (SailIsPuffedOut)
@@ -784,8 +784,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(798, 478, 79, 93);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 25);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 25;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.ThirteenthBoat_Hydra:
                     if (SailIsPuffedOut)
@@ -796,8 +796,8 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(650, 455, 73, 116);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 28);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 28;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 case BoatType.FourteenthBoat_Griffin:
                     if (SailIsPuffedOut)
@@ -808,9 +808,9 @@ namespace FendeMex.Boats
                     {
                         result = new Rectangle(0, 404, 170, 152);
                     }
-                    DrawOrigin.Y = (float)(result.Height + 33);
+                    DrawOrigin.Y = result.Height + 33;
                     // Widened by 30: (170 + 30) * 0.5 = 100.
-                    DrawOrigin.X = (float)((int)((float)(result.Width + 30) * 0.5f));
+                    DrawOrigin.X = (int)((result.Width + 30) * 0.5f);
                     break;
                 case BoatType.BlackHand:
                     if (SailIsPuffedOut)
@@ -823,8 +823,8 @@ namespace FendeMex.Boats
                     }
                     // BlackHand adds 55, while its seat region in GetSeatRect is 65 tall. The two
                     // values are not tied here.
-                    DrawOrigin.Y = (float)(result.Height + 55);
-                    DrawOrigin.X = (float)((int)((float)result.Width * 0.5f));
+                    DrawOrigin.Y = result.Height + 55;
+                    DrawOrigin.X = (int)(result.Width * 0.5f);
                     break;
                 default:
                     result = new Rectangle(0, 0, 100, 1000);
@@ -930,9 +930,9 @@ namespace FendeMex.Boats
             // values of 2 or less.
             StartingAmmo = 5;
             MaxAmmo = 5;
-            int num = (int)boattype;
-            MaxAmmo = 10 + num;
-            if (num > 2)
+            int boatTypeValue = (int)boattype;
+            MaxAmmo = 10 + boatTypeValue;
+            if (boatTypeValue > 2)
             {
                 StartingAmmo = 10;
             }
@@ -950,13 +950,12 @@ namespace FendeMex.Boats
             Startingvelocity = 250f;
             Drag = 0.1f;
             AccelerationApplicationTimer = 0.5f;
-            Acceleration = (float)(100 + 15 * (int)boattype);
-            Startingvelocity = (float)(250 - 3 * (int)boattype);
+            Acceleration = 100 + 15 * (int)boattype;
+            Startingvelocity = 250 - 3 * (int)boattype;
             Drag = 0.1f;
             AccelerationApplicationTimer = 0.5f;
-            BoatType boatType = boattype;
             // Every boat except the starting one returns with the scaled values.
-            if (boatType != BoatType.BasicStartingBoat)
+            if (boattype != BoatType.BasicStartingBoat)
             {
                 return;
             }
