@@ -55,11 +55,11 @@ namespace FendeMex.Network.Social.GameFriendViewer
 			}
 			// Row index 0 sits one entry height below the heading, plus half a height because
 			// cells are drawn from their centre. For example, index 2 gives 3 * 60 + 30 = 210.
-			this.VerticalBaseOffset.Y = (float)(VerticalIndex + 1) * FriendDisplayEntryBox.HeightOfEntry;
+			this.VerticalBaseOffset.Y = (VerticalIndex + 1) * FriendDisplayEntryBox.HeightOfEntry;
 			this.VerticalBaseOffset.Y = this.VerticalBaseOffset.Y + FriendDisplayEntryBox.HeightOfEntry * 0.5f;
 			this.DisplayName = friend.CurrentDisplayName;
-			bool flag;
-			this.UID = friend.GetThisUID((SocialType)3, out flag);
+			bool hasUid;
+			this.UID = friend.GetThisUID(SocialType.Vikings_UID, out hasUid);
 			// There are always three base cells, plus one for a clan column and one for a check
 			// box. The array index decides each cell's type below.
 			this.entries = new FriendDisplayEntryBox[this.GetCount(HasCheckBox, HasClan)];
@@ -173,8 +173,7 @@ namespace FendeMex.Network.Social.GameFriendViewer
 			{
 				if (this.entries[i].entryboxtype == FriendEntryBoxType.CheckBox && !this.IsLocked)
 				{
-					bool flag = this.entries[i].UpdateCheckBox(Offset + this.VerticalBaseOffset, player, DeltaTime);
-					if (flag)
+					if (this.entries[i].UpdateCheckBox(Offset + this.VerticalBaseOffset, player, DeltaTime))
 					{
 						result = true;
 					}
@@ -199,16 +198,16 @@ namespace FendeMex.Network.Social.GameFriendViewer
 
 		private int GetCount(bool HasCheckBox, bool HasClan)
 		{
-			int num = 3;
+			int count = 3;
 			if (HasCheckBox)
 			{
-				num++;
+				count++;
 			}
 			if (HasClan)
 			{
-				num++;
+				count++;
 			}
-			return num;
+			return count;
 		}
 
 		public void DrawFriendDisplayEntry(SpriteBatch pointspritebatch, Vector2 Offset)
@@ -256,13 +255,13 @@ namespace FendeMex.Network.Social.GameFriendViewer
 			// Left margin that centres the columns. With a check box it is (1024 - 750 - 150) / 2
 			// = 62, so the name cell is centred at 62 + 225 = 287. ClanWidth is not subtracted, so
 			// a clan column would push the row off centre.
-			float num = 1024f - (FriendDisplayEntryBox.NameWidth + FriendDisplayEntryBox.FaceWidth + FriendDisplayEntryBox.PartyWidth);
+			float leftMargin = 1024f - (FriendDisplayEntryBox.NameWidth + FriendDisplayEntryBox.FaceWidth + FriendDisplayEntryBox.PartyWidth);
 			if (WillHaveCheckBox)
 			{
-				num -= FriendDisplayEntryBox.CheckBoxWidth;
+				leftMargin -= FriendDisplayEntryBox.CheckBoxWidth;
 			}
-			num /= 2f;
-			this.vLocation = new Vector2(num + FriendDisplayEntryBox.NameWidth * 0.5f, 0f);
+			leftMargin /= 2f;
+			this.vLocation = new Vector2(leftMargin + FriendDisplayEntryBox.NameWidth * 0.5f, 0f);
 			// Each step moves from one column's centre to the next by adding half of each width.
 			// Index 1 lands at 287 + 225 + 100 = 612.
 			if (HorizontalIndex > 0)
@@ -292,11 +291,11 @@ namespace FendeMex.Network.Social.GameFriendViewer
 			}
 			this.entrycontent = new FriendEntryBoxContent(IsHeading, boxtype);
 			// Shrinks each cell by 2 units so a gap shows between neighbouring cells.
-			float num2 = 2f;
+			float cellGap = 2f;
 			switch (this.entryboxtype)
 			{
 			case FriendEntryBoxType.Name:
-				this.vScale = new Vector2(FriendDisplayEntryBox.NameWidth - num2, FriendDisplayEntryBox.HeightOfEntry - num2);
+				this.vScale = new Vector2(FriendDisplayEntryBox.NameWidth - cellGap, FriendDisplayEntryBox.HeightOfEntry - cellGap);
 				if (IsHeading)
 				{
 					this.entrycontent.Text = Localization.GetText(1243);
@@ -307,14 +306,14 @@ namespace FendeMex.Network.Social.GameFriendViewer
 				}
 				break;
 			case FriendEntryBoxType.Face:
-				this.vScale = new Vector2(FriendDisplayEntryBox.FaceWidth - num2, FriendDisplayEntryBox.HeightOfEntry - num2);
+				this.vScale = new Vector2(FriendDisplayEntryBox.FaceWidth - cellGap, FriendDisplayEntryBox.HeightOfEntry - cellGap);
 				if (IsHeading)
 				{
 					this.entrycontent.Text = Localization.GetText(1709);
 				}
 				break;
 			case FriendEntryBoxType.Party:
-				this.vScale = new Vector2(FriendDisplayEntryBox.PartyWidth - num2, FriendDisplayEntryBox.HeightOfEntry - num2);
+				this.vScale = new Vector2(FriendDisplayEntryBox.PartyWidth - cellGap, FriendDisplayEntryBox.HeightOfEntry - cellGap);
 				if (IsHeading)
 				{
 					this.entrycontent.Text = Localization.GetText(272);
@@ -324,10 +323,10 @@ namespace FendeMex.Network.Social.GameFriendViewer
 					this.entrycontent.SetToTick(false);
 					for (int i = 0; i < player.party.partymembers.Count; i++)
 					{
-						bool flag;
+						bool hasUid;
 						// A tick shows only if this friend's UID matches a party member. Otherwise
 						// the content is skipped entirely when drawn.
-						if (player.party.partymembers[i].VikingUID == friend.GetThisUID((SocialType)3, out flag))
+						if (player.party.partymembers[i].VikingUID == friend.GetThisUID(SocialType.Vikings_UID, out hasUid))
 						{
 							this.entrycontent.SetToTick(true);
 						}
@@ -339,7 +338,7 @@ namespace FendeMex.Network.Social.GameFriendViewer
 				}
 				break;
 			case FriendEntryBoxType.Clan:
-				this.vScale = new Vector2(FriendDisplayEntryBox.ClanWidth - num2, FriendDisplayEntryBox.HeightOfEntry - num2);
+				this.vScale = new Vector2(FriendDisplayEntryBox.ClanWidth - cellGap, FriendDisplayEntryBox.HeightOfEntry - cellGap);
 				if (IsHeading)
 				{
 					this.entrycontent.Text = "Clan";
@@ -350,7 +349,7 @@ namespace FendeMex.Network.Social.GameFriendViewer
 				}
 				break;
 			case FriendEntryBoxType.CheckBox:
-				this.vScale = new Vector2(FriendDisplayEntryBox.CheckBoxWidth - num2, FriendDisplayEntryBox.HeightOfEntry - num2);
+				this.vScale = new Vector2(FriendDisplayEntryBox.CheckBoxWidth - cellGap, FriendDisplayEntryBox.HeightOfEntry - cellGap);
 				if (IsHeading)
 				{
 					this.entrycontent.Text = Localization.GetText(1264);
@@ -512,12 +511,12 @@ namespace FendeMex.Network.Social.GameFriendViewer
 						this.Draw(pointspritebatch, AssetContainer.UISheet, Position);
 						return;
 					}
-					float num = 1f;
+					float alphaMultiplier = 1f;
 					if (IsLocked)
 					{
-						num = 0.3f;
+						alphaMultiplier = 0.3f;
 					}
-					TextFunctions.DrawTextWithDropShadow(this.Text, this.scale * this.TextScaleModifier, this.vLocation + Position, this.GetColour(), this.fAlpha * num, AssetContainer.PixelFont, pointspritebatch, false, false);
+					TextFunctions.DrawTextWithDropShadow(this.Text, this.scale * this.TextScaleModifier, this.vLocation + Position, this.GetColour(), this.fAlpha * alphaMultiplier, AssetContainer.PixelFont, pointspritebatch, false, false);
 				}
 			}
 		}
@@ -566,23 +565,23 @@ namespace FendeMex.Network.Social.GameFriendViewer
 			this.selectedfriendsframe = new SelectedFriendNamesManager(thismode);
 			// Sorting happens before rows are built, so the row index, and with it the slide side
 			// and shading, follows alphabetical order.
-			bool flag = player.friendslist.SortAlphabetically();
+			player.friendslist.SortAlphabetically();
 			// The clan column is always off here, so rows have four cells with a check box or
 			// three without.
-			bool flag2 = false;
-			bool flag3 = false;
+			bool hasClan = false;
+			bool hasCheckBox = false;
 			// Only these modes show check boxes and allow a selection. In all other modes the
 			// maximum stays 0, so no row can be selected.
 			if (thismode == FRIENDSLISTVIEWERTYPE.SelectFriendFromMakeClan || thismode == FRIENDSLISTVIEWERTYPE.SelectNemesis)
 			{
-				flag3 = true;
+				hasCheckBox = true;
 				this.MaximumSelectedCheckBoxes = 1;
 			}
-			this.Heading = new FriendDisplayEntry(true, flag3, flag2, player);
+			this.Heading = new FriendDisplayEntry(true, hasCheckBox, hasClan, player);
 			this.friends = new List<FriendDisplayEntry>();
 			for (int i = 0; i < player.friendslist.friends.Count; i++)
 			{
-				FriendDisplayEntry item = new FriendDisplayEntry(player.friendslist.friends[i], i, flag3, flag2, player);
+				FriendDisplayEntry item = new FriendDisplayEntry(player.friendslist.friends[i], i, hasCheckBox, hasClan, player);
 				this.friends.Add(item);
 			}
 			if (thismode == FRIENDSLISTVIEWERTYPE.SelectNemesis)
@@ -606,12 +605,12 @@ namespace FendeMex.Network.Social.GameFriendViewer
 			// Scrolling is needed only when the rows plus the heading, scaled to the real screen,
 			// are taller than the reference height minus 200. The overflow becomes how far the
 			// list can be dragged.
-			float num = ((float)this.friends.Count + 1f) * FriendDisplayEntryBox.HeightOfEntry;
-			num *= Sengine.ScreenRatioUpwardsMultiplier.Y;
-			num -= (Sengine.ReferenceScreenRes.Y - 200f);
-			if (num > 0f)
+			float listOverflow = (this.friends.Count + 1f) * FriendDisplayEntryBox.HeightOfEntry;
+			listOverflow *= Sengine.ScreenRatioUpwardsMultiplier.Y;
+			listOverflow -= (Sengine.ReferenceScreenRes.Y - 200f);
+			if (listOverflow > 0f)
 			{
-				this.DragLimit = num;
+				this.DragLimit = listOverflow;
 				this.CanDrag = true;
 			}
 		}
@@ -674,10 +673,9 @@ namespace FendeMex.Network.Social.GameFriendViewer
 			this.Heading.UpdateFriendDisplayEntry(DeltaTime, player, Vector2.Zero);
 			for (int i = 0; i < this.friends.Count; i++)
 			{
-				bool flag = this.friends[i].UpdateFriendDisplayEntry(DeltaTime, player, this.DragOffset);
-				if (flag)
+				if (this.friends[i].UpdateFriendDisplayEntry(DeltaTime, player, this.DragOffset))
 				{
-					bool flag2 = false;
+					bool wasSelection = false;
 					if (this.friends[i].FriendIsSelected)
 					{
 						this.friends[i].ActivateCheckBox(false);
@@ -685,7 +683,7 @@ namespace FendeMex.Network.Social.GameFriendViewer
 					}
 					else if (this.CurrentlySelectedPlayers < this.MaximumSelectedCheckBoxes)
 					{
-						flag2 = true;
+						wasSelection = true;
 						this.SelectThisIndex(i);
 					}
 					else if (this.MaximumSelectedCheckBoxes == this.CurrentlySelectedPlayers)
@@ -694,31 +692,30 @@ namespace FendeMex.Network.Social.GameFriendViewer
 						{
 							this.friends[j].ActivateCheckBox(false);
 						}
-						flag2 = true;
+						wasSelection = true;
 						this.friends[i].ActivateCheckBox(true);
 						this.CurrentlySelectedPlayers = 1;
 					}
-					this.selectedfriendsframe.NewPlayerSelectedOrUnselected(flag2, this.friends[i].Friend_Ref.CurrentDisplayName, this.CurrentlySelectedPlayers);
+					this.selectedfriendsframe.NewPlayerSelectedOrUnselected(wasSelection, this.friends[i].Friend_Ref.CurrentDisplayName, this.CurrentlySelectedPlayers);
 				}
 			}
 			if (this.UseQuestionMark)
 			{
-				bool flag3 = this.questionmark.UpdateQuestionMarkButtonHolder(DeltaTime, player);
-				if (flag3)
+				if (this.questionmark.UpdateQuestionMarkButtonHolder(DeltaTime, player))
 				{
 					this.socialhinttext.Activate(this.thisviewtype);
 				}
 			}
-			bool flag4;
-			bool flag5;
-			this.selectedfriendsframe.UpdateSelectedFriendNamesManager(DeltaTime, player, out flag4, out flag5);
+			bool goBack;
+			bool goForwards;
+			this.selectedfriendsframe.UpdateSelectedFriendNamesManager(DeltaTime, player, out goBack, out goForwards);
 			// Back and forward are latched once. After that, taps from the frame cannot restart
 			// the exit or change direction.
-			if ((flag4 || flag5) && !this.Exiting)
+			if ((goBack || goForwards) && !this.Exiting)
 			{
 				this.Exiting = true;
-				this.IsGoingForward = flag5;
-				this.IsGoingBack = flag4;
+				this.IsGoingForward = goForwards;
+				this.IsGoingBack = goBack;
 				for (int k = 0; k < this.friends.Count; k++)
 				{
 					this.friends[k].Exit();

@@ -103,13 +103,13 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			// The slot order is Gold, Rope, Wood, Cloth, Nails, which is the order
 			// SetOpponentFromString reads slots 0 to 4 in. Invisible loot is taken off each count,
 			// so only loot that can be raided is reported.
-			int[] array = new int[5];
-			array[0] = player.inventory.GetItemCount(LootType.Gold) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Gold);
-			array[1] = player.inventory.GetItemCount(LootType.Rope) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Rope);
-			array[2] = player.inventory.GetItemCount(LootType.Wood) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Wood);
-			array[3] = player.inventory.GetItemCount(LootType.Cloth) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Cloth);
-			array[4] = player.inventory.GetItemCount(LootType.Nails) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Nails);
-			return array;
+			int[] lootCounts = new int[5];
+			lootCounts[0] = player.inventory.GetItemCount(LootType.Gold) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Gold);
+			lootCounts[1] = player.inventory.GetItemCount(LootType.Rope) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Rope);
+			lootCounts[2] = player.inventory.GetItemCount(LootType.Wood) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Wood);
+			lootCounts[3] = player.inventory.GetItemCount(LootType.Cloth) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Cloth);
+			lootCounts[4] = player.inventory.GetItemCount(LootType.Nails) - player.inventory.InvisibleLootlist.GetItemCount(LootType.Nails);
+			return lootCounts;
 		}
 
 		// Token: 0x06003D72 RID: 15730 RVA: 0x001F9CC0 File Offset: 0x001F7EC0
@@ -119,127 +119,127 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			// id.ascension; weapons as index.upgrade; crit, damage, evade, base-camp units and
 			// rival ids; avatar index; evolution levels. SetOpponentFromString reads them in the
 			// same order.
-			string text = "";
+			string armyString = "";
 			PlayerBoatData mostRecentlySelectedBoatData = player.GetMostRecentlySelectedBoatData();
-			text += ((int)mostRecentlySelectedBoatData.ThisBoatType).ToString();
-			text += ",";
-			text += mostRecentlySelectedBoatData.SeatsBuilt.ToString();
-			text += ",";
+			armyString += ((int)mostRecentlySelectedBoatData.ThisBoatType).ToString();
+			armyString += ",";
+			armyString += mostRecentlySelectedBoatData.SeatsBuilt.ToString();
+			armyString += ",";
 			for (int i = 0; i < player.herostatusinfo.HeroesForPVP.Count; i++)
 			{
 				// Only heroes that fit in the built seats are written. With 4 seats and 6 PVP
 				// heroes, 4 entries go out.
 				if (i < mostRecentlySelectedBoatData.SeatsBuilt)
 				{
-					text += player.herostatusinfo.HeroesForPVP[i].ToString();
-					text += ".";
-					text += player.herostatusinfo.herostatuses[player.herostatusinfo.HeroesForPVP[i]].GetAsscensionLevel().ToString();
-					text += ",";
+					armyString += player.herostatusinfo.HeroesForPVP[i].ToString();
+					armyString += ".";
+					armyString += player.herostatusinfo.herostatuses[player.herostatusinfo.HeroesForPVP[i]].GetAsscensionLevel().ToString();
+					armyString += ",";
 				}
 			}
-			text += "!";
+			armyString += "!";
 			for (int j = 0; j < player.inventory.weaponsInventory.CurrelyEquippedWeaponIndexes.Count; j++)
 			{
 				// X of -1 or less marks an empty weapon slot, and empty slots are skipped.
 				if (player.inventory.weaponsInventory.CurrelyEquippedWeaponIndexes[j].X > -1)
 				{
-					text += player.inventory.weaponsInventory.CurrelyEquippedWeaponIndexes[j].X.ToString();
-					text += ".";
-					text += player.inventory.weaponsInventory.WeaponInventoryStatus[player.inventory.weaponsInventory.CurrelyEquippedWeaponIndexes[j].X].CurrentUpgradeLevel.ToString();
-					text += ",";
+					armyString += player.inventory.weaponsInventory.CurrelyEquippedWeaponIndexes[j].X.ToString();
+					armyString += ".";
+					armyString += player.inventory.weaponsInventory.WeaponInventoryStatus[player.inventory.weaponsInventory.CurrelyEquippedWeaponIndexes[j].X].CurrentUpgradeLevel.ToString();
+					armyString += ",";
 				}
 			}
-			text += "!";
+			armyString += "!";
 			// The flag picks the unit stat source. The rounded BasicUnitStrength values and the
 			// old vector scaled by 10 both go out as whole numbers.
 			if (FlagSettings.UseNewRoundingForAttackUnits)
 			{
-				text += System.Math.Round(player.playerarmy.BasicUnitStrength.Critical).ToString();
-				text += ",";
-				text += System.Math.Round(player.playerarmy.BasicUnitStrength.AttackDmg).ToString();
-				text += ",";
-				text += System.Math.Round(player.playerarmy.BasicUnitStrength.Evade).ToString();
+				armyString += System.Math.Round(player.playerarmy.BasicUnitStrength.Critical).ToString();
+				armyString += ",";
+				armyString += System.Math.Round(player.playerarmy.BasicUnitStrength.AttackDmg).ToString();
+				armyString += ",";
+				armyString += System.Math.Round(player.playerarmy.BasicUnitStrength.Evade).ToString();
 			}
 			else
 			{
-				text += System.Math.Round((double)(player.playerarmy.BaseUnitStrength_crit_dam_eva_DEPRICATED_Gone.X * 10f)).ToString();
-				text += ",";
-				text += System.Math.Round((double)(player.playerarmy.BaseUnitStrength_crit_dam_eva_DEPRICATED_Gone.Y * 10f)).ToString();
-				text += ",";
-				text += System.Math.Round((double)(player.playerarmy.BaseUnitStrength_crit_dam_eva_DEPRICATED_Gone.Z * 10f)).ToString();
+				armyString += System.Math.Round(player.playerarmy.BaseUnitStrength_crit_dam_eva_DEPRICATED_Gone.X * 10f).ToString();
+				armyString += ",";
+				armyString += System.Math.Round(player.playerarmy.BaseUnitStrength_crit_dam_eva_DEPRICATED_Gone.Y * 10f).ToString();
+				armyString += ",";
+				armyString += System.Math.Round(player.playerarmy.BaseUnitStrength_crit_dam_eva_DEPRICATED_Gone.Z * 10f).ToString();
 			}
-			text += ",";
-			text += player.playerarmy.getCurrentTotalUnitsInBaseCamp().ToString();
-			text += ",";
+			armyString += ",";
+			armyString += player.playerarmy.getCurrentTotalUnitsInBaseCamp().ToString();
+			armyString += ",";
 			// A missing or "?" main rival still writes an empty field, so the fields after it stay
 			// in position. The reader turns the empty field back into "?".
 			if (player.playerpvpinfo.SelectedNemesisUID == "?" || string.IsNullOrEmpty(player.playerpvpinfo.SelectedNemesisUID))
 			{
-				text += ",";
+				armyString += ",";
 			}
 			else
 			{
-				text += player.playerpvpinfo.SelectedNemesisUID;
-				text += ",";
+				armyString += player.playerpvpinfo.SelectedNemesisUID;
+				armyString += ",";
 			}
 			if (player.playerpvpinfo.SecondaryNemesisIDs.Count > 0)
 			{
 				for (int k = 0; k < player.playerpvpinfo.SecondaryNemesisIDs.Count; k++)
 				{
-					text += player.playerpvpinfo.SecondaryNemesisIDs[k];
-					text += ",";
+					armyString += player.playerpvpinfo.SecondaryNemesisIDs[k];
+					armyString += ",";
 				}
 			}
-			text += "!";
-			text += player.playerpvpinfo.NemesisAvatarIndex.ToString();
-			text += "!";
+			armyString += "!";
+			armyString += player.playerpvpinfo.NemesisAvatarIndex.ToString();
+			armyString += "!";
 			for (int l = 0; l < player.herostatusinfo.HeroesForPVP.Count; l++)
 			{
 				if (l < mostRecentlySelectedBoatData.SeatsBuilt)
 				{
-					text += player.herostatusinfo.herostatuses[player.herostatusinfo.HeroesForPVP[l]].GetEvolutionLevel().ToString();
+					armyString += player.herostatusinfo.herostatuses[player.herostatusinfo.HeroesForPVP[l]].GetEvolutionLevel().ToString();
 					// The last evolution level ends with '!' instead of ','. If there are more
 					// heroes than seats, no closing '!' is written.
 					if (l < player.herostatusinfo.HeroesForPVP.Count - 1)
 					{
-						text += ",";
+						armyString += ",";
 					}
 					else
 					{
-						text += "!";
+						armyString += "!";
 					}
 				}
 			}
-			return text;
+			return armyString;
 		}
 
 		// Token: 0x06003D73 RID: 15731 RVA: 0x001FA11C File Offset: 0x001F831C
 		internal static void SetOpponentFromString(string OpponentString, string DisplayName, int[] inventory, string UID)
 		{
-			// flag marks fallback data. When inventory or the record is missing, each of the five
+			// usedFallback marks fallback data. When inventory or the record is missing, each of the five
 			// loot amounts is set to 10.
-			bool flag = false;
+			bool usedFallback = false;
 			if (inventory == null)
 			{
 				// Slots 0 to 4 hold the loot amounts and slots 5 to 9 hold the battles lost for
 				// each one. A short array is padded with zeros, which means no battles lost.
 				inventory = new int[10];
-				flag = true;
+				usedFallback = true;
 			}
 			else if (inventory.Length < 10)
 			{
-				int[] array = new int[10];
-				Array.Copy(inventory, array, inventory.Length);
-				inventory = array;
+				int[] paddedInventory = new int[10];
+				Array.Copy(inventory, paddedInventory, inventory.Length);
+				inventory = paddedInventory;
 			}
 			if (string.IsNullOrEmpty(OpponentString))
 			{
 				// Fallback opponent used when the record is empty. It has the same layout that
 				// SetArmyString writes.
 				OpponentString = "6,5,17.0,15.0,16.0,23.0,!6.0,3.0,8.0,11.0,!1,1,1,82,,!0!";
-				flag = true;
+				usedFallback = true;
 			}
-			if (flag)
+			if (usedFallback)
 			{
 				for (int i = 0; i < 5; i++)
 				{
@@ -254,221 +254,221 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			OponentManager.currentoponent.DisplayName = DisplayName;
 			OponentManager.currentoponent.HerosAndLevels = new List<Vector3Int>();
 			OponentManager.currentoponent.WaeponsAndLevels = new List<Vector3Int>();
-			bool flag2 = true;
-			bool flag3 = false;
-			bool flag4 = false;
-			bool flag5 = false;
-			bool flag6 = false;
-			bool flag7 = false;
-			bool flag8 = false;
-			bool flag9 = false;
-			string text = "";
-			int num = 0;
+			bool readingBoatType = true;
+			bool readingSeats = false;
+			bool readingHeroes = false;
+			bool readingWeapons = false;
+			bool readingUnitStats = false;
+			bool readingRivals = false;
+			bool readingAvatar = false;
+			bool readingEvolutions = false;
+			string token = "";
+			int fieldIndex = 0;
 			Vector3Int item = new Vector3Int();
-			// Single-pass parser. flag2 to flag9 mark the section being read, text collects the
-			// current token, and num tracks the position inside a section.
+			// Single-pass parser. readingBoatType to readingEvolutions mark the section being read, token collects the
+			// current token, and fieldIndex tracks the position inside a section.
 			for (int j = 0; j < OpponentString.Length; j++)
 			{
-				if (flag2)
+				if (readingBoatType)
 				{
 					if (OpponentString[j] == ',')
 					{
 						// Convert.ToInt32 throws on a token that is not a number, so a malformed
 						// record stops the parse here.
-						OponentManager.currentoponent.boattype = (BoatType)Convert.ToInt32(text);
-						flag2 = false;
-						flag3 = true;
-						text = "";
+						OponentManager.currentoponent.boattype = (BoatType)Convert.ToInt32(token);
+						readingBoatType = false;
+						readingSeats = true;
+						token = "";
 					}
 					else
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 				}
-				else if (flag3)
+				else if (readingSeats)
 				{
 					if (OpponentString[j] == ',')
 					{
-						OponentManager.currentoponent.NumberOfSeatsInThisBoat = Convert.ToInt32(text);
-						flag3 = false;
-						flag4 = true;
-						num = 0;
-						text = "";
+						OponentManager.currentoponent.NumberOfSeatsInThisBoat = Convert.ToInt32(token);
+						readingSeats = false;
+						readingHeroes = true;
+						fieldIndex = 0;
+						token = "";
 						item = new Vector3Int();
 					}
 					else
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 				}
-				else if (flag4)
+				else if (readingHeroes)
 				{
 					if (OpponentString[j] == '!')
 					{
-						flag4 = false;
-						flag5 = true;
-						num = 0;
-						text = "";
+						readingHeroes = false;
+						readingWeapons = true;
+						fieldIndex = 0;
+						token = "";
 						item = new Vector3Int();
 					}
 					else if (OpponentString[j] == ',')
 					{
 						// A ',' closes a hero entry. X is the id read before the '.', Y is the
 						// ascension level.
-						item.Y = Convert.ToInt32(text);
-						num = 0;
-						text = "";
+						item.Y = Convert.ToInt32(token);
+						fieldIndex = 0;
+						token = "";
 						OponentManager.currentoponent.HerosAndLevels.Add(item);
 						item = new Vector3Int();
 					}
 					else if (OpponentString[j] == '.')
 					{
-						item.X = Convert.ToInt32(text);
-						num = 1;
-						text = "";
+						item.X = Convert.ToInt32(token);
+						fieldIndex = 1;
+						token = "";
 					}
-					else if (num == 0)
+					else if (fieldIndex == 0)
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 					else
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 				}
-				else if (flag5)
+				else if (readingWeapons)
 				{
 					if (OpponentString[j] == ',')
 					{
-						item.Y = Convert.ToInt32(text);
-						num = 0;
-						text = "";
+						item.Y = Convert.ToInt32(token);
+						fieldIndex = 0;
+						token = "";
 						OponentManager.currentoponent.WaeponsAndLevels.Add(item);
 						item = new Vector3Int();
 					}
 					else if (OpponentString[j] == '!')
 					{
-						flag6 = true;
-						num = 0;
-						flag5 = false;
-						text = "";
+						readingUnitStats = true;
+						fieldIndex = 0;
+						readingWeapons = false;
+						token = "";
 						// Crit, damage and evade go into X, Y and Z. The fourth value is the
 						// base-camp unit count.
 						OponentManager.currentoponent.BasicUnitStats = new Vector3Int();
 					}
 					else if (OpponentString[j] == '.')
 					{
-						item.X = Convert.ToInt32(text);
-						num = 1;
-						text = "";
+						item.X = Convert.ToInt32(token);
+						fieldIndex = 1;
+						token = "";
 					}
-					else if (num == 0)
+					else if (fieldIndex == 0)
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 					else
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 				}
-				else if (flag6)
+				else if (readingUnitStats)
 				{
 					if (OpponentString[j] == ',')
 					{
-						if (num == 0)
+						if (fieldIndex == 0)
 						{
-							OponentManager.currentoponent.BasicUnitStats.X = Convert.ToInt32(text);
-							num++;
-							text = "";
+							OponentManager.currentoponent.BasicUnitStats.X = Convert.ToInt32(token);
+							fieldIndex++;
+							token = "";
 						}
-						else if (num == 1)
+						else if (fieldIndex == 1)
 						{
-							OponentManager.currentoponent.BasicUnitStats.Y = Convert.ToInt32(text);
-							num++;
-							text = "";
+							OponentManager.currentoponent.BasicUnitStats.Y = Convert.ToInt32(token);
+							fieldIndex++;
+							token = "";
 						}
-						else if (num == 2)
+						else if (fieldIndex == 2)
 						{
-							OponentManager.currentoponent.BasicUnitStats.Z = Convert.ToInt32(text);
-							num++;
-							text = "";
+							OponentManager.currentoponent.BasicUnitStats.Z = Convert.ToInt32(token);
+							fieldIndex++;
+							token = "";
 						}
-						else if (num == 3)
+						else if (fieldIndex == 3)
 						{
-							OponentManager.currentoponent.TotalNormalVikingsLeft = Convert.ToInt32(text);
-							flag7 = true;
+							OponentManager.currentoponent.TotalNormalVikingsLeft = Convert.ToInt32(token);
+							readingRivals = true;
 							OponentManager.currentoponent.NemesisUID = new List<string>();
-							num = 0;
-							flag6 = false;
-							text = "";
+							fieldIndex = 0;
+							readingUnitStats = false;
+							token = "";
 						}
 					}
 					else
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 				}
-				else if (flag7)
+				else if (readingRivals)
 				{
 					if (OpponentString[j] == ',')
 					{
-						// An empty rival field is stored as "?" and sets num to 1, so rivals stay
+						// An empty rival field is stored as "?" and sets fieldIndex to 1, so rivals stay
 						// in their written order.
-						if (text.Length == 0)
+						if (token.Length == 0)
 						{
 							OponentManager.currentoponent.NemesisUID.Add("?");
-							num = 1;
+							fieldIndex = 1;
 						}
 						else
 						{
-							OponentManager.currentoponent.NemesisUID.Add(text);
-							text = "";
+							OponentManager.currentoponent.NemesisUID.Add(token);
+							token = "";
 						}
 					}
 					else if (OpponentString[j] == '!')
 					{
-						flag7 = false;
-						flag8 = true;
+						readingRivals = false;
+						readingAvatar = true;
 					}
 					else
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 				}
-				else if (flag8)
+				else if (readingAvatar)
 				{
 					if (OpponentString[j] == '!')
 					{
-						OponentManager.currentoponent.NemesisAvatarIndex = Convert.ToInt32(text);
-						flag9 = true;
-						text = "";
-						flag8 = false;
-						num = 0;
+						OponentManager.currentoponent.NemesisAvatarIndex = Convert.ToInt32(token);
+						readingEvolutions = true;
+						token = "";
+						readingAvatar = false;
+						fieldIndex = 0;
 					}
 					else
 					{
-						text += OpponentString[j].ToString();
+						token += OpponentString[j].ToString();
 					}
 				}
-				else if (flag9 && (OpponentString[j] == ',' || OpponentString[j] == '!'))
+				else if (readingEvolutions && (OpponentString[j] == ',' || OpponentString[j] == '!'))
 				{
 					// Evolution levels fill Z on the heroes parsed earlier, matched by position.
 					// Any extra values are ignored. A final level with no ',' or '!' after it
-					// stays in text and is never applied.
-					if (num < OponentManager.currentoponent.HerosAndLevels.Count)
+					// stays in token and is never applied.
+					if (fieldIndex < OponentManager.currentoponent.HerosAndLevels.Count)
 					{
-						OponentManager.currentoponent.HerosAndLevels[num].Z = Convert.ToInt32(text);
+						OponentManager.currentoponent.HerosAndLevels[fieldIndex].Z = Convert.ToInt32(token);
 					}
-					text = "";
-					num++;
+					token = "";
+					fieldIndex++;
 				}
 				else
 				{
-					text += OpponentString[j].ToString();
+					token += OpponentString[j].ToString();
 				}
 			}
 			OponentManager.currentoponent.ExtraValuesForServerScrewUpsWhereValueIsUnderZeroForBattleCount = new int[10];
-			int num2 = 0;
+			int totalBattlesLost = 0;
 			if (inventory.Length >= 10)
 			{
 				for (int k = 5; k < 10; k++)
@@ -480,29 +480,29 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 						OponentManager.currentoponent.ExtraValuesForServerScrewUpsWhereValueIsUnderZeroForBattleCount[k] = -inventory[k];
 						inventory[k] = 0;
 					}
-					// num2 is the total battles lost across all five loot types, and it is used to
+					// totalBattlesLost is the total battles lost across all five loot types, and it is used to
 					// cut the unit count below.
-					num2 += inventory[k];
+					totalBattlesLost += inventory[k];
 				}
 			}
 			// PVPPercentX4 holds four times the percent. For example, 40 gives 40/4*0.01 = 0.10,
 			// so 10% is cut per battle.
-			float num3 = (float)Game1.PVPPercentX4 / 4f * 0.01f;
+			float cutPerBattle = Game1.PVPPercentX4 / 4f * 0.01f;
 			OponentManager.currentoponent.OpponentInventory = new PlayerInventory(true);
-			inventory[0] = ReduceForBattlesLost(inventory[0], inventory[5], num3);
+			inventory[0] = ReduceForBattlesLost(inventory[0], inventory[5], cutPerBattle);
 			OponentManager.currentoponent.OpponentInventory.AddLootToOpponent(LootType.Gold, inventory[0]);
-			inventory[1] = ReduceForBattlesLost(inventory[1], inventory[6], num3);
+			inventory[1] = ReduceForBattlesLost(inventory[1], inventory[6], cutPerBattle);
 			OponentManager.currentoponent.OpponentInventory.AddLootToOpponent(LootType.Rope, inventory[1]);
-			inventory[2] = ReduceForBattlesLost(inventory[2], inventory[7], num3);
+			inventory[2] = ReduceForBattlesLost(inventory[2], inventory[7], cutPerBattle);
 			OponentManager.currentoponent.OpponentInventory.AddLootToOpponent(LootType.Wood, inventory[2]);
-			inventory[3] = ReduceForBattlesLost(inventory[3], inventory[8], num3);
+			inventory[3] = ReduceForBattlesLost(inventory[3], inventory[8], cutPerBattle);
 			OponentManager.currentoponent.OpponentInventory.AddLootToOpponent(LootType.Cloth, inventory[3]);
-			inventory[4] = ReduceForBattlesLost(inventory[4], inventory[9], num3);
+			inventory[4] = ReduceForBattlesLost(inventory[4], inventory[9], cutPerBattle);
 			OponentManager.currentoponent.OpponentInventory.AddLootToOpponent(LootType.Nails, inventory[4]);
-			// Each seat with no hero costs num2 units. With 6 seats, 4 heroes and 3 battles lost,
+			// Each seat with no hero costs totalBattlesLost units. With 6 seats, 4 heroes and 3 battles lost,
 			// 2*3 = 6 units are taken away, and the result never goes below 0.
-			int num11 = OponentManager.currentoponent.NumberOfSeatsInThisBoat - OponentManager.currentoponent.HerosAndLevels.Count;
-			OponentManager.currentoponent.TotalNormalVikingsLeft -= num11 * num2;
+			int emptySeats = OponentManager.currentoponent.NumberOfSeatsInThisBoat - OponentManager.currentoponent.HerosAndLevels.Count;
+			OponentManager.currentoponent.TotalNormalVikingsLeft -= emptySeats * totalBattlesLost;
 			if (OponentManager.currentoponent.TotalNormalVikingsLeft < 0)
 			{
 				OponentManager.currentoponent.TotalNormalVikingsLeft = 0;
@@ -519,7 +519,7 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 		{
 			for (int i = 0; i < battlesLost && amount > 0 && cut > 0f; i++)
 			{
-				amount -= (int)Math.Ceiling((double)((float)amount * cut));
+				amount -= (int)Math.Ceiling(amount * cut);
 			}
 			return amount;
 		}
