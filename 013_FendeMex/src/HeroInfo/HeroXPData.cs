@@ -32,10 +32,9 @@ namespace FendeMex.HeroInfo
 
 		internal static int GetXPTargetForSubAssensionLevelUp(int CurrentLevel, int CurrentAssensionLevel)
 		{
-			int num = 100;
 			// Example: level 3 at ascension 1 needs 100 * 4 * 2 = 800 XP. The formula is symmetric
 			// in its two arguments.
-			return num * (CurrentLevel + 1) * (CurrentAssensionLevel + 1);
+			return 100 * (CurrentLevel + 1) * (CurrentAssensionLevel + 1);
 		}
 
 		/// <summary>

@@ -8,28 +8,28 @@ namespace FendeMex.HeroInfo
 		/// </summary>
 		internal static int getNumberOfHoursBeforeReturn(int HeroIndex, int HeroLevel)
 		{
-			int num = (HeroLevel + 1) * 2;
+			int hours = (HeroLevel + 1) * 2;
 			if (HeroLevel == 0)
 			{
-				num = 2;
+				hours = 2;
 			}
 			if (HeroLevel == 1)
 			{
-				num = 6;
+				hours = 6;
 			}
 			if (HeroLevel > 2)
 			{
-				num = 12;
+				hours = 12;
 			}
 			if (HeroLevel > 3)
 			{
-				num = 24;
+				hours = 24;
 			}
 			if (HeroLevel > 4)
 			{
-				num = 48;
+				hours = 48;
 			}
-			return num;
+			return hours;
 		}
 	}
 }

@@ -380,56 +380,56 @@ internal class HeroSpecialsLandBattle
         Cost *= 1f;
         // Doubles the formulas that use it. For example, WindsOfNjord at cost 30 and level 1 gives
         // 2*30*0.3 + 2*30*0.2*1 = 18 + 12 = 30.
-        var num = 2f;
+        var doubleFactor = 2f;
         switch (heroskill)
         {
             case HEROSKILL.GodOfFire_FireSpecialAttack_LB:
                 // Level 0 gives 80% of cost, and each level adds 20%. At cost 40 and level 3 that
                 // is 32 + 24 = 56.
-                landBattlePowerPack.SetUpBasicPower(0f, 0f, Cost * 0.8f + Cost * 0.2f * (float)_herolevel, true);
+                landBattlePowerPack.SetUpBasicPower(0f, 0f, Cost * 0.8f + Cost * 0.2f * _herolevel, true);
                 break;
             case HEROSKILL.GodOfWater_WaterSpecialAttack_LB:
-                landBattlePowerPack.SetUpPermanentValueIncrease(0f, 0f, Cost * 0.3f * num + Cost * 0.2f * (float)_herolevel * num, true);
+                landBattlePowerPack.SetUpPermanentValueIncrease(0f, 0f, Cost * 0.3f * doubleFactor + Cost * 0.2f * _herolevel * doubleFactor, true);
                 break;
             case HEROSKILL.MeteeorStorm_LB:
-                landBattlePowerPack.SetUpBasicPower(0f, 0f, Cost * 0.5f + Cost * 0.4f * (float)_herolevel, true);
+                landBattlePowerPack.SetUpBasicPower(0f, 0f, Cost * 0.5f + Cost * 0.4f * _herolevel, true);
                 break;
             case HEROSKILL.FireWave_LB:
-                landBattlePowerPack.SetUpDebuff(0f, 0f, Cost * 0.8f + Cost * 0.2f * (float)_herolevel, true);
+                landBattlePowerPack.SetUpDebuff(0f, 0f, Cost * 0.8f + Cost * 0.2f * _herolevel, true);
                 break;
             case HEROSKILL.VortextOfShadows_LB:
-                landBattlePowerPack.SetUpPermanentValueIncrease(0f, 0f, Cost * 0.1f * num + Cost * 0.3f * num * (float)_herolevel, true);
+                landBattlePowerPack.SetUpPermanentValueIncrease(0f, 0f, Cost * 0.1f * doubleFactor + Cost * 0.3f * doubleFactor * _herolevel, true);
                 break;
             case HEROSKILL.Trident_Wave_LB:
-                landBattlePowerPack.SetUpBasicPower(Cost * 0.8f + Cost * 0.2f * (float)_herolevel, 0f, 0f, true);
+                landBattlePowerPack.SetUpBasicPower(Cost * 0.8f + Cost * 0.2f * _herolevel, 0f, 0f, true);
                 break;
             case HEROSKILL.ValkyrieShield__SHIELD_LB:
-                landBattlePowerPack.SetUpDebuff(Cost * 0.8f + Cost * 0.2f * (float)_herolevel, 0f, 0f, true);
+                landBattlePowerPack.SetUpDebuff(Cost * 0.8f + Cost * 0.2f * _herolevel, 0f, 0f, true);
                 break;
             case HEROSKILL.WindsOfNjord__TRAIL_LB:
-                landBattlePowerPack.SetUpPermanentValueIncrease(num * Cost * 0.3f + num * Cost * 0.2f * (float)_herolevel, 0f, 0f, true);
+                landBattlePowerPack.SetUpPermanentValueIncrease(doubleFactor * Cost * 0.3f + doubleFactor * Cost * 0.2f * _herolevel, 0f, 0f, true);
                 break;
             case HEROSKILL.FloralBarrage_LB:
-                landBattlePowerPack.SetUpDebuff(Cost * 0.15f * num + Cost * 0.35f * (float)_herolevel * num, 0f, 0f, true);
+                landBattlePowerPack.SetUpDebuff(Cost * 0.15f * doubleFactor + Cost * 0.35f * _herolevel * doubleFactor, 0f, 0f, true);
                 break;
             case HEROSKILL.RainOfSpiders_LB:
-                landBattlePowerPack.SetUpBasicPower(Cost * 0.6f + Cost * 0.3f * (float)_herolevel, 0f, 0f, true);
+                landBattlePowerPack.SetUpBasicPower(Cost * 0.6f + Cost * 0.3f * _herolevel, 0f, 0f, true);
                 break;
             case HEROSKILL.AxeCrescendo_LB:
                 // AxeCrescendo and CrossOver are the only cases that pass false for the last flag.
-                landBattlePowerPack.SetUpPermanentValueIncrease(0f, num * Cost * 0.2f + Cost * 0.3f * (float)_herolevel * num, 0f, false);
+                landBattlePowerPack.SetUpPermanentValueIncrease(0f, doubleFactor * Cost * 0.2f + Cost * 0.3f * _herolevel * doubleFactor, 0f, false);
                 break;
             case HEROSKILL.CanonStrike_LB:
-                landBattlePowerPack.SetUpBasicPower(0f, Cost * 0.8f + Cost * 0.2f * (float)_herolevel, 0f, true);
+                landBattlePowerPack.SetUpBasicPower(0f, Cost * 0.8f + Cost * 0.2f * _herolevel, 0f, true);
                 break;
             case HEROSKILL.MoonPull_LB:
-                landBattlePowerPack.SetUpBasicPower(0f, Cost * 0.4f + Cost * 0.5f * (float)_herolevel, 0f, true);
+                landBattlePowerPack.SetUpBasicPower(0f, Cost * 0.4f + Cost * 0.5f * _herolevel, 0f, true);
                 break;
             case HEROSKILL.Nordicalypse_LB:
-                landBattlePowerPack.SetUpDebuff(0f, num * Cost * 0.2f + Cost * 0.3f * (float)_herolevel * num, 0f, true);
+                landBattlePowerPack.SetUpDebuff(0f, doubleFactor * Cost * 0.2f + Cost * 0.3f * _herolevel * doubleFactor, 0f, true);
                 break;
             case HEROSKILL.CrossOver_LB:
-                landBattlePowerPack.SetUpDebuff(0f, num * Cost * 0.1f + Cost * 0.4f * (float)_herolevel * num, 0f, false);
+                landBattlePowerPack.SetUpDebuff(0f, doubleFactor * Cost * 0.1f + Cost * 0.4f * _herolevel * doubleFactor, 0f, false);
                 break;
         }
 

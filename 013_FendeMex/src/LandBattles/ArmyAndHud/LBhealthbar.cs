@@ -56,18 +56,18 @@ namespace FendeMex.LandBattles.ArmyAndHud
 				playerlerper = new LerpHandler_Float();
 				playerlerper.SetLerp(false, 0f, 0f, 3f);
 			}
-			float num = LBhealthbar.CenterPoint;
+			float barX = LBhealthbar.CenterPoint;
 			OffsetMult = -1f;
 			if (IsForEnemy)
 			{
 				OffsetMult = 1f;
 				// The enemy bar mirrors the player's position across a 1024-wide layout. With
 				// CenterPoint 100 the enemy bar sits at x 924.
-				num = 1024f - num;
+				barX = 1024f - barX;
 				lerper.SetLerp(true, 200f, 0f, 3f);
 			}
-			healthbar = new UI_Bar(3f, new Vector2(30f, 10f), Game1.WHitePixelRect, new Vector2(num, 35f), false, IsForEnemy);
-			Frame.vLocation = new Vector2(num, 35f);
+			healthbar = new UI_Bar(3f, new Vector2(30f, 10f), Game1.WHitePixelRect, new Vector2(barX, 35f), false, IsForEnemy);
+			Frame.vLocation = new Vector2(barX, 35f);
 			healthbar.SetFullness(1f, true);
 			ColourData.SetGreenBar(healthbar);
 			CurrentPercentage = 1f;
@@ -126,9 +126,9 @@ namespace FendeMex.LandBattles.ArmyAndHud
 				{
 					// If a large DeltaTime carries the value past the target, the value snaps to
 					// the target instead of overshooting.
-					bool num = CurrentPercentage > TargetPercentage;
+					bool wasAboveTarget = CurrentPercentage > TargetPercentage;
 					CurrentPercentage += LerpSpeed * DeltaTime;
-					if (num != CurrentPercentage > TargetPercentage || CurrentPercentage == TargetPercentage)
+					if (wasAboveTarget != CurrentPercentage > TargetPercentage || CurrentPercentage == TargetPercentage)
 					{
 						CurrentPercentage = TargetPercentage;
 						Complete = true;
@@ -167,14 +167,14 @@ namespace FendeMex.LandBattles.ArmyAndHud
 
 		public void DrawHealthBar(SpriteBatch pointspritebatch, Vector2 ExtraOffset)
 		{
-			float num = 0f;
+			float verticalOffset = 0f;
 			if (playerlerper != null)
 			{
-				num = playerlerper.Value;
+				verticalOffset = playerlerper.Value;
 			}
 			// The frame and the fill use the same offset, so they move together.
-			Frame.Draw(pointspritebatch, AssetContainer.UISheet, new Vector2(lerper.Value * OffsetMult, num) + ExtraOffset);
-			healthbar.DrawUI_Bar(pointspritebatch, new Vector2(lerper.Value * OffsetMult, num) + ExtraOffset, AssetContainer.SpriteSheet, false, 1f);
+			Frame.Draw(pointspritebatch, AssetContainer.UISheet, new Vector2(lerper.Value * OffsetMult, verticalOffset) + ExtraOffset);
+			healthbar.DrawUI_Bar(pointspritebatch, new Vector2(lerper.Value * OffsetMult, verticalOffset) + ExtraOffset, AssetContainer.SpriteSheet, false, 1f);
 		}
 
 		static LBhealthbar()

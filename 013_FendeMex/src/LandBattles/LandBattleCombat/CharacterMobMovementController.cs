@@ -89,17 +89,17 @@ namespace FendeMex.LandBattles.LandBattleCombat
         {
             // Each jumper lands up to half the width either side of TargetPosition.X; width 100
             // gives an offset from -50 to 49.
-            int num = (int)(WidthForSpread * 0.5f);
+            int halfSpread = (int)(WidthForSpread * 0.5f);
             if (IndexForJumper == -1)
             {
                 for (int i = 0; i < jumpcontrolers.Count; i++)
                 {
-                    jumpcontrolers[i].StartJump(new Vector2(TargetPosition.X + (float)Game1.Rnd.Next(-num, num), TargetPosition.Y), MobGuys[i].vLocation, JumpHeight, 0, Game1.Rnd, MobGuys[i].WalkSpeed, 0);
+                    jumpcontrolers[i].StartJump(new Vector2(TargetPosition.X + Game1.Rnd.Next(-halfSpread, halfSpread), TargetPosition.Y), MobGuys[i].vLocation, JumpHeight, 0, Game1.Rnd, MobGuys[i].WalkSpeed, 0);
                 }
             }
             else
             {
-                jumpcontrolers[IndexForJumper].StartJump(new Vector2(TargetPosition.X + (float)Game1.Rnd.Next(-num, num), TargetPosition.Y), MobGuys[IndexForJumper].vLocation, JumpHeight, 0, Game1.Rnd, MobGuys[IndexForJumper].WalkSpeed, 0);
+                jumpcontrolers[IndexForJumper].StartJump(new Vector2(TargetPosition.X + Game1.Rnd.Next(-halfSpread, halfSpread), TargetPosition.Y), MobGuys[IndexForJumper].vLocation, JumpHeight, 0, Game1.Rnd, MobGuys[IndexForJumper].WalkSpeed, 0);
             }
         }
 
@@ -118,13 +118,13 @@ namespace FendeMex.LandBattles.LandBattleCombat
         /// </summary>
         public bool UpdateCharacterMobMovementController(float DeltaTime, MountManager mountmanager)
         {
-            bool flag = true;
+            bool allAtRest = true;
             for (int i = 0; i < MobGuys.Count; i++)
             {
                 MobGuys[i].UpdateCharacter(DeltaTime);
                 if (jumpcontrolers[i].Active)
                 {
-                    flag = false;
+                    allAtRest = false;
                     // While a jump is running it drives the position, and the target follows it,
                     // so the character does not walk back after landing.
                     MobGuys[i].vLocation = jumpcontrolers[i].UpdateJumpAction(DeltaTime);
@@ -132,7 +132,7 @@ namespace FendeMex.LandBattles.LandBattleCombat
                 }
                 else if (MobGuys[i].vLocation != MobGuys[i].TargetLocation)
                 {
-                    flag = false;
+                    allAtRest = false;
                 }
                 if (mountmanager != null)
                 {
@@ -141,7 +141,7 @@ namespace FendeMex.LandBattles.LandBattleCombat
                     mountmanager.UpdateMountManager(MobGuys[i], DeltaTime, i);
                 }
             }
-            if (!HasReachedTarget && flag)
+            if (!HasReachedTarget && allAtRest)
             {
                 HasReachedTarget = true;
                 return HasReachedTarget;
