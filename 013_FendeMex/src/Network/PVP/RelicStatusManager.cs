@@ -60,9 +60,9 @@ namespace FendeMex.Network.PVP
         // Token: 0x060042B3 RID: 17075 RVA: 0x0021BBBC File Offset: 0x00219DBC
         public void DestroyOtherPlayersRelic(int Wave, byte Relic, string UIDTOSmash, Player player, bool WasSmashedInRaceMode, SocialType socialtype)
         {
-            bool flag;
+            bool hasUid;
             // The smasher's own Google Play UID goes into the request. The out flag is not used.
-            string stringUID = player.socialData.GetThisUID(SocialType.GooglePlay, out flag);
+            string stringUID = player.socialData.GetThisUID(SocialType.GooglePlay, out hasUid);
             DestroyRelicRequest destroyrelic = new DestroyRelicRequest(Wave, Relic, stringUID, UIDTOSmash);
             DoSmashRelics youttatell = new DoSmashRelics(destroyrelic, new DEL_Relic_SmashedResponse(Relic_SmashedResponse), player, WasSmashedInRaceMode);
         }
@@ -84,8 +84,8 @@ namespace FendeMex.Network.PVP
         public void Relic_SmashedResponse(DestroyRelicResponse destroyrelicresonse, Player player, int Wave, int Relic, bool WasSmashedInRaceMode, string UID_ToSendMessageTo)
         {
             Message_LostRelic relic_smashedmessage = new Message_LostRelic();
-            bool flag;
-            string localUID = player.socialData.GetThisUID(SocialType.GooglePlay, out flag);
+            bool hasUid;
+            string localUID = player.socialData.GetThisUID(SocialType.GooglePlay, out hasUid);
             relic_smashedmessage.UIDOfAttacker = localUID;
             relic_smashedmessage.DisplayNameOfAttacker = player.socialData.GetMainDisplayName();
             relic_smashedmessage.RelicWaveTakenFrom = Wave;

@@ -95,7 +95,7 @@ namespace FendeMex.PVPRaid.Oponent
             int ReturnValue = 0;
             // PVPPercentX4 holds four times the percent; with 40 (10%) and 1234 held, ceil(123.4)
             // = 124.
-            ReturnValue = (int)System.Math.Ceiling(ReourceBaseCount * ((float)((float)Game1.PVPPercentX4 / 4f) * 0.01f));
+            ReturnValue = (int)System.Math.Ceiling(ReourceBaseCount * (Game1.PVPPercentX4 / 4f * 0.01f));
             if (ReturnValue < 0)
             {
                 ReturnValue  = 0;
@@ -151,9 +151,9 @@ namespace FendeMex.PVPRaid.Oponent
         {
             
             Random r = new Random();
-            int num = r.Next(0, 10);
+            int nameIndex = r.Next(0, 10);
             this.DisplayName = "Bob";
-            switch (num)
+            switch (nameIndex)
             { 
                 case 0:
                     DisplayName = "Player876";
