@@ -722,14 +722,14 @@ namespace FendeMex.PremiumCurrency.FSM
 						}
 						genericMessageLayout2.SetTitle(SEngine.Localization.Localization.GetText(1231));
 						PlayerBoatData mostRecentlySelectedBoatData = player.GetMostRecentlySelectedBoatData();
-						bool flag = true;
+						bool nextBoatAvailable = true;
 						// The next boat's entry is looked up only when the type index is below 14.
-						// Otherwise flag stays true and the generic not-unlocked text is shown.
+						// Otherwise nextBoatAvailable stays true and the generic not-unlocked text is shown.
 						if ((int)mostRecentlySelectedBoatData.ThisBoatType < 14)
 						{
-							flag = player.boatdatamanager.playerboatdata[(int)mostRecentlySelectedBoatData.ThisBoatType + 1].IsAvailableForPurchase;
+							nextBoatAvailable = player.boatdatamanager.playerboatdata[(int)mostRecentlySelectedBoatData.ThisBoatType + 1].IsAvailableForPurchase;
 						}
-						if (!flag)
+						if (!nextBoatAvailable)
 						{
 							genericMessageLayout2.SetText(new string[3]
 							{

@@ -35,16 +35,16 @@ internal class HeroLevelUpLayout : BaseLayout
     public HeroLevelUpLayout(Player player)
     {
         frameBox = new UITiledFramebox(6, 4, SceneData.PixelScale);
-        ((BObject)frameBox).vLocation.X = Sengine.ReferenceScreenRes.X * 0.5f;
-        ((BObject)frameBox).vLocation.Y = (0f - Sengine.ReferenceScreenRes.Y) * 0.5f;
-        initialYValue = ((BObject)frameBox).vLocation.Y;
+        frameBox.vLocation.X = Sengine.ReferenceScreenRes.X * 0.5f;
+        frameBox.vLocation.Y = (0f - Sengine.ReferenceScreenRes.Y) * 0.5f;
+        initialYValue = frameBox.vLocation.Y;
         frameBox.title = "LEVEL UP HERO";
         buttons = ButtonManager.CreateButtons(BUTTON_LAYOUT.BACK_AND_YES);
         backButton = buttons[0] as UITextButton;
         yesButton = buttons[1] as UITextButton;
         // Lerper starts at the frame's off-screen Y, so the panel begins still and moves only once
         // a new target is set.
-        yLerper.Value = (yLerper.TargetValue = ((BObject)frameBox).vLocation.Y);
+        yLerper.Value = (yLerper.TargetValue = frameBox.vLocation.Y);
         // The gold price is stored in shared data so the SPEND_GOLD result can spend the same
         // amount this dialog shows.
         LayoutSharedData.goldToSpend = LevelUpViewManager.GoldCostForLevelUp.GetItemCount(LootUsage.LootType.Gold);
@@ -60,16 +60,16 @@ internal class HeroLevelUpLayout : BaseLayout
         // the texture is written back through the ref argument and used later by Draw.
         heroImage.DrawRect = HeroData.GetHeroPortraitRectangle((HEROTYPE)HeroSelectButtonManager.SelectedJeroForLevellingUp, ref texturetodrawherowith, player.herostatusinfo.herostatuses[HeroSelectButtonManager.SelectedJeroForLevellingUp].GetEvolutionLevel() == 1);
         heroImage.SetDrawOriginToCentre();
-        ((BObject)heroImage).vLocation.X = 0f;
-        ((BObject)heroImage).vLocation.Y = -50f;
-        ((BObject)heroImage).scale = SceneData.PixelScale;
+        heroImage.vLocation.X = 0f;
+        heroImage.vLocation.Y = -50f;
+        heroImage.scale = SceneData.PixelScale;
         // On taller screens the portrait is raised by the stretch beyond 100 units; for a
         // multiplier of 1.2, 100 * 1.2 - 100 = 20, so Y goes from -50 to -70.
         if (Sengine.ScreenRatioUpwardsMultiplier.Y > 0f)
         {
-            float num = 100f * Sengine.ScreenRatioUpwardsMultiplier.Y;
-            num -= 100f;
-            ((BObject)heroImage).vLocation.Y -= num;
+            float extraRaise = 100f * Sengine.ScreenRatioUpwardsMultiplier.Y;
+            extraRaise -= 100f;
+            heroImage.vLocation.Y -= extraRaise;
         }
     }
 
@@ -79,9 +79,9 @@ internal class HeroLevelUpLayout : BaseLayout
     private void SetText(string[] strings)
     {
         List<SpecialString> specialStrings = new List<SpecialString>();
-        foreach (string text in strings)
+        foreach (string line in strings)
         {
-            specialStrings.Add(new SpecialString(text, "center", CommonData.FrameTextColor));
+            specialStrings.Add(new SpecialString(line, "center", CommonData.FrameTextColor));
         }
         frameStrings = new FrameSpecialStringPlacementManager(specialStrings, this, FrameSpecialStringPlacementManager.ALIGNMENT.CENTER, 125f, 0f);
     }
@@ -113,7 +113,7 @@ internal class HeroLevelUpLayout : BaseLayout
         {
             frameStrings.DrawStrings(pointspritebatch);
         }
-        heroImage.Draw(pointspritebatch, texturetodrawherowith, ((BObject)frameBox).vLocation);
+        heroImage.Draw(pointspritebatch, texturetodrawherowith, frameBox.vLocation);
         ButtonManager.Draw(frameBox, pointspritebatch, BUTTON_LAYOUT.BACK_AND_YES, buttons);
     }
 }

@@ -38,13 +38,13 @@ internal class MercenariesLayout : BaseLayout
     public MercenariesLayout()
     {
         frameBox = new UITiledFramebox(6, 4, SceneData.PixelScale);
-        ((BObject)frameBox).vLocation = CommonData.FrameboxInitialPosTopOfScreen;
+        frameBox.vLocation = CommonData.FrameboxInitialPosTopOfScreen;
         frameBox.title = SEngine.Localization.Localization.GetText(1370);
         framedMessage = StringData.MERCENARIES_FRAME_MSG;
         hackSilverIcon = new GameObject();
         hackSilverIcon.DrawRect = IconData.GetRectange(IconData.SPRITE.HACKSILVER);
         hackSilverIcon.SetDrawOriginToCentre();
-        ((BObject)hackSilverIcon).scale = SceneData.PixelScale;
+        hackSilverIcon.scale = SceneData.PixelScale;
         buttons = ButtonManager.CreateButtons(BUTTON_LAYOUT.MERCENARIES_BUTTONS);
         backButton = buttons[0] as UITextButton;
         hireButton = buttons[1] as UITextButton;
@@ -101,16 +101,15 @@ internal class MercenariesLayout : BaseLayout
             // Offsets are scaled by the vertical screen ratio so spacing stays even on taller
             // screens.
             topScreenPos.Y += framedMessageOffsetY * Sengine.ScreenRatioUpwardsMultiplier.Y;
-            float num = 22f;
-            string[] array = framedMessage;
-            foreach (string text in array)
+            float lineHeight = 22f;
+            foreach (string line in framedMessage)
             {
-                TextFunctions.DrawJustifiedText(text, SceneData.PixelScale, topScreenPos, CommonData.FrameTextColor, 1f, CommonData.FrameTextFont, pointspritebatch);
-                topScreenPos.Y += num * Sengine.ScreenRatioUpwardsMultiplier.Y;
+                TextFunctions.DrawJustifiedText(line, SceneData.PixelScale, topScreenPos, CommonData.FrameTextColor, 1f, CommonData.FrameTextFont, pointspritebatch);
+                topScreenPos.Y += lineHeight * Sengine.ScreenRatioUpwardsMultiplier.Y;
             }
             // One extra line step leaves a blank gap between the message block and the sub
             // message.
-            topScreenPos.Y += num * Sengine.ScreenRatioUpwardsMultiplier.Y;
+            topScreenPos.Y += lineHeight * Sengine.ScreenRatioUpwardsMultiplier.Y;
             subMessage.DrawString(pointspritebatch, topScreenPos);
             ButtonManager.Draw(frameBox, pointspritebatch, BUTTON_LAYOUT.MERCENARIES_BUTTONS, buttons);
         }

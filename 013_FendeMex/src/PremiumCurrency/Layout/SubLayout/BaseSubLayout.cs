@@ -29,17 +29,17 @@ internal class BaseSubLayout
         greyBgHeight = height * Sengine.ScreenRatioUpwardsMultiplier.Y;
         greyBg = new GameObject();
         greyBg.DrawRect = Game1.WHitePixelRect;
-        ((BObject)greyBg).DrawOrigin.X = (float)greyBg.DrawRect.Width / 2f;
-        ((BObject)greyBg).DrawOrigin.Y = 0f;
-        ((BObject)greyBg).SetAllColours(50f / 255f, 3f / 17f, 12f / 85f);
+        greyBg.DrawOrigin.X = greyBg.DrawRect.Width / 2f;
+        greyBg.DrawOrigin.Y = 0f;
+        greyBg.SetAllColours(50f / 255f, 3f / 17f, 12f / 85f);
     }
 
     protected void DrawGreyBackground(SpriteBatch pointspritebatch)
     {
         Vector2 topScreenPos = framebox.GetTopScreenPos();
         // Background is 98 units narrower than the frame so it sits inside the borders.
-        float num = framebox.GetTotalWidth() - 98f;
-        greyBg.Draw(pointspritebatch, AssetContainer.SpriteSheet, vLocation, new Vector2(num, greyBgHeight));
+        float bgWidth = framebox.GetTotalWidth() - 98f;
+        greyBg.Draw(pointspritebatch, AssetContainer.SpriteSheet, vLocation, new Vector2(bgWidth, greyBgHeight));
     }
 
     public virtual void Update(Player player)

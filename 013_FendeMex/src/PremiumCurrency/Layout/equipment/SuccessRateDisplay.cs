@@ -40,9 +40,9 @@ namespace FendeMex.PremiumCurrency.Layout.equipment
 		public void DrawSuccessRateDisplay(SpriteBatch pointspritebatch, Vector2 offset)
 		{
 			// Drawn in reverse so the first panel is drawn last and ends up on top.
-			for (int num = weaponPanel.Length - 1; num >= 0; num--)
+			for (int i = weaponPanel.Length - 1; i >= 0; i--)
 			{
-				weaponPanel[num].DrawWeaponPanel(pointspritebatch, vLocation + offset);
+				weaponPanel[i].DrawWeaponPanel(pointspritebatch, vLocation + offset);
 			}
 			TextFunctions.DrawTextWithDropShadow(Localization.GetText(1398), SceneData.PixelScale, vLocation + offset, CommonData.FrameTextOrangeColor, 1f, CommonData.FrameTextFont, pointspritebatch, false, false);
 			TextFunctions.DrawTextWithDropShadow(successRate + "%", SceneData.PixelScale * 4f, vLocation + offset + PERCENTAGE_OFFSET, Color.White, 1f, CommonData.FrameTextFont, pointspritebatch, false, true);
