@@ -166,7 +166,7 @@ namespace FendeMex.TownMenu.Army
             // filled in list order.
             int SeatIndex = Game1.Rnd.Next(0, SeatLocations.Count);
 
-            int num = 0;
+            int controllerCount = 0;
 
 
             //swap them out so I don't have to deal with eric
@@ -246,14 +246,14 @@ namespace FendeMex.TownMenu.Army
 
 
                 }
-            num = aicontrollers.Count;
+            controllerCount = aicontrollers.Count;
             if (NumSeatsInBoat > 0)
                 {
-                if (num > 0)
+                if (controllerCount > 0)
                     {
                     // When there are more characters than seats, the extra characters stay walking
                     // in town.
-                    int seatsToUse = Math.Min(NumSeatsInBoat, num);
+                    int seatsToUse = Math.Min(NumSeatsInBoat, controllerCount);
                     // pass the characters that will be jumping into the boat
                     RaidCharacterManager.RaidCharacters.Clear();
                     for (int i = 0; i < seatsToUse; ++i)

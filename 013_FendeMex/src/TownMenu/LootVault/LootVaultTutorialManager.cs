@@ -66,7 +66,7 @@ internal class LootVaultTutorialManager
 			{
 				// If nothing was queued, no valkyrie is created and the tutorial cannot close,
 				// because Exiting is only set through the valkyrie.
-				this.valkyrieForLootVault = new ValkyrieWithTextBox(this.tutorialStrings[0], new Vector2(-200f, -200f), new Vector2((float)Sengine.ReferenceScreenRes.X * 0.7f, (float)Sengine.ReferenceScreenRes.Y * 0.5f), SpeechDirection.Left, Vector2.Zero, false);
+				this.valkyrieForLootVault = new ValkyrieWithTextBox(this.tutorialStrings[0], new Vector2(-200f, -200f), new Vector2(Sengine.ReferenceScreenRes.X * 0.7f, Sengine.ReferenceScreenRes.Y * 0.5f), SpeechDirection.Left, Vector2.Zero, false);
 			}
 		}
 	}
@@ -131,14 +131,14 @@ internal class LootVaultTutorialManager
 					}
 				}
 			}
-			bool flag = true;
+			bool valkyrieHasLeft = true;
 			if (this.valkyrieForLootVault != null)
 			{
-				flag = this.valkyrieForLootVault.UpdateValkyrieWithTextBox(_deltaTime);
+				valkyrieHasLeft = this.valkyrieForLootVault.UpdateValkyrieWithTextBox(_deltaTime);
 			}
 			// The tutorial stays active until the fly-off finishes, so drag stays blocked until
 			// the valkyrie is gone.
-			if (flag && this.Exiting)
+			if (valkyrieHasLeft && this.Exiting)
 			{
 				this.IsActive = false;
 				MenuPositionHandler.BlockMenuDrag = false;

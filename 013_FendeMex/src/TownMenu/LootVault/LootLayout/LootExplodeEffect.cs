@@ -42,9 +42,8 @@ internal class LootExplodeEffect : AnimatedGameObject
 	{
 		if (this.bActive)
 		{
-			bool flag = base.UpdateAnimation(DeltaTime);
 			// UpdateAnimation returning true ends the effect, since the animation does not loop.
-			if (flag)
+			if (base.UpdateAnimation(DeltaTime))
 			{
 				this.bActive = false;
 			}

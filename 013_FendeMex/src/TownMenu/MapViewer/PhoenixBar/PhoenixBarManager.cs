@@ -33,10 +33,10 @@ internal class PhoenixBarManager
 		this.PheonixFeather.scale = 3f;
 		this.PheonixFeather.vLocation.X = -52f;
 		bool IsAutoDefender;
-		bool flag = PhoenixBarManager.WillPheonixAutoActivate(player, out IsAutoDefender);
+		bool willAutoActivate = PhoenixBarManager.WillPheonixAutoActivate(player, out IsAutoDefender);
 		// The bar is hidden when the companion auto-fires as a defender, and also while the
 		// shooting hint is visible.
-		if (flag && IsAutoDefender)
+		if (willAutoActivate && IsAutoDefender)
 		{
 			this.WillDraw = false;
 		}

@@ -39,19 +39,19 @@ internal class WaveFrameButtonManager
 	public WaveFrameButtonManager(RETURNFROMRAID_STATE _returnfromraidstate, Player player)
 	{
 		this.returnfromraidstate = _returnfromraidstate;
-		string text = "GO!";
+		string goButtonText = "GO!";
 		// In any of these reveal states the right-hand button only dismisses the frame, so it
 		// reads OK and no land battle button is created.
 		if (this.returnfromraidstate == RETURNFROMRAID_STATE.Frame_NewWeapon || this.returnfromraidstate == RETURNFROMRAID_STATE.Frame_ReturnFromBattleMapView || this.returnfromraidstate == RETURNFROMRAID_STATE.Frame_Recruits || this.returnfromraidstate == RETURNFROMRAID_STATE.Frame_HeroXP || this.returnfromraidstate == RETURNFROMRAID_STATE.Frame_NewHero || this.returnfromraidstate == RETURNFROMRAID_STATE.Frame_NewLBPower || this.returnfromraidstate == RETURNFROMRAID_STATE.EventsResults)
 		{
-			text = "OK";
+			goButtonText = "OK";
 		}
 		else if (!FlagSettings.LandBattlesDisabled)
 		{
 			this.LandBattleButton = new UITextButton("TOWN", 1f);
 			this.LandBattleButton.vLocation = new Vector2(674f, 730f);
 		}
-		this.GoToWaterBattleButton = new UITextButton(text, 1f);
+		this.GoToWaterBattleButton = new UITextButton(goButtonText, 1f);
 		this.GoToWaterBattleButton.vLocation = new Vector2(874f, 730f);
 		this.BackButton = new UITextButton(Localization.GetText(432), 1f);
 		this.BackButton.vLocation = new Vector2(150f, 730f);
@@ -88,13 +88,13 @@ internal class WaveFrameButtonManager
 		}
 		// While the charge bar's explanation panel is open, the checkbox is neither updated nor
 		// drawn, so a tap cannot reach both at once.
-		bool flag = false;
+		bool chargeInfoOpen = false;
 		if (this.phoenixBarManager != null)
 		{
 			this.phoenixBarManager.UpdatePhoenixBarManager(DeltaTime, player, Offset);
-			flag = this.phoenixBarManager.textfram.bActive;
+			chargeInfoOpen = this.phoenixBarManager.textfram.bActive;
 		}
-		if (this.autofirecheckbox != null && !flag)
+		if (this.autofirecheckbox != null && !chargeInfoOpen)
 		{
 			this.autofirecheckbox.UpdateAutoFireCheckBox(DeltaTime, player, Offset);
 		}
@@ -194,13 +194,13 @@ internal class WaveFrameButtonManager
 				this.LandBattleButton.DrawButton(pointspritebatch, Offset + new Vector2(0f, this.LandBattleButtonLerper.Value));
 			}
 		}
-		bool flag = false;
+		bool chargeInfoOpen = false;
 		if (this.phoenixBarManager != null)
 		{
 			this.phoenixBarManager.DrawPhoenixBarManager(pointspritebatch, Offset);
-			flag = this.phoenixBarManager.textfram.bActive;
+			chargeInfoOpen = this.phoenixBarManager.textfram.bActive;
 		}
-		if (this.autofirecheckbox != null && !flag)
+		if (this.autofirecheckbox != null && !chargeInfoOpen)
 		{
 			this.autofirecheckbox.DrawAutoFireCheckBox(pointspritebatch, Offset);
 		}

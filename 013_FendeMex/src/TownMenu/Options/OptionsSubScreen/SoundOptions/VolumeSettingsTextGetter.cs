@@ -23,8 +23,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SoundOptions
             // Fallback text for any index that is not 0 to 8.
             string Val = Localization.GetText(1614);
 
-            var num = randomizerForAliveText.GetNextIndex(Game1.Rnd);
-            switch (num)
+            switch (randomizerForAliveText.GetNextIndex(Game1.Rnd))
             {
                 case 0:
                     Val = Localization.GetText(1615);

@@ -40,24 +40,24 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoard
 				{
 					player.livestats.Friendleaderboardentries = new System.Collections.Generic.List<LeaderBoardEntry>();
 				}
-				bool flag;
-				string mainUID = player.socialData.GetThisUID(SocialType.Playfab, out flag);
-				int num = 0;
+				bool hasUid;
+				string mainUID = player.socialData.GetThisUID(SocialType.Playfab, out hasUid);
+				int rowIndex = 0;
 				// Friends entries are walked from last to first, so the stored list's final entry
 				// becomes the top row (row index 0).
 				for (int i = player.livestats.Friendleaderboardentries.Count - 1; i >= 0; i--)
 				{
-					FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry tableEntry = new FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry(player.livestats.Friendleaderboardentries[i], num);
+					FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry tableEntry = new FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry(player.livestats.Friendleaderboardentries[i], rowIndex);
 					// The player's own row is only highlighted when a Playfab UID was actually
 					// found; column 2 then shows the local display name instead of the server
 					// name.
-					if (flag && mainUID == player.livestats.Friendleaderboardentries[i].UserID)
+					if (hasUid && mainUID == player.livestats.Friendleaderboardentries[i].UserID)
 					{
 						tableEntry.entries[2].entrycontent.Text = player.socialData.GetMainDisplayName();
 						tableEntry.SetToPlayer();
 					}
 					this.tableentries.Add(tableEntry);
-					num++;
+					rowIndex++;
 				}
 				return;
 			}
@@ -71,17 +71,17 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoard
 					player.livestats.WaitingForGlobalLeaderBoards = true;
 					return;
 				}
-				bool flag2;
-				string mainUID2 = player.socialData.GetThisUID(SocialType.Playfab, out flag2);
+				bool hasUid;
+				string mainUID = player.socialData.GetThisUID(SocialType.Playfab, out hasUid);
 				for (int j = 0; j < player.livestats.GloballeaderboardentriesAroundMe.Count; j++)
 				{
-					FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry tableEntry2 = new FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry(player.livestats.GloballeaderboardentriesAroundMe[j], j);
-					if (flag2 && mainUID2 == player.livestats.GloballeaderboardentriesAroundMe[j].UserID)
+					FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry tableEntry = new FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry(player.livestats.GloballeaderboardentriesAroundMe[j], j);
+					if (hasUid && mainUID == player.livestats.GloballeaderboardentriesAroundMe[j].UserID)
 					{
-						tableEntry2.entries[2].entrycontent.Text = player.socialData.GetMainDisplayName();
-						tableEntry2.SetToPlayer();
+						tableEntry.entries[2].entrycontent.Text = player.socialData.GetMainDisplayName();
+						tableEntry.SetToPlayer();
 					}
-					this.tableentries.Add(tableEntry2);
+					this.tableentries.Add(tableEntry);
 				}
 				return;
 			}
@@ -93,17 +93,17 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoard
 					player.livestats.WaitingForWorldBestLeaderBoards = true;
 					return;
 				}
-				bool flag3;
-				string mainUID3 = player.socialData.GetThisUID(SocialType.Playfab, out flag3);
+				bool hasUid;
+				string mainUID = player.socialData.GetThisUID(SocialType.Playfab, out hasUid);
 				for (int k = 0; k < player.livestats.WorldBestLeaderboards.Count; k++)
 				{
-					FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry tableEntry3 = new FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry(player.livestats.WorldBestLeaderboards[k], k);
-					if (flag3 && mainUID3 == player.livestats.WorldBestLeaderboards[k].UserID)
+					FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry tableEntry = new FendeMex.TownMenu.Options.OptionsSubScreen.LeaderboardView.LeaderBoardTableDisplay.TableEntry(player.livestats.WorldBestLeaderboards[k], k);
+					if (hasUid && mainUID == player.livestats.WorldBestLeaderboards[k].UserID)
 					{
-						tableEntry3.entries[2].entrycontent.Text = player.socialData.GetMainDisplayName();
-						tableEntry3.SetToPlayer();
+						tableEntry.entries[2].entrycontent.Text = player.socialData.GetMainDisplayName();
+						tableEntry.SetToPlayer();
 					}
-					this.tableentries.Add(tableEntry3);
+					this.tableentries.Add(tableEntry);
 				}
 			}
 		}

@@ -33,11 +33,11 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
             {
                 hero = HeroGacha.heroGachaCalculator.GetAllheroesFromThisTown((Game.World.Data.TownName)TownID, Wave);
 
-                Gashapon.PetG.PetCoinGacha number2 = new Gashapon.PetG.PetCoinGacha();
-                Pets = number2.Getallpetsthatcanbefoundhere(TownID, Wave, true, player);
+                Gashapon.PetG.PetCoinGacha petCoinGacha = new Gashapon.PetG.PetCoinGacha();
+                Pets = petCoinGacha.Getallpetsthatcanbefoundhere(TownID, Wave, true, player);
             }
 
-            int num = 0;
+            int slotIndex = 0;
             // The order matters: heroes, then weapons, then pets. Trimming works from the end of
             // the list, so pets are hidden first.
             for (int i = 0; i < hero.Count; i++)
@@ -86,13 +86,13 @@ namespace FendeMex.TownMenu.MapViewer.Waves.Icons.SummaryScreen.Generic
             }
 
             // Only active entries get slots, numbered from 0 with no gaps.
-            num = 0;
+            slotIndex = 0;
             for (int i = 0; i < rarefinds.Count; i++)
             {
                 if (rarefinds[i].ACtive == true)
                 {
-                    rarefinds[i].SetLocation(num); ;
-                    num += 1;
+                    rarefinds[i].SetLocation(slotIndex); ;
+                    slotIndex += 1;
                 }
             }
         }
