@@ -85,7 +85,7 @@ namespace FendeMex
         /// </summary>
         public int GetNumberOfUniqueWeaponsInReserve(bool ExcludeEquipped)
         {
-            int num = 0;
+            int UniqueWeaponCount = 0;
             for (int i = 0; i < WeaponInventoryStatus.Length; i++)
             {
                 if (WeaponInventoryStatus[i].NumberHeldInReserve > 0)
@@ -95,11 +95,11 @@ namespace FendeMex
                     }
                     else
                     {
-                        num++;
+                        UniqueWeaponCount++;
                     }
                 }
             }
-            return num;
+            return UniqueWeaponCount;
         }
         /// <summary>
         /// Gold is spent first. If SpendGold refuses, nothing else changes and false is returned.
@@ -142,15 +142,15 @@ namespace FendeMex
         }
         public int GetNumberOfEquippedWeapons()
         {
-            int num = 0;
+            int EquippedCount = 0;
             for (int i = 0; i < CurrelyEquippedWeaponIndexes.Count; i++)
             {
                 if (CurrelyEquippedWeaponIndexes[i].X > -1)
                 {
-                    num++;
+                    EquippedCount++;
                 }
             }
-            return num;
+            return EquippedCount;
         }
         //when the gacha happens, the player doesnt get the weapons if they didnt transfer 
         public void PreGiveWeaponFromGacha(int WeaponIndex)
@@ -336,18 +336,18 @@ namespace FendeMex
         }
         public int GetNumberOfNearlyBrokenWeaponsThatAreEquipped()
         {
-            int num = 0;
+            int NearlyBrokenCount = 0;
             for (int i = 0; i < CurrelyEquippedWeaponIndexes.Count; i++)
             {
                 if (CurrelyEquippedWeaponIndexes[i].X > -1)
                 {
                     if (WeaponInventoryStatus[CurrelyEquippedWeaponIndexes[i].X].BattlesRemainingUntilDestroyed < ActiveWeapon.NumberOfBattlesRemainingUntilShowAlert)
                     {
-                        num++;
+                        NearlyBrokenCount++;
                     }
                 }
             }
-            return num;
+            return NearlyBrokenCount;
         }
         /// <summary>
         /// Replaces every entry with a fresh ActiveWeapon, so any earlier state is thrown away.

@@ -24,27 +24,27 @@ namespace FendeMex.VikingCharacters.VillagePeople.BarLady
             
             this.barladyz.WillWorldOffsetDraw = true;
             this.barladyz.vLocation = TownMenu.World.ScreenOriginData.GetScreenOriginForThisScreenType(TownMenu.MenuState.TownHub);
-            string text = BarLadyIntroText.GetTextForBarLadyIntro();
+            string speechText = BarLadyIntroText.GetTextForBarLadyIntro();
             if (!StoreIsOpen)
             {
-                 text = BarLadyIntroText.GetClosedShopText();
+                 speechText = BarLadyIntroText.GetClosedShopText();
             }
             speechdirection = SpeechDirection.DirectionLeft;
             // Sits 190 to the right of the town hub origin.
             this.barladyz.vLocation.X += 190;
-            // num is 51 to 200, and it is applied only after TargetLocation is set. She therefore
+            // startOffsetX is 51 to 200, and it is applied only after TargetLocation is set. She therefore
             // starts that far right of her resting spot.
-            int num = Game1.Rnd.Next(51, 200);
+            int startOffsetX = Game1.Rnd.Next(51, 200);
             // When hidden, SayThis is never called, and the text chosen above is only used to move
             // the randomizers on.
             if (!FlagSettings.HideTavernLadyText)
             {
-                this.barladyz.SayThis(AssetContainer.RevisedPixelFont, speechdirection, AssetContainer.TextBoxTextSize, text, "XXXXXXXXXXXXXXXXXXX", 1f);
+                this.barladyz.SayThis(AssetContainer.RevisedPixelFont, speechdirection, AssetContainer.TextBoxTextSize, speechText, "XXXXXXXXXXXXXXXXXXX", 1f);
                 this.barladyz.personalTextBox.textbox.paragraph.textframe.SetAlpha(false, 0f, VillagePeopleData.TextBoxAlpha, VillagePeopleData.TextBoxAlpha);
             }
             this.barladyz.vLocation.Y = 0f;
             this.barladyz.TargetLocation = this.barladyz.vLocation;
-            this.barladyz.vLocation.X += num;
+            this.barladyz.vLocation.X += startOffsetX;
         }
         
 
@@ -64,16 +64,16 @@ namespace FendeMex.VikingCharacters.VillagePeople.BarLady
 		        bool isshopopen = player.petinventory.IsShopOpen(player);
 		        // An open-shop line is always drawn first, so its randomizer moves on even when
 		        // the closed line replaces it.
-		        string text = BarLadyIntroText.GetTextForBarLadyIntro();
+		        string speechText = BarLadyIntroText.GetTextForBarLadyIntro();
 
 		        if (!isshopopen)
 		        {
-			        text = BarLadyIntroText.GetClosedShopText();
+			        speechText = BarLadyIntroText.GetClosedShopText();
 		        }
 
 		        barladyz.SayThis(AssetContainer.RevisedPixelFont, speechdirection,
 			        AssetContainer.TextBoxTextSize,
-			        text,
+			        speechText,
 			        "XXXXXXXXXXXXXXXXXXX", 1f);
 	        }
         }

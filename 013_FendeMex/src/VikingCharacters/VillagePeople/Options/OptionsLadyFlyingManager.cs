@@ -24,8 +24,8 @@ namespace FendeMex.VikingCharacters.VillagePeople.Options
 			_flyLerper.Value = _flyLerper.TargetValue = Vector2.Zero;
 			flyState = VALKYRIE_FLY_STATE.NONE;
 			// The oscillator speeds are 0.20 to 0.49, because Rnd.Next(20, 50) times 0.01.
-			osci = new DualSinOscillator((float)Game1.Rnd.Next(20, 50) * 0.01f,
-				(float)Game1.Rnd.Next(20, 50) * 0.01f, 1f, 1f);
+			osci = new DualSinOscillator(Game1.Rnd.Next(20, 50) * 0.01f,
+				Game1.Rnd.Next(20, 50) * 0.01f, 1f, 1f);
 			// Flight variance is 5 to 9 and scales the hover wobble.
 			flightVariance = Game1.Rnd.Next(5, 10);
 			HasStartedTalking = false;
@@ -35,13 +35,13 @@ namespace FendeMex.VikingCharacters.VillagePeople.Options
 		public void FlyUp(Vector2 flyLocation, Vector2 currentCharacterLocation)
 		{
 			this.flyState = VALKYRIE_FLY_STATE.RISING_INTO_SKY;
-			this.flightVariance = (float)Game1.Rnd.Next(5, 10);
+			this.flightVariance = Game1.Rnd.Next(5, 10);
 			// The target is an offset from the character, not an absolute position. The offset
 			// starts from the current value, so a flight that is interrupted resumes smoothly.
 			Vector2 start = flyLocation - currentCharacterLocation;
             
 			this._flyLerper.SetLerp(true, this._flyLerper.Value, start, 
-				(float)Game1.Rnd.Next(350, 400) * 0.002f, false);
+				Game1.Rnd.Next(350, 400) * 0.002f, false);
             
 			this.isActive = true;
 		}
@@ -64,7 +64,7 @@ namespace FendeMex.VikingCharacters.VillagePeople.Options
 			Vector2 result = Vector2.Zero;
 			if (this.isActive)
 			{
-				bool flag = this._flyLerper.UpdateLerpHandler(deltaTime);
+				bool lerpFinished = this._flyLerper.UpdateLerpHandler(deltaTime);
 				if (this.flyState == VALKYRIE_FLY_STATE.RISING_INTO_SKY && !HasStartedTalking)
 				{
 					if ((this._flyLerper.TargetValue - this._flyLerper.Value).Length() < 10f)
@@ -96,12 +96,12 @@ namespace FendeMex.VikingCharacters.VillagePeople.Options
 				}
 				// The state moves on only when the lerp reports that it has finished. Rising
 				// becomes reached target, and descending becomes landed.
-				if (flag)
+				if (lerpFinished)
 				{
-					VALKYRIE_FLY_STATE valkyrie_FLY_STATE = this.flyState;
-					if (valkyrie_FLY_STATE != VALKYRIE_FLY_STATE.RISING_INTO_SKY)
+					VALKYRIE_FLY_STATE currentState = this.flyState;
+					if (currentState != VALKYRIE_FLY_STATE.RISING_INTO_SKY)
 					{
-						if (valkyrie_FLY_STATE == VALKYRIE_FLY_STATE.DESCENDING)
+						if (currentState == VALKYRIE_FLY_STATE.DESCENDING)
 						{
 							this.flyState = VALKYRIE_FLY_STATE.LANDED;
 						}

@@ -45,31 +45,31 @@ namespace FendeMex.VikingCharacters.VillagePeople.PierGuy
             this.PierGuymanz.WillWorldOffsetDraw = true;
             // The random intro is always drawn first, even when a fixed line replaces it. Each
             // call still moves that randomizer on.
-            string text = PierGuyIntroText.GetTextForBoatIntro(player);
+            string speechText = PierGuyIntroText.GetTextForBoatIntro(player);
             // A player with no raids gets the first-visit line. It can be replaced below, because
             // the next check is a separate if rather than an else-if.
             if (player.stats.TotalRaidsAttempted == 0L)
             {
-                text = PierGuyIntroText.FirstText();
+                speechText = PierGuyIntroText.FirstText();
             }
             // The else-if chain starts here. Once the seat line is chosen, none of the tutorial
             // lines below can replace it.
             if (player.stats.TotalRaidsAttempted == 1L && player.boatdatamanager.playerboatdata[0].SeatsBuilt == 1)
             {
-                text = PierGuyIntroText.BuildSeatText();
+                speechText = PierGuyIntroText.BuildSeatText();
             }
             
             else if (TownTutorialManager.activetowntutorial == ActiveTownTutorial.ShowMerchantForFirstTime)
             {
-                text = PierGuyIntroText.MerchantText();
+                speechText = PierGuyIntroText.MerchantText();
             }
             else if (TownTutorialManager.activetowntutorial == ActiveTownTutorial.GoToFirstLandBattle)
             {
-                text = PierGuyIntroText.LandBattleIntro();
+                speechText = PierGuyIntroText.LandBattleIntro();
             }
             else if (TownTutorialManager.activetowntutorial == ActiveTownTutorial.IntroduceColoPostRaidForFirstTime)
             {
-                text = PierGuyIntroText.IntroduceColoPostRaid();
+                speechText = PierGuyIntroText.IntroduceColoPostRaid();
             }
 
             SpeechDirection direction = SpeechDirection.DirectionRight;
@@ -80,7 +80,7 @@ namespace FendeMex.VikingCharacters.VillagePeople.PierGuy
                 contextText = "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX";
             
             
-            this.PierGuymanz.SayThis(AssetContainer.RevisedPixelFont, direction, AssetContainer.TextBoxTextSize, text, contextText, 1f);
+            this.PierGuymanz.SayThis(AssetContainer.RevisedPixelFont, direction, AssetContainer.TextBoxTextSize, speechText, contextText, 1f);
             this.PierGuymanz.personalTextBox.textbox.paragraph.textframe.SetAlpha(false, 0f, VillagePeopleData.TextBoxAlpha, VillagePeopleData.TextBoxAlpha);
             
             // Place the character at the pier screen origin plus 20 in X, with Y pinned to 0.
@@ -89,10 +89,10 @@ namespace FendeMex.VikingCharacters.VillagePeople.PierGuy
             this.PierGuymanz.vLocation.X = this.PierGuymanz.vLocation.X + 20f;
             this.PierGuymanz.vLocation.Y = 0f;
             this.PierGuymanz.TargetLocation = this.PierGuymanz.vLocation;
-            // num is always between 80 and 149, so the check always passes. vLocation always ends
+            // randomRoll is always between 80 and 149, so the check always passes. vLocation always ends
             // up 50 to the right of TargetLocation.
-            int num = Game1.Rnd.Next(80, 150);
-            if (Math.Abs(num) > 50)
+            int randomRoll = Game1.Rnd.Next(80, 150);
+            if (Math.Abs(randomRoll) > 50)
             {
                 this.PierGuymanz.vLocation.X = this.PierGuymanz.vLocation.X + 50f;
             }
