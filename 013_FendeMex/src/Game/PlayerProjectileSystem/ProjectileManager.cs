@@ -34,10 +34,10 @@ namespace FendeMex.Game.PlayerProjectileSystem
 				// An X of -1 marks an empty weapon slot.
 				if (weaponList[i].X != -1)
 				{
-					Vector2Int vector2Int = new Vector2Int(weaponList[i].X, weaponList[i].Y);
-					if (PlayerProjectileUtility.Check_ThrowableWeapon((Weapon)vector2Int.X))
+					Vector2Int weaponSlot = new Vector2Int(weaponList[i].X, weaponList[i].Y);
+					if (PlayerProjectileUtility.Check_ThrowableWeapon((Weapon)weaponSlot.X))
 					{
-						this.m_WeaponSelectionList.Add(vector2Int);
+						this.m_WeaponSelectionList.Add(weaponSlot);
 					}
 				}
 			}
@@ -61,12 +61,12 @@ namespace FendeMex.Game.PlayerProjectileSystem
 				this.m_CurrentIndex++;
 				return playerProjectile;
 			}
-			PlayerProjectile playerProjectile2 = new PlayerProjectile();
-			playerProjectile2.vLocation = origin;
-			playerProjectile2.SetUp_Projectile(weaponType, WaterLineOffset);
-			this.m_ProjectileList.Add(playerProjectile2);
+			PlayerProjectile newProjectile = new PlayerProjectile();
+			newProjectile.vLocation = origin;
+			newProjectile.SetUp_Projectile(weaponType, WaterLineOffset);
+			this.m_ProjectileList.Add(newProjectile);
 			this.m_CurrentIndex++;
-			return playerProjectile2;
+			return newProjectile;
 		}
 
 		private void DeleteProjectile(int deletedIndex)
@@ -176,20 +176,20 @@ namespace FendeMex.Game.PlayerProjectileSystem
 				// through to random water.
 				if (targetIndex != -1 && vehicleIndex != -1)
 				{
-					PlayerProjectile playerProjectile2 = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
-					playerProjectile2.AimProjectile(enemyVehicle.vLocation + enemyVehicle.GetTargetAtOffset(), enemyVehicle.m_Velocity + enemyVehicle.m_VelocityOffset, targetIndex, enemyVehicle, vehicleIndex, -1f);
+					PlayerProjectile playerProjectile = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
+					playerProjectile.AimProjectile(enemyVehicle.vLocation + enemyVehicle.GetTargetAtOffset(), enemyVehicle.m_Velocity + enemyVehicle.m_VelocityOffset, targetIndex, enemyVehicle, vehicleIndex, -1f);
 					// Flag 16 is set on shots aimed at a vehicle.
-					UtilityFunction.AddFlag(ref playerProjectile2.m_Flag, 16U);
+					UtilityFunction.AddFlag(ref playerProjectile.m_Flag, 16U);
 					noTarget = false;
 				}
 			}
 			// Reached when neither an enemy shot nor a vehicle was targeted.
 			if (noTarget)
 			{
-				PlayerProjectile playerProjectile3 = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
+				PlayerProjectile playerProjectile = this.CreateProjectile(Origin, weaponType, WaterLineOffset);
 				// Aims 150 units ahead of the origin and WaterSlpahHeightOffset vertically, which
 				// is -200 by default, then jitters the point.
-				playerProjectile3.AimProjectile(this.GetRandomTargetLocation(new Vector2(40f, 20f), Origin + new Vector2(150f, WaterSlpahHeightOffset)), Vector2.Zero, -1, null, -1, -1f);
+				playerProjectile.AimProjectile(this.GetRandomTargetLocation(new Vector2(40f, 20f), Origin + new Vector2(150f, WaterSlpahHeightOffset)), Vector2.Zero, -1, null, -1, -1f);
 			}
 		}
 
@@ -197,8 +197,8 @@ namespace FendeMex.Game.PlayerProjectileSystem
 		{
 			// Offset is uniform within plus or minus half the range on each axis. With (40, 20), X
 			// lies in [-20, 20) and Y in [-10, 10).
-			Vector2 vector = new Vector2(-(0.5f * randomRange.X) + (float)Game1.Rnd.NextDouble() * randomRange.X, -(0.5f * randomRange.Y) + (float)Game1.Rnd.NextDouble() * randomRange.Y);
-			targetLocation += vector;
+			Vector2 offset = new Vector2(-(0.5f * randomRange.X) + (float)Game1.Rnd.NextDouble() * randomRange.X, -(0.5f * randomRange.Y) + (float)Game1.Rnd.NextDouble() * randomRange.Y);
+			targetLocation += offset;
 			return targetLocation;
 		}
 

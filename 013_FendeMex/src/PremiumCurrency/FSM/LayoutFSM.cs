@@ -427,8 +427,8 @@ namespace FendeMex.PremiumCurrency.FSM
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout4 = GetLayout(currState);
-						btnresult = layout4.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleMercenariesButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -439,18 +439,18 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.CONFIRMATION_MERCENARIES:
 					if (innerState == 0)
 					{
-						BaseLayout layout10 = GetLayout(currState);
-						if (layout10 == null)
+						BaseLayout layout = GetLayout(currState);
+						if (layout == null)
 						{
-							layout10 = MakeLayout(currState, new ConfirmationLayout(StringData.TO_HIRE_THE_BLACK_HAND));
+							layout = MakeLayout(currState, new ConfirmationLayout(StringData.TO_HIRE_THE_BLACK_HAND));
 						}
-						layout10.LerpIn();
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout9 = GetLayout(currState);
-						btnresult = layout9.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleConfirmationButtons(btnresult, IAPType.Mercenaries, player);
 					}
 					if (innerState == 2)
@@ -461,23 +461,23 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.CONFIRMATION_GOLDEXCHANGE:
 					if (innerState == 0)
 					{
-						ConfirmationLayout confirmationLayout2 = GetLayout(currState) as ConfirmationLayout;
-						if (confirmationLayout2 == null)
+						ConfirmationLayout confirmationLayout = GetLayout(currState) as ConfirmationLayout;
+						if (confirmationLayout == null)
 						{
 							// The confirmation text is empty. The line showing the gold amount is
 							// rebuilt on every entry so that it follows the current
 							// goldToBeReceived.
-							confirmationLayout2 = (MakeLayout(currState, new ConfirmationLayout("")) as ConfirmationLayout);
+							confirmationLayout = (MakeLayout(currState, new ConfirmationLayout("")) as ConfirmationLayout);
 						}
-						confirmationLayout2.additionalLine = string.Format(SEngine.Localization.Localization.GetText(1401),
+						confirmationLayout.additionalLine = string.Format(SEngine.Localization.Localization.GetText(1401),
 							LayoutSharedData.goldToBeReceived);
-						confirmationLayout2.LerpIn();
+						confirmationLayout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout8 = GetLayout(currState);
-						btnresult = layout8.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleConfirmationButtons(btnresult, IAPType.GoldExchange, player);
 					}
 					if (innerState == 2)
@@ -488,18 +488,18 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.CONFIRMATION_EQUIPMENTREPAIR:
 					if (innerState == 0)
 					{
-						BaseLayout layout6 = GetLayout(currState);
-						if (layout6 == null)
+						BaseLayout layout = GetLayout(currState);
+						if (layout == null)
 						{
-							layout6 = MakeLayout(currState, new ConfirmationLayout(StringData.TO_REPAIR_YOUR_WEAPON));
+							layout = MakeLayout(currState, new ConfirmationLayout(StringData.TO_REPAIR_YOUR_WEAPON));
 						}
-						layout6.LerpIn();
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout5 = GetLayout(currState);
-						btnresult = layout5.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleConfirmationButtons(btnresult, IAPType.EquipmentInformation, player);
 					}
 					if (innerState == 2)
@@ -539,8 +539,8 @@ namespace FendeMex.PremiumCurrency.FSM
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout4 = GetLayout(currState);
-						btnresult = layout4.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleNotEnoughHacksilverButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -557,10 +557,10 @@ namespace FendeMex.PremiumCurrency.FSM
 							genericMessageLayout = (MakeLayout(currState, new GenericMessageLayout()) as GenericMessageLayout);
 						}
 						genericMessageLayout.SetTitle(SEngine.Localization.Localization.GetText(1404));
-						LAYOUT_TYPE previousLayoutType2 = GetPreviousLayoutType(currState);
+						LAYOUT_TYPE previousLayoutType = GetPreviousLayoutType(currState);
 						// Only a redirect from LEVELUPHERO sets the body text. Otherwise the
 						// earlier text is kept.
-						if (previousLayoutType2 == LAYOUT_TYPE.LEVELUPHERO)
+						if (previousLayoutType == LAYOUT_TYPE.LEVELUPHERO)
 						{
 							genericMessageLayout.SetText(StringData.NEED_MORE_GOLD_TO_LEVELUP_HERO);
 						}
@@ -569,8 +569,8 @@ namespace FendeMex.PremiumCurrency.FSM
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout3 = GetLayout(currState);
-						btnresult = layout3.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						if (btnresult == BUTTON_RESULT.BACK)
 						{
 							GoToPreviousStateOfCurrentLayout(currState);
@@ -584,12 +584,12 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.HACKSILVERPURCHASE:
 					if (innerState == 0)
 					{
-						BaseLayout layout2 = GetLayout(currState);
-						if (layout2 == null)
+						BaseLayout layout = GetLayout(currState);
+						if (layout == null)
 						{
-							layout2 = MakeLayout(currState ,new HackSilverPurchaseLayout());
+							layout = MakeLayout(currState ,new HackSilverPurchaseLayout());
 						}
-						layout2.LerpIn();
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
@@ -629,14 +629,14 @@ namespace FendeMex.PremiumCurrency.FSM
 						}
 						// A new layout is always built, not reused, because it is constructed from
 						// the player's current state.
-						BaseLayout layout3 = MakeLayout(currState, new CannotAffordBoatSeatLayout(player));
-						layout3.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new CannotAffordBoatSeatLayout(player));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout2 = GetLayout(currState);
-						btnresult = layout2.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleCannotAffordBoatSeatsButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -654,8 +654,8 @@ namespace FendeMex.PremiumCurrency.FSM
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout6 = GetLayout(currState);
-						btnresult = layout6.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleCannotAffordBoatSeatsButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -666,18 +666,18 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.GOLDEXCHANGE:
 					if (innerState == 0)
 					{
-						BaseLayout layout5 = GetLayout(currState);
-						if (layout5 == null)
+						BaseLayout layout = GetLayout(currState);
+						if (layout == null)
 						{
-							layout5 = MakeLayout(currState, new GoldExchangeLayout());
+							layout = MakeLayout(currState, new GoldExchangeLayout());
 						}
-						layout5.LerpIn();
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout4 = GetLayout(currState);
-						btnresult = layout4.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleGoldExchangeButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -688,20 +688,20 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.CANNOTEQUIPSAMEWEAPON:
 					if (innerState == 0)
 					{
-						GenericMessageLayout genericMessageLayout3 = GetLayout(currState) as GenericMessageLayout;
-						if (genericMessageLayout3 == null)
+						GenericMessageLayout genericMessageLayout = GetLayout(currState) as GenericMessageLayout;
+						if (genericMessageLayout == null)
 						{
-							genericMessageLayout3 = (MakeLayout(currState, new GenericMessageLayout()) as GenericMessageLayout);
+							genericMessageLayout = (MakeLayout(currState, new GenericMessageLayout()) as GenericMessageLayout);
 						}
-						genericMessageLayout3.SetTitle("CANNOT EQUIP");
-						genericMessageLayout3.SetText(StringData.CANNOT_EQUIP_SAME_WEAPON);
-						genericMessageLayout3.LerpIn();
+						genericMessageLayout.SetTitle("CANNOT EQUIP");
+						genericMessageLayout.SetText(StringData.CANNOT_EQUIP_SAME_WEAPON);
+						genericMessageLayout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout3 = GetLayout(currState);
-						btnresult = layout3.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						if (btnresult == BUTTON_RESULT.BACK)
 						{
 							GoToPreviousStateOfCurrentLayout(currState);
@@ -715,12 +715,12 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.BOATNOTUNLOCKEDYET:
 					if (innerState == 0)
 					{
-						GenericMessageLayout genericMessageLayout2 = GetLayout(currState) as GenericMessageLayout;
-						if (genericMessageLayout2 == null)
+						GenericMessageLayout genericMessageLayout = GetLayout(currState) as GenericMessageLayout;
+						if (genericMessageLayout == null)
 						{
-							genericMessageLayout2 = (MakeLayout(currState, new GenericMessageLayout()) as GenericMessageLayout);
+							genericMessageLayout = (MakeLayout(currState, new GenericMessageLayout()) as GenericMessageLayout);
 						}
-						genericMessageLayout2.SetTitle(SEngine.Localization.Localization.GetText(1231));
+						genericMessageLayout.SetTitle(SEngine.Localization.Localization.GetText(1231));
 						PlayerBoatData mostRecentlySelectedBoatData = player.GetMostRecentlySelectedBoatData();
 						bool nextBoatAvailable = true;
 						// The next boat's entry is looked up only when the type index is below 14.
@@ -731,7 +731,7 @@ namespace FendeMex.PremiumCurrency.FSM
 						}
 						if (!nextBoatAvailable)
 						{
-							genericMessageLayout2.SetText(new string[3]
+							genericMessageLayout.SetText(new string[3]
 							{
 								SEngine.Localization.Localization.GetText(1407),
 								SEngine.Localization.Localization.GetText(1408),
@@ -740,15 +740,15 @@ namespace FendeMex.PremiumCurrency.FSM
 						}
 						else
 						{
-							genericMessageLayout2.SetText(StringData.NEW_BOAT_NOT_UNLOCKED);
+							genericMessageLayout.SetText(StringData.NEW_BOAT_NOT_UNLOCKED);
 						}
-						genericMessageLayout2.LerpIn();
+						genericMessageLayout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout2 = GetLayout(currState);
-						btnresult = layout2.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						if (btnresult == BUTTON_RESULT.BACK)
 						{
 							GoToPreviousStateOfCurrentLayout(currState);
@@ -791,23 +791,23 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.BUYNEWBOAT:
 					if (innerState == 0)
 					{
-						GenericMessageLayout genericMessageLayout4 = GetLayout(currState) as GenericMessageLayout;
-						if (genericMessageLayout4 == null)
+						GenericMessageLayout genericMessageLayout = GetLayout(currState) as GenericMessageLayout;
+						if (genericMessageLayout == null)
 						{
-							genericMessageLayout4 = (MakeLayout(currState, new GenericMessageLayout()) as GenericMessageLayout);
+							genericMessageLayout = (MakeLayout(currState, new GenericMessageLayout()) as GenericMessageLayout);
 						}
-						genericMessageLayout4.SetTitle(SEngine.Localization.Localization.GetText(436));
-						genericMessageLayout4.SetText(new string[1]
+						genericMessageLayout.SetTitle(SEngine.Localization.Localization.GetText(436));
+						genericMessageLayout.SetText(new string[1]
 						{
 							SEngine.Localization.Localization.GetText(1411)
 						});
-						genericMessageLayout4.LerpIn();
+						genericMessageLayout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout9 = GetLayout(currState);
-						btnresult = layout9.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						if (btnresult == BUTTON_RESULT.BACK)
 						{
 							GoToPreviousStateOfCurrentLayout(currState);
@@ -823,14 +823,14 @@ namespace FendeMex.PremiumCurrency.FSM
 					{
 						// The equipment dialogs are always rebuilt, because they are built from
 						// the slot in LayoutSharedData.equipmentSlotIndex_ID at that moment.
-						BaseLayout layout8 = MakeLayout(currState, new EquipmentLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
-						layout8.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new EquipmentLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout7 = GetLayout(currState);
-						btnresult = layout7.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleEquipmentInfoButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -841,14 +841,14 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.EQUIPMENTBROKENDISCARD:
 					if (innerState == 0)
 					{
-						BaseLayout layout6 = MakeLayout(currState, new EquipmentBrokenDiscardLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
-						layout6.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new EquipmentBrokenDiscardLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout5 = GetLayout(currState);
-						btnresult = layout5.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleEquipmentDiscardButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -863,14 +863,14 @@ namespace FendeMex.PremiumCurrency.FSM
 						// are neither drawn nor reused. Their previous-state links remain, so Back
 						// still has a target.
 						layouts = new Dictionary<LAYOUT_TYPE, BaseLayout>();
-						BaseLayout layout4 = MakeLayout(currState, new EquipmentMergeLayout(LayoutSharedData.equipmentSlotIndex_ID, player, (Weapon)LayoutSharedData.equipmentSlotIndex_ID));
-						layout4.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new EquipmentMergeLayout(LayoutSharedData.equipmentSlotIndex_ID, player, (Weapon)LayoutSharedData.equipmentSlotIndex_ID));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout3 = GetLayout(currState);
-						btnresult = layout3.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleEquipmentMergeButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -881,8 +881,8 @@ namespace FendeMex.PremiumCurrency.FSM
 				case LAYOUT_TYPE.EQUIPMENTSELL:
 					if (innerState == 0)
 					{
-						BaseLayout layout2 = MakeLayout(currState, new EquipmentSellLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
-						layout2.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new EquipmentSellLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
@@ -900,14 +900,14 @@ namespace FendeMex.PremiumCurrency.FSM
 					if (innerState == 0)
 					{
 						layouts = new Dictionary<LAYOUT_TYPE, BaseLayout>();
-						BaseLayout layout9 = MakeLayout(currState, new EquipmentInfoLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
-						layout9.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new EquipmentInfoLayout(LayoutSharedData.equipmentSlotIndex_ID, player));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout8 = GetLayout(currState);
-						btnresult = layout8.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleEquipmentInfoButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -919,14 +919,14 @@ namespace FendeMex.PremiumCurrency.FSM
 					if (innerState == 0)
 					{
 						layouts = new Dictionary<LAYOUT_TYPE, BaseLayout>();
-						BaseLayout layout7 = MakeLayout(currState, new HeroLevelUpLayout(player));
-						layout7.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new HeroLevelUpLayout(player));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout6 = GetLayout(currState);
-						btnresult = layout6.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleHeroLevelUpButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -941,14 +941,14 @@ namespace FendeMex.PremiumCurrency.FSM
 					if (innerState == 0)
 					{
 						layouts = new Dictionary<LAYOUT_TYPE, BaseLayout>();
-						BaseLayout layout6 = MakeLayout(currState, new HeroEvolveLayout());
-						layout6.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new HeroEvolveLayout());
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout5 = GetLayout(currState);
-						btnresult = layout5.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleHeroEvolveUpButtons(btnresult, player);
 					}
 					if (innerState == 2)
@@ -961,14 +961,14 @@ namespace FendeMex.PremiumCurrency.FSM
 					if (innerState == 0)
 					{
 						layouts = new Dictionary<LAYOUT_TYPE, BaseLayout>();
-						BaseLayout layout5 = MakeLayout(currState, new HackSilverForStaminaLayout(player));
-						layout5.LerpIn();
+						BaseLayout layout = MakeLayout(currState, new HackSilverForStaminaLayout(player));
+						layout.LerpIn();
 						innerState = 1;
 					}
 					if (innerState == 1)
 					{
-						BaseLayout layout4 = GetLayout(currState);
-						btnresult = layout4.UpdateButtons(DeltaTime, player);
+						BaseLayout layout = GetLayout(currState);
+						btnresult = layout.UpdateButtons(DeltaTime, player);
 						HandleHackSilverToStamina(btnresult, player);
 					}
 					if (innerState == 2)
