@@ -724,7 +724,8 @@ namespace FendeMex.PremiumCurrency.FSM
 						PlayerBoatData mostRecentlySelectedBoatData = player.GetMostRecentlySelectedBoatData();
 						bool nextBoatAvailable = true;
 						// The next boat's entry is looked up only when the type index is below 14.
-						// Otherwise nextBoatAvailable stays true and the generic not-unlocked text is shown.
+						// Otherwise nextBoatAvailable stays true and the generic not-unlocked text
+						// is shown.
 						if ((int)mostRecentlySelectedBoatData.ThisBoatType < 14)
 						{
 							nextBoatAvailable = player.boatdatamanager.playerboatdata[(int)mostRecentlySelectedBoatData.ThisBoatType + 1].IsAvailableForPurchase;

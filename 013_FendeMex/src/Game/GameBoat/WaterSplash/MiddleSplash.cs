@@ -17,8 +17,8 @@ namespace FendeMex.Game.GameBoat.WaterSplash
 		public MiddleSplash(float scale)
 		{
 			this.waterSprite = new AnimatedGameObjectExt();
-			// Both values are 5. The boost transitions use frameRate * 2 = 10, and only the stagnant
-			// transitions use an explicit frame list.
+			// Both values are 5. The boost transitions use frameRate * 2 = 10, and only the
+			// stagnant transitions use an explicit frame list.
 			int frameRate = 5;
 			int frameCount = 5;
 			

@@ -32,8 +32,8 @@ namespace FendeMex.VikingCharacters.VillagePeople.BarLady
             speechdirection = SpeechDirection.DirectionLeft;
             // Sits 190 to the right of the town hub origin.
             this.barladyz.vLocation.X += 190;
-            // startOffsetX is 51 to 200, and it is applied only after TargetLocation is set. She therefore
-            // starts that far right of her resting spot.
+            // startOffsetX is 51 to 200, and it is applied only after TargetLocation is set. She
+            // therefore starts that far right of her resting spot.
             int startOffsetX = Game1.Rnd.Next(51, 200);
             // When hidden, SayThis is never called, and the text chosen above is only used to move
             // the randomizers on.

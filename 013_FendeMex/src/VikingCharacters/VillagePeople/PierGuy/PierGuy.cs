@@ -89,8 +89,8 @@ namespace FendeMex.VikingCharacters.VillagePeople.PierGuy
             this.PierGuymanz.vLocation.X = this.PierGuymanz.vLocation.X + 20f;
             this.PierGuymanz.vLocation.Y = 0f;
             this.PierGuymanz.TargetLocation = this.PierGuymanz.vLocation;
-            // randomRoll is always between 80 and 149, so the check always passes. vLocation always ends
-            // up 50 to the right of TargetLocation.
+            // randomRoll is always between 80 and 149, so the check always passes. vLocation always
+            // ends up 50 to the right of TargetLocation.
             int randomRoll = Game1.Rnd.Next(80, 150);
             if (Math.Abs(randomRoll) > 50)
             {

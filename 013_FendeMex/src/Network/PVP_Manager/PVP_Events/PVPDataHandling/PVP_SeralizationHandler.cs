@@ -216,8 +216,8 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 		// Token: 0x06003D73 RID: 15731 RVA: 0x001FA11C File Offset: 0x001F831C
 		internal static void SetOpponentFromString(string OpponentString, string DisplayName, int[] inventory, string UID)
 		{
-			// usedFallback marks fallback data. When inventory or the record is missing, each of the five
-			// loot amounts is set to 10.
+			// usedFallback marks fallback data. When inventory or the record is missing, each of
+			// the five loot amounts is set to 10.
 			bool usedFallback = false;
 			if (inventory == null)
 			{
@@ -265,8 +265,9 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			string token = "";
 			int fieldIndex = 0;
 			Vector3Int item = new Vector3Int();
-			// Single-pass parser. readingBoatType to readingEvolutions mark the section being read, token collects the
-			// current token, and fieldIndex tracks the position inside a section.
+			// Single-pass parser. readingBoatType to readingEvolutions mark the section being read,
+			// token collects the current token, and fieldIndex tracks the position inside a
+			// section.
 			for (int j = 0; j < OpponentString.Length; j++)
 			{
 				if (readingBoatType)
@@ -412,8 +413,8 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 				{
 					if (OpponentString[j] == ',')
 					{
-						// An empty rival field is stored as "?" and sets fieldIndex to 1, so rivals stay
-						// in their written order.
+						// An empty rival field is stored as "?" and sets fieldIndex to 1, so rivals
+						// stay in their written order.
 						if (token.Length == 0)
 						{
 							OponentManager.currentoponent.NemesisUID.Add("?");
@@ -480,8 +481,8 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 						OponentManager.currentoponent.ExtraValuesForServerScrewUpsWhereValueIsUnderZeroForBattleCount[k] = -inventory[k];
 						inventory[k] = 0;
 					}
-					// totalBattlesLost is the total battles lost across all five loot types, and it is used to
-					// cut the unit count below.
+					// totalBattlesLost is the total battles lost across all five loot types, and it
+					// is used to cut the unit count below.
 					totalBattlesLost += inventory[k];
 				}
 			}
@@ -499,8 +500,8 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			OponentManager.currentoponent.OpponentInventory.AddLootToOpponent(LootType.Cloth, inventory[3]);
 			inventory[4] = ReduceForBattlesLost(inventory[4], inventory[9], cutPerBattle);
 			OponentManager.currentoponent.OpponentInventory.AddLootToOpponent(LootType.Nails, inventory[4]);
-			// Each seat with no hero costs totalBattlesLost units. With 6 seats, 4 heroes and 3 battles lost,
-			// 2*3 = 6 units are taken away, and the result never goes below 0.
+			// Each seat with no hero costs totalBattlesLost units. With 6 seats, 4 heroes and 3
+			// battles lost, 2*3 = 6 units are taken away, and the result never goes below 0.
 			int emptySeats = OponentManager.currentoponent.NumberOfSeatsInThisBoat - OponentManager.currentoponent.HerosAndLevels.Count;
 			OponentManager.currentoponent.TotalNormalVikingsLeft -= emptySeats * totalBattlesLost;
 			if (OponentManager.currentoponent.TotalNormalVikingsLeft < 0)
