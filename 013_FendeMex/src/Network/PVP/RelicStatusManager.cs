@@ -6,7 +6,6 @@ using FendeMex.Annalytics.gpgs;
 
 namespace FendeMex.Network.PVP
 {
-    // Token: 0x02000A49 RID: 2633
     internal class RelicStatusManager
     {
         /// <summary>
@@ -18,7 +17,6 @@ namespace FendeMex.Network.PVP
         public delegate void DEL_UploadCurrentRelicStatusResponse(UploadCurrentRelicStatusResponse eploadCurrentRelicStatusResponse, Player player);
 
         public delegate void Del_ServerRespondedToRelicRequest(GetRelicStatusResponse relicsepconse);
-        // Token: 0x060042AE RID: 17070 RVA: 0x0021BB00 File Offset: 0x00219D00
         public void SendMyStatusToTheServer(Player player)
         {
             // Builds a snapshot of which relics the local player holds in each wave and uploads
@@ -34,12 +32,10 @@ namespace FendeMex.Network.PVP
 
         }
 
-        // Token: 0x060042AF RID: 17071 RVA: 0x0021BB44 File Offset: 0x00219D44
         public void ServerRespondedToRelicStatusSubmit(UploadCurrentRelicStatusResponse eploadCurrentRelicStatusResponse, Player player)
         {
         }
 
-        // Token: 0x060042B1 RID: 17073 RVA: 0x0021BB84 File Offset: 0x00219D84
         public void GetRelicStatusFromOtherPlayer(string UIDOfOtherPlayer)
         {
             GetRelicStatusRequest getRelicStatusRequest = new GetRelicStatusRequest(UIDOfOtherPlayer, SocialType.GooglePlay);
@@ -52,12 +48,10 @@ namespace FendeMex.Network.PVP
 
         }
 
-        // Token: 0x060042B2 RID: 17074 RVA: 0x0021BBB9 File Offset: 0x00219DB9
         public void ServerRespondedToRelicRequest(GetRelicStatusResponse relicsepconse)
         {
         }
 
-        // Token: 0x060042B3 RID: 17075 RVA: 0x0021BBBC File Offset: 0x00219DBC
         public void DestroyOtherPlayersRelic(int Wave, byte Relic, string UIDTOSmash, Player player, bool WasSmashedInRaceMode, SocialType socialtype)
         {
             bool hasUid;
@@ -80,7 +74,6 @@ namespace FendeMex.Network.PVP
             outdelegate(newresponse, player, Waveindex, Relic, WasSmashedInRaceMode, UIDToSendMessageTo);
         }
 
-        // Token: 0x060042B4 RID: 17076 RVA: 0x0021BC1C File Offset: 0x00219E1C
         public void Relic_SmashedResponse(DestroyRelicResponse destroyrelicresonse, Player player, int Wave, int Relic, bool WasSmashedInRaceMode, string UID_ToSendMessageTo)
         {
             Message_LostRelic relic_smashedmessage = new Message_LostRelic();

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 namespace FendeMex.Network.PVP
 {
-    // Token: 0x02000A47 RID: 2631
     internal class RelicStatusPack
     {
         /// <summary>
@@ -10,13 +9,11 @@ namespace FendeMex.Network.PVP
         /// </summary>
         public List<RelicWaveData> waves;
 
-        // Token: 0x0600429C RID: 17052 RVA: 0x0021B9C4 File Offset: 0x00219BC4
         public RelicStatusPack()
         {
             waves = new List<RelicWaveData>();
         }
 
-        // Token: 0x0600429D RID: 17053 RVA: 0x0021B9E4 File Offset: 0x00219BE4
         public void SetRelicStatusPackFromLocalPlayer(Player player)
         {
             for (int i = 0; i < player.trophy_andworldprogress.trophiesandprogress_FullWave.Count; i++)

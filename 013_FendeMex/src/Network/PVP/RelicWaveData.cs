@@ -1,6 +1,5 @@
 namespace FendeMex.Network.PVP
 {
-    // Token: 0x02000A48 RID: 2632
     internal class RelicWaveData
     {
         /// <summary>

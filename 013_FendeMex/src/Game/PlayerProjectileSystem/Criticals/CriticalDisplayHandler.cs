@@ -7,17 +7,14 @@ using FendeMex.HeroInfo;
 
 namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 {
-	// Token: 0x02000AD7 RID: 2775
 	internal class CritcalDisplayEntry : GameObject
 	{
-		// Token: 0x06004B7F RID: 19327 RVA: 0x0010ACA4 File Offset: 0x00108EA4
 		public CritcalDisplayEntry()
 		{
 			bActive = false;
 			scale = 2.5f;
 		}
 
-		// Token: 0x06004B80 RID: 19328 RVA: 0x0010ACC0 File Offset: 0x00108EC0
 		public void Spawn(Vector2 Location, int Damage, CriticalType criticaltype)
 		{
 			bActive = true;
@@ -120,7 +117,6 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 			}
 		}
 
-		// Token: 0x06004B81 RID: 19329 RVA: 0x0010B058 File Offset: 0x00109258
 		public void UpdateCritcalDisplayEntry(float DeltaTime)
 		{
 			if (!bActive)
@@ -162,7 +158,6 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 			UpdateColours(DeltaTime);
 		}
 
-		// Token: 0x06004B82 RID: 19330 RVA: 0x0010B1B4 File Offset: 0x001093B4
 		public void DrawCritcalDisplayEntry(SpriteBatch pointspritebatch)
 		{
 			if (!bActive)
@@ -179,44 +174,31 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 			}
 		}
 
-		// Token: 0x04006180 RID: 24960
 		private string Text;
 
-		// Token: 0x04006181 RID: 24961
 		private string SecondLineText;
 
-		// Token: 0x04006182 RID: 24962
 		private float Offset;
 
-		// Token: 0x04006183 RID: 24963
 		private float Timer;
 
-		// Token: 0x04006184 RID: 24964
 		private float StopTimer;
 
-		// Token: 0x04006185 RID: 24965
 		private Vector2 WorldPosition;
 
-		// Token: 0x04006186 RID: 24966
 		private Vector2 DrawPosition;
 
-		// Token: 0x04006187 RID: 24967
 		private float Speed;
 
-		// Token: 0x04006188 RID: 24968
 		private bool UsingSecondString;
 
-		// Token: 0x04006189 RID: 24969
 		private Vector2 FirstLineOffset;
 
-		// Token: 0x0400618A RID: 24970
 		private Vector3 CLRCycle;
 	}
 
-	// Token: 0x02000AD8 RID: 2776
 	internal class CriticalDisplayHandler
 	{
-		// Token: 0x06004B83 RID: 19331 RVA: 0x0010B284 File Offset: 0x00109484
 		public CriticalDisplayHandler()
 		{
 			// The list is static and shared by every handler; a new handler reuses it and only
@@ -232,7 +214,6 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 			}
 		}
 
-		// Token: 0x06004B84 RID: 19332 RVA: 0x0010B2F0 File Offset: 0x001094F0
 		public void AddDamage(Vector2 Position, int DamageValue, CriticalType criticaltype)
 		{
 			var reusedEntry = false;
@@ -263,7 +244,6 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 			}
 		}
 
-		// Token: 0x06004B85 RID: 19333 RVA: 0x0010B368 File Offset: 0x00109568
 		public void UpdateDisplayHandler(float DeltaTime)
 		{
 			for (var i = 0; i < criticaldisplayentries.Count; i++)
@@ -272,7 +252,6 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 			}
 		}
 
-		// Token: 0x06004B86 RID: 19334 RVA: 0x0010B3A0 File Offset: 0x001095A0
 		public void DrawCriticalDisplayHandler(SpriteBatch pointspritebatch)
 		{
 			for (var i = 0; i < criticaldisplayentries.Count; i++)
@@ -281,7 +260,6 @@ namespace FendeMex.Game.PlayerProjectileSystem.Criticals
 			}
 		}
 
-		// Token: 0x0400618B RID: 24971
 		private static List<CritcalDisplayEntry> criticaldisplayentries;
 	}
 }

@@ -9,10 +9,8 @@ using FendeMex.PVPRaid.Oponent;
 
 namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 {
-	// Token: 0x0200099F RID: 2463
 	internal class PVP_SeralizationHandler
 	{
-		// Token: 0x06003D6E RID: 15726 RVA: 0x001F9B28 File Offset: 0x001F7D28
 		internal static LootType GetPVP_INVENTORYORDERToLootType(PVP_INVENTORYORDER _PVP_INVENTORYORDER)
 		{
 			// Gold is the fallback, so any order value not named below, including Gold and
@@ -39,7 +37,6 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			return result;
 		}
 
-		// Token: 0x06003D6F RID: 15727 RVA: 0x001F9B78 File Offset: 0x001F7D78
 		internal static PVP_INVENTORYORDER GetLootTypeToPVP_INVENTORYORDER(LootType loottype)
 		{
 			// Only the plain amount slot is returned here, never the _BattlesLost slot; any loot
@@ -64,7 +61,6 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			return result;
 		}
 
-		// Token: 0x06003D70 RID: 15728 RVA: 0x001F9BB4 File Offset: 0x001F7DB4
 		internal static PVP_INVENTORYORDER GetGachaGenToInventoryOrder(GashaponCalculator.GachaGen gachagen, out PVP_INVENTORYORDER inventoryorder_Atomic)
 		{
 			// Returns the amount slot and hands back the matching battles-lost slot through the
@@ -97,7 +93,6 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			return result;
 		}
 
-		// Token: 0x06003D71 RID: 15729 RVA: 0x001F9C10 File Offset: 0x001F7E10
 		internal static int[] ConvertPlayerIventory(Player player)
 		{
 			// The slot order is Gold, Rope, Wood, Cloth, Nails, which is the order
@@ -112,7 +107,6 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			return lootCounts;
 		}
 
-		// Token: 0x06003D72 RID: 15730 RVA: 0x001F9CC0 File Offset: 0x001F7EC0
 		internal static string SetArmyString(Player player)
 		{
 			// The record has these sections, split by '!': boat type and seats; heroes as
@@ -213,7 +207,6 @@ namespace FendeMex.Network.PVP_Manager.PVP_Events.PVPDataHandling
 			return armyString;
 		}
 
-		// Token: 0x06003D73 RID: 15731 RVA: 0x001FA11C File Offset: 0x001F831C
 		internal static void SetOpponentFromString(string OpponentString, string DisplayName, int[] inventory, string UID)
 		{
 			// usedFallback marks fallback data. When inventory or the record is missing, each of
