@@ -123,7 +123,7 @@ namespace FendeMex.Events.CurrentEvent
         /// Unlike GetEventInfo, this keeps the last match, and returns an empty string when no id
         /// matches.
         /// </summary>
-        static public string gr(int UID)
+        static public string GetEventRewardData(int UID)
         {
             string retstring = "";
             for (int i = 0; i < AllRetrievedEventInfo.Count; i++)

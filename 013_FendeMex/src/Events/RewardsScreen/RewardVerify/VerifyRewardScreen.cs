@@ -67,7 +67,7 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
             waitingforserver = new WaitingForServerDisplay();
             Exiting = false;
             WaitingForLeaderboard = true;
-            reward = new EventReward(CurrentEventStaticHolder.gr(EventID), player);
+            reward = new EventReward(CurrentEventStaticHolder.GetEventRewardData(EventID), player);
 
             this.waitingtext = new WaitingText();
             HasPressedTimeOutBack = false;
