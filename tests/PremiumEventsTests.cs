@@ -275,7 +275,7 @@ public class PremiumEventsTests
                 screen.UpdateVerifyRewardScreen(0.05f, run.Player);
             Assert.Equal(gold + 250, run.Player.inventory.GetItemCount(LootType.Gold));
         }
-        Assert.True(run.Player.worldbossstatus.GetCC(9201));
+        Assert.True(run.Player.worldbossstatus.HasClaimedReward(9201));
     }
 
     [Fact]

@@ -151,7 +151,7 @@ namespace FendeMex
         /// Marks every entry matching EventID as claimed by calling GetCliam with true; an unknown
         /// ID is ignored.
         /// </summary>
-        public void Cl(int EventID)
+        public void ClaimReward(int EventID)
         {
             // Claim the tokens!!!
             for (int i = 0; i < worldeventhistory.Count; i++)
@@ -288,21 +288,21 @@ namespace FendeMex
 
         /// <summary>
         /// Defaults to true when the event is not in the history, so an unknown event reads as
-        /// claimable; callers must check HasPlayerPlayedThisEvent first if that matters.
+        /// already claimed; callers must check HasPlayerPlayedThisEvent first if that matters.
         /// </summary>
-        public bool GetCC(int EventID)
+        public bool HasClaimedReward(int EventID)
         {
-            // can claim
-            bool CanClaim = true;
+            // has claimed
+            bool HasClaimed = true;
             for (int i = 0; i < worldeventhistory.Count; i++)
             {
                 if (EventID == worldeventhistory[i].EventID)
                 {
-                    CanClaim = worldeventhistory[i].GetCliam(false);
+                    HasClaimed = worldeventhistory[i].GetCliam(false);
                 }
             }
 
-            return CanClaim;
+            return HasClaimed;
         }
 
         /// <summary>

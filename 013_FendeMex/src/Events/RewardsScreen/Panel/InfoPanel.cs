@@ -59,7 +59,7 @@ namespace FendeMex.Events.RewardsScreen.Panel
                     // offered a claim.
                     if (Score > 0)
                     {
-                        HasClaimed = player.worldbossstatus.GetCC(CurrentEventStaticHolder.QuickGetEventFrom_PAST_CheckFirst(true).Event_ID);
+                        HasClaimed = player.worldbossstatus.HasClaimedReward(CurrentEventStaticHolder.QuickGetEventFrom_PAST_CheckFirst(true).Event_ID);
                     }
                 }
             }
@@ -93,7 +93,7 @@ namespace FendeMex.Events.RewardsScreen.Panel
         public void CheckHasClaimed(Player player) {
             if (CurrentEventStaticHolder.HasEventInThePast)
             {
-                HasClaimed = player.worldbossstatus.GetCC(CurrentEventStaticHolder.QuickGetEventFrom_PAST_CheckFirst(true).Event_ID);
+                HasClaimed = player.worldbossstatus.HasClaimedReward(CurrentEventStaticHolder.QuickGetEventFrom_PAST_CheckFirst(true).Event_ID);
                 paneltext.Reset(HasClaimed);
             }
         }

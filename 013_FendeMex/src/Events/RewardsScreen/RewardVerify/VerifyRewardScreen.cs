@@ -74,7 +74,7 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
 
             
             
-                Claimed = player.worldbossstatus.GetCC(EventID);
+                Claimed = player.worldbossstatus.HasClaimedReward(EventID);
             
  
             bool e;
@@ -119,7 +119,7 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
                         if (!Claimed)
                         {
                             Claimed = true;
-                            player.worldbossstatus.Cl(EvID);
+                            player.worldbossstatus.ClaimReward(EvID);
                             int tokenamount = player.worldbossstatus.GetTokens(EvID);
 
                             ShowingGacha = true;
