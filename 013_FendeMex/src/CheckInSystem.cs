@@ -30,8 +30,8 @@ namespace FendeMex
             SubHasBeenClaimedToday = true;
             SubscriptionActive = false;
             TheFutureEventID_Offline = -1;
-            // Holds one DoubleBool per percent from 0 to 99, so GetM can index it directly by
-            // percent. A percent outside 0..99 throws.
+            // Holds one DoubleBool per percent from 0 to 99, so GetMergeResult can index it
+            // directly by percent. A percent outside 0..99 throws.
             bools_CntFromZero = new DoubleBool[100];
             for (int i = 0; i < bools_CntFromZero.Length; i++)
             {
@@ -521,7 +521,7 @@ namespace FendeMex
         /// <summary>
         /// Consumes the pre-rolled result for this percent. Percent must be in the range 0..99.
         /// </summary>
-        public bool GetM(int Percent)
+        public bool GetMergeResult(int Percent)
         {
             return bools_CntFromZero[Percent].getThisDropResult(true);
         }

@@ -13,7 +13,7 @@ namespace FendeMex.Economy
         {
             bool success = false;
 
-            success = player.checkInSystem.GetM(Percentage);
+            success = player.checkInSystem.GetMergeResult(Percentage);
 
             //If the gamblers controller didn't create a successful seed, we can roll it for them
             if (!success)
