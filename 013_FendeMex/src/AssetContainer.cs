@@ -249,8 +249,8 @@ namespace FendeMex
             skeletonData = PixelCharacter.SkeletonCSVParser.ParseSkeletonData(reader, Game1.Rnd);
 
             reader.Read("SongkranSkeletonCSV.csv");
-            // The Songkran skeleton is loaded here, but the Songkran costumes in Init1 are parsed
-            // against skeletonData, not this one.
+            // The Songkran skeleton is loaded here, but the Songkran costumes in
+            // LoadBaseAndSongkranCostumes are parsed against skeletonData, not this one.
             SongkranskeletonData = PixelCharacter.SkeletonCSVParser.ParseSkeletonData(reader, Game1.Rnd);
         }
         private static void LoadTwo(CSVFileReader reader)
@@ -330,46 +330,46 @@ namespace FendeMex
         private static void InitCostumeData() {
             CSVFileReader reader = new CSVFileReader();
 
-            Init1(reader);
-            Init2(reader);
-            Init3(reader);
-            Init4(reader);
-            Init5(reader);
-            Init6(reader);
-            Init7(reader);
-            Init8(reader);
-            Init9(reader);
-            Init10(reader);
-            Init11(reader);
-            Init12(reader);
-            Init13(reader);
-            Init14(reader);
-            Init15(reader);
-            Init16(reader);
-            Init17(reader);
-            Init18(reader);
-            Init19(reader);
-            Init20(reader);
-            Init21(reader);
-            Init22(reader);
-            Init23(reader);
-            Init24(reader);
-            Init25(reader);
-            Init26(reader);
-            Init27(reader);
-            Init28(reader);
-            Init29(reader);
-            Init30(reader);
-            Init31(reader);
-            Init32(reader);
-            Init33(reader);
-            Init34(reader);
+            LoadBaseAndSongkranCostumes(reader);
+            LoadVillagerCostumes(reader);
+            LoadGhostCostumes(reader);
+            LoadCreepVillagerCostumes(reader);
+            LoadForestDwellerCostumes(reader);
+            LoadCastleKnight1Costumes(reader);
+            LoadValkyrieTribeCostumes(reader);
+            LoadDesertDwellerCostumes(reader);
+            LoadDesertCastleGuardCostumes(reader);
+            LoadCreepTreeMonsterCostumes(reader);
+            LoadCreepDarkTreeMonsterCostumes(reader);
+            LoadCreepHayTreeMonsterCostumes(reader);
+            LoadCreepRockMonsterCostumes(reader);
+            LoadCreepFlowerVillagerCostumes(reader);
+            LoadCreepBasicTrojanCostumes(reader);
+            LoadCreepFireTrojanCostumes(reader);
+            LoadNeolithicVillagerCostumes(reader);
+            LoadCreepVillager2Costumes(reader);
+            LoadGoldenCastleKnightCostumes(reader);
+            LoadCastleKnight2Costumes(reader);
+            LoadBlueCastleKnightCostumes(reader);
+            LoadRedCastleKnightCostumes(reader);
+            LoadSkyVillagerCostumes(reader);
+            LoadAnthillVillagerCostumes(reader);
+            LoadShrineVillagerCostumes(reader);
+            LoadCastleKnight3Costumes(reader);
+            LoadCreepVillager3Costumes(reader);
+            LoadForestDweller2Costumes(reader);
+            LoadEskimoVillagerCostumes(reader);
+            LoadBlackHornVillagerCostumes(reader);
+            LoadNeolithicVillager2Costumes(reader);
+            LoadTeepeeVillagerCostumes(reader);
+            LoadSilverGoldCastleKnightCostumes(reader);
+            LoadCreepSnowVillagerCostumes(reader);
         }
 
         /// <summary>
         /// These use the base skeletonData, which LoadOne fills in.
         /// </summary>
-        private static void Init1(CSVFileReader reader)
+        private static void LoadBaseAndSongkranCostumes(CSVFileReader reader)
         {
             reader.Read("CostumeCSV.csv");
             costumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonData);
@@ -377,187 +377,190 @@ namespace FendeMex
             reader.Read("SongkranCostumeCSV.csv");
             SongkranCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonData);
         }
-        private static void Init2(CSVFileReader reader)
+        private static void LoadVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("VillagerCostumeCSV.csv");
             m_VillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonData);
         }
-        private static void Init3(CSVFileReader reader)
+        private static void LoadGhostCostumes(CSVFileReader reader)
         {
             reader.Read("ZombieCostumeCSV.csv");
             m_GhostCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonData);
         }
 
         /// <summary>
-        /// Init4 through Init9 and Init17 onward parse against the creep villager skeleton.
+        /// LoadCreepVillagerCostumes through LoadDesertCastleGuardCostumes and
+        /// LoadNeolithicVillagerCostumes onward parse against the creep villager skeleton.
         /// </summary>
-        private static void Init4(CSVFileReader reader)
+        private static void LoadCreepVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepVillagerCostumeCSV.csv");
             m_CreepVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init5(CSVFileReader reader)
+        private static void LoadForestDwellerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepForestDwellerCostumeCSV.csv");
             m_ForestDwellerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init6(CSVFileReader reader)
+        private static void LoadCastleKnight1Costumes(CSVFileReader reader)
         {
             reader.Read("CreepCastleKnight1CostumeCSV.csv");
             m_CastleKnight1CostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init7(CSVFileReader reader)
+        private static void LoadValkyrieTribeCostumes(CSVFileReader reader)
         {
             reader.Read("CreepValkyrieTribeCostumeCSV.csv");
             m_ValkyrieTribeCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init8(CSVFileReader reader)
+        private static void LoadDesertDwellerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepDesertDwellerCostumeCSV.csv");
             m_DesertDwellerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init9(CSVFileReader reader)
+        private static void LoadDesertCastleGuardCostumes(CSVFileReader reader)
         {
             reader.Read("CreepDesertCastleGuardCostumeCSV.csv");
             m_DesertCastleGuardCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
 
         /// <summary>
-        /// Init10 through Init14 parse against the creep monster skeleton. Init14 loads a villager
-        /// costume file but still uses the monster skeleton.
+        /// LoadCreepTreeMonsterCostumes through LoadCreepFlowerVillagerCostumes parse against the
+        /// creep monster skeleton. LoadCreepFlowerVillagerCostumes loads a villager costume file
+        /// but still uses the monster skeleton.
         /// </summary>
-        private static void Init10(CSVFileReader reader)
+        private static void LoadCreepTreeMonsterCostumes(CSVFileReader reader)
         {
             reader.Read("CreepTreeMonsterCostumeCSV.csv");
             m_CreepTreeMonsterCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepMonsterData);
         }
-        private static void Init11(CSVFileReader reader)
+        private static void LoadCreepDarkTreeMonsterCostumes(CSVFileReader reader)
         {
             reader.Read("CreepDarkTreeMonsterCostumeCSV.csv");
             m_CreepDarkTreeMonsterCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepMonsterData);
         }
-        private static void Init12(CSVFileReader reader)
+        private static void LoadCreepHayTreeMonsterCostumes(CSVFileReader reader)
         {
             reader.Read("CreepHayTreeMonsterCostumeCSV.csv");
             m_CreepHayTreeMonsterCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepMonsterData);
         }
-        private static void Init13(CSVFileReader reader)
+        private static void LoadCreepRockMonsterCostumes(CSVFileReader reader)
         {
             reader.Read("CreepRockMonsterCostumeCSV.csv");
             m_CreepRockMonsterCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepMonsterData);
         }
-        private static void Init14(CSVFileReader reader)
+        private static void LoadCreepFlowerVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepFlowerVillagerCostumeCSV.csv");
             m_CreepFlowerVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepMonsterData);
         }
 
         /// <summary>
-        /// Init15 and Init16 parse against the creep trojan skeleton.
+        /// LoadCreepBasicTrojanCostumes and LoadCreepFireTrojanCostumes parse against the creep
+        /// trojan skeleton.
         /// </summary>
-        private static void Init15(CSVFileReader reader)
+        private static void LoadCreepBasicTrojanCostumes(CSVFileReader reader)
         {
             reader.Read("CreepBasicTrojanCostumeCSV.csv");
             m_CreepBasicTrojanCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepTrojanData);
         }
-        private static void Init16(CSVFileReader reader)
+        private static void LoadCreepFireTrojanCostumes(CSVFileReader reader)
         {
             reader.Read("CreepFireTrojanCostumeCSV.csv");
             m_CreepFireTrojanCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepTrojanData);
         }
 
-        private static void Init17(CSVFileReader reader)
+        private static void LoadNeolithicVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepNeolithicVillagerCostumeCSV.csv");
             m_NeolithicVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
 
-        private static void Init18(CSVFileReader reader)
+        private static void LoadCreepVillager2Costumes(CSVFileReader reader)
         {
             reader.Read("CreepVillager2CostumeCSV.csv");
             m_CreepVillager2CostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
 
-        private static void Init19(CSVFileReader reader)
+        private static void LoadGoldenCastleKnightCostumes(CSVFileReader reader)
         {
             reader.Read("CreepGoldenCastleKnightCostumeCSV.csv");
             m_GoldenCastleKnightCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init20(CSVFileReader reader)
+        private static void LoadCastleKnight2Costumes(CSVFileReader reader)
         {
             reader.Read("CreepCastleKnight2CostumeCSV.csv");
             m_CastleKnight2CostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init21(CSVFileReader reader)
+        private static void LoadBlueCastleKnightCostumes(CSVFileReader reader)
         {
             reader.Read("CreepBlueCastleKnightCostumeCSV.csv");
             m_BlueCastleKnightCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init22(CSVFileReader reader)
+        private static void LoadRedCastleKnightCostumes(CSVFileReader reader)
         {
             reader.Read("CreepRedCastleKnightCostumeCSV.csv");
             m_RedCastleKnightCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init23(CSVFileReader reader)
+        private static void LoadSkyVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepSkyVillagerCostumeCSV.csv");
             m_SkyVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init24(CSVFileReader reader)
+        private static void LoadAnthillVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepAnthillVillagerCostumeCSV.csv");
             m_AnthillVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init25(CSVFileReader reader)
+        private static void LoadShrineVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepShrineVillagerCostumeCSV.csv");
             m_ShrineVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
 
-        private static void Init26(CSVFileReader reader)
+        private static void LoadCastleKnight3Costumes(CSVFileReader reader)
         {
             reader.Read("CreepCastleKnight3CostumeCSV.csv");
             m_CastleKnight3CostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
 
-        private static void Init27(CSVFileReader reader)
+        private static void LoadCreepVillager3Costumes(CSVFileReader reader)
         {
             reader.Read("CreepVillager3CostumeCSV.csv");
             m_CreepVillager3CostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
 
-        private static void Init28(CSVFileReader reader)
+        private static void LoadForestDweller2Costumes(CSVFileReader reader)
         {
             reader.Read("CreepForestDweller2CostumeCSV.csv");
             m_ForestDweller2CostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
 
-        private static void Init29(CSVFileReader reader)
+        private static void LoadEskimoVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepEskimoVillagerCostumeCSV.csv");
             m_EskimoVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init30(CSVFileReader reader)
+        private static void LoadBlackHornVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepBlackHornVillagerCostumeCSV.csv");
             m_BlackHornVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init31(CSVFileReader reader)
+        private static void LoadNeolithicVillager2Costumes(CSVFileReader reader)
         {
             reader.Read("CreepNeolithicVillager2CostumeCSV.csv");
             m_NeolithicVillager2CostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init32(CSVFileReader reader)
+        private static void LoadTeepeeVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepTeepeeVillagerCostumeCSV.csv");
             m_TeepeeVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init33(CSVFileReader reader)
+        private static void LoadSilverGoldCastleKnightCostumes(CSVFileReader reader)
         {
             reader.Read("CreepSilverGoldCastleKnightCostumeCSV.csv");
             m_SilverGoldCastleKnightCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
         }
-        private static void Init34(CSVFileReader reader)
+        private static void LoadCreepSnowVillagerCostumes(CSVFileReader reader)
         {
             reader.Read("CreepSnowVillagerCostumeCSV.csv");
             m_CreepSnowVillagerCostumeData = PixelCharacter.Costumes.CostumeCSVParser.ParseCSVData(reader, skeletonCreepVillagerData);
