@@ -236,12 +236,12 @@ namespace FendeMex
         {
             CSVFileReader reader = new CSVFileReader();
 
-            LoadOne(reader);
-            LoadTwo(reader);
-            LoadThree(reader);
-            LoadFour(reader);
+            LoadBaseAndSongkranSkeletons(reader);
+            LoadCreepVillagerSkeleton(reader);
+            LoadCreepMonsterSkeleton(reader);
+            LoadCreepTrojanSkeleton(reader);
         }
-        private static void LoadOne(CSVFileReader reader)
+        private static void LoadBaseAndSongkranSkeletons(CSVFileReader reader)
         {
             reader.Read("SkeletonCSV.csv");
             // Game1.Rnd is passed to the parser, so the parsed skeleton data depends on the state
@@ -253,17 +253,17 @@ namespace FendeMex
             // LoadBaseAndSongkranCostumes are parsed against skeletonData, not this one.
             SongkranskeletonData = PixelCharacter.SkeletonCSVParser.ParseSkeletonData(reader, Game1.Rnd);
         }
-        private static void LoadTwo(CSVFileReader reader)
+        private static void LoadCreepVillagerSkeleton(CSVFileReader reader)
         {
             reader.Read("CreepVillagerSkeletonCSV.csv");
             skeletonCreepVillagerData = PixelCharacter.SkeletonCSVParser.ParseSkeletonData(reader, Game1.Rnd);
         }
-        private static void LoadThree(CSVFileReader reader)
+        private static void LoadCreepMonsterSkeleton(CSVFileReader reader)
         {
             reader.Read("CreepMonsterSkeletonCSV.csv");
             skeletonCreepMonsterData = PixelCharacter.SkeletonCSVParser.ParseSkeletonData(reader, Game1.Rnd);
         }
-        private static void LoadFour(CSVFileReader reader)
+        private static void LoadCreepTrojanSkeleton(CSVFileReader reader)
         {
             reader.Read("CreepTrojanSkeletonCSV.csv");
             skeletonCreepTrojanData = PixelCharacter.SkeletonCSVParser.ParseSkeletonData(reader, Game1.Rnd);
@@ -367,7 +367,7 @@ namespace FendeMex
         }
 
         /// <summary>
-        /// These use the base skeletonData, which LoadOne fills in.
+        /// These use the base skeletonData, which LoadBaseAndSongkranSkeletons fills in.
         /// </summary>
         private static void LoadBaseAndSongkranCostumes(CSVFileReader reader)
         {
