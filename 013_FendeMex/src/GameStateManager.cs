@@ -41,23 +41,23 @@ namespace FendeMex
         /// Splits the update by phase. The splash and intro phases run alone, and only after them
         /// do the shared premium currency and foreground effect managers update.
         /// </summary>
-        private void Function5(float DeltaTime, ref Player[] players, ref ContentManager Content, ref Network.PersistentNetworkManager persistentnetworkmanager)
+        private void UpdateSplashIntroAndSharedManagers(float DeltaTime, ref Player[] players, ref ContentManager Content, ref Network.PersistentNetworkManager persistentnetworkmanager)
         {
 
             if (Game1.gamestate == GameState.SplashScreen || Game1.gamestate == GameState.SplashSetUp)
             {
-                SubFunction51(DeltaTime, ref players, ref Content, ref persistentnetworkmanager);
+                UpdateSplash(DeltaTime, ref players, ref Content, ref persistentnetworkmanager);
             }
             else
             {
                 if (Game1.gamestate == GameState.IntroCutSceneSetUp || Game1.gamestate == GameState.IntroCutScene)
                 {
-                    SubFunction52(players, DeltaTime);
+                    UpdateIntroCutScene(players, DeltaTime);
                 }
                 else
                 {
-                    SubFunction53(players, DeltaTime);
-                    SubFunction53_2(players, DeltaTime);
+                    UpdatePremiumCurrencyManager(players, DeltaTime);
+                    UpdateForegroundEffectsManager(players, DeltaTime);
 
                 }
             }
@@ -67,7 +67,7 @@ namespace FendeMex
         /// Makes sure there is always at least one player, because every later step reads
         /// players[0]. The array is passed by ref, so the caller sees the new array.
         /// </summary>
-        private void SubFunction51(float DeltaTime, ref Player[] players, ref ContentManager contentmanager, ref Network.PersistentNetworkManager persistentnetworkmanager)
+        private void UpdateSplash(float DeltaTime, ref Player[] players, ref ContentManager contentmanager, ref Network.PersistentNetworkManager persistentnetworkmanager)
         {
             if (players == null)
             {
@@ -90,10 +90,10 @@ namespace FendeMex
 
             }
 
-            SubFunction51B(DeltaTime, ref players, contentmanager, ref persistentnetworkmanager);
+            UpdateSplashManager(DeltaTime, ref players, contentmanager, ref persistentnetworkmanager);
         }
 
-        private void SubFunction51B(float DeltaTime, ref Player[] players, ContentManager contentmanager, ref Network.PersistentNetworkManager persistentnetworkmanager)
+        private void UpdateSplashManager(float DeltaTime, ref Player[] players, ContentManager contentmanager, ref Network.PersistentNetworkManager persistentnetworkmanager)
         {
             splashmanager.UpdateSplashManager(ref players, contentmanager, DeltaTime, ref persistentnetworkmanager);
         }
@@ -102,7 +102,7 @@ namespace FendeMex
         /// Builds the intro manager on its SetUp frame. This state does not move itself on to
         /// IntroCutScene, so the intro manager is expected to do that.
         /// </summary>
-        private void SubFunction52(Player[] players, float DeltaTime)
+        private void UpdateIntroCutScene(Player[] players, float DeltaTime)
         {
             if (Game1.gamestate == GameState.IntroCutSceneSetUp)
             {
@@ -123,14 +123,14 @@ namespace FendeMex
             }
         }
 
-        private void SubFunction53(Player[] players, float DeltaTime)
+        private void UpdatePremiumCurrencyManager(Player[] players, float DeltaTime)
         {
             if (premiumcurrencymanager != null)
             {
                 premiumcurrencymanager.UpdatePremiumCurrencyManager(DeltaTime, players[0]);
             }
         }
-        private void SubFunction53_2(Player[] players, float DeltaTime)
+        private void UpdateForegroundEffectsManager(Player[] players, float DeltaTime)
         {
             if (foregroundfxmanager != null)
             {
@@ -142,7 +142,7 @@ namespace FendeMex
         /// Only creates the town menu on MenuSetUp. Nothing here changes the state, so leaving
         /// MenuSetUp is up to the menu manager or a fade.
         /// </summary>
-        private void Function6(Player[] players, float DeltaTime, ref Events.CurrentEvent.EventHolder eventholder, ref Network.PersistentNetworkManager persistentnetworkmanager, ref Events.OfflineEvents.OfflineEventScheduler offlineeventscheduler)
+        private void SetUpMenu(Player[] players, float DeltaTime, ref Events.CurrentEvent.EventHolder eventholder, ref Network.PersistentNetworkManager persistentnetworkmanager, ref Events.OfflineEvents.OfflineEventScheduler offlineeventscheduler)
         {
 
             if (Game1.gamestate == GameState.MenuSetUp || Game1.gamestate == GameState.Menu)
@@ -164,10 +164,10 @@ namespace FendeMex
         }
 
         /// <summary>
-        /// Runs the menu in the same frame that Function6 built it, if the state has already become
+        /// Runs the menu in the same frame that SetUpMenu built it, if the state has already become
         /// Menu. The null check covers a jump to Menu that skipped MenuSetUp.
         /// </summary>
-        private void Function6b(Player[] players, float DeltaTime, ref Events.CurrentEvent.EventHolder eventholder, ref Network.PersistentNetworkManager persistentnetworkmanager, ref Events.OfflineEvents.OfflineEventScheduler offlineeventscheduler)
+        private void UpdateMenu(Player[] players, float DeltaTime, ref Events.CurrentEvent.EventHolder eventholder, ref Network.PersistentNetworkManager persistentnetworkmanager, ref Events.OfflineEvents.OfflineEventScheduler offlineeventscheduler)
         {
             if (Game1.gamestate == GameState.Menu)
             {
@@ -189,7 +189,7 @@ namespace FendeMex
         /// blocks run in order and each one checks the state again, so if one block changes the
         /// state, a later block can also run in the same frame.
         /// </summary>
-        private void Function7(Player[] players, float DeltaTime, ref Network.PersistentNetworkManager persistentnetworkmanager, ref Events.CurrentEvent.EventHolder eventholder, ContentManager Content)
+        private void UpdateOtherScreens(Player[] players, float DeltaTime, ref Network.PersistentNetworkManager persistentnetworkmanager, ref Events.CurrentEvent.EventHolder eventholder, ContentManager Content)
         {
             if (Game1.gamestate == GameState.GameSetUp || Game1.gamestate == GameState.Game)
             {
@@ -460,10 +460,10 @@ namespace FendeMex
 
             // This runs after the swap above, so a SetUp state reached this frame builds its
             // manager before the draw call.
-            Function5(DeltaTime, ref players, ref Content, ref persistentnetworkmanager);
-            Function6(players, DeltaTime, ref eventholder, ref persistentnetworkmanager, ref offlineeventscheduler);
-            Function6b(players, DeltaTime, ref eventholder, ref persistentnetworkmanager, ref offlineeventscheduler);
-            Function7(players, DeltaTime, ref persistentnetworkmanager, ref eventholder, Content);
+            UpdateSplashIntroAndSharedManagers(DeltaTime, ref players, ref Content, ref persistentnetworkmanager);
+            SetUpMenu(players, DeltaTime, ref eventholder, ref persistentnetworkmanager, ref offlineeventscheduler);
+            UpdateMenu(players, DeltaTime, ref eventholder, ref persistentnetworkmanager, ref offlineeventscheduler);
+            UpdateOtherScreens(players, DeltaTime, ref persistentnetworkmanager, ref eventholder, Content);
         }
 
         #endregion
