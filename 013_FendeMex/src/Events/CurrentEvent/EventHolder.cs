@@ -323,8 +323,8 @@ namespace FendeMex.Events.CurrentEvent
                     Coverted_WaveBasedMonsterRush_NumberOfExtraThingsToKillPerWave = GetNextNumber(EventPayload, ref CurrentArrayPosition);
                     // Each flag takes exactly one character with no comma after it; anything other
                     // than '1' reads as false.
-                    Converted_WaveBasedMonsterRush_vehiclesCountTowardsTotal = GetNBool(EventPayload, ref CurrentArrayPosition);
-                    Converted_WaveBasedMonsterRush_ProjectilesCountTowardsTotal = GetNBool(EventPayload, ref CurrentArrayPosition);
+                    Converted_WaveBasedMonsterRush_vehiclesCountTowardsTotal = GetNextBool(EventPayload, ref CurrentArrayPosition);
+                    Converted_WaveBasedMonsterRush_ProjectilesCountTowardsTotal = GetNextBool(EventPayload, ref CurrentArrayPosition);
                     Converted_EnemiesInAWave_Cap = GetNextNumber(EventPayload, ref CurrentArrayPosition);
                     Converted_VehicleHealthMultiplier = GetNextNumber(EventPayload, ref CurrentArrayPosition);
                     Converted_VehicleHealthMultiplier *= 0.01f;
@@ -394,7 +394,7 @@ namespace FendeMex.Events.CurrentEvent
             return returnstring;
         }
      /// <summary>
-     /// Flags are written as 1 or 0 to match GetNBool.
+     /// Flags are written as 1 or 0 to match GetNextBool.
      /// </summary>
      internal static int AddBoolToString(bool Value)
      {
@@ -407,7 +407,7 @@ namespace FendeMex.Events.CurrentEvent
              return 0;
          }
      }
-       internal static  bool GetNBool(string PayLoad,ref int CurrentArrayPosition)
+       internal static  bool GetNextBool(string PayLoad,ref int CurrentArrayPosition)
         {
             bool ReturnBool = false;
             if (PayLoad[CurrentArrayPosition] == '0') { }
