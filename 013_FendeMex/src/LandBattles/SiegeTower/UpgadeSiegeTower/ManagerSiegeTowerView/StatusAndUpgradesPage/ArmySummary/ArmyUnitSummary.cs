@@ -33,14 +33,14 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
         /// Shared heading colour object. The first instance creates it and every later instance
         /// reuses it.
         /// </summary>
-        static private GameObject GCL;
+        static private GameObject GreyClr;
 
         public ArmyUnitSummary(Player player, bool Hero, float BlackBarLoc) 
         {
-            if (GCL == null)
+            if (GreyClr == null)
             {
-                GCL = new GameObject();
-                GCL.SetAllColours(ColourData.GreyTextColour);
+                GreyClr = new GameObject();
+                GreyClr.SetAllColours(ColourData.GreyTextColour);
             }
 
             Texture2D HeroTexture = AssetContainer.PeopleSheet;
@@ -110,7 +110,7 @@ namespace FendeMex.LandBattles.SiegeTower.UpgadeSiegeTower.ManagerSiegeTowerView
             {
                 // The heading uses a fixed x of 10 and sits 140 above the column, whatever
                 // vLocation.X is.
-                TextFunctions.DrawTextWithDropShadow(Localization.GetText(821), AssetContainer.TextBoxTextSize, Offset + new Vector2(10, vLocation.Y - 140), GCL.GetColour(), TextObj.fAlpha, AssetContainer.PixelFont, pointspritebatch);
+                TextFunctions.DrawTextWithDropShadow(Localization.GetText(821), AssetContainer.TextBoxTextSize, Offset + new Vector2(10, vLocation.Y - 140), GreyClr.GetColour(), TextObj.fAlpha, AssetContainer.PixelFont, pointspritebatch);
             }
         }
     }
