@@ -89,7 +89,7 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
         public bool ShowingGacha;
         GachaRevealManager gachareveal;
 
-        List<BlackHandGachaGenerator.GachaPair> gses;
+        List<BlackHandGachaGenerator.GachaPair> gachasToReveal;
 
         ScreenFade screenfade;
 
@@ -123,7 +123,7 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
                             int tokenamount = player.worldbossstatus.GetTokens(EvID);
 
                             ShowingGacha = true;
-                            this.gses = new List<BlackHandGachaGenerator.GachaPair>();
+                            this.gachasToReveal = new List<BlackHandGachaGenerator.GachaPair>();
                             if (this.reward.TokenRewards.Count > 0)
                             {
                                 // Only the first token tier is checked against the player's
@@ -131,7 +131,7 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
                                 if (tokenamount >= reward.TokenRewards[0].Rank_Or_TokenCount)
                                 {
 
-                                    gses.Add(reward.TokenRewards[0].gachapair);
+                                    gachasToReveal.Add(reward.TokenRewards[0].gachapair);
                                 }
                             }
 
@@ -153,14 +153,14 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
 
                                             if (LastItemInt == reward.Rankrewards[n].Rank_Or_TokenCount)
                                             {
-                                                gses.Add(reward.Rankrewards[n].gachapair);
+                                                gachasToReveal.Add(reward.Rankrewards[n].gachapair);
                                             }
                                         }
                                         else
                                         {
                                             LastItemInt = reward.Rankrewards[n].Rank_Or_TokenCount;
                                             foundtop = true;
-                                            gses.Add(reward.Rankrewards[n].gachapair);
+                                            gachasToReveal.Add(reward.Rankrewards[n].gachapair);
                                         }
                                     }
                                 }
@@ -174,13 +174,13 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
                                         if (reward.Rankrewards[n].Rank_Or_TokenCount == -1)
                                         {
                                             foundtop = true;
-                                            gses.Add(reward.Rankrewards[n].gachapair);
+                                            gachasToReveal.Add(reward.Rankrewards[n].gachapair);
                                         }
                                     }
                                 }
 
                                 // With nothing earned, no fade starts, so no reveal is created.
-                                if (gses.Count > 0)
+                                if (gachasToReveal.Count > 0)
                                 {
                                     this.screenfade.BeginFade(true);
                                 }
@@ -202,8 +202,8 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
                 if (this.screenfade.FadeToBlackComplete)
                 {
                     this.screenfade.InstantFade(false);
-                    this.gachareveal = new GachaRevealManager(gses[0], player, false, 0, GachaLocation.EventReward);
-                    gses.RemoveAt(0);
+                    this.gachareveal = new GachaRevealManager(gachasToReveal[0], player, false, 0, GachaLocation.EventReward);
+                    gachasToReveal.RemoveAt(0);
                 }
 
                 if (this.gachareveal != null)
@@ -213,10 +213,10 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
                     {
                         // Reveals are chained until the queue empties, then the waiting display
                         // reports the claim complete.
-                        if (gses.Count > 0)
+                        if (gachasToReveal.Count > 0)
                         {
-                            this.gachareveal = new GachaRevealManager(gses[0], player, false, 0, GachaLocation.EventReward);
-                            gses.RemoveAt(0);
+                            this.gachareveal = new GachaRevealManager(gachasToReveal[0], player, false, 0, GachaLocation.EventReward);
+                            gachasToReveal.RemoveAt(0);
                         }
                         else
                         {
