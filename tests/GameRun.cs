@@ -25,7 +25,7 @@ public class CollectionsByName : ITestCollectionOrderer
 public class TheGame : ICollectionFixture<GameRun> { }
 
 /// <summary>
-/// The game as the host runs it (needs xvfb-run and ALSOFT_DRIVERS=null), one for the whole run and
+/// The game as the host runs it (needs xvfb-run and ALSOFT_DRIVERS=null,), one for the whole run and
 /// stepped by the tests: MainActivity's Play services and Facebook, then Game1 from the splash on, with the save in its own file.
 /// </summary>
 public class GameRun : IDisposable
