@@ -173,12 +173,14 @@ public class BattleSimulatorTests
         Assert.Equal(2, mine);
         Assert.Equal(0, theirs);
         Assert.Equal(0.25f, myPart, 3);
+        Assert.True(FendeMex.BeachBattle.BattleSimulator.BattleSimulatorManager.PlayerWon_StaticCop);
         // the other way round the player keeps nobody and the enemy at least a tenth
         Assert.False(simulator.DoBattle(TownName.None, Side(1, 1, 1, 5), out draw, out mine, out theirs, Side(2, 1, 1, 10), out myPart, out theirPart));
         Assert.Equal(0, mine);
         Assert.Equal(2, theirs);
         Assert.Equal(-1f / 3, myPart, 3);
         Assert.Equal(0.25f, theirPart, 3);
+        Assert.False(FendeMex.BeachBattle.BattleSimulator.BattleSimulatorManager.PlayerWon_StaticCop);
     }
 
     [Fact]

@@ -13,8 +13,8 @@ namespace FendeMex.BeachBattle.BattleSimulator
     class BattleSimulatorManager
     {
         /// <summary>
-        /// The static copies are reset at every battle. On a player win PlayerWon_StaticCop stays
-        /// false, and it is set true only on a loss.
+        /// The static copies are reset at every battle. PlayerWon_StaticCop is set true only on a
+        /// player win, and PlayerDraw_StaticCop only on a draw.
         /// </summary>
         static internal bool PlayerWon_StaticCop;
         static internal bool PlayerDraw_StaticCop;
@@ -62,13 +62,13 @@ namespace FendeMex.BeachBattle.BattleSimulator
             if (Player_BattleScore > Enemy_BattleScore)
             {
                 PlayerWon = true;
-                PlayerWon_StaticCop = false;
+                PlayerWon_StaticCop = true;
             }
             else if (Player_BattleScore < Enemy_BattleScore)
             {
                 PlayerWon = false;
 
-                PlayerWon_StaticCop = true;
+                PlayerWon_StaticCop = false;
             }
             else
             {
