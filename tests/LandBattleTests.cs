@@ -43,6 +43,17 @@ public class LandBattleTests
         unit.Combine(other);
         Assert.Equal(6.9f, unit.GetTotal(), 3);
     }
+
+    [Fact]
+    public void PeekingAtTheSpecialQueueKeepsTheNextIconOutOfTheTakenSlot()
+    {
+        var queue = new FendeMex.LandBattles.SpecialAttack.SpecialQueue.SpecialQueueManager();
+        queue.AddNewheroskill(HEROSKILL.FireWave_LB, Vector2.Zero, 0);
+        Assert.Single(queue.GetQueuedAttacks(false));
+        queue.AddNewheroskill(HEROSKILL.FireWave_LB, Vector2.Zero, 0);
+        var icons = (System.Collections.IList)GameRun.Field(queue, "queueicons");
+        Assert.NotEqual(((GameObject)icons[0]).vLocation, ((GameObject)icons[1]).vLocation);
+    }
 }
 
 public class LandCombatRuleTests

@@ -90,7 +90,7 @@ namespace FendeMex.LandBattles.SpecialAttack.SpecialQueue
         }
 
         /// <summary>
-        /// With Consume false this only peeks, yet the length still drops to zero below.
+        /// With Consume false this only peeks and leaves the queue as it is.
         /// </summary>
         public List<HeroSkillAndLevelPair>GetQueuedAttacks(bool Consume)
         {
@@ -120,9 +120,9 @@ namespace FendeMex.LandBattles.SpecialAttack.SpecialQueue
                 {
                     queueicons = new List<SpecialQueedIcon>();
                 }
+                // The queue is emptied, so the next added icon goes to slot zero.
+                CurrentQueuLength = 0;
             }
-            // Resets on every call, so the next added icon goes to slot zero.
-            CurrentQueuLength = 0;
             return returner;
         }
     }
