@@ -254,6 +254,15 @@ public class SeaBattleTests
     }
 
     [Fact]
+    public void AnExplosionStepsOneFrameAFrame()
+    {
+        var explosion = new FendeMex.Game.EnemyAttacks.Explosions.Explosion();
+        Assert.True(explosion.TryToMakeNewExplosion(Vector2.Zero, true, EnemyProjectileType.Barrel));
+        explosion.UpdateExplosions(0.25f);
+        Assert.Equal(1, explosion.Frame);
+    }
+
+    [Fact]
     public void PassingTheWaveEndStartsOneNewWave()
     {
         WaveWrapManager.SetWave(0);

@@ -54,10 +54,6 @@ namespace FendeMex.Game.EnemyAttacks.Explosions
 
         public void UpdateExplosions(float DeltaTime)
         {
-            // The animation is advanced here and again in the check below, so an active explosion
-            // moves two steps per frame.
-            base.UpdateAnimation(DeltaTime);
-
             if (bActive == true)
                 if (base.UpdateAnimation(DeltaTime))
                 {
