@@ -262,6 +262,22 @@ public class SeaBattleTests
         Assert.Equal(1, explosion.Frame);
     }
 
+    class CountedDraws : FendeMex.Game.EnemyAttacks.EnemyVehicles.VehicleBehavior.EnemyVehicleBehaviorBase
+    {
+        internal int Before;
+        public override void BeforeBodyDraw(Microsoft.Xna.Framework.Graphics.SpriteBatch s, Vector2 o, Vector2 scale, Vector2 p) { Before++; }
+    }
+
+    [Fact]
+    public void AVehicleLeftToTheNormalDrawIsNotDrawnInThePreDrawPass()
+    {
+        var vehicle = new FendeMex.Game.EnemyAttacks.EnemyVehicles.EnemyVehicle();
+        var behaviour = new CountedDraws();
+        vehicle.LoadBehavior(behaviour, null);
+        vehicle.PreDrawEnemyVehicle(null, Vector2.Zero, Vector2.Zero);
+        Assert.Equal(0, behaviour.Before);
+    }
+
     [Fact]
     public void PassingTheWaveEndStartsOneNewWave()
     {

@@ -380,10 +380,6 @@ namespace FendeMex.Game.EnemyAttacks.EnemyVehicles
             {
                 realScale.X = -realScale.X;
             }
-            // BeforeBodyDraw runs on every pre-draw call. When m_PreDraw is set it runs a second
-            // time inside the block below.
-            m_Behaviour.BeforeBodyDraw(_SpriteBatch, m_Offset + _Offset, realScale, _ParentPosition);
-
             if (m_PreDraw)
             {
                 m_Behaviour.BeforeBodyDraw(_SpriteBatch, m_Offset + _Offset, realScale, _ParentPosition);
