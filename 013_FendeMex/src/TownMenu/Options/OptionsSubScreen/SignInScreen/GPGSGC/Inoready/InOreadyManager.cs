@@ -43,7 +43,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.GPGSGC.Inoread
             {
 				bool Synch;
 				bool Back;
-				oreadybuttons.UpdateOreadyButtons(DeltaTime, out Synch, out Back);
+				oreadybuttons.UpdateOreadyButtons(DeltaTime, player.player.touchinput, out Synch, out Back);
 
 				// Back and sync are ignored once exiting, so buttons sliding off can't start a
 				// sync.
@@ -220,10 +220,12 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.SignInScreen.GPGSGC.Inoread
 
 		bool BlockSynch;
 		bool BlockBack;
-		public void UpdateOreadyButtons(float DeltaTime, out bool Synch, out bool Back)
+		public void UpdateOreadyButtons(float DeltaTime, SEngine.Input.TouchInput touchinput, out bool Synch, out bool Back)
         {
-			Back = BK_lerper.UpdateLerpHandler(DeltaTime);
-			Synch = Synch_lerper.UpdateLerpHandler(DeltaTime);
+			BK_lerper.UpdateLerpHandler(DeltaTime);
+			Synch_lerper.UpdateLerpHandler(DeltaTime);
+			Back = Bckbtn.IsClicked(touchinput, new Vector2(0, BK_lerper.Value));
+			Synch = SynchBtn.IsClicked(touchinput, new Vector2(0, Synch_lerper.Value));
 	}
 
 		public void LerpOff(bool LerpOff)
