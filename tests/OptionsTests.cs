@@ -107,6 +107,10 @@ public class OptionsTests
         Assert.Equal(Android.Content.Intent.ActionChooser, chooser.Action);
         Assert.Equal(Android.Content.Intent.ActionSend, chooser.Target.Action);
         Assert.Equal("support@gamestudio.example", chooser.Target.Extras.GetString(Android.Content.Intent.ExtraEmail));
+        // The body carries the player's id for support.
+        bool has;
+        Assert.Contains("identifier number is " + run.Player.socialData.GetThisUID(SocialType.Local, out has), chooser.Target.Extras.GetString(Android.Content.Intent.ExtraText));
+        Assert.True(has);
         AssertReturns();
     }
 

@@ -45,11 +45,11 @@ namespace FendeMex
         }
 
         /// <summary>
-        /// Opens the mail app on a new mail to support.
+        /// Opens the mail app on a new mail to support, with the given body.
         /// </summary>
-        public void PopEmail()
+        public void PopEmail(string Body)
         {
-            BrasaVel.Email_Sender.SendEmail("Support", "", "support@gamestudio.example", this);
+            BrasaVel.Email_Sender.SendEmail("Support", Body, "support@gamestudio.example", this);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace FendeMex.TownMenu.Options.OptionsSubScreen.Support
 
             string body = "Hi Aldezo!\n\nI need some help, or have some suggestions about the last vikings! my server identifier number is "+ p+" You will need that to do any maintanenence on my account!, anyway here are my thoughts:";
 
-            MainActivity.Instance.PopEmail();
+            MainActivity.Instance.PopEmail(body);
         }
     }
 }
