@@ -31,6 +31,7 @@ namespace FendeMex.Vallhalla.VallhalaCharcters.VideoCheat.VideoPortal
             DrawRect = new Rectangle(711, 544, 92, 92);
 
             vscale = new Vector2(ParentScale, ParentScale);
+            scale = ParentScale;
 
             SetDrawOriginToCentre();
 
