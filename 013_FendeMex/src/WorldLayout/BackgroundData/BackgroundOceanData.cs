@@ -14,7 +14,7 @@ namespace FendeMex.WorldLayout.BackgroundData
         {
             switch (RouteSelectionManager.currentlyselectedRoute)
             {
-                // Only the single player route builds a table; this ocean layer runs calm from 58000 to 90000.
+                // One table for every route; this ocean layer runs calm from 58000 to 90000.
                 case Route.SinglePlayerGame:
                     if (Route01 == null)
                     {
@@ -27,9 +27,9 @@ namespace FendeMex.WorldLayout.BackgroundData
                     }
                     return Route01;
 
-                // Returns Route01 as it is, which stays null until the single player route has been selected once.
+                // Every other route takes the same table, built here if no route has built it yet.
                 default:
-                    return Route01;
+                    goto case Route.SinglePlayerGame;
             }
         }
     }
