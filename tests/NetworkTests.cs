@@ -1,11 +1,18 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Spring.Comms;
 using Spring.Comms.Errors;
 using Spring.Comms.Interface;
 using Spring.Comms.Request;
 using Spring.Comms.Response;
+using Spring.Comms.TCP;
+using Spring.Comms.Utils;
 using Xunit;
 
 // Talks to the stand-in game server on 127.0.0.1:11000, started as the README says (.ci/run starts it).
@@ -110,6 +117,29 @@ public class NetworkTests
         Assert.IsType<LoginResponse>(LogIn("", NewID()));
         var check = new IAP_GoogleCheck() { PName = "gems_pack", PToken = "token-without-payment" };
         Assert.False(Ask<IAP_GoogleCheckResponse>(done => Comms.DoGoogleIAPValidation(check, done)).SUCCED);
+    }
+
+    // Kept open for the rest of the run: when it closes, the link's other end tells every listener it is disconnected.
+    static Socket SplitServer;
+
+    [Fact]
+    public void AReplyWhoseTerminatorComesInTwoReceivesIsRead()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        object loop = Activator.CreateInstance(typeof(SpringCommManager).Assembly.GetType("Spring.Comms.TCP.TCPMainLoop"));
+        loop.GetType().GetMethod("InitMainLoop").Invoke(loop, new object[] { "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port });
+        SplitServer = listener.AcceptSocket();
+        byte[] key = null;
+        StringCipher.GetRijndaelManaged("TCP_HASH_KEY_PLACEHOLDER", ref key);
+        byte[] body = Encoding.ASCII.GetBytes(StringCipher.Encrypt("{\"Res\":\"ok\"}", null, ref key));
+        SplitServer.Send(BitConverter.GetBytes(body.Length).Concat(BitConverter.GetBytes(7)).Concat(body).Concat(TCPHelper.CharacterTerminate.Take(1)).ToArray());
+        Thread.Sleep(500);
+        SplitServer.Send(TCPHelper.CharacterTerminate.Skip(1).ToArray());
+        var replies = (IDictionary)GameRun.Field(loop, "MsgReturned");
+        for (int i = 0; i < 40 && !replies.Contains(7); i++)
+            Thread.Sleep(50);
+        Assert.Equal("{\"Res\":\"ok\"}", GameRun.Field(replies[7], "Data"));
     }
 }
 

@@ -67,6 +67,11 @@ namespace Spring.Comms.TCP
         int PacketID = -2;
         byte[] DataBuffer;
         int DataBufferIndex = 0;
+        /// <summary>
+        /// Terminator bytes that ended the last chunk: they are put back at the start of
+        /// RecieveBuffer and the next chunk is received after them.
+        /// </summary>
+        int TerminatorBytesHeld = 0;
 
         PacketBufferState CurrentPcktBState;
 
@@ -374,6 +379,7 @@ namespace Spring.Comms.TCP
             PacketID = -2;
             PacketLength = 0;
             DataBufferIndex = 0;
+            TerminatorBytesHeld = 0;
             CurrentPcktBState = PacketBufferState.NO_HEADER;
         }
         /// <summary>
@@ -404,6 +410,14 @@ namespace Spring.Comms.TCP
                 }
             }
 
+
+            // A chunk that ends with the terminator's first byte holds it back, so that the next
+            // chunk finds the terminator whole.
+            if (!foundTerminator && checkTerminate.EndsWith(TCPHelper.CharacterTerminateString[0]))
+            {
+                TerminatorBytesHeld = 1;
+                bytesToRead -= TerminatorBytesHeld;
+            }
 
             int bytesInPack = bytesToRead;
             if (isMoreData)
@@ -503,13 +517,16 @@ namespace Spring.Comms.TCP
                 // A receive of 0 bytes means the server closed the link: .NET keeps Connected true
                 // then, so receiving again would only recurse on the closed socket.
                 bool serverClosed = bytesToRead == 0;
+                bytesToRead += TerminatorBytesHeld;
+                TerminatorBytesHeld = 0;
 
                 HandleDataBuffer(ref bytesToRead, ref startReadingIndex);
 
 
                 if (socket.Connected && !serverClosed)
                 {//recieve
-                    socket.BeginReceive(RecieveBuffer, 0, 1024, SocketFlags.None, HandleTCPDataRecieved, socket);
+                    Array.Copy(TCPHelper.CharacterTerminate, RecieveBuffer, TerminatorBytesHeld);
+                    socket.BeginReceive(RecieveBuffer, TerminatorBytesHeld, 1024 - TerminatorBytesHeld, SocketFlags.None, HandleTCPDataRecieved, socket);
                 }
             }
             catch (System.Net.Sockets.SocketException e)
