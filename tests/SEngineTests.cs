@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Objects;
@@ -124,5 +126,37 @@ public class SEngineTests
         Assert.True(Localization.ReloadLocalization());
         Assert.Equal("D'accord", Localization.GetText(0));
         Assert.Equal("RAID", Localization.GetText(1));
+    }
+    [Fact]
+    public void NineSliceDrawsInLandscapeAfterPortraitAsBefore()
+    {
+        using Game game = new Game();
+        new GraphicsDeviceManager(game);
+        game.RunOneFrame();
+        GraphicsDevice device = game.GraphicsDevice;
+        SEngine.Game1.ScreenResolution = Sengine.ReferenceScreenRes;
+        RenderMath.SetUpScreenRatio();
+        Texture2D sheet = new Texture2D(device, 48, 48);
+        sheet.SetData(Array.ConvertAll(new Color[48 * 48], c => Color.White));
+        RenderTarget2D target = new RenderTarget2D(device, 256, 256);
+        SpriteBatch batch = new SpriteBatch(device);
+        GameObjectNineSlice panel = new GameObjectNineSlice(new Rectangle(0, 0, 48, 48), 16) { scale = 1 };
+        Func<bool, Color[]> draw = landscape =>
+        {
+            Orientation.IsLandscape = landscape;
+            device.SetRenderTarget(target);
+            device.Clear(Color.Black);
+            batch.Begin();
+            panel.DrawGameObjectNineSlice(batch, sheet, new Vector2(128, 128), new Vector2(200, 100));
+            batch.End();
+            device.SetRenderTarget(null);
+            Color[] pixels = new Color[256 * 256];
+            target.GetData(pixels);
+            return pixels;
+        };
+
+        Color[] before = draw(true);
+        draw(false);
+        Assert.Equal(before, draw(true));
     }
 }

@@ -152,9 +152,8 @@ namespace SEngine
             pieces[(int)NineSlices.TopLeft].Draw(spritebatch, SpriteSheet, Offset + -0.5f * TotalScale);
             if (!Orientation.IsLandscape)
             {
-                // The draw origin is changed every frame in portrait mode and is never reset for
-                // landscape, so after a rotation the landscape branch draws with this centred
-                // origin.
+                // The draw origin is changed every frame in portrait mode; the landscape branch
+                // sets its own back, so a rotation does not carry this centred origin over.
                 pieces[(int)NineSlices.Top].SetDrawOriginToPoint(DrawOriginPosition.CentreTop);
                     pieces[(int)NineSlices.Top].Draw(spritebatch, SpriteSheet, Offset + new Vector2(0, TotalScale.Y*-0.5f),
                     new Vector2(Broad_XScale, scale * Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant));
@@ -162,6 +161,7 @@ namespace SEngine
             }
             else
             {
+                pieces[(int)NineSlices.Top].SetDrawOriginToPoint(DrawOriginPosition.TopLeft);
                 pieces[(int)NineSlices.Top].Draw(spritebatch, SpriteSheet, Offset + (-0.5f * TotalScale + new Vector2(PHeight, 0)),
                            new Vector2(Broad_XScale, scale * Centre_YScale));
 
@@ -196,6 +196,7 @@ namespace SEngine
             }
             else
             {
+                pieces[(int)NineSlices.BottomMiddle].SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
                 pieces[(int)NineSlices.BottomMiddle].Draw(spritebatch, SpriteSheet, 0.5f * TotalScale * new Vector2(-1f, 1f) + Offset + new Vector2(PHeight, 0),
                     new Vector2(Broad_XScale, scale * Sengine.ScreenRatioUpwardsMultiplier.Y));
             }
