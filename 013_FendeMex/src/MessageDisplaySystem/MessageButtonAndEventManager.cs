@@ -19,7 +19,7 @@ namespace FendeMex.MessageDisplaySystem
         FendeMex.MessageDisplaySystem.MessageButtonHandlers.SendEmailForConflict sendemailforconflict;
 
 
-        public MessageMode messageMode;
+        public MessageMode messageMode = MessageMode.None;
         /// <summary>
         /// The checks are not exclusive, so the last matching type sets the mode.
         /// </summary>
