@@ -130,6 +130,10 @@ namespace FendeMex.TownMenu.MercenaryGacha
             {
                 revisedblackhand.DrawnewBlackHandManager(pointspritebatch);
             }
+            if (!FlagSettings.UseNewGacha && ShowingGacha)
+            {
+                gashaponmanager.DrawGashaponPanelManager(pointspritebatch, Vector2.Zero);
+            }
         }
     }
 }
