@@ -200,6 +200,25 @@ public class ScreensTests
         Assert.True(FendeMex.TownMenu.MenuManager.ForceBackToRouteSelect);
     }
 
+    [Fact]
+    public void AClaimThatEarnsNothingCompletesAndBackLeavesIt()
+    {
+        run.ToTownMenu();
+        Player player = run.Player;
+        // the player scored in event 8, which offers no rewards; the claim's leaderboard answer ranks them
+        player.worldbossstatus.AddNewEvent(8, player, 50, 1, 0);
+        var verify = new FendeMex.Events.RewardsScreen.RewardVerify.VerifyRewardScreen(player, 8);
+        FendeMex.Network.Events.EventLeaderboardManager.SetEventLeaderboardFromServerResponse(new FendeMex.Network.Leaderboard.GetLeaderBoardResponse(
+            new System.Collections.Generic.List<FendeMex.Network.Leaderboard.LeaderBoardEntry> { new FendeMex.Network.Leaderboard.LeaderBoardEntry(50, "Me", "my-uid", Spring.Comms.SocialType.Facebook) }), player);
+        bool left = false;
+        for (int i = 0; i < 600 && !left; i++)
+        {
+            player.inputmap.BackTapped = true;
+            left = verify.UpdateVerifyRewardScreen(0.05f, player);
+        }
+        Assert.True(left);
+    }
+
     /// <summary>Opens the ghost ship from the town as the route picker does, and waits for the first chest to land and the camera to settle.</summary>
     VomitBall FirstChestOnTheWater(out Vector2 pricetag)
     {

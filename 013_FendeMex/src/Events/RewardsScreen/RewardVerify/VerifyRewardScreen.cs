@@ -178,15 +178,19 @@ namespace FendeMex.Events.RewardsScreen.RewardVerify
                                         }
                                     }
                                 }
+                            }
 
-                                // With nothing earned, no fade starts, so no reveal is created.
-                                if (gachasToReveal.Count > 0)
-                                {
-                                    this.screenfade.BeginFade(true);
-                                }
-
-
-
+                            // With nothing earned, no reveal is created and the claim completes at
+                            // once.
+                            if (gachasToReveal.Count > 0)
+                            {
+                                this.screenfade.BeginFade(true);
+                            }
+                            else
+                            {
+                                ShowingGacha = false;
+                                this.waitingforserver.ClaimComplete();
+                                timeoutmanager.SetCompletedRewards();
                             }
                         }
                     }
