@@ -146,15 +146,16 @@ namespace FendeMex.PVPRaid
 
                 Boolean PressedBattle = this.opponentpickermanager.UpdateOpponentPickerManager(player, DeltaTime, persistentnetworkmanager, out PressedBackback, out PressedReroll);
 
-                // Back from the picker re-enters PickOponentSetUp, building a fresh picker rather
-                // than returning to army assignment.
+                // The picker's first out is GoBackDueToError: an opponent that failed to load
+                // re-enters PickOponentSetUp, building a fresh picker to choose again.
                 if (PressedBackback == true)
                 {
                     this.pvpgamestate = PVPGameState.PickOponentSetUp;
                 }
                 else if (PressedReroll == true)
                 {
-                    // Reroll goes back through army assignment, building a new assignment screen.
+                    // The second is GoBackToArmySelect, set by the picker's Back button: back to
+                    // army assignment, building a new assignment screen.
                     this.pvpgamestate = PVPGameState.ArmyAssignmentSetUp;
                 }
                 else if (PressedBattle == true)
