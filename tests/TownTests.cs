@@ -375,6 +375,36 @@ public class TownTests
     }
 
     [Fact]
+    public void WithTheOldGachaTheShipOfTheDeadShowsItsRewardPanel()
+    {
+        ToTown();
+        FlagSettings.UseNewGacha = false;
+        try
+        {
+            menuStateManager.menustate = MenuState.MercenariesSetUp;
+            object panel = null;
+            // the panel opens by itself after the crew's talk, and slides down
+            Assert.True(run.RunUntil(() => (panel = F(Menu, "mercenaryviewmanager", "gashaponmanager")) != null && ((Vector2)F(panel, "gashaponpositionmanager", "Offset")).Y == 0, 300));
+            var frame = (SEngine.GameObject)F(panel, "gashaponframe");
+            var device = ((Game)F(run, "game")).GraphicsDevice;
+            int width = device.PresentationParameters.BackBufferWidth;
+            Color[] screen = new Color[width * device.PresentationParameters.BackBufferHeight];
+            device.GetBackBufferData(screen);
+            Vector2 half = new Vector2(frame.DrawRect.Width, frame.DrawRect.Height) * frame.scale / 2, at = frame.vLocation - half, to = frame.vLocation + half;
+            Color sea = screen[300 * width + width - 20];
+            // no sea shows through the panel
+            for (int y = (int)at.Y + 2; y < to.Y - 2; y += 4)
+                for (int x = (int)at.X + 2; x < to.X - 2; x += 4)
+                    Assert.NotEqual(sea, screen[y * width + x]);
+        }
+        finally
+        {
+            FlagSettings.UseNewGacha = true;
+            menuStateManager.menustate = MenuState.MercenariesSetUp;
+        }
+    }
+
+    [Fact]
     public void TheMerchantsMonsterBoxSellsAHeroRollForItsCostAndGivesTheHero()
     {
         ToTown();
