@@ -272,9 +272,12 @@ public class ServerTests
             Game1.nextgamestate = GameState.MenuSetUp;
             run.RunUntil(() => log.ToString().Contains("[Firebase] screen "), 400);
             FendeMex.Annalytics.gpgs.Gpgs_Battle.LostASeaBattle(run.Player);
+            FendeMex.Annalytics.gpgs.Gpgs_Battle.LostAPVPBattle(run.Player);
         }
         finally { Console.SetOut(console); }
         Assert.Contains("[Firebase] screen ", log.ToString());
         Assert.Contains("[Firebase] event LostASeaBattle", log.ToString());
+        // a PVP loss counts PVP losses, not land ones
+        Assert.Contains("[Firebase] event LostAPVPBattle {PVPBattlesLost=", log.ToString());
     }
 }

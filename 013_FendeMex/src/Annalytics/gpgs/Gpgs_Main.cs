@@ -231,9 +231,8 @@ namespace FendeMex.Annalytics.gpgs
         {
             AnalyticsEventLog.TrackAnaylticsEvent("FinishedPVPBattle", new string[][] {localplayer.Tracking.GetPVPBattlesFinished(true)});
 
-            // This outcome report reads the land-battle lost counter.
             AnalyticsEventLog.TrackAnaylticsEvent("LostAPVPBattle",
-                new string[][] { localplayer.Tracking.GetLandBattlesLost(true),
+                new string[][] { localplayer.Tracking.GetPVPBattlesLost(true),
                 localplayer.playerbehaviour.GetTotalUniqueDaysAppLaunchedOn(),localplayer.playerbehaviour.GetTimePlayedAsString()});
         }
 
