@@ -54,8 +54,8 @@ namespace FendeMex
         }
 
         /// <summary>
-        /// ValueZero is compared before it is assigned, so the previous mission's value steers the
-        /// new tier. Valueone set to 1 marks the doubled play-again variant.
+        /// ValueZero takes the tier drawn for the player's PvP battle count. Valueone set to 1
+        /// marks the doubled play-again variant.
         /// </summary>
         public void SetPVPRaid(Player player)
         {
@@ -68,7 +68,7 @@ namespace FendeMex
 
             if (player.stats.PVPBattlesTotal > 100)
             {
-                if (this.ValueZero < 4)
+                if (RandomVariableForEasierPvp < 4)
                 {
 
                     this.ValueZero = 1;
@@ -81,7 +81,7 @@ namespace FendeMex
                 }
                 else
                 {
-                    if (this.ValueZero < 9)
+                    if (RandomVariableForEasierPvp < 9)
                     {
 
                         this.ValueZero = 2;
@@ -102,11 +102,9 @@ namespace FendeMex
 
 
             }
-            // This is a separate if, not an else. Players with more than 100 battles also pass it,
-            // and it then sets ValueZero and Valueone again.
-            if (player.stats.PVPBattlesTotal > 30)
+            else if (player.stats.PVPBattlesTotal > 30)
             {
-                if (this.ValueZero < 6)
+                if (RandomVariableForEasierPvp < 6)
                 {
 
 
@@ -131,14 +129,14 @@ namespace FendeMex
             {
                 if (player.stats.PVPBattlesTotal > 10)
                 {
-                    // Values of 9 or more are left unchanged for players with 11 to 30 battles.
-                    if (this.ValueZero < 8)//x 2
+                    // A draw of 9 leaves ValueZero unchanged for players with 11 to 30 battles.
+                    if (RandomVariableForEasierPvp < 8)//x 2
                     {
                         this.ValueZero = 1;
                     }
                     else
                     {
-                        if (this.ValueZero < 9)
+                        if (RandomVariableForEasierPvp < 9)
                         {
                             this.ValueZero = 2;
 
