@@ -51,9 +51,10 @@ namespace FendeMex.Server
         {
             UpdateDisplayNameResponse DataPacket = inResponse as UpdateDisplayNameResponse;
 
-            // Any reply that is not the expected packet type, server error packets included, is
-            // reported as NoInternet. No server message is passed on to the caller.
-            if (DataPacket == null)
+            // Any reply that is not the expected packet type, server error packets included, or
+            // whose SUCCED is false, is reported as NoInternet. No server message is passed on to
+            // the caller.
+            if (DataPacket == null || !DataPacket.SUCCED)
             {
                 Network.SignInContainer.UpdateMyDisplayNameResponse signInResponse = new Network.SignInContainer.UpdateMyDisplayNameResponse()
                 {
