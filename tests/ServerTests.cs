@@ -210,6 +210,26 @@ public class ServerTests
     }
 
     [Fact]
+    public void ARelicSmashLeavesTheMessagesWaitingInThePlayersInbox()
+    {
+        LoggedIn();
+        // the smash goes out under the player's Facebook id
+        new OptionsTests(run).SignedIn();
+        string me = MyID;
+        var package = new PixPackage() { SID = me, PT = "LVK_MSG", PLOH = "MessageBase_GeneralAnnouncement", PLO = "{}" };
+        MessageManager.MinutesBetweenPollingInbox = 1000;
+        try
+        {
+            Assert.Empty(Ask<SendPixBoxPackageResponse>(done => SpringCommManager.Singleton.SendServerProcessedPackage(new List<string>() { me }, package, done)).REFAIL);
+            FendeMex.Network.PVP.DestroyRelicResponse smashed = null;
+            new DoSmashRelics(new FendeMex.Network.PVP.DestroyRelicRequest(0, 1, "", "friend-uid"), (r, p, w, relic, race, uid) => smashed = r, run.Player, false);
+            Assert.True(run.RunUntil(() => smashed != null, 2000));
+            Assert.Single(Ask<GetInboxResponse>(done => SpringCommManager.Singleton.DoRequest<GetInboxResponse>(new GetInbox() { PID = me }, done)).PMSG);
+        }
+        finally { MessageManager.MinutesBetweenPollingInbox = 2; }
+    }
+
+    [Fact]
     public void TheGameGetsItsFriendCodeAndAddsAFriendByTheirs()
     {
         LoggedIn();

@@ -35,7 +35,7 @@ namespace FendeMex.Server
     class DoSmashRelics
     {
         Player Player;
-        GetInbox RequestData;
+        SmashRelics RequestData;
         Network.PVP.RelicStatusManager.DEL_Relic_SmashedResponse delegateCallback;
         Boolean WasSmashedInRaceMode;
         int Wave;
@@ -69,10 +69,10 @@ namespace FendeMex.Server
                 return;
 
             }
-            GetInbox initialrequestdata = new GetInbox() { PID = uidstring };
+            SmashRelics initialrequestdata = new SmashRelics() { PID = uidstring };
             RequestData = initialrequestdata;
             
-            bool outdidrequest = SpringCommManager.Singleton.DoRequest<GetInboxResponse>(RequestData, CallToDelegate, true);
+            bool outdidrequest = SpringCommManager.Singleton.DoRequest<SmashRelicsResponse>(RequestData, CallToDelegate, true);
 				
             if (!outdidrequest)
             {
@@ -84,7 +84,7 @@ namespace FendeMex.Server
 
         void CallToDelegate(object inResponse)
         {
-            GetInboxResponse CastResponse = inResponse as GetInboxResponse;
+            SmashRelicsResponse CastResponse = inResponse as SmashRelicsResponse;
             if (CastResponse == null)
             {
 
