@@ -158,5 +158,14 @@ public class SEngineTests
         Color[] before = draw(true);
         draw(false);
         Assert.Equal(before, draw(true));
+
+        // With a centre size of 1, the side strips are taken from the edge cells, not from the red corners.
+        Color[] cornersRed = new Color[48 * 48];
+        for (int i = 0; i < cornersRed.Length; i++) cornersRed[i] = i % 48 / 16 == 1 || i / 48 / 16 == 1 ? Color.White : Color.Red;
+        sheet.SetData(cornersRed);
+        panel = new GameObjectNineSlice(new Rectangle(0, 0, 48, 48), 16, 1) { scale = 1 };
+        Color[] sides = draw(true);
+        Assert.Equal(Color.White, sides[128 * 256 + 36]);
+        Assert.Equal(Color.White, sides[128 * 256 + 220]);
     }
 }

@@ -37,9 +37,9 @@ namespace SEngine
 
             if (CenterPieceSize == 1)
             {
-                // The side edges become one-pixel-tall rows starting half a cell down, so they
-                // stretch vertically without smearing the corner art.
-                pieces[(int)NineSlices.Left].DrawRect =   new Rectangle(MainRect.X                                                            , MainRect.Y + CornerSizeAndEdgeSize / 2               , CornerSizeAndEdgeSize, CenterPieceSize);
+                // The side edges become one-pixel-tall rows taken from the middle of the edge cell,
+                // as the top and bottom edges are, so they stretch without smearing the corner art.
+                pieces[(int)NineSlices.Left].DrawRect =   new Rectangle(MainRect.X                                                            , MainRect.Y + CornerSizeAndEdgeSize + CornerSizeAndEdgeSize / 2, CornerSizeAndEdgeSize, CenterPieceSize);
             }
             else
             {
@@ -49,7 +49,7 @@ namespace SEngine
             pieces[(int)NineSlices.Center].DrawRect = new Rectangle(MainRect.X + CornerSizeAndEdgeSize                                    , MainRect.Y + CornerSizeAndEdgeSize               , CornerSizeAndEdgeSize, CornerSizeAndEdgeSize);
             if (CenterPieceSize == 1)
             {
-                pieces[(int)NineSlices.Right].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize / 2               , CornerSizeAndEdgeSize, CenterPieceSize);
+                pieces[(int)NineSlices.Right].DrawRect =  new Rectangle(MainRect.X + CornerSizeAndEdgeSize * 2                                , MainRect.Y + CornerSizeAndEdgeSize + CornerSizeAndEdgeSize / 2, CornerSizeAndEdgeSize, CenterPieceSize);
             }
             else
             {
