@@ -132,6 +132,20 @@ public class ServerTests
     }
 
     [Fact]
+    public void AHeroSoulsMessageGivesItsSoulsOnceAndItsPopUpCloses()
+    {
+        run.ToTownMenu();
+        ClosePopUp();
+        FendeMex.MessageDisplaySystem.PendingMessages.pendingmessages?.Clear();
+        int souls = run.Player.inventory.GetHeroSouls(false);
+        FendeMex.MessageDisplaySystem.PendingMessages.AddNewmessage(new Message_GiveSS(5, new List<string>() { "SOULS" }), run.Player);
+        Assert.True(run.RunUntil(() => DuringMenuMessageDisplayManager.MessagePopUpIsActive, 2000));
+        ClosePopUp();
+        Assert.False(run.RunUntil(() => DuringMenuMessageDisplayManager.MessagePopUpIsActive, 100));
+        Assert.Equal(souls + 15, run.Player.inventory.GetHeroSouls(false));
+    }
+
+    [Fact]
     public void TheGameSavesToTheServersCloudAndLoadsItBack()
     {
         LoggedIn();

@@ -106,7 +106,10 @@ namespace FendeMex.TownMenu.MessageDisplay
                     
                 }
                 gfxcontainer = new GFXContainer("HERO SOULS!", (firstmessage as Message_GiveSS).Message_DisplayTextForUser, MessageAvater.Squirrel);
-                WillShowSecondaryState = true;
+                // There is no loot, smash or raid view for hero souls, so the pop-up closes after
+                // its text, and the message goes so that the souls are given once.
+                WillShowSecondaryState = false;
+                RemoveMessage(firstmessage);
             }
             else if (firstmessage is Message_AddFriend)
             {
